@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace FendaDor
+{
+    /// <summary>
+    /// Static access to the project list and the active project; every member reads or writes
+    /// Configuration.Table, so all callers share that one table.
+    /// </summary>
+    public static class ProjectManager
+    {
+        public static string[] Projects
+        {
+            // Returns the sorted "Achse" values of rows whose Param equals Configuration.sect, or
+            // null when the table cannot be imported or no such rows exist.
+            get
+            {
+                System.Data.DataRow[] drr;
+                if (Configuration.ImportTable())
+                {
+                    drr = Configuration.Table.Select("Param='" + Configuration.sect + "'");
+                    string[] strr = new string[drr.Length];
+                    if (drr.Length > 0)
+                    {
+                        for (int i = 0; i < drr.Length; i++)
+                        {
+                            strr[i] = drr[i]["Achse"].ToString();//wir initialisieren diesmal Projects
+                        }
+                        Array.Sort<string>(strr);
+                        return strr;
+
+                    }
+                    else
+                    {
+                        // On an empty section two rows are added in memory but not flushed, and
+                        // this call still returns null; the next read finds these rows.
+                        Configuration.Table.Rows.Add("Project", Configuration.sect);
+                        Configuration.Table.Rows.Add("SonstElemEigenschaftenAnzeigen", Configuration.sect);
+                    }
+                }
+                return null;
+            }
+        }
+        public static string ActiveProject
+        {
+            get
+            {
+                if (Configuration.ImportTable())
+                {
+                    // The active project is stored as one row keyed by Param 'LastProject' and
+                    // Achse 'MelnoTec'; its Wert holds the name.
+                    DataRow[] dtrr = Configuration.Table.Select("Param='LastProject' and Achse = 'MelnoTec'");
+                    if (dtrr.Length > 0)
+                        return dtrr[0]["Wert"].ToString();
+                }
+                return null;
+            }
+            set
+            {
+                // Only names already in Projects can become active; any other value is ignored
+                // without an error.
+                if (Projects.Contains(value))
+                {
+                    DataRow[] dtrr = Configuration.Table.Select("Param='LastProject' and Achse = 'MelnoTec'");//letztes bearbeitetes projekt
+                    if (dtrr.Length > 0)
+                        dtrr[0]["Wert"] = value;
+                    else
+                        Configuration.Table.Rows.Add("LastProject", value);
+                    // Every successful set writes the whole table to file at once.
+                    Configuration.FlushToFile();
+                }
+            }
+        }
+        /// <summary>
+        /// add new Project to Configfile
+        /// </summary>
+        /// <param name="projName"></param>
+        public static bool Add(string projName)
+        {
+            // Projects is read again on the next line, so the table is imported twice; strr is the
+            // copy that gets extended.
+            string[] strr = Projects;
+            if (!Projects.Contains(projName))
+            {
+                Array.Resize<string>(ref strr, strr.Length + 1);
+                strr[strr.Length - 1] = projName;
+                DataRow[] dtrr = Configuration.Table.Select("Param='" + Configuration.sect + "'");
+                // All project rows are removed and rewritten as Project0..ProjectN, so the stored
+                // order matches the sorted array plus the new name at the end.
+                for (int i = 0; i < dtrr.Length; i++)
+                    dtrr[i].Delete();//zwecks rename einfach alles löschen
+
+                for (int i = 0; i < strr.Length; i++)//anschliessend mit den kopien des arrays die Config wieder popeln
+                {
+                    string str = strr[i];
+                    Configuration.Table.Rows.Add($"Project{i}", str);
+                }
+
+                // ActiveProject must still name the old project here: its rows are copied before
+                // the active project is switched on the set below.
+                dtrr = Configuration.Table.Select("Param='" + ActiveProject?.Replace("'", "''") + "'");
+                string newstr;
+                for (int i = 0; i < dtrr.Length; i++)
+                {
+                    DataRow dr = dtrr[i];
+
+                    // Each copied row takes its Param from the old row's Wert, with the path
+                    // segment swapped and the old project name replaced, and keeps the old Achse.
+                    newstr = ((string)dr["Wert"]).Replace("\\Bauteile\\", "\\Gehäuse\\");
+                    newstr = newstr.Replace(ActiveProject, projName);
+                    Configuration.Table.Rows.Add(newstr, dr["Achse"]);
+                }
+                // Setting ActiveProject flushes, and the explicit flush after it writes the same
+                // state again.
+                ActiveProject = projName;
+                Configuration.FlushToFile();
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// delete a Project from Configfile
+        /// </summary>
+        /// <param name="projName"></param>
+        public static bool Delete(string projName)
+        {
+            // Same rewrite pattern as Add: remaining names are renumbered from Project0.
+            string[] strr = Projects;
+            if (Projects.Contains(projName))
+            {
+                List<string> res = new List<string>();
+                for (int i = 0; i < strr.Length; i++)
+                {
+                    if (strr[i] != projName)
+                        res.Add(strr[i]);
+                }
+                strr = res.ToArray();
+                DataRow[] dtrr = Configuration.Table.Select("Param='" + Configuration.sect + "'");
+                for (int i = 0; i < dtrr.Length; i++)
+                    dtrr[i].Delete();//zwecks rename einfach alles löschen
+
+                for (int i = 0; i < strr.Length; i++)//anschliessend mit den kopien des arrays die Config wieder popeln
+                {
+                    string str = strr[i];
+                    Configuration.Table.Rows.Add($"Project{i}", str);
+                }
+                // The removed project's own rows are handled by Configuration.bh before the table
+                // is flushed.
+                Configuration.bh(projName);
+                Configuration.FlushToFile();
+                // The first remaining name becomes active; when none remain, the active project
+                // keeps the deleted name.
+                if (strr.Length > 0)
+                    ActiveProject = strr[0];
+                return true;
+            }
+
+
+            return false;
+        }
+
+    }
+
+}

@@ -1,0 +1,30 @@
+using Inventor;
+using System.Security.Principal;
+
+/// <summary>
+/// Passes model-state changes on to the save handling, so a state switch is processed like a save
+/// that is about to happen.
+/// </summary>
+internal class DocumentSaveHandler
+{
+    
+    private readonly Inventor.Application _ap;
+    private readonly ModelStateEvents _inventorModelStateEvent;
+
+    #region INVENTOR EVENTS
+
+    private void _inventorModelStateEvent_ActiveStateChanged(_Document DocumentObject, ModelState ModelState,
+        EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)
+    {
+                NameValueMap SolutionContext = _ap.TransientObjects.CreateNameValueMap();
+
+                SolutionContext.Add("FileName", ((Inventor.Document) DocumentObject).FullFileName);
+                SolutionContext.Add("FileName", ((Document)DocumentObject).FullFileName);
+                // The original timing is not passed on; the save handler always sees kBefore,
+                // whatever BeforeOrAfter holds.
+                PridaNia.Tools.BeimSpeichernEvent.BeimSpeichern(DocumentObject,
+                    EventTimingEnum.kBefore, SolutionContext, out HandlingCodeEnum _);
+                HandlingCode = HandlingCodeEnum.kEventHandled;
+    }
+    #endregion
+}

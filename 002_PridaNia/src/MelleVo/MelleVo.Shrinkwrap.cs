@@ -1,0 +1,8 @@
+namespace MelleVo;
+
+/// <summary>
+/// Has no members, so instances carry no state.
+/// </summary>
+public class ShrinkwrapPresetExample
+{
+}

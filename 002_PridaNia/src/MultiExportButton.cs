@@ -1,0 +1,36 @@
+using System;
+using Microsoft.Win32;
+using System.Windows.Forms;
+using PridaNia.CommandForms;
+using Inventor;
+using PridaNia.Tools;
+using PridaNia.CommandForms.MultiExport;
+using PridaNia.CommandForms.KomponenteErsetzenDurchKopieMitZeichn;
+using PridaNia.CommandForms.QuickConnect;
+using PridaNia.CommandForms.iPropManager;
+using PlatzierenErsetzenMitModellzustand;
+using PridaNia.CommandForms.ITMultiInsert2023;
+using PridaNia;
+using PridaNia.CommandForms.Browsernamen;
+
+internal class MultiExportButton : RibbonButtonManager
+{
+    private readonly CommandDefinition commandDefinition;
+    #region Befehlsablauf
+
+    private void UserInputEventsCommandExecute(NameValueMap Context)
+    {
+        CommandCatalog.ua();
+        using (FrmMultiExport frmMulti = new FrmMultiExport(this.InventorApplication))
+        {
+            frmMulti.ShowDialog(System.Windows.Forms.Control.FromHandle(new IntPtr(InventorApplication.MainFrameHWND)));
+        }
+    }
+
+    private void UserInputEventsCommandHelp(NameValueMap Context, out HandlingCodeEnum HandlingCode)
+    {
+        CommonTools.ITHelpManager.OpenHelp(commandDefinition.HelpTopic);
+        HandlingCode = HandlingCodeEnum.kEventHandled;
+    }
+    #endregion
+}

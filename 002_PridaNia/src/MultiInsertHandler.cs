@@ -1,0 +1,150 @@
+using PridaNia.CommandForms.ITMultiInsert2023;
+using System;
+using System.Windows.Forms;
+using Inventor;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Keeps pattern parameters in step while the multi-insert form is open. It works out a group name
+/// for each parameter and copies a changed value to every other parameter in the same group.
+/// </summary>
+internal class MultiInsertHandler : RibbonButtonManager
+{        
+    private CommandDefinition commandDefinition;
+    private frmMultiEinfügen frmMultiEinfügen;
+    private ModelingEvents _modelingEvent;
+    private bool _multiEinfügenIsOpen;
+    private static string _iPartFactoryTableIntestineSymbol;
+    private static bool _editingiPart;
+
+
+    #region Events
+
+    private void ModelingEvents_OnChangeComponentPattern(_Document DocumentObject, Parameter Parameter, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)
+    {
+        HandlingCode = HandlingCodeEnum.kEventHandled;
+
+        // Writing linked values below raises this event again; the _editingiPart flag stops that
+        // from recursing.
+        if (_editingiPart == true) return;
+        // Acts only after the change, once Parameter.Value holds the new value.
+        if (BeforeOrAfter == EventTimingEnum.kBefore) return;
+        if (!_multiEinfügenIsOpen) return;
+
+        AssemblyDocument asmDoc = DocumentObject as AssemblyDocument;
+        if (asmDoc == null) return;
+
+        Inventor.Parameters asmDocParameters = asmDoc.ComponentDefinition.Parameters;
+        // A null name means the parameter drives no matching constraint or joint, so nothing is
+        // linked to it.
+        string name = GetPatternAssemblyConstrains(Parameter);
+        if (name == null) return;
+
+        bool HaveLinkedConstraints = false;
+        // The flag is set before the loop and cleared afterwards. An exception inside the loop
+        // would leave it set and block all later syncing.
+        _editingiPart = true;
+        foreach (Parameter linkedParameter in asmDocParameters)
+        {
+            // Skips the parameter that changed, so only the other parameters in its group are
+            // written.
+            if (linkedParameter != Parameter)
+            {
+                if (GetPatternAssemblyConstrains(linkedParameter) == name)
+                {
+                    linkedParameter.Value = Parameter.Value;
+                    HaveLinkedConstraints = true;
+                }
+            }
+        }
+        _editingiPart = false;
+        // The document is updated only once, and only when at least one value was copied.
+        if(HaveLinkedConstraints == true)((Document)InventorApplication.ActiveDocument).Update();
+
+    }
+
+    /// <summary>
+    /// Returns the group name from the first dependent that is an InsertConstraint or
+    /// AssemblyJoint, or null if there is none. Other dependent types are ignored.
+    /// </summary>
+    private static string GetPatternAssemblyConstrains(Parameter Parameter)
+    {
+        string name = null;
+        foreach (object dependent in Parameter.Dependents)
+        {
+            if (dependent is InsertConstraint)
+            {
+                InsertConstraint lineConstraint = dependent as InsertConstraint;
+                name = GetName(lineConstraint.Name);
+                break;
+            }
+            if (dependent is AssemblyJoint)
+            {
+                AssemblyJoint mateConstraint = dependent as AssemblyJoint;
+                name = GetName(mateConstraint.Name);
+                break;
+            }
+        }
+        return name;
+    }
+
+    /// <summary>
+    /// Reads the part between the first '_' and the first ':' that follows it. For example, with
+    /// prefix P, "P_A3:1" gives "A3". Any name without the prefix, the '_' or the ':' gives null.
+    /// </summary>
+    private static string GetName(string name)
+    {
+        // The prefix comes from the static field. StartsWith throws if that field is still null.
+        if (name.StartsWith(_iPartFactoryTableIntestineSymbol))
+        {
+            string[] split = name.Split('_');
+            if (split.Length > 1)
+            {
+                string[] split2 = split[1].Split(':');
+                if (split2.Length > 1)
+                {
+                    string value = split2[0];
+                    return value;
+                }
+            }
+        }
+        return null;
+    }
+
+    #endregion
+
+    #region Befehlsablauf
+
+    private void UserInputEventsCommandExecute(NameValueMap Context)
+    {
+        CommandCatalog.ua();
+        try
+        {
+            frmMultiEinfügen = new frmMultiEinfügen(InventorApplication, false);
+            // The open flag is set before the form is handed over, so pattern syncing is active
+            // while the form runs.
+            _multiEinfügenIsOpen = true;
+            CommandCatalog.ty(frmMultiEinfügen);
+            return;
+        }
+        catch
+        {
+        }
+        return;
+    }
+    /// <summary>
+    /// Clears the open flag so syncing stops, then disposes CommandCatalog.hza.
+    /// </summary>
+    private void frmMultiEinfügen_FormClosed(object sender, FormClosedEventArgs e)
+    {
+        _multiEinfügenIsOpen = false;
+        CommandCatalog.hza.Dispose();
+    }
+    private void UserInputEventsCommandHelp(NameValueMap Context, out HandlingCodeEnum HandlingCode)
+    {
+        CommonTools.ITHelpManager.OpenHelp(commandDefinition.HelpTopic);
+        HandlingCode = HandlingCodeEnum.kEventHandled;
+    }
+    #endregion
+
+}

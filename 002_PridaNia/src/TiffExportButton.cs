@@ -1,0 +1,42 @@
+using Microsoft.Win32;
+using System.Windows.Forms;
+using PridaNia.CommandForms;
+using Inventor;
+using PridaNia.Tools;
+using PridaNia.CommandForms.MultiExport;
+using PridaNia.CommandForms.KomponenteErsetzenDurchKopieMitZeichn;
+using PridaNia.CommandForms.QuickConnect;
+using PridaNia.CommandForms.iPropManager;
+using PlatzierenErsetzenMitModellzustand;
+using PridaNia.CommandForms.ITMultiInsert2023;
+using PridaNia;
+using PridaNia.CommandForms.Browsernamen;
+using System.Linq.Expressions;
+
+/// <summary>
+/// Ribbon button that exports the active edit document as TIFF through ExportTool, passing an empty
+/// string as the last argument.
+/// </summary>
+internal class TiffExportButton : RibbonButtonManager
+{
+    private readonly CommandDefinition commandDefinition;
+    #region Befehlsablauf
+
+    private void UserInputEventsCommandExecute(NameValueMap Context)
+    {
+        // CommandCatalog.ua runs before the export, the same first step most buttons here take.
+        CommandCatalog.ua();
+        ExportTool.Export(InventorApplication.ActiveEditDocument, ExportTool.Exportformats.TIFF, "");
+    }
+
+    /// <summary>
+    /// The help handler marks the event as handled so the help topic opened here is the only help
+    /// shown.
+    /// </summary>
+    private void UserInputEventsCommandHelp(NameValueMap Context, out HandlingCodeEnum HandlingCode)
+    {
+        CommonTools.ITHelpManager.OpenHelp(commandDefinition.HelpTopic);
+        HandlingCode = HandlingCodeEnum.kEventHandled;
+    }
+    #endregion
+}

@@ -1,0 +1,13 @@
+namespace LicenceApiClient
+{
+	public static class DefaultValues {
+		public static string[] ValidSoftwareNames = {
+			"FentaNia",
+			"KISSmount",
+			"KISSgear",
+			"KISSprofile",
+			"Interference",
+			"KISSdeform",			
+		};
+	}
+}
