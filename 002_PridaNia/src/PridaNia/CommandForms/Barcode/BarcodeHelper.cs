@@ -3,7 +3,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ZXing.Common;
-using ZXing.Windows.Compatibility;
+using ZXing;
 
 namespace PridaNia.CommandForms.Barcode
 {

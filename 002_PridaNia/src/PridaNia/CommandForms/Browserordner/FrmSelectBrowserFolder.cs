@@ -51,7 +51,7 @@ public class FrmSelectBrowserFolder : SfForm
         }
         catch (Exception ex)
         {
-            MessageBox.Show(Control.FromHandle(new nint(inventorApp.MainFrameHWND)), ex.ToString(), "Error in FrmSelectBrowserFolder:FrmSelectBrowserFolder:if (System.IO.File.Exists(ZielPfadBrowserOrdnerJetzt))", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            MessageBox.Show(Control.FromHandle(new IntPtr(inventorApp.MainFrameHWND)), ex.ToString(), "Error in FrmSelectBrowserFolder:FrmSelectBrowserFolder:if (System.IO.File.Exists(ZielPfadBrowserOrdnerJetzt))", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
         // Defaults apply when the file is missing, unreadable or empty, so the grid never starts
         // without entries.
@@ -194,7 +194,7 @@ public class FrmSelectBrowserFolder : SfForm
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(Control.FromHandle(new nint(inventorApp.MainFrameHWND)), ex.ToString(), "Error in FrmSelectBrowserFolder:DataGridViewBrowserOrdner_CellDoubleClick:System.IO.File.WriteAllLines(ZielPfadBrowserOrdnerJetzt, SpeicherWerte);", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(Control.FromHandle(new IntPtr(inventorApp.MainFrameHWND)), ex.ToString(), "Error in FrmSelectBrowserFolder:DataGridViewBrowserOrdner_CellDoubleClick:System.IO.File.WriteAllLines(ZielPfadBrowserOrdnerJetzt, SpeicherWerte);", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
         }

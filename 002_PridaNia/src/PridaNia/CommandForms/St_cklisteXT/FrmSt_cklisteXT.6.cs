@@ -10,7 +10,6 @@ using Syncfusion.WinForms.Controls;
 using ZXing;
 using ZXing.QrCode;
 using ZXing.QrCode.Internal;
-using ZXing.Windows.Compatibility;
 
 namespace PridaNia.CommandForms.StücklisteXT;
 /// <summary>
