@@ -2,6 +2,7 @@ using BatchPlot;
 using CommonTools;
 using CommonTools.CustomControls.AdvancedDataGridView;
 using IT2023Translate;
+using ITPlatzhalterEingabe;
 using FendaDor;
 using Syncfusion.WinForms.Controls;
 using Syncfusion.Windows.Forms.Tools;
