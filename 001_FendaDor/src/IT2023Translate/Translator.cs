@@ -95,6 +95,24 @@ namespace IT2023Translate
         }
 
         /// <summary>
+        /// A text without a message number has no row in the spreadsheet, so it comes back as
+        /// given, only normalised like a translated text.
+        /// </summary>
+        public static string Translate(string original)
+        {
+            return Translate(original, 0);
+        }
+
+        /// <summary>
+        /// Same as Translate(string, int, ...), with the original text given by its key in the
+        /// hidden string table.
+        /// </summary>
+        public static string Translate(int textKey, int ID, string opt1 = "")
+        {
+            return Translate(StringTable.hvk(textKey), ID, opt1);
+        }
+
+        /// <summary>
         /// Translate a text and replace potential options {}
         /// </summary>
         public static string Translate(string original, int ID, string[] opt)
@@ -356,5 +374,15 @@ namespace IT2023Translate
                 ChaseDirectory(more[i], csFiles);
             }
         }
+    }
+
+    /// <summary>
+    /// One member per language column of the translation spreadsheet; the member name is the
+    /// column name. German_DE comes first, so it is also the default.
+    /// </summary>
+    public enum Language
+    {
+        German_DE,
+        English_US
     }
 }

@@ -292,7 +292,7 @@ public class FrmBarcodeEdit : Form
     #region  Festlegen Eigabe an Formel
     private void TxtFormel_MouseDown(object sender, MouseEventArgs e)
     {
-        if (this.txtFormel.Text == PridaNia.IT2023Translate.Translator.Translate("Feld für Platzhalterausdruck - bsp: 5.4 Maße aus p1-p9", 10210))
+        if (this.txtFormel.Text == IT2023Translate.Translator.Translate("Feld für Platzhalterausdruck - bsp: 5.4 Maße aus p1-p9", 10210))
         {
             this.txtFormel.Font = this.Font;
             this.txtFormel.ForeColor = System.Drawing.SystemColors.WindowText;
@@ -310,7 +310,7 @@ public class FrmBarcodeEdit : Form
         {
             if (MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("Der Inhal: {0}{3}{1} {3}{2}", 10211, this.txtFormel.Text, "") + StringTable.hvk(78499) + IT2023Translate.Translator.Translate(StringTable.hvk(84447), 10212, "", "") + StringTable.hvk(88432) + IT2023Translate.Translator.Translate(StringTable.hvk(88728), 10213, "", ""), this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                this.txtBarcodeWert.Text = PridaNia.IT2023Translate.Translator.Translate("Inhalt wird beim Ausdruck gesetzt!", 10214);
+                this.txtBarcodeWert.Text = IT2023Translate.Translator.Translate("Inhalt wird beim Ausdruck gesetzt!", 10214);
             }
             return;
         }

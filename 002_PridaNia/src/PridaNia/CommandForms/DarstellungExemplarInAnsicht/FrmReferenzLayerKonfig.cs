@@ -7,8 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using static CommonLib.User32DllHelper;
 
-using IT2023Translate = CommonTools.ITTranslatePocket;
-
 
 namespace PridaNia.CommandForms.DarstellungExemplarInAnsicht
 {
