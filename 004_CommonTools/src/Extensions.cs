@@ -64,7 +64,15 @@ namespace CommonTools
             TextProperty,
             NumProperty,
             BoolProperty,
-            DateProperty
+            DateProperty,
+            // Integer numbers; the tables above give no property this type.
+            Ganzzahl,
+            // The same types under the names the dialogs use.
+            enumTypeUndef = NotSelected,
+            Text = TextProperty, String = TextProperty, enumTypeText = TextProperty,
+            Zahl = NumProperty, Number = NumProperty, Flieskommazahl = NumProperty, enumTypeNumber = NumProperty,
+            TrueFalse = BoolProperty, enumTypeBool = BoolProperty,
+            Datum = DateProperty, enumTypeDate = DateProperty
         }
         public static List<DialogLabelToInternalName> TabÜbersicht = new List<DialogLabelToInternalName>
         {

@@ -71,7 +71,7 @@ namespace PridaNia.Tools
                                         else
                                         {
                                             // Fetch the property.
-                                            var property = CommonTools.PropertiesIO.GetIproperty(document.PropertySets, Quell_IProperty, ref progType1, ref partType);
+                                            var property = CommonTools.PropertiesIO.GetIproperty(document.PropertySets, Quell_IProperty, out progType1, out partType);
                                             // A source that cannot be found gives null content,
                                             // and then the row changes nothing and reports
                                             // nothing.
@@ -82,7 +82,7 @@ namespace PridaNia.Tools
                                         // property.
                                         Ziel_IProperty = Ziel_IProperty.Replace("$IP:", string.Empty);
 
-                                        var property2 = CommonTools.PropertiesIO.GetIproperty(document.PropertySets, Ziel_IProperty, ref progType2, ref partType);
+                                        var property2 = CommonTools.PropertiesIO.GetIproperty(document.PropertySets, Ziel_IProperty, out progType2, out partType);
 
 
                                         //Update IProperties
@@ -192,7 +192,7 @@ namespace PridaNia.Tools
 
                             // Properties of types other than string, double, DateTime or bool are
                             // left unchanged without a message.
-                            var prop = CommonTools.PropertiesIO.GetIproperty(document.PropertySets, property, ref progType, ref beschreibung);
+                            var prop = CommonTools.PropertiesIO.GetIproperty(document.PropertySets, property, out progType, out beschreibung);
                             if (prop != null)
                             {
                                 //overwrite inventor parameters if they exists

@@ -46,7 +46,7 @@ namespace PridaNia.CommandForms.Batchplot
                                 _propWert = item.ItemNumber;
                             else
                             {
-                                _propWert = (string)PropertiesIO.GetIpropertyValue(occ, property, ref _typeOfValue, ref _nameField);
+                                _propWert = (string)PropertiesIO.GetIpropertyValue(occ, property, out _typeOfValue, out _nameField);
                             }
                         }
 
@@ -214,7 +214,7 @@ namespace PridaNia.CommandForms.Batchplot
                             }
                             else
                             {
-                                string _propWert = (string)PropertiesIO.GetIpropertyValue(doc, comboBoxFileType.SelectedItem.ToString(), ref _typeOfValue, ref _nameField);
+                                string _propWert = (string)PropertiesIO.GetIpropertyValue(doc, comboBoxFileType.SelectedItem.ToString(), out _typeOfValue, out _nameField);
                                 FileTable.Rows.Add(Path.GetFileName(_fullFileName + ".pdf"), true, _propWert, _fullFileName + ".pdf");
                             }
                         }
@@ -238,7 +238,7 @@ namespace PridaNia.CommandForms.Batchplot
                         }
                         else
                         {
-                            string _propWert = (string)PropertiesIO.GetIpropertyValue(doc, comboBoxFileType.SelectedItem.ToString(), ref _typeOfValue, ref _nameField);
+                            string _propWert = (string)PropertiesIO.GetIpropertyValue(doc, comboBoxFileType.SelectedItem.ToString(), out _typeOfValue, out _nameField);
                             FileTable.Rows.Add(Path.GetFileName(_fullFileName + ".dwg"), true, _propWert, _fullFileName + ".dwg");
                         }
                     }

@@ -1059,10 +1059,10 @@ namespace PridaNia.CommandForms.Browsernamen
             string creaname = "";
             System.Type type = null;
             string library = null;
-            object ip1value = CommonTools.PropertiesIO.GetIpropertyValue(oCompOcc, StringTable.hvk(124324), BrowserIAMKonfig.ExemplarEigschVorDateiEigsch, ref type, ref library);
+            object ip1value = CommonTools.PropertiesIO.GetIpropertyValue(oCompOcc, StringTable.hvk(124324), BrowserIAMKonfig.ExemplarEigschVorDateiEigsch, out type, out library);
             string name_nr = ip1value == null ? string.Empty : ip1value.ToString();
 
-            object ip2value = CommonTools.PropertiesIO.GetIpropertyValue(oCompOcc, StringTable.hvk(130988), BrowserIAMKonfig.ExemplarEigschVorDateiEigsch, ref type, ref library);
+            object ip2value = CommonTools.PropertiesIO.GetIpropertyValue(oCompOcc, StringTable.hvk(130988), BrowserIAMKonfig.ExemplarEigschVorDateiEigsch, out type, out library);
             string name_bz = ip2value == null ? string.Empty : ip2value.ToString();
 
             // The file name wins only if it is not empty; an unsaved document falls back to its
@@ -1101,7 +1101,7 @@ namespace PridaNia.CommandForms.Browsernamen
                             if (rows.Length == 1)
                                 vallabel = (string)rows[0][StringTable.hvk(73680)];
                         }
-                        object ipvalue = CommonTools.PropertiesIO.GetIpropertyValue(oCompOcc, vallabel, BrowserIAMKonfig.ExemplarEigschVorDateiEigsch, ref type, ref library);
+                        object ipvalue = CommonTools.PropertiesIO.GetIpropertyValue(oCompOcc, vallabel, BrowserIAMKonfig.ExemplarEigschVorDateiEigsch, out type, out library);
                         if (ipvalue != null && !string.IsNullOrEmpty(ipvalue.ToString()))
                             creaname = creaname + ipvalue.ToString() + BrowserIAMKonfig.ExemplarnameTrennzeichen;
                     }
@@ -1137,10 +1137,10 @@ namespace PridaNia.CommandForms.Browsernamen
             string creaname = "";
             System.Type type = null;
             string library = null;
-            object ipvalue1 = CommonTools.PropertiesIO.GetIpropertyValue(oCompDoc, StringTable.hvk(69869), ref type, ref library);
+            object ipvalue1 = CommonTools.PropertiesIO.GetIpropertyValue(oCompDoc, StringTable.hvk(69869), out type, out library);
             string name_nr = ipvalue1 == null ? string.Empty : ipvalue1.ToString();
 
-            object ipvalue2 = CommonTools.PropertiesIO.GetIpropertyValue(oCompDoc, StringTable.hvk(73516), ref type, ref library);
+            object ipvalue2 = CommonTools.PropertiesIO.GetIpropertyValue(oCompDoc, StringTable.hvk(73516), out type, out library);
             string name_bz = ipvalue2 == null ? string.Empty : ipvalue2.ToString();
             if (BrowserIAMKonfig.ExemplarnameDateiname && DocName.Length > 0)
                 creaname = DocName;
@@ -1163,7 +1163,7 @@ namespace PridaNia.CommandForms.Browsernamen
                     {
                         if (string.IsNullOrEmpty(BrowserIAMKonfig.BenutzerdefNamen[i1]) || BrowserIAMKonfig.BenutzerdefNamen[i1] == IT2023Translate.Translator.Translate(StringTable.hvk(69678), 1224, "", ""))
                             break;
-                        object ipvalue = CommonTools.PropertiesIO.GetIpropertyValue(oCompDoc, BrowserIAMKonfig.BenutzerdefNamen[i1], ref type, ref library);
+                        object ipvalue = CommonTools.PropertiesIO.GetIpropertyValue(oCompDoc, BrowserIAMKonfig.BenutzerdefNamen[i1], out type, out library);
                         string value = ipvalue == null ? string.Empty : ipvalue.ToString();
                         if (!string.IsNullOrEmpty(value))
                             creaname = creaname + value + BrowserIAMKonfig.ExemplarnameTrennzeichen;

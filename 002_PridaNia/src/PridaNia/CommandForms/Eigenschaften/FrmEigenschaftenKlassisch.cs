@@ -505,12 +505,12 @@ namespace PridaNia.CommandForms.Eigenschaften
                             mOcc.OccurrencePropertySetsEnabled = true;
                         }
 
-                        value = CommonTools.PropertiesIO.GetIpropertyValue(mOcc.OccurrencePropertySets, configRow, ref propertyType, ref expression);
+                        value = CommonTools.PropertiesIO.GetIpropertyValue(mOcc.OccurrencePropertySets, configRow, out propertyType, out expression);
                         labelActiveEdit.Visible = true;
                     }
                     else
                     {
-                        value = CommonTools.PropertiesIO.GetIpropertyValue(mDoc.PropertySets, configRow, ref propertyType, ref expression);
+                        value = CommonTools.PropertiesIO.GetIpropertyValue(mDoc.PropertySets, configRow, out propertyType, out expression);
                     }
 
                     // A property whose stored type differs from the configured type is left out of
@@ -1429,7 +1429,7 @@ namespace PridaNia.CommandForms.Eigenschaften
                             // The new property is added to the first occurrence property set,
                             // while the lookup searches all occurrence sets.
                             propertySet = mOcc.OccurrencePropertySets[1];
-                            property = CommonTools.PropertiesIO.GetIproperty(mOcc.OccurrencePropertySets, propertyName, ref propertyType, ref expression);
+                            property = CommonTools.PropertiesIO.GetIproperty(mOcc.OccurrencePropertySets, propertyName, out propertyType, out expression);
                         }
                         else
                         {
@@ -1439,7 +1439,7 @@ namespace PridaNia.CommandForms.Eigenschaften
                             }
 
                             propertySet = mDoc.PropertySets[4];
-                            property = CommonTools.PropertiesIO.GetIproperty(mDoc.PropertySets, propertyName, ref propertyType, ref expression);
+                            property = CommonTools.PropertiesIO.GetIproperty(mDoc.PropertySets, propertyName, out propertyType, out expression);
                         }
 
                         var gridRow = GetGridRow(row.Index);

@@ -191,8 +191,8 @@ namespace PridaNia.CommandForms.MultiExport
                             : PropertyNameTextBox.Text;
                         System.Type symboltype = null;
                         string symbolValueString = null;
-                        newRow["Wert"] = PropertiesIO.GetIpropertyValue(doc, iproName, ref symboltype,
-                            ref symbolValueString);
+                        newRow["Wert"] = PropertiesIO.GetIpropertyValue(doc, iproName, out symboltype,
+                            out symbolValueString);
                     }
                 
 
@@ -413,8 +413,8 @@ namespace PridaNia.CommandForms.MultiExport
                             : PropertyNameTextBox.Text;
                         System.Type symboltype = null;
                         string symbolValueString = null;
-                        newRow["Wert"] = PropertiesIO.GetIpropertyValue(tempDoc, iproName, ref symboltype,
-                                                           ref symbolValueString);
+                        newRow["Wert"] = PropertiesIO.GetIpropertyValue(tempDoc, iproName, out symboltype,
+                                                           out symbolValueString);
                     }
                 }
                 catch (Exception ex)

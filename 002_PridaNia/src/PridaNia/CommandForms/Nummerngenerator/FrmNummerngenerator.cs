@@ -521,7 +521,7 @@ namespace PridaNia.CommandForms.Nummerngenerator
                             // Reads the current value of the property named in the cell from the
                             // document being edited. A missing type falls back to string and a
                             // null value to "", so a mapping is always added.
-                            Object obj = PropertiesIO.GetIpropertyValue((Inventor.Document)_invApp.ActiveEditDocument, propName, ref propType, ref propInfo);
+                            Object obj = PropertiesIO.GetIpropertyValue((Inventor.Document)_invApp.ActiveEditDocument, propName, out propType, out propInfo);
                             if (propType == null)
                             {
                                 propType = typeof(string);
@@ -579,7 +579,7 @@ namespace PridaNia.CommandForms.Nummerngenerator
                             string propName = tmpTable.Rows[0][0].ToString();
                             string propValue = string.Empty;
                             Type propType = null;
-                            Object obj = PropertiesIO.GetIpropertyValue((Inventor.Document)_invApp.ActiveEditDocument, propName, ref propType, ref propInfo);
+                            Object obj = PropertiesIO.GetIpropertyValue((Inventor.Document)_invApp.ActiveEditDocument, propName, out propType, out propInfo);
                             if (propType == null)
                             {
                                 propType = typeof(string);

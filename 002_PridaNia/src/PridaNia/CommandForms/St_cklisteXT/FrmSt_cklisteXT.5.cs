@@ -286,7 +286,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 														{
 															PropertySets propOsets = subOcc.OccurrencePropertySets;
 															var temp = PropertiesIO.GetIpropertyValue
-																		   (propOsets, s1, ref t, ref s);
+																		   (propOsets, s1, out t, out s);
 
 															if (o == null)
 															{
@@ -317,7 +317,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 												{
 													propsABs = bOMRow.OccurrencePropertySets;
 													o = PropertiesIO.GetIpropertyValue
-														(propsABs, s1, ref t, ref s);
+														(propsABs, s1, out t, out s);
 												}
 											}
 											#endregion
@@ -335,7 +335,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 													propsAB = ((Document)d.Document).PropertySets;
 												}
 												o = PropertiesIO.GetIpropertyValue
-														(propsAB, s1, ref t, ref s);
+														(propsAB, s1, out t, out s);
 											}
 											LogBuilder.AppendLine($"{s1} Else {DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond}");
 										}
@@ -352,7 +352,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 											}
 											if (s1 == "Bezeichnung" || s1 == "Description")
 												s1 = "Surface";
-											o = CommonTools.PropertiesIO.GetIpropertyValue(propOs, string.Concat("Lannedor Artikelnummer:", s1), ref t, ref s);
+											o = CommonTools.PropertiesIO.GetIpropertyValue(propOs, string.Concat("Lannedor Artikelnummer:", s1), out t, out s);
 											if (o != null)
 											{
 												#region Formattierung

@@ -130,7 +130,7 @@ namespace PridaNia.CommandForms.iPropManager
 
                             if (propSetIndex < 4)
                             {
-                                label = PropertiesIO.GetDialogLabelFromInternalName(name, ref labelFlag);
+                                label = PropertiesIO.GetDialogLabelFromInternalName(name, out labelFlag);
                                 if (!parameterNames.Contains(label))
                                     continue;
                             }
@@ -177,7 +177,7 @@ namespace PridaNia.CommandForms.iPropManager
 
                     if (doc is PartDocument part)
                     {
-                        label = PropertiesIO.GetDialogLabelFromInternalName("Material", ref labelFlag);
+                        label = PropertiesIO.GetDialogLabelFromInternalName("Material", out labelFlag);
                         if (propertyGroups.TryGetValue("Material", out var matExisting))
                         {
                             var componentDefinition = part.ComponentDefinition;
@@ -294,7 +294,7 @@ namespace PridaNia.CommandForms.iPropManager
             PropertySetCombo.Items.Clear();
             foreach (var entry in propertyGroups.Values)
             {
-                var entryLabel = PropertiesIO.GetDialogLabelFromInternalName(entry.Label, ref labelFlag);
+                var entryLabel = PropertiesIO.GetDialogLabelFromInternalName(entry.Label, out labelFlag);
                 if (entry.Items.Count > 0)
                     PropertySetCombo.Items.Add(entryLabel);
             }
