@@ -647,6 +647,8 @@ namespace FendaDor
 
 static class Program
 {
+    internal static readonly string thisAssemblyName = typeof(Program).Assembly.GetName().Name;
+
     [STAThread]
     static void Main()
     {

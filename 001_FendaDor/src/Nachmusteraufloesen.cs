@@ -241,7 +241,10 @@ namespace FendaDor
             KonfigurationIAM,
             KonfigurationIPN,
             KonfigurationIDW_Pfad,
-            KonfigurationIDW_Dateiname
+            KonfigurationIDW_Dateiname,
+            // Folder and file name of a project file (.ipj), read by the quick-open dialog.
+            ProjektDatei,
+            ProjektDateiName
         }
     }
 }

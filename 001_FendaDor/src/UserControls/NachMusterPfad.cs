@@ -4,8 +4,8 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-using static NachMusterAuflösen;
-using static FendaDor.Program;
+using static FendaDor.NachMusterAuflösen;
+using static Program;
 using static IT2023Translate.Translator;
 
 namespace FendaDor.UserControls

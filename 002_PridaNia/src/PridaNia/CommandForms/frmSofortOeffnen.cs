@@ -236,7 +236,7 @@ namespace PridaNia.CommandForms
 			// Only the returned folder is used here. An empty folder means no pattern matched, so
 			// the part is looked for in the workspace "Normteile" subfolder. Example: number 4711
 			// with no pattern gives Workspace\Normteile\4711.ipt.
-			string sPfadFolder = FendaDor.NachMusterAuflösen.PfadAusMusterLesen(FendaDor.NachMusterAuflösen.KonfigBereich.Normteil, sDateiname, out sPfad);
+			string sPfadFolder = FendaDor.NachMusterAuflösen.PfadAusMusterLesen(FendaDor.NachMusterAuflösen.KonfigBereich.KonfigurationIPT, sDateiname, out sPfad);
 			if (sPfadFolder == "")
 			{
 				sPfadFolder = m_oApp.FileLocations.Workspace;
@@ -312,7 +312,7 @@ namespace PridaNia.CommandForms
 			else
 			{
 				string sPfad;
-				string sPfadFolder = FendaDor.NachMusterAuflösen.PfadAusMusterLesen(FendaDor.NachMusterAuflösen.KonfigBereich.NormBaugruppe, sDateiname, out sPfad);
+				string sPfadFolder = FendaDor.NachMusterAuflösen.PfadAusMusterLesen(FendaDor.NachMusterAuflösen.KonfigBereich.KonfigurationIAM, sDateiname, out sPfad);
 				if (sPfadFolder == "")
 				{
 					sPfadFolder = m_oApp.FileLocations.Workspace;
@@ -389,7 +389,7 @@ namespace PridaNia.CommandForms
 			string sPfad;
 			// Drawings fall back to the workspace "Projekte" folder and always get the .idw
 			// extension. A typed number therefore never finds a .dwg.
-			string sPfadFolder = FendaDor.NachMusterAuflösen.PfadAusMusterLesen(FendaDor.NachMusterAuflösen.KonfigBereich.Zeichnung, sDateiname, out sPfad);
+			string sPfadFolder = FendaDor.NachMusterAuflösen.PfadAusMusterLesen(FendaDor.NachMusterAuflösen.KonfigBereich.KonfigurationIDW_Pfad, sDateiname, out sPfad);
 			if (sPfadFolder == "")
 			{
 				sPfadFolder = m_oApp.FileLocations.Workspace;
@@ -434,17 +434,15 @@ namespace PridaNia.CommandForms
 			else
 			{
 				string sPfad;
-				// The folder and file name are resolved by two separate patterns. sPfad from the
-				// folder lookup is handed by ref into the file-name lookup, so the folder lookup
-				// must run first. If no file-name pattern matches, the typed text itself is used
-				// as the name.
+				// The folder and file name are resolved by two separate patterns. If no file-name
+				// pattern matches, the typed text itself is used as the name.
 				string sPfadFolder = FendaDor.NachMusterAuflösen.PfadAusMusterLesen(FendaDor.NachMusterAuflösen.KonfigBereich.ProjektDatei, sDateiname, out sPfad);
 				if (sPfadFolder == "")
 				{
 					sPfadFolder = m_oApp.FileLocations.Workspace;
 					sPfadFolder += @"\";
 				}
-				sDateinameVoll = FendaDor.NachMusterAuflösen.DateinameAusMusterLesen(FendaDor.NachMusterAuflösen.KonfigBereich.ProjektDateiName, sDateiname, ref sPfad);
+				sDateinameVoll = FendaDor.NachMusterAuflösen.DateinameAusMusterLesen(FendaDor.NachMusterAuflösen.KonfigBereich.ProjektDateiName, sDateiname, out sPfad);
 				if (sDateinameVoll == "")
 					sDateinameVoll = sDateiname;
 				sDateinameVoll = sPfadFolder + sDateinameVoll + @".ipj";

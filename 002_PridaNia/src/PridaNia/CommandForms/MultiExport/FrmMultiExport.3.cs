@@ -311,7 +311,7 @@ namespace PridaNia.CommandForms.MultiExport
         {
             //1. den Speicherpfad herausfinden
             var configPfad = FendaDor.NachMusterAuflösen.PfadAusMusterLesen(
-                FendaDor.NachMusterAuflösen.KonfigBereich.Zeichnungsdokumente,
+                FendaDor.NachMusterAuflösen.KonfigBereich.KonfigurationIDW_Pfad,
                 muster, out var musterWert, null);
             //Pfad wurde nicht gefunden
             if (configPfad == "")
@@ -324,7 +324,7 @@ namespace PridaNia.CommandForms.MultiExport
 
             //2. den Zeichnungsnamen ermitteln
             var dateiname = FendaDor.NachMusterAuflösen.DateinameAusMusterLesen(
-                FendaDor.NachMusterAuflösen.KonfigBereich.Projektzeichnungsdokumente, muster, ref musterWert, null);
+                FendaDor.NachMusterAuflösen.KonfigBereich.KonfigurationIDW_Dateiname, muster, out musterWert, null);
             if (dateiname == "")
             {
                 dateiname = muster;
