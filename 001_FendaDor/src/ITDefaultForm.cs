@@ -163,6 +163,15 @@ namespace FendaDor
             // saved size is enlarged to it.
             MinimumSize = defaultSize;
         }
+        /// <summary>
+        /// SetLocationAndSize for a dialog shown over Inventor: the fallback position is 100 px
+        /// inside the Inventor main window, and minSize is the default and minimum size. A form
+        /// that is not sizeable keeps its designed size.
+        /// </summary>
+        public void PositionForm(Inventor.Application app, Point savedLocation, Size savedSize, Size minSize, bool sizeable)
+        {
+            SetLocationAndSize(savedLocation, new Point(app.Left + 100, app.Top + 100), sizeable ? savedSize : Size, minSize);
+        }
         protected override void WndProc(ref Message m)
         {
 
@@ -269,7 +278,7 @@ namespace FendaDor
         /// collection. Each distinct text gets a number, counting up from startIndex. A text seen
         /// before reuses its earlier number, so equal captions share one entry number.
         /// </summary>
-        public static string ListControlTexts(ControlCollection controls, Int32 startIndex, Control ignore = null, Boolean showUndefined = false)
+        public static string ListControlTexts(Control.ControlCollection controls, Int32 startIndex, Control ignore = null, Boolean showUndefined = false)
         {
             List<string> xlsx = new List<string>();
             // xlsxKeys is static and is reset on every call. Calls running at the same time would
@@ -299,7 +308,7 @@ namespace FendaDor
         /// because they have no Name are still searched for children, because the recursive call at
         /// the end runs for every control except the one being ignored.
         /// </summary>
-        private static void CollectControlTexts(ControlCollection controls, ref Int32 index, List<string> code, List<string> xlsx, Control ignore,
+        private static void CollectControlTexts(Control.ControlCollection controls, ref Int32 index, List<string> code, List<string> xlsx, Control ignore,
             Boolean showUndefined = false)
         {
             string rs;

@@ -12,7 +12,7 @@ using FendaDor;
 
 namespace PridaNia.CommandForms.Eigenschaften
 {
-    public partial class FrmEigenschaftenKlassisch : ITFormTemplate
+    public partial class FrmEigenschaftenKlassisch : ITDefaultForm
     {
         private enum CellMark
         {
