@@ -31,7 +31,7 @@ internal class AssemblyEnableButton : RibbonButtonManager
             // Enabled by default; it is turned off again only when an assembly has an active
             // occurrence.
             CreatedButton.Enabled = true;
-            ThisAssDocument = this.InventorApplication.ActiveDocument as AssemblyDocument;
+            ThisAssDocument = InventorApplication.ActiveDocument as AssemblyDocument;
             if (!(ThisAssDocument == null))
             {
                 if (!(ThisAssDocument.ComponentDefinition.ActiveOccurrence == null))

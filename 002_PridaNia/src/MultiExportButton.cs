@@ -21,7 +21,7 @@ internal class MultiExportButton : RibbonButtonManager
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();
-        using (FrmMultiExport frmMulti = new FrmMultiExport(this.InventorApplication))
+        using (FrmMultiExport frmMulti = new FrmMultiExport(InventorApplication))
         {
             frmMulti.ShowDialog(System.Windows.Forms.Control.FromHandle(new IntPtr(InventorApplication.MainFrameHWND)));
         }

@@ -22,7 +22,7 @@ internal class QuickOpenButton : RibbonButtonManager
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();
-        using (frmSofortOeffnen frmMulti = new frmSofortOeffnen(this.InventorApplication))
+        using (frmSofortOeffnen frmMulti = new frmSofortOeffnen(InventorApplication))
         {
             frmMulti.ShowDialog(System.Windows.Forms.Control.FromHandle(new IntPtr(InventorApplication.MainFrameHWND)));
         }

@@ -27,7 +27,7 @@ internal class ReferenceExchangeButton : RibbonButtonManager
     {
         CommandCatalog.ua();
         // The using block disposes the dialog after ShowDialog returns.
-        using (FrmChangeRef frmMulti = new FrmChangeRef(this.InventorApplication))
+        using (FrmChangeRef frmMulti = new FrmChangeRef(InventorApplication))
         {
             frmMulti.ShowDialog(System.Windows.Forms.Control.FromHandle(new IntPtr(InventorApplication.MainFrameHWND)));
         }
