@@ -1,5 +1,5 @@
 using Inventor;
-using PridaNia.Inventor.Properties;
+using PridaNia.Properties;
 using IT2023Translate;
 using System;
 using System.Collections.Generic;

@@ -438,14 +438,14 @@ public class FrmBarcodeEdit : Form
     private System.Drawing.Image KGBarcode()
     {
         System.Drawing.Image value = BarcodeHelper.GetBarcodeImage(
-            GetValueFormel: this.chkWertAusFormel.Checked,
-            PlatzhalterStr: this.txtFormel.Text,
-            Barcodestr: this.txtBarcodeWert.Text,
-            BreiteStr: this.txtBreite.Text,
-            HöheStr: this.txtHoehe.Text,
-            TextHeight: this.txtTextHoehe.Text,
-            BarcodeStr: this.cboBarcodeTyp.SelectedItem.ToString(),
-            AlsTextShow: this.chkWertAlsText.Checked);
+            wertAusFormel: this.chkWertAusFormel.Checked,
+            formel: this.txtFormel.Text,
+            txtData: this.txtBarcodeWert.Text,
+            txtBreite: this.txtBreite.Text,
+            txtHöhe: this.txtHoehe.Text,
+            txtTextH: this.txtTextHoehe.Text,
+            codierung: this.cboBarcodeTyp.SelectedItem.ToString(),
+            rawDataAnzeigen: this.chkWertAlsText.Checked);
         return value;
     }
     #endregion
@@ -568,15 +568,15 @@ public class FrmBarcodeEdit : Form
                         if (oBarcodeWert != s1BarcodeText)
                         {
                             System.Drawing.Image oChangedBarcodeImage = BarcodeHelper.GetBarcodeImage(
-                                GetValueFormel: !string.IsNullOrEmpty(s1Formel),
-                                PlatzhalterStr: s1Formel,
-                                Barcodestr: oBarcodeWert,
-                                BreiteStr: sPaced[0],
-                                HöheStr: sPaced[1],
-                                TextHeight: fTextSize.ToString(),
-                                BarcodeStr: s1Typ,
-                                AlsTextShow: bAlsText);
-                            Inventor.SketchedSymbolDefinition barcodeSymbolD = BarcodeHelper.CreateOrUpdateSketchedSymbolDef(oChangedBarcodeImage, s1Typ, oBarcodeWert, s1Formel, bAlsText: bAlsText, fTextSize: fTextSize);
+                                wertAusFormel: !string.IsNullOrEmpty(s1Formel),
+                                formel: s1Formel,
+                                txtData: oBarcodeWert,
+                                txtBreite: sPaced[0],
+                                txtHöhe: sPaced[1],
+                                txtTextH: fTextSize.ToString(),
+                                codierung: s1Typ,
+                                rawDataAnzeigen: bAlsText);
+                            Inventor.SketchedSymbolDefinition barcodeSymbolD = BarcodeHelper.CreateOrUpdateSketchedSymbolDef(oChangedBarcodeImage, s1Typ, oBarcodeWert, s1Formel, wertAlsText: bAlsText, txtSkalierfaktor: fTextSize);
 
                             #region schreiben von überschriebenen Daten an Barcode mit neuem SketchedSymbolDefinition
                             foreach (Inventor.Sheet eSheet in invDoc.Sheets)
