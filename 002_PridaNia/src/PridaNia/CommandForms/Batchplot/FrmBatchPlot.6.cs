@@ -425,16 +425,5 @@ namespace PridaNia.CommandForms.Batchplot
         private void HandleNoOpClick(object sender, EventArgs e)
         {
         }
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing)
-            {
-                if (components != null)
-                {
-                    components.Dispose();
-                }
-            }
-            base.Dispose(disposing);
-        }
     }
 }
