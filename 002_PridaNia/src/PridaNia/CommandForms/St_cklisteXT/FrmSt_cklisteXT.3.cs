@@ -83,9 +83,9 @@ namespace PridaNia.CommandForms.StücklisteXT {
       // If the key is missing or the text is not a valid boolean, the flag stays false and the
       // spreadsheet branch below is used.
       if (FendaDor.Configuration.ReadLine(
-            Section: ci.StücklisteXT,
-            Key: ci.OptionenAnzeigen,
-            ReadValue: out sOptionenAnzeigen) == true) {
+            parent: ci.StücklisteXT,
+            fieldname: ci.OptionenAnzeigen,
+            value: out sOptionenAnzeigen) == true) {
         
         Boolean.TryParse(sOptionenAnzeigen, out bOptionenAnzeigen);
       }
@@ -93,9 +93,9 @@ namespace PridaNia.CommandForms.StücklisteXT {
       if (bOptionenAnzeigen == true) {
         string sRessourcenTabelle;
         if (FendaDor.Configuration.ReadLine(
-              Section: ci.StücklisteXT,
-              Key: ci.RessourcenTabelle,
-              ReadValue: out sRessourcenTabelle) == true) {
+              parent: ci.StücklisteXT,
+              fieldname: ci.RessourcenTabelle,
+              value: out sRessourcenTabelle) == true) {
                 
           DataTable dtRessourcenTabelle = FendaDor.ConfigurationConverters.Xml2DataTable(
             Path: ci.RessourcenTabelle, 
@@ -117,9 +117,9 @@ namespace PridaNia.CommandForms.StücklisteXT {
       } else {
         string sListeOptionen;
         if (FendaDor.Configuration.ReadLine(
-              Section: ci.StücklisteXT,
-              Key: ci.ListeOptionen,
-              ReadValue: out sListeOptionen) == true) {
+              parent: ci.StücklisteXT,
+              fieldname: ci.ListeOptionen,
+              value: out sListeOptionen) == true) {
 
           // Every sheet is read; the first column of a row only decides whether the row counts,
           // and the values from the second column on become source names.
@@ -144,9 +144,9 @@ namespace PridaNia.CommandForms.StücklisteXT {
       }
 
       if (FendaDor.Configuration.ReadLine(
-            Section: ci.StücklisteXT_Vorlagen,
-            Key: ci.AllgemeineDatentabelle,
-            ReadValue: out string sTemplateSchablone) == true) {
+            parent: ci.StücklisteXT_Vorlagen,
+            fieldname: ci.AllgemeineDatentabelle,
+            value: out string sTemplateSchablone) == true) {
 
         DataTable dtTemplateSchablone = FendaDor.ConfigurationConverters.Xml2DataTable(
           Path: ci.AllgemeineDatentabelle,
