@@ -1403,5 +1403,149 @@ namespace PridaNia.Properties
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+
+        public static string Marker_HelpWebsite
+        {
+            get
+            {
+                return ResourceManager.GetString("Marker_HelpWebsite", resourceCulture);
+            }
+        }
+
+        public static string Marker_Linienart
+        {
+            get
+            {
+                return ResourceManager.GetString("Marker_Linienart", resourceCulture);
+            }
+        }
+
+        public static string Marker_TextFarbe
+        {
+            get
+            {
+                return ResourceManager.GetString("Marker_TextFarbe", resourceCulture);
+            }
+        }
+
+        public static string Marker_Trennzeichen
+        {
+            get
+            {
+                return ResourceManager.GetString("Marker_Trennzeichen", resourceCulture);
+            }
+        }
+
+        public static string SymbolDefinitionFaecherumrandung
+        {
+            get
+            {
+                return ResourceManager.GetString("SymbolDefinitionFaecherumrandung", resourceCulture);
+            }
+        }
+
+        public static string strColumnNameColumnText
+        {
+            get
+            {
+                return ResourceManager.GetString("strColumnNameColumnText", resourceCulture);
+            }
+        }
+
+        public static string strColumnNameTitleCommon
+        {
+            get
+            {
+                return ResourceManager.GetString("strColumnNameTitleCommon", resourceCulture);
+            }
+        }
+
+        public static string strConfigSaveError
+        {
+            get
+            {
+                return ResourceManager.GetString("strConfigSaveError", resourceCulture);
+            }
+        }
+
+        public static string strErrorOccured
+        {
+            get
+            {
+                return ResourceManager.GetString("strErrorOccured", resourceCulture);
+            }
+        }
+
+        public static string strFileNotExisits
+        {
+            get
+            {
+                return ResourceManager.GetString("strFileNotExisits", resourceCulture);
+            }
+        }
+
+        public static string strInvalidNotSavedErrorLines
+        {
+            get
+            {
+                return ResourceManager.GetString("strInvalidNotSavedErrorLines", resourceCulture);
+            }
+        }
+
+        public static string strNewlineDash
+        {
+            get
+            {
+                return ResourceManager.GetString("strNewlineDash", resourceCulture);
+            }
+        }
+
+        public static string strNoCheckboxChecked
+        {
+            get
+            {
+                return ResourceManager.GetString("strNoCheckboxChecked", resourceCulture);
+            }
+        }
+
+        public static string strNoColumnConfigSelected
+        {
+            get
+            {
+                return ResourceManager.GetString("strNoColumnConfigSelected", resourceCulture);
+            }
+        }
+
+        public static string strNoFilterSelected
+        {
+            get
+            {
+                return ResourceManager.GetString("strNoFilterSelected", resourceCulture);
+            }
+        }
+
+        public static string strNoHeaderSelected
+        {
+            get
+            {
+                return ResourceManager.GetString("strNoHeaderSelected", resourceCulture);
+            }
+        }
+
+        public static string strNoPreviewSize
+        {
+            get
+            {
+                return ResourceManager.GetString("strNoPreviewSize", resourceCulture);
+            }
+        }
+
+        public static string strNoThumbnailSize
+        {
+            get
+            {
+                return ResourceManager.GetString("strNoThumbnailSize", resourceCulture);
+            }
+        }
     }
 }
