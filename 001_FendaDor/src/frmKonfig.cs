@@ -508,7 +508,7 @@ public class FrmKonfig : ITDefaultForm
       string standardVersion = Translator.Translate("LblStandardVersion", 1036);
       string message = null;
       bool noVersionAvailable = false;
-      UpdateManager.CheckForUpdate(null, "https://update.example/IT-Konfig/", Properties.Settings.Default.Version, currentVersion, standardVersion, ref message, ref noVersionAvailable);
+      UpdateManager.CheckForUpdate(null, "https://update.example/IT-Konfig/", Properties.Settings.Default.Version, currentVersion, standardVersion, out message, out noVersionAvailable);
       if (noVersionAvailable)
         MessageBox.Show(this, Translator.Translate("ErrorNoVersionAvailable", 1035), "IT Works - Update", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
     }

@@ -20,7 +20,8 @@ public static class RedirectConfig
         addresses = new List<RedirectEntry> {
             new RedirectEntry {ConfigPurpose=Purpose.InventorToolsConfiguration, DirectoryPath= Environment.ExpandEnvironmentVariables(@"%APPDATA%\InventorServer_x64") },
             new RedirectEntry {ConfigPurpose=Purpose.IPropertyBrowserConfiguration, DirectoryPath = Environment.ExpandEnvironmentVariables(@"%LOCALAPPDATA%\IPropertyBrowser_x64") },
-            new RedirectEntry {ConfigPurpose=Purpose.LicenceInformation, DirectoryPath = Environment.ExpandEnvironmentVariables(@"%APPDATA%\InventorServer_x64") }
+            new RedirectEntry {ConfigPurpose=Purpose.LicenceInformation, DirectoryPath = Environment.ExpandEnvironmentVariables(@"%APPDATA%\InventorServer_x64") },
+            new RedirectEntry {ConfigPurpose=Purpose.Config, DirectoryPath = Environment.ExpandEnvironmentVariables(@"%APPDATA%\InventorServer_x64") }
         };
         if (String.IsNullOrEmpty(v)==false)
         {
@@ -30,10 +31,7 @@ public static class RedirectConfig
                 var l=lines[i].Split(',');
                 if (l.Length != 2)
                     continue;
-                object parsedPurpose;
-                if (!Enum.TryParse(typeof(Purpose), l[0].Trim(), out parsedPurpose))
-                    continue;
-                if (!(parsedPurpose is Purpose mypurpose))
+                if (!Enum.TryParse(l[0].Trim(), out Purpose mypurpose))
                     continue;
                 var dir=l[1].Trim();
                 dir=Environment.ExpandEnvironmentVariables(dir);

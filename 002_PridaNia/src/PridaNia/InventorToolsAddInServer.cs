@@ -292,7 +292,7 @@ public partial class InventorToolsAddInServer : ApplicationAddInServer
                                                             StringTable.hvk(6960),
                                                             FendaDor.Properties.Settings.Default.Version,
                                                             attitel,
-                                                            asSettingsPath, ref updateInfo, ref updateFlag);
+                                                            asSettingsPath, out updateInfo, out updateFlag);
             #endregion UpdateManager
 
         }

@@ -143,6 +143,7 @@ public static class LicencePropertyStore
         // The file is rewritten only when the encoded text differs from what is stored.
         if (new string(chars) != result)
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(fileShortestTimeSpan));
             File.WriteAllText(fileShortestTimeSpan, new string(chars));
         }
 

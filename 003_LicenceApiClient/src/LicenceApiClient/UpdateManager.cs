@@ -52,8 +52,10 @@ namespace LicenceApiClient
         static DateTime getDateFromFilename(string filename)
         {
             var name = Path.GetFileNameWithoutExtension(filename);
+            // The date is the last four '-' parts of the name (yyyy-MM-dd-H, see getDateFromString).
+            var parts = name.Split('-');
 
-            return getDateFromString(name.Substring(name.LastIndexOf("-")+1));
+            return getDateFromString(string.Join("-", parts.Skip(Math.Max(0, parts.Length - 4))));
         }
 
         static DateTime getDateFromString(string name)

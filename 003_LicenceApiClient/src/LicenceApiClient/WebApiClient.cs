@@ -9,7 +9,7 @@ using System.Net.Http.Headers;
 using System.Net.Http.Formatting;
 using System.Text.RegularExpressions;
 
-using CalsaTorServer.Modelle;
+using InventorToolsServer.Modelle;
 using MLOG;
 
 namespace LicenceApiClient
@@ -22,12 +22,12 @@ namespace LicenceApiClient
 
         public static void Initialize(string apiRoot, string host = "api.licence-host.example", string port = "443")
         {
-            // The client is built only on the first call; later calls keep the host, port and
-            // handler and only replace ApiRoot.
+            // The address is the setting LizenzServer; the arguments the callers pass name no
+            // address to call and are not used. The client is built only on the first call; later
+            // calls keep the host and handler and only set ApiRoot again.
             if (Client.BaseAddress == null)
             {
-                string baseAddress = "https://" + host + (port == "" ? "" : ":" + port);
-                baseAddress = baseAddress.Replace("http://", "https://");
+                string baseAddress = new Uri(Properties.Settings.hs.LizenzServer).GetLeftPart(UriPartial.Authority);
                 // Every "api2." and "v2." in the address is rewritten, not only a leading one.
                 baseAddress = baseAddress.Replace("api2.", "api.");
                 baseAddress = baseAddress.Replace("v2.", "");
@@ -38,13 +38,12 @@ namespace LicenceApiClient
                 Client.BaseAddress = new Uri(baseAddress);
                 Client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
-                // This header carries the host exactly as passed in, before the replacements
-                // above.
-                Client.DefaultRequestHeaders.Add("x-host-header", host);
+                // This header carries the host of the setting, before the replacements above.
+                Client.DefaultRequestHeaders.Add("x-host-header", new Uri(Properties.Settings.hs.LizenzServer).Host);
             }
 
             // ApiRoot is reassigned on every call, even when the client already exists.
-            ApiRoot = apiRoot;
+            ApiRoot = Properties.Settings.hs.LizenzServer;
         }
 
         public static async Task<string> Ping()
