@@ -11,6 +11,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO;
 using System.Reflection;
+using r = IT2023Translate.vtFormResources.FrmDruckgrößenassistent;
 
 namespace FendaDor
 {

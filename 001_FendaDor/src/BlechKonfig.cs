@@ -2,6 +2,7 @@ using IT2023Translate;
 using Syncfusion.Windows.Forms;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using r = IT2023Translate.vtFormResources.FrmDruckgrößenassistent;
 
 namespace FendaDor
 {

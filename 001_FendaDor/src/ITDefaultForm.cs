@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using r = IT2023Translate.vtFormResources.FrmDruckgrößenassistent;
 
 namespace FendaDor
 {
