@@ -2,6 +2,9 @@ using System;
 using System.Windows.Forms;
 using PridaNia;
 
+public delegate void OnShowFormEventHandler(string formName);
+public delegate void OnCloseFormEventHandler(string formName);
+
 internal class InventorFormHost
 {
     public event OnShowFormEventHandler? OnShowForm;
@@ -13,6 +16,8 @@ internal class InventorFormHost
         set => m_form = value;
     }
     Form? m_form;
+
+    public Form? hza => ActiveForm;
 
     private readonly Inventor.Application m_inventorApp;
     readonly IWin32Window inventoryAppHWND;
@@ -51,6 +56,8 @@ internal class InventorFormHost
         m_form = neueForm;
     }
 
+    public void ty(Form neueForm) => ShowForm(neueForm);
+
     void Form_FormClosed(object? sender, FormClosedEventArgs e)
     {
         Form closedForm = (Form)sender!;
@@ -87,4 +94,10 @@ internal class InventorFormHost
     {
         this.CloseActiveForm();
     }
+
+    public void ua() => CloseActiveForm();
+
+    public void SetStatus() => CloseActiveForm();
+
+    public void CloseForms() => CloseForm();
 }
