@@ -29,6 +29,20 @@ internal class BrowserFolderCommands
         inventorApp = inventorApplication;
     }
 
+    /// <summary>
+    /// Hooks the linear marking menu and the four buttons to their handlers; the buttons must be
+    /// assigned first.
+    /// </summary>
+    public void aei()
+    {
+        userInputEvents = inventorApp.CommandManager.UserInputEvents;
+        userInputEvents.OnLinearMarkingMenu += OnLinearMarkingMenu;
+        CreateFolderButton.OnExecute += CreateFolderButton_OnExecute;
+        AddToFolderButton.OnExecute += AddToFolderButton_OnExecute;
+        RemoveFromFolderButton.OnExecute += RemoveFromFolderButton_OnExecute;
+        ManageFoldersButton.OnExecute += ManageFoldersButton_OnExecute;
+    }
+
     private void OnLinearMarkingMenu(
         ObjectsEnumerator SelectedEntities,
         SelectionDeviceEnum SelectionDevice,
