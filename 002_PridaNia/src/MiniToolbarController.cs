@@ -25,6 +25,47 @@ internal class MiniToolbarController
         selectToAddText = "-- Select to Add --";
     }
     /// <summary>
+    /// Takes the selected occurrences, stores the reference points of the first one and shows the
+    /// mini toolbar: its model states after the placeholder entry, and the three alignment check
+    /// boxes. Without a selected occurrence nothing is shown.
+    /// </summary>
+    public void ack()
+    {
+        occurrences.Clear();
+        foreach (object selected in ((Inventor.Document)inventorApp.ActiveDocument).SelectSet)
+        {
+            if (selected is Inventor.ComponentOccurrence occurrence)
+            {
+                occurrences.Add(occurrence);
+            }
+        }
+        if (occurrences.Count == 0)
+        {
+            return;
+        }
+        referenceOccurrence = occurrences[0];
+        GetReferencePoints(out startPoint, out originPoint, out endPoint);
+        Inventor.ModelStates modelStates = referenceOccurrence.DefinitionDocumentType == Inventor.DocumentTypeEnum.kAssemblyDocumentObject
+            ? (referenceOccurrence.Definition as Inventor.AssemblyComponentDefinition).ModelStates
+            : (referenceOccurrence.Definition as Inventor.PartComponentDefinition).ModelStates;
+        miniToolbar = inventorApp.CommandManager.CreateMiniToolbar();
+        modelStateComboBox = miniToolbar.Controls.AddComboBox("ModelState", "Model State");
+        modelStateComboBox.AddItem(selectToAddText);
+        foreach (Inventor.ModelState modelState in modelStates)
+        {
+            modelStateComboBox.AddItem(modelState.Name);
+        }
+        startCheckBox = miniToolbar.Controls.AddCheckBox("Start", "Start");
+        originCheckBox = miniToolbar.Controls.AddCheckBox("Origin", "Origin");
+        endCheckBox = miniToolbar.Controls.AddCheckBox("End", "End");
+        modelStateComboBox.OnSelect += OnModelStateSelected;
+        startCheckBox.OnChange += OnStartCheckBoxChanged;
+        originCheckBox.OnChange += OnOriginCheckBoxChanged;
+        endCheckBox.OnChange += OnEndCheckBoxChanged;
+        miniToolbar.OnCancel += CloseToolbar;
+        miniToolbar.Visible = true;
+    }
+    /// <summary>
     /// Derives three reference points from the oriented minimum box. Only pOr depends on the
     /// component's first work point. Example: a 100x20x10 box with corner (0,0,0) gives p1 =
     /// (0,10,5) and p2 = (100,10,5).
