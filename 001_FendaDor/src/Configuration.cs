@@ -26,6 +26,18 @@ namespace FendaDor
 
         static string configFileName;
 
+        /// <summary>
+        /// Section of the project list, the one that also holds the LastProject row (see
+        /// ProjectManager).
+        /// </summary>
+        public const string sect = "MelnoTec";
+
+        /// <summary>
+        /// Section of the extra settings of the on-open page (sheet setup, hole colours), named
+        /// like the other file-named sections ("Export.ini", "Ablageort.ini").
+        /// </summary>
+        public const string Configuration_ini = "Configuration.ini";
+
         public static string ConfigurationPathBase
         {
             get
@@ -741,19 +753,22 @@ namespace FendaDor
 
 
         /// <summary>
-        /// Removes the rows whose path is exactly "#&lt;projName&gt;#" from memory only. Nothing is
-        /// written to the file.
+        /// Removes a project's rows, those whose path starts with "&lt;projName&gt;#", from memory
+        /// only. Nothing is written to the file.
         /// </summary>
         internal static void FlushXmlToParentName(string projName)
         {
             DataRow row;
-            DataRow[] rows = Table.Select("path = '#" + projName.Replace("'", "''") + "#'");
+            DataRow[] rows = Table.Select().Where(r => r[Const.FieldPath].ToString().StartsWith(projName + "#", StringComparison.Ordinal)).ToArray();
             for (int i = 0; i < rows.Length; i++)
             {
                 row = rows[i];
                 Table.Rows.Remove(row);
             }
         }
+
+        internal static void bh(string projName) => FlushXmlToParentName(projName);
+
         /// <summary>
         /// Writes Table to the localized XML file. If the file is read-only, the user is asked
         /// whether to clear the flag. On No, nothing is saved and no error is raised.
