@@ -94,19 +94,19 @@ namespace PridaNia.CommandForms.Eigenschaften
             this.panel2.SuspendLayout();
             this.SuspendLayout();
             // 
-            // labelHeader
+            // labelFormTitle
             // 
-            this.labelHeader.Size = new System.Drawing.Size(281, 30);
-            this.labelHeader.Text = StringTable.hvk(176324);
+            this.labelFormTitle.Size = new System.Drawing.Size(281, 30);
+            this.labelFormTitle.Text = StringTable.hvk(176324);
             // 
-            // label5
+            // labelVersion
             // 
-            this.label5.Text = StringTable.hvk(165337);
+            this.labelVersion.Text = StringTable.hvk(165337);
             // 
-            // button1
+            // btnHilfe
             // 
-            this.button1.Location = new System.Drawing.Point(467, 6);
-            this.button1.Style.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.hvk(165364))));
+            this.btnHilfe.Location = new System.Drawing.Point(467, 6);
+            this.btnHilfe.Style.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.hvk(165364))));
             // 
             // btnOK
             // 

@@ -75,7 +75,7 @@ namespace PridaNia.CommandForms.Eigenschaften
             labelActiveEdit.Visible = false;
 
             // Beschriftung des Headers
-            labelHeader.Text = Translator.Translate(StringTable.hvk(98872), 11126, "", "");
+            labelFormTitle.Text = Translator.Translate(StringTable.hvk(98872), 11126, "", "");
             Text = Text + StringTable.hvk(99258) + Translator.Translate(StringTable.hvk(99140), 5000, ProjectManager.ActiveProject, "");
 
             mApp = oApp;
@@ -90,7 +90,7 @@ namespace PridaNia.CommandForms.Eigenschaften
             }
 
             btnAbbrechen.Click += BtnAbbrechen_Click;
-            button1.Click += Button1_Click;
+            btnHilfe.Click += Button1_Click;
             btnOK.Click += BtnOK_Click;
             dataGridView1.CellClick += DataGridView1_CellClick;
             dataGridView1.CellEndEdit += DataGridView1_CellEndEdit;
