@@ -3,7 +3,6 @@ using Inventor;
 using System.Collections.Generic;
 using CommonTools;
 using static CommonTools.PropertiesIO;
-using static CommonTools.MessageBox;
 
 using FendaDor;
 using PridaNia.CommandForms.Nummerngenerator;

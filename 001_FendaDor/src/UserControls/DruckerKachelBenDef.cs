@@ -2,9 +2,9 @@ using CommonTools.CustomControls;
 
 using IT2023Translate;
 
-using FendaDor.Ribbon;
+using System.Drawing;
 
-using FendaDor.Settings;
+using System.Windows.Forms;
 
 using Syncfusion.Windows.Forms.Tools;
 

@@ -2,6 +2,8 @@ namespace FendaDor.UserControls;
 
 using System.ComponentModel;
 using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
 
 using Syncfusion.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;

@@ -1,5 +1,6 @@
 using CommonTools;
 using System.Data;
+using System.Windows.Forms;
 using System.Text;
 
 namespace PridaNia.CommandForms.Bohrungsfavoriten;
