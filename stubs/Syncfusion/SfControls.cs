@@ -9,6 +9,7 @@ namespace Syncfusion.WinForms.Controls
         public SfForm() { Style = new FormStyleInfo(this); }
         public FormStyleInfo Style { get; }
         public string ThemeName { get; set; } = "";
+        public bool MdiChildrenMinimizedAnchorBottom { get; set; }
     }
 
     public class FormStyleInfo
