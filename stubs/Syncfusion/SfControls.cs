@@ -48,7 +48,7 @@ namespace Syncfusion.WinForms.Controls
         public SfButton() { Style = new ButtonStyleInfo(this); }
         public ButtonStyleInfo Style { get; }
         private Size imageSize;
-        public Size ImageSize { get => imageSize; set { imageSize = value; Style.Image = Style.Image; } }
+        public Size ImageSize { get => imageSize; set { imageSize = value; if (Style.Image != null) Style.Image = Style.Image; } }
         public Padding ImageMargin { get; set; }
         public Padding TextMargin { get; set; }
         public ImageLayout ImageLayout { get; set; }
