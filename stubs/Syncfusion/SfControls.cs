@@ -9,6 +9,7 @@ namespace Syncfusion.WinForms.Controls
         public SfForm() { Style = new FormStyleInfo(this); }
         public FormStyleInfo Style { get; }
         public string ThemeName { get; set; } = "";
+        public bool MdiChildrenMinimizedAnchorBottom { get; set; }
     }
 
     public class FormStyleInfo
@@ -47,7 +48,7 @@ namespace Syncfusion.WinForms.Controls
         public SfButton() { Style = new ButtonStyleInfo(this); }
         public ButtonStyleInfo Style { get; }
         private Size imageSize;
-        public Size ImageSize { get => imageSize; set { imageSize = value; Style.Image = Style.Image; } }
+        public Size ImageSize { get => imageSize; set { imageSize = value; if (Style.Image != null) Style.Image = Style.Image; } }
         public Padding ImageMargin { get; set; }
         public Padding TextMargin { get; set; }
         public ImageLayout ImageLayout { get; set; }
