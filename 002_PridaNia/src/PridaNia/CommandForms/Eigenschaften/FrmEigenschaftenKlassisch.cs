@@ -12,7 +12,7 @@ using FendaDor;
 
 namespace PridaNia.CommandForms.Eigenschaften
 {
-    public partial class FrmEigenschaftenKlassisch : ITFormTemplate
+    public partial class FrmEigenschaftenKlassisch : ITDefaultForm
     {
         private enum CellMark
         {
@@ -75,7 +75,7 @@ namespace PridaNia.CommandForms.Eigenschaften
             labelActiveEdit.Visible = false;
 
             // Beschriftung des Headers
-            labelHeader.Text = Translator.Translate(StringTable.hvk(98872), 11126, "", "");
+            labelFormTitle.Text = Translator.Translate(StringTable.hvk(98872), 11126, "", "");
             Text = Text + StringTable.hvk(99258) + Translator.Translate(StringTable.hvk(99140), 5000, ProjectManager.ActiveProject, "");
 
             mApp = oApp;
@@ -90,7 +90,7 @@ namespace PridaNia.CommandForms.Eigenschaften
             }
 
             btnAbbrechen.Click += BtnAbbrechen_Click;
-            button1.Click += Button1_Click;
+            btnHilfe.Click += Button1_Click;
             btnOK.Click += BtnOK_Click;
             dataGridView1.CellClick += DataGridView1_CellClick;
             dataGridView1.CellEndEdit += DataGridView1_CellEndEdit;
@@ -505,12 +505,12 @@ namespace PridaNia.CommandForms.Eigenschaften
                             mOcc.OccurrencePropertySetsEnabled = true;
                         }
 
-                        value = CommonTools.PropertiesIO.GetIpropertyValue(mOcc.OccurrencePropertySets, configRow, ref propertyType, ref expression);
+                        value = CommonTools.PropertiesIO.GetIpropertyValue(mOcc.OccurrencePropertySets, configRow, out propertyType, out expression);
                         labelActiveEdit.Visible = true;
                     }
                     else
                     {
-                        value = CommonTools.PropertiesIO.GetIpropertyValue(mDoc.PropertySets, configRow, ref propertyType, ref expression);
+                        value = CommonTools.PropertiesIO.GetIpropertyValue(mDoc.PropertySets, configRow, out propertyType, out expression);
                     }
 
                     // A property whose stored type differs from the configured type is left out of
@@ -1429,7 +1429,7 @@ namespace PridaNia.CommandForms.Eigenschaften
                             // The new property is added to the first occurrence property set,
                             // while the lookup searches all occurrence sets.
                             propertySet = mOcc.OccurrencePropertySets[1];
-                            property = CommonTools.PropertiesIO.GetIproperty(mOcc.OccurrencePropertySets, propertyName, ref propertyType, ref expression);
+                            property = CommonTools.PropertiesIO.GetIproperty(mOcc.OccurrencePropertySets, propertyName, out propertyType, out expression);
                         }
                         else
                         {
@@ -1439,7 +1439,7 @@ namespace PridaNia.CommandForms.Eigenschaften
                             }
 
                             propertySet = mDoc.PropertySets[4];
-                            property = CommonTools.PropertiesIO.GetIproperty(mDoc.PropertySets, propertyName, ref propertyType, ref expression);
+                            property = CommonTools.PropertiesIO.GetIproperty(mDoc.PropertySets, propertyName, out propertyType, out expression);
                         }
 
                         var gridRow = GetGridRow(row.Index);
