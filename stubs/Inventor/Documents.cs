@@ -237,15 +237,15 @@ public class PropertySets : HostCollection<PropertySet>
 {
     internal void AddStandard()
     {
-        Add("Summary Information", "{F29F85E0-4FF9-1068-AB91-08002B27B3D9}", "Title", "Subject", "Author", "Keywords", "Comments", "Last Saved By", "Revision Number", "Thumbnail");
-        Add("Document Summary Information", "{D5CDD502-2E9C-101B-9397-08002B2CF9AE}", "Category", "Manager", "Company");
-        Add("Design Tracking Properties", "Design Tracking Properties", "Creation Time", "Part Number", "Project", "Cost Center", "Checked By", "Date Checked", "Engr Approved By", "Engr Date Approved", "User Status", "Material", "Part Property Revision Id", "Catalog Web Link", "Part Icon", "Description", "Vendor", "Document SubType", "Document SubType Name", "Proxy Refresh Date", "Mfg Approved By", "Mfg Date Approved", "Cost", "Standard", "Design Status", "Designer", "Engineer", "Authority", "Parameterized Template", "Template Row", "External Property Revision Id", "Standard Revision", "Manufacturer", "Standards Organization", "Language", "Defer Updates", "Size Designation", "Categories", "Stock Number", "Weld Material", "Mass", "SurfaceArea", "Volume", "Density", "Valid MassProps", "Flat Pattern Width", "Flat Pattern Length", "Flat Pattern Area", "Sheet Metal Rule", "Last Updated With", "Sheet Metal Width", "Sheet Metal Length", "Sheet Metal Area", "Material Identifier", "Appearance", "Flat Pattern Defer Update");
-        Add("Inventor User Defined Properties", "{D5CDD505-2E9C-101B-9397-08002B2CF9AE}");
+        Standard("Summary Information", "{F29F85E0-4FF9-1068-AB91-08002B27B3D9}", "Title", "Subject", "Author", "Keywords", "Comments", "Last Saved By", "Revision Number", "Thumbnail");
+        Standard("Document Summary Information", "{D5CDD502-2E9C-101B-9397-08002B2CF9AE}", "Category", "Manager", "Company");
+        Standard("Design Tracking Properties", "Design Tracking Properties", "Creation Time", "Part Number", "Project", "Cost Center", "Checked By", "Date Checked", "Engr Approved By", "Engr Date Approved", "User Status", "Material", "Part Property Revision Id", "Catalog Web Link", "Part Icon", "Description", "Vendor", "Document SubType", "Document SubType Name", "Proxy Refresh Date", "Mfg Approved By", "Mfg Date Approved", "Cost", "Standard", "Design Status", "Designer", "Engineer", "Authority", "Parameterized Template", "Template Row", "External Property Revision Id", "Standard Revision", "Manufacturer", "Standards Organization", "Language", "Defer Updates", "Size Designation", "Categories", "Stock Number", "Weld Material", "Mass", "SurfaceArea", "Volume", "Density", "Valid MassProps", "Flat Pattern Width", "Flat Pattern Length", "Flat Pattern Area", "Sheet Metal Rule", "Last Updated With", "Sheet Metal Width", "Sheet Metal Length", "Sheet Metal Area", "Material Identifier", "Appearance", "Flat Pattern Defer Update");
+        Standard("Inventor User Defined Properties", "{D5CDD505-2E9C-101B-9397-08002B2CF9AE}");
         var created = List[2].List.First(p => p.Name == "Creation Time"); created.Value = DateTime.Now;
     }
-    PropertySet Add(string name, string internalName, params string[] props)
+    PropertySet Standard(string name, string internalName, params string[] props)
     {
-        var s = Add(name, internalName); s.Standard = true;
+        var s = Add(name, (object)internalName); s.Standard = true;
         int id = 2; foreach (var p in props) s.List.Add(new Property(s) { Name = p, PropId = id++, Value = p.Contains("Date") || p.Contains("Time") ? (object)new DateTime(1601, 1, 1) : "" });
         return s;
     }
