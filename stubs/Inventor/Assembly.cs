@@ -27,7 +27,7 @@ public class ComponentDefinition
     public UserCoordinateSystems UserCoordinateSystems { get; } = new UserCoordinateSystems();
     public HostCollection<SurfaceBody> SurfaceBodies { get; } = new HostCollection<SurfaceBody>();
     public PlanarSketches Sketches { get; } = new PlanarSketches();
-    public HostCollection<ClientGraphics> ClientGraphicsCollection { get; } = new HostCollection<ClientGraphics>();
+    public ClientGraphicsCollection ClientGraphicsCollection { get; } = new ClientGraphicsCollection();
     public Box RangeBox => new Box();
     public OrientedBox OrientedMinimumRangeBox => new OrientedBox();
     public bool IsContentMember { get; set; }
@@ -125,7 +125,7 @@ public class ComponentOccurrences : HostCollection<ComponentOccurrence>
     internal IEnumerable<ComponentOccurrence> All(IEnumerable<ComponentOccurrence> occs) => occs.SelectMany(o => new[] { o }.Concat(All(o.SubOccurrences)));
     public ComponentOccurrencesEnumerator AllLeafOccurrences => get_AllLeafOccurrences();
     public ComponentOccurrencesEnumerator get_AllLeafOccurrences(object ComponentDefinition = null) => new ComponentOccurrencesEnumerator(Leaves(List).Where(o => ComponentDefinition == null || o.Definition == ComponentDefinition));
-    public ComponentOccurrencesEnumerator AllReferencedOccurrences(object Object) => get_AllReferencedOccurrences(Object);
+    public IndexedProperty<object, ComponentOccurrencesEnumerator> AllReferencedOccurrences => new IndexedProperty<object, ComponentOccurrencesEnumerator>(get_AllReferencedOccurrences);
     public ComponentOccurrencesEnumerator get_AllReferencedOccurrences(object Object) => new ComponentOccurrencesEnumerator(All(List).Where(o => Object is Document d ? o.Definition.Doc == d : Object is ComponentDefinition c ? o.Definition == c : false));
 }
 public class ComponentOccurrencesEnumerator : HostCollection<ComponentOccurrence> { internal ComponentOccurrencesEnumerator(IEnumerable<ComponentOccurrence> occs) : base(occs) { } }
@@ -179,7 +179,7 @@ public class ComponentOccurrence
     public void Delete() { Owner.Occurrences.List.Remove(this); Owner.Constraints.List.RemoveAll(c => c.OccurrenceOne == this || c.OccurrenceTwo == this); Owner.Doc.Dirty = true; }
     public void Suppress(bool SkipDocumentSave = false) => Suppressed = true;
     public void Unsuppress() => Suppressed = false;
-    public void Edit() { Owner.Events.FireActivate(Owner.Doc as _AssemblyDocument, this, EventTimingEnum.kBefore); Owner.ActiveOccurrence = this; Owner.Doc.EditDocument = DefinitionDoc; Owner.Doc.EditObject = DefinitionDoc; Owner.Events.FireActivate(Owner.Doc as _AssemblyDocument, this, EventTimingEnum.kAfter); }
+    public void Edit() { Owner.Doc.App.ApplicationEvents.FireEdit(DefinitionDoc, EventTimingEnum.kBefore); Owner.Events.FireActivate(Owner.Doc as _AssemblyDocument, this, EventTimingEnum.kBefore); Owner.ActiveOccurrence = this; Owner.Doc.EditDocument = DefinitionDoc; Owner.Doc.EditObject = DefinitionDoc; Owner.Events.FireActivate(Owner.Doc as _AssemblyDocument, this, EventTimingEnum.kAfter); Owner.Doc.App.ApplicationEvents.FireEdit(DefinitionDoc, EventTimingEnum.kAfter); }
     public void ExitEdit(ExitTypeEnum ExitTo = ExitTypeEnum.kExitToParent) { Owner.ActiveOccurrence = null; Owner.Doc.EditDocument = null; Owner.Doc.EditObject = null; }
     public void Replace(string FileName, bool ReplaceAll) { var old = this.FileName; foreach (var o in ReplaceAll ? Owner.Occurrences.List.Where(x => x.FileName == old).ToList() : new List<ComponentOccurrence> { this }) o.FileName = Owner.Doc.App.Documents.Reference(FileName, Owner.Doc).FullFileName; Owner.Doc.Dirty = true; }
     public void SetTransformWithoutConstraints(Matrix Matrix) => Transformation = Matrix.Copy();

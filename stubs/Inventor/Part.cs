@@ -140,16 +140,16 @@ public class HoleFeatureProxy : HoleFeature { public ComponentOccurrence Contain
 public class ThreadInfoBase
 {
     public bool RightHanded { get; set; } = true;
-    public object ThreadType { get; set; } = "";
-    public object ThreadDesignation { get; set; } = "";
-    public object ThreadTypeIdentifier { get; set; } = "";
+    public string ThreadType { get; set; } = "";
+    public string ThreadDesignation { get; set; } = "";
+    public string ThreadTypeIdentifier { get; set; } = "";
     public string CustomThreadDesignation { get; set; } = "";
     public bool Metric { get; set; } = true;
 }
 public class HoleTapInfo : ThreadInfoBase
 {
-    public object Class { get; set; } = "";
-    public object NominalSize { get; set; } = "";
+    public string Class { get; set; } = "";
+    public string NominalSize { get; set; } = "";
     public bool FullTapDepth { get; set; } = true;
     public Parameter ThreadDepth { get; set; }
     public object TapDrillDiameter { get; set; } = 0.0;

@@ -307,12 +307,12 @@ public class Camera
     public void Fit() { }
     public void Apply() { }
 }
-public class ClientGraphics
+public class ClientGraphicsCollection : HostCollection<ClientGraphics> { public ClientGraphics Add(string ClientId) { var c = new ClientGraphics { ClientId = ClientId, Owner = this }; List.Add(c); return c; } }
+public class ClientGraphics : HostCollection<GraphicsNode>
 {
     public string ClientId { get; set; }
     internal HostCollection<ClientGraphics> Owner;
-    public HostCollection<GraphicsNode> Nodes { get; } = new HostCollection<GraphicsNode>();
-    public GraphicsNode AddNode(int ID) { var n = new GraphicsNode { Id = ID, Owner = Nodes }; Nodes.List.Add(n); return n; }
+    public GraphicsNode AddNode(int ID) { var n = new GraphicsNode { Id = ID, Owner = this }; List.Add(n); return n; }
     public void Delete() => Owner?.List.Remove(this);
 }
 public class GraphicsNode
