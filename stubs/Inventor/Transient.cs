@@ -16,6 +16,7 @@ public class HostCollection<T> : IEnumerable<T>
     [System.Runtime.CompilerServices.IndexerName("ItemAt")] public T this[object index] => get_Item(index);
     public virtual T get_Item(object index)
     {
+        if (index is Enum) index = index.ToString();
         if (index is string s) return List.FirstOrDefault(x => Keys(x).Contains(s)) ?? throw new ArgumentException("No item named " + s);
         int i = Convert.ToInt32(index);
         if (i < 1 || i > List.Count) throw new ArgumentException("Index out of range: " + i);
