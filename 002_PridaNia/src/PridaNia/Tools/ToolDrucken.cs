@@ -23,6 +23,12 @@ namespace PridaNia.Tools
             AbbruchDurchAnwender = 5
         }
 
+        /// <summary>
+        /// Folder of the current settings, the start of the sections "&lt;folder&gt;\Formate\&lt;format&gt;"
+        /// that hold the printer settings of each sheet format.
+        /// </summary>
+        public static string ProgrammPfadAktuell => FendaDor.Configuration.ConfigurationPathBase;
+
 
         /// <summary>
         /// Prints the active drawing using the settings file of the given sheet format under the

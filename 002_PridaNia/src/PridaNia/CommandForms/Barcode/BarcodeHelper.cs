@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ZXing.Common;
 using ZXing;
+using ZXing.Rendering;
 
 namespace PridaNia.CommandForms.Barcode
 {

@@ -72,7 +72,7 @@ namespace PridaNia.CommandForms.Batchplot
 						var zeichnung = new BatchPlot.ZeichnungKomplett();
 						// The checkbox cell is unboxed directly, so a node whose cell value is
 						// null throws here and is not caught inside this loop.
-						if ((bool)node.Cells[Checked.Name].Value)
+						if ((bool)node.Cells[1].Value)
 						{
 							DrawingList.Zeichnungen.Add(zeichnung);
 							zeichnung.Dateiname = (string)node.Cells[3].Value;
@@ -81,7 +81,7 @@ namespace PridaNia.CommandForms.Batchplot
 							for (var i = 0; i < node.Nodes.Count; i++)
 							{
 								TreeGridNode unternode = node.Nodes[i];
-								if ((bool)unternode.Cells[Checked.Name].Value)
+								if ((bool)unternode.Cells[1].Value)
 								{
 									try
 									{
