@@ -1,7 +1,6 @@
 using CommonLib;
 using Inventor;
 using IT2023Translate;
-using PridaNia.CommandForms.CheckBomStructur;
 using FendaDor;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using MLOG;
@@ -337,13 +336,48 @@ public partial class FrmMultiExport : Form
     {
         // This expects each named group box to hold one container as its first child, with the
         // check boxes inside it. A missing group name causes a null cast failure.
-        foreach (object control in ((GroupBox)GroupBoxOne.Controls[gpName]).Controls[0].Controls)
+        foreach (object control in ExportGroup(gpName).Controls[0].Controls)
         {
             if (control is CheckBoxAdv checkBoxAdv)
             {
                 checkBoxAdv.CheckedChanged += MarkChanged;
             }
         }
+    }
+
+    /// <summary>
+    /// The group of export check boxes for a document kind, by the group's own name or by either
+    /// of the two names the code gives it (the section name of the saved settings and the short
+    /// name of the kind).
+    /// </summary>
+    private GroupBox ExportGroup(string gpName)
+    {
+        switch (gpName)
+        {
+            case "ExportNormBlechGruppe":
+            case "gp1":
+                return GroupBoxFour;
+            case "ExportSchweissGruppe":
+            case "gp2":
+                return GroupBoxTwo;
+            case "ExportNormGruppe":
+            case "gp3":
+                return GroupBoxThree;
+            case "ExportBildGruppe":
+            case "gp4":
+                return GroupBoxFive;
+            case "ExportModellGruppe":
+            case "gp6":
+                return GroupBoxSix;
+        }
+        foreach (GroupBox gp in new[] { GroupBoxFour, GroupBoxTwo, GroupBoxThree, GroupBoxFive, GroupBoxSix })
+        {
+            if (gp.Name == gpName)
+            {
+                return gp;
+            }
+        }
+        return null;
     }
 
     private void MarkChanged(object? sender, EventArgs e)
@@ -399,7 +433,7 @@ public partial class FrmMultiExport : Form
 
     private bool IsExportChecked(string gpName, string exportTyp)
     {
-        foreach (object control in ((GroupBox)GroupBoxOne.Controls[gpName]).Controls[0].Controls)
+        foreach (object control in ExportGroup(gpName).Controls[0].Controls)
         {
             // Only the first box whose tag equals the type is considered; the cast throws if a tag
             // is not a string.
@@ -418,7 +452,7 @@ public partial class FrmMultiExport : Form
     private bool SetExportChecked(string gpName, string exportTyp, bool isChecked = true)
     {
         var result = false;
-        IEnumerator enumerator = ((GroupBox)GroupBoxOne.Controls[gpName]).Controls[0].Controls.GetEnumerator();
+        IEnumerator enumerator = ExportGroup(gpName).Controls[0].Controls.GetEnumerator();
         try
         {
             while (enumerator.MoveNext())
@@ -511,7 +545,7 @@ public partial class FrmMultiExport : Form
                             // A configuration name seen for the first time gets a new row and
                             // becomes selectable in FirstComboBox.
                             dataRow = exportTable.NewRow();
-                            dataRow["Konfigname"] = text2;
+                            dataRow["Name"] = text2;
                             exportTable.Rows.Add(dataRow);
                             FirstComboBox.Items.Add(text2);
                         }

@@ -54,13 +54,22 @@ namespace PridaNia.CommandForms.MultiExport
             State8,
             State9
         }
+        /// <summary>
+        /// The kinds of files to export, each with its group of export check boxes; the second
+        /// names are the same kinds under the names of those groups.
+        /// </summary>
         enum ExportFileKind
         {
-            Step1,
-            Step2,
-            Step3,
-            Step4,
-            Step5
+            IPart,
+            IPartAbgewickelt,
+            IAsmWeld,
+            IAsm,
+            Dwg,
+            normteile = IPart,
+            blechteile = IPartAbgewickelt,
+            schweißteile = IAsmWeld,
+            modelldateien = IAsm,
+            ReportTyp = Dwg
         }
     }
 }

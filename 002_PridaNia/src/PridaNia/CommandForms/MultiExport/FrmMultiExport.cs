@@ -112,6 +112,7 @@ public partial class FrmMultiExport : Form
     private SfButton minimizeButton;
     private SfButton closeButton;
     private Label LabelTwo;
+    private Label titleLabel;
     private TextBoxExt TextBoxThree;
     private GroupBox GroupBoxSix;
     private TableLayoutPanel LayoutPanelSix;
