@@ -366,7 +366,8 @@ namespace FendaDor
         /// <summary>
         /// Fills controls from stored values. A control takes part only when its name has '_' at
         /// index 2. The two-letter prefix picks the handling, for example TB, CB, RB, NU, CL and
-        /// DG. A control's children are visited only when the control itself has a stored entry.
+        /// DG, and the rest of the name is the key, so "TB_Pfad" holds the key "Pfad". Every
+        /// child control is visited, as in WriteToTable.
         /// </summary>
         public static void Import(Control parent, string forcedParentname = "")
         {
@@ -379,7 +380,7 @@ namespace FendaDor
                 pos = ctrl.Name.IndexOf('_');
                 // The lookup key's parent is the named container found by GetParentname, unless a
                 // forced name was passed down.
-                if (ReadLine(GetParentname(parent, forcedParentname), ctrl.Name, out fieldValue))
+                if (ReadLine(GetParentname(parent, forcedParentname), pos == 2 ? ctrl.Name.Substring(3) : ctrl.Name, out fieldValue))
                 {
                     import = false;
                     // Names with '_' at index 3, such as three-letter prefixes, are never filled
@@ -597,9 +598,9 @@ namespace FendaDor
                             }
                         }
                     }
-                    // Recurses with the inherited forced name so nested controls are filled too.
-                    Import(ctrl, forcedParentname);
                 }
+                // Recurses with the inherited forced name so nested controls are filled too.
+                Import(ctrl, forcedParentname);
             }
         }
 
@@ -632,7 +633,8 @@ namespace FendaDor
 
         /// <summary>
         /// The reverse of Import. It reads each control with '_' at index 2 into Table without
-        /// saving, and appends "parent / name / value" lines to protokoll. The caller must call
+        /// saving, under the key after that prefix, and appends "parent / name / value" lines to
+        /// protokoll. The caller must call
         /// FlushToFile afterwards. Unlike Import, every child control is visited, whether or not a
         /// value was written.
         /// </summary>
@@ -741,7 +743,7 @@ namespace FendaDor
                         }
                         // fieldValue can still be null here when the control type did not match
                         // its prefix.
-                        WriteLine(parentname, ctrl.Name, fieldValue, false);
+                        WriteLine(parentname, ctrl.Name.Substring(3), fieldValue, false);
                         protokoll += $"parent: {parentname}\t name: {ctrl.Name}\t value: {fieldValue}\n";
                     }
             

@@ -12,20 +12,20 @@ namespace FendaDor
     {
         public static string[] Projects
         {
-            // Returns the sorted "Achse" values of rows whose Param equals Configuration.sect, or
-            // null when the table cannot be imported or no such rows exist.
+            // Returns the sorted values of the rows "#<Configuration.sect>#Project<n>", or null
+            // when the table cannot be imported or no such rows exist.
             get
             {
                 System.Data.DataRow[] drr;
                 if (Configuration.ImportTable())
                 {
-                    drr = Configuration.Table.Select("Param='" + Configuration.sect + "'");
+                    drr = Configuration.Table.Select(ProjectRows);
                     string[] strr = new string[drr.Length];
                     if (drr.Length > 0)
                     {
                         for (int i = 0; i < drr.Length; i++)
                         {
-                            strr[i] = drr[i]["Achse"].ToString();//wir initialisieren diesmal Projects
+                            strr[i] = drr[i][Const.FieldValue].ToString();//wir initialisieren diesmal Projects
                         }
                         Array.Sort<string>(strr);
                         return strr;
@@ -35,7 +35,7 @@ namespace FendaDor
                     {
                         // On an empty section two rows are added in memory but not flushed, and
                         // this call still returns null; the next read finds these rows.
-                        Configuration.Table.Rows.Add("Project", Configuration.sect);
+                        Configuration.Table.Rows.Add(ProjectRow(0), "Project");
                         Configuration.Table.Rows.Add("SonstElemEigenschaftenAnzeigen", Configuration.sect);
                     }
                 }
@@ -48,11 +48,11 @@ namespace FendaDor
             {
                 if (Configuration.ImportTable())
                 {
-                    // The active project is stored as one row keyed by Param 'LastProject' and
-                    // Achse 'MelnoTec'; its Wert holds the name.
-                    DataRow[] dtrr = Configuration.Table.Select("Param='LastProject' and Achse = 'MelnoTec'");
+                    // The active project is stored as one row "#MelnoTec#LastProject"; its value
+                    // holds the name.
+                    DataRow[] dtrr = Configuration.Table.Select(LastProjectRow);
                     if (dtrr.Length > 0)
-                        return dtrr[0]["Wert"].ToString();
+                        return dtrr[0][Const.FieldValue].ToString();
                 }
                 return null;
             }
@@ -62,11 +62,11 @@ namespace FendaDor
                 // without an error.
                 if (Projects.Contains(value))
                 {
-                    DataRow[] dtrr = Configuration.Table.Select("Param='LastProject' and Achse = 'MelnoTec'");//letztes bearbeitetes projekt
+                    DataRow[] dtrr = Configuration.Table.Select(LastProjectRow);//letztes bearbeitetes projekt
                     if (dtrr.Length > 0)
-                        dtrr[0]["Wert"] = value;
+                        dtrr[0][Const.FieldValue] = value;
                     else
-                        Configuration.Table.Rows.Add("LastProject", value);
+                        Configuration.Table.Rows.Add("#" + Configuration.sect + "#LastProject", value);
                     // Every successful set writes the whole table to file at once.
                     Configuration.FlushToFile();
                 }
@@ -85,7 +85,7 @@ namespace FendaDor
             {
                 Array.Resize<string>(ref strr, strr.Length + 1);
                 strr[strr.Length - 1] = projName;
-                DataRow[] dtrr = Configuration.Table.Select("Param='" + Configuration.sect + "'");
+                DataRow[] dtrr = Configuration.Table.Select(ProjectRows);
                 // All project rows are removed and rewritten as Project0..ProjectN, so the stored
                 // order matches the sorted array plus the new name at the end.
                 for (int i = 0; i < dtrr.Length; i++)
@@ -94,22 +94,23 @@ namespace FendaDor
                 for (int i = 0; i < strr.Length; i++)//anschliessend mit den kopien des arrays die Config wieder popeln
                 {
                     string str = strr[i];
-                    Configuration.Table.Rows.Add($"Project{i}", str);
+                    Configuration.Table.Rows.Add(ProjectRow(i), str);
                 }
 
                 // ActiveProject must still name the old project here: its rows are copied before
                 // the active project is switched on the set below.
-                dtrr = Configuration.Table.Select("Param='" + ActiveProject?.Replace("'", "''") + "'");
+                string aktiv = ActiveProject;
+                dtrr = Configuration.Table.Select().Where(r => aktiv != null && r[Const.FieldPath].ToString().StartsWith(aktiv + "#", StringComparison.Ordinal)).ToArray();
                 string newstr;
                 for (int i = 0; i < dtrr.Length; i++)
                 {
                     DataRow dr = dtrr[i];
 
-                    // Each copied row takes its Param from the old row's Wert, with the path
-                    // segment swapped and the old project name replaced, and keeps the old Achse.
-                    newstr = ((string)dr["Wert"]).Replace("\\Bauteile\\", "\\Gehäuse\\");
-                    newstr = newstr.Replace(ActiveProject, projName);
-                    Configuration.Table.Rows.Add(newstr, dr["Achse"]);
+                    // Each copied row takes the old row's path, with the path segment swapped and
+                    // the old project name in front replaced, and keeps the old value.
+                    newstr = ((string)dr[Const.FieldPath]).Replace("\\Bauteile\\", "\\Gehäuse\\");
+                    newstr = projName + newstr.Substring(aktiv.Length);
+                    Configuration.Table.Rows.Add(newstr, dr[Const.FieldValue]);
                 }
                 // Setting ActiveProject flushes, and the explicit flush after it writes the same
                 // state again.
@@ -137,14 +138,14 @@ namespace FendaDor
                         res.Add(strr[i]);
                 }
                 strr = res.ToArray();
-                DataRow[] dtrr = Configuration.Table.Select("Param='" + Configuration.sect + "'");
+                DataRow[] dtrr = Configuration.Table.Select(ProjectRows);
                 for (int i = 0; i < dtrr.Length; i++)
                     dtrr[i].Delete();//zwecks rename einfach alles löschen
 
                 for (int i = 0; i < strr.Length; i++)//anschliessend mit den kopien des arrays die Config wieder popeln
                 {
                     string str = strr[i];
-                    Configuration.Table.Rows.Add($"Project{i}", str);
+                    Configuration.Table.Rows.Add(ProjectRow(i), str);
                 }
                 // The removed project's own rows are handled by Configuration.bh before the table
                 // is flushed.
@@ -160,6 +161,12 @@ namespace FendaDor
 
             return false;
         }
+
+        // The project list and the last project are program-wide rows: their path has an empty
+        // project part, "#MelnoTec#Project0" like the rows ReadLine reads for "<project>#...".
+        static string ProjectRow(int i) => $"#{Configuration.sect}#Project{i}";
+        static string ProjectRows => Const.FieldPath + " LIKE '#" + Configuration.sect + "#Project*'";
+        static string LastProjectRow => Const.FieldPath + " = '#" + Configuration.sect + "#LastProject'";
 
     }
 
