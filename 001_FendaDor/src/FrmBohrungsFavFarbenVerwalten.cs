@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Themes;
 using System.IO;
-using BohrFav2023;
 using System.Windows.Forms.VisualStyles;
 using CommonTools;
 using FendaDor;

@@ -187,6 +187,16 @@ namespace FendaDor.Properties {
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
+        /// <summary>
+        /// The help button's image (frmKonfig). Its own resource name is hidden in the string
+        /// table under a key this file does not name, so it is the help image the base form puts
+        /// on the same button (ITDefaultForm, Hilfe16).
+        /// </summary>
+        public static global::System.Drawing.Bitmap HelpSymbol {
+            get {
+                return Hilfe16;
+            }
+        }
         public static global::System.Drawing.Bitmap IAM16 {
             get {
                 object obj = ResourceManager.GetObject(EmbeddedStrings.Get(24022), resourceCulture);

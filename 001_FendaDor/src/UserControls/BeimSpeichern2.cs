@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms.Tools;
+using CommonTools.CustomControls;
 
 namespace FendaDor.UserControls
 {

@@ -1,3 +1,5 @@
+using CommonTools.CustomControls;
+
 namespace FendaDor.UserControls
 {
   public partial class BrowsernamenIAM : ConfigurationBaseControl

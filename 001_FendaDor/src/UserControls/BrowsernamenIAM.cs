@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using IT2023Translate;
+using CommonTools.CustomControls;
 
 namespace FendaDor.UserControls
 {

@@ -6,6 +6,7 @@ using CommonTools;
 using FendaDor.Properties;
 using Syncfusion.WinForms.Controls;
 using IT2023Translate;
+using CommonTools.CustomControls;
 
 namespace FendaDor.UserControls
 {

@@ -8,7 +8,6 @@ using Syncfusion.Windows.Forms.Tools;
 
 
 using CommonTools.CustomControls;
-using FendaDor.Tools;
 
 namespace FendaDor.UserControls
 {

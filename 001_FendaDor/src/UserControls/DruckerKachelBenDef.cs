@@ -2,9 +2,7 @@ using CommonTools.CustomControls;
 
 using IT2023Translate;
 
-using FendaDor.Ribbon;
 
-using FendaDor.Settings;
 
 using Syncfusion.Windows.Forms.Tools;
 

@@ -5,6 +5,7 @@ using FendaDor;
 using IT2023Translate;
 using Syncfusion.Windows.Forms.Tools;
 using Image = System.Drawing.Image;
+using CommonTools.CustomControls;
 
 namespace FendaDor.UserControls
 {
@@ -293,7 +294,9 @@ namespace FendaDor.UserControls
             this.textBoxh31.BeforeTouchSize = new System.Drawing.Size(328, 22);
             this.textBoxh31.Location = new System.Drawing.Point(42, 0);
             this.textBoxh31.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
-            this.textBoxh31.Name = "textBoxh31";
+            // The five part boxes and the checkbox are bound by Configuration under the keys
+            // NachMusterAuflösen.DateinameAusMusterLesen reads (Ausnahme1, Mitte, Anfang, Ende, Ausnahme2).
+            this.textBoxh31.Name = "TB_Ausnahme1";
             this.textBoxh31.Size = new System.Drawing.Size(409, 22);
             this.textBoxh31.TabIndex = 5;
             // 
@@ -303,7 +306,7 @@ namespace FendaDor.UserControls
             this.textBoxh32.BeforeTouchSize = new System.Drawing.Size(328, 22);
             this.textBoxh32.Location = new System.Drawing.Point(42, 26);
             this.textBoxh32.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
-            this.textBoxh32.Name = "textBoxh32";
+            this.textBoxh32.Name = "TB_Mitte";
             this.textBoxh32.Size = new System.Drawing.Size(409, 22);
             this.textBoxh32.TabIndex = 6;
             // 
@@ -313,7 +316,7 @@ namespace FendaDor.UserControls
             this.textBoxh33.BeforeTouchSize = new System.Drawing.Size(328, 22);
             this.textBoxh33.Location = new System.Drawing.Point(42, 52);
             this.textBoxh33.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
-            this.textBoxh33.Name = "textBoxh33";
+            this.textBoxh33.Name = "TB_Anfang";
             this.textBoxh33.Size = new System.Drawing.Size(409, 22);
             this.textBoxh33.TabIndex = 7;
             // 
@@ -323,7 +326,7 @@ namespace FendaDor.UserControls
             this.textBoxh34.BeforeTouchSize = new System.Drawing.Size(328, 22);
             this.textBoxh34.Location = new System.Drawing.Point(42, 78);
             this.textBoxh34.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
-            this.textBoxh34.Name = "textBoxh34";
+            this.textBoxh34.Name = "TB_Ende";
             this.textBoxh34.Size = new System.Drawing.Size(409, 22);
             this.textBoxh34.TabIndex = 8;
             // 
@@ -333,7 +336,7 @@ namespace FendaDor.UserControls
             this.textBoxh35.BeforeTouchSize = new System.Drawing.Size(328, 22);
             this.textBoxh35.Location = new System.Drawing.Point(42, 104);
             this.textBoxh35.Margin = new System.Windows.Forms.Padding(3, 0, 3, 3);
-            this.textBoxh35.Name = "textBoxh35";
+            this.textBoxh35.Name = "TB_Ausnahme2";
             this.textBoxh35.Size = new System.Drawing.Size(409, 22);
             this.textBoxh35.TabIndex = 9;
             // 
@@ -342,7 +345,7 @@ namespace FendaDor.UserControls
             this.checkBoxUmbenennen.AccessibilityEnabled = true;
             this.checkBoxUmbenennen.BeforeTouchSize = new System.Drawing.Size(385, 21);
             this.checkBoxUmbenennen.Location = new System.Drawing.Point(3, 94);
-            this.checkBoxUmbenennen.Name = "axi";
+            this.checkBoxUmbenennen.Name = "CB_mitProjektpfad";
             this.checkBoxUmbenennen.Size = new System.Drawing.Size(385, 21);
             this.checkBoxUmbenennen.TabIndex = 2;
             this.checkBoxUmbenennen.Text = "Ausgabedateien neu benennen";

@@ -148,7 +148,9 @@ namespace FendaDor.UserControls
          this.txtPreFrom.BeforeTouchSize = new System.Drawing.Size(410, 22);
          this.txtPreFrom.Location = new System.Drawing.Point(41, 0);
          this.txtPreFrom.Margin = new Padding(3, 0, 3, 3);
-         this.txtPreFrom.Name = "txtPreFrom";
+         // The five part boxes and the checkbox are bound by Configuration under the keys
+         // NachMusterAuflösen.PfadAusMusterLesen reads (Variante, Dateiname, Pfad, Ordner, Endung).
+         this.txtPreFrom.Name = "TB_Variante";
          this.txtPreFrom.Size = new System.Drawing.Size(410, 22);
          this.txtPreFrom.TabIndex = 5;
          // 
@@ -158,7 +160,7 @@ namespace FendaDor.UserControls
          this.txtBeforeFrom.BeforeTouchSize = new System.Drawing.Size(410, 22);
          this.txtBeforeFrom.Location = new System.Drawing.Point(41, 26);
          this.txtBeforeFrom.Margin = new Padding(3, 0, 3, 3);
-         this.txtBeforeFrom.Name = "txtBeforeFrom";
+         this.txtBeforeFrom.Name = "TB_Dateiname";
          this.txtBeforeFrom.Size = new System.Drawing.Size(410, 22);
          this.txtBeforeFrom.TabIndex = 6;
          // 
@@ -168,7 +170,7 @@ namespace FendaDor.UserControls
          this.txtThenFrom.BeforeTouchSize = new System.Drawing.Size(410, 22);
          this.txtThenFrom.Location = new System.Drawing.Point(41, 78);
          this.txtThenFrom.Margin = new Padding(3, 0, 3, 3);
-         this.txtThenFrom.Name = "txtThenFrom";
+         this.txtThenFrom.Name = "TB_Ordner";
          this.txtThenFrom.Size = new System.Drawing.Size(410, 22);
          this.txtThenFrom.TabIndex = 8;
          // 
@@ -178,7 +180,7 @@ namespace FendaDor.UserControls
          this.txtAfterFrom.BeforeTouchSize = new System.Drawing.Size(410, 22);
          this.txtAfterFrom.Location = new System.Drawing.Point(41, 104);
          this.txtAfterFrom.Margin = new Padding(3, 0, 3, 3);
-         this.txtAfterFrom.Name = "txtAfterFrom";
+         this.txtAfterFrom.Name = "TB_Endung";
          this.txtAfterFrom.Size = new System.Drawing.Size(410, 22);
          this.txtAfterFrom.TabIndex = 9;
          // 
@@ -188,7 +190,7 @@ namespace FendaDor.UserControls
          this.txtPostFrom.BeforeTouchSize = new System.Drawing.Size(410, 22);
          this.txtPostFrom.Location = new System.Drawing.Point(41, 52);
          this.txtPostFrom.Margin = new Padding(3, 0, 3, 3);
-         this.txtPostFrom.Name = "txtPostFrom";
+         this.txtPostFrom.Name = "TB_Pfad";
          this.txtPostFrom.Size = new System.Drawing.Size(410, 22);
          this.txtPostFrom.TabIndex = 7;
          // 
@@ -197,7 +199,7 @@ namespace FendaDor.UserControls
          this.chkPartialPath.AccessibilityEnabled = true;
          this.chkPartialPath.BeforeTouchSize = new System.Drawing.Size(385, 21);
          this.chkPartialPath.Location = new System.Drawing.Point(3, 94);
-         this.chkPartialPath.Name = "chkPartialPath";
+         this.chkPartialPath.Name = "CB_mitProjektpfad";
          this.chkPartialPath.Size = new System.Drawing.Size(385, 21);
          this.chkPartialPath.TabIndex = 2;
          this.chkPartialPath.Text = "Mapping with partial path";

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using static FendaDor.NachMusterAuflösen;
 using static Program;
 using static IT2023Translate.Translator;
+using CommonTools.CustomControls;
 
 namespace FendaDor.UserControls
 {
