@@ -64,8 +64,9 @@ namespace FendaDor
         private static void CopyDirectory(string root, string verz, string cfgPfad)
         {
             // Maps a source folder to the local one by removing the root prefix, e.g. root
-            // "X:\cfg\" and "X:\cfg\vorl" give "vorl" below cfgPfad.
-            string verz2 = Path.Combine(cfgPfad, verz.Replace(root, ""));
+            // "X:\cfg\" and "X:\cfg\vorl" give "vorl" below cfgPfad. A separator left in front
+            // (Mono lists "X:/cfg\/vorl") is trimmed, or Path.Combine would take it as a root.
+            string verz2 = Path.Combine(cfgPfad, verz.Replace(root, "").TrimStart('\\', '/'));
             if (!Directory.Exists(verz2))
             {
                 Directory.CreateDirectory(verz2);
