@@ -150,8 +150,8 @@ namespace FendaDor
                 {
                     string korrDatei;
                     Configuration.ReadLine("Allgemeine_Optionen", "Korrelationsnummerpfad", out korrDatei);
-                    // The configured path goes into the request unescaped, and a failed call
-                    // yields 999999999.
+                    // The configured path goes into the request, and a failed call yields
+                    // 999999999.
                     n = NumGenClient.NextNum($"/WriteNum?korrDatei={korrDatei}");
                     result = n.ToString(numberformat);
                 }

@@ -8,7 +8,7 @@ namespace FendaDor
     {
         private static readonly HttpClient _http = new HttpClient
         {
-            BaseAddress = new Uri("https://numgen.example")
+            BaseAddress = new Uri(Properties.Settings.Default.NumGenServer)
         };
 
         //Giibt die nächste Firmennummer zurück
@@ -17,7 +17,7 @@ namespace FendaDor
             try
             {
                 using var response = await _http
-                    .GetAsync("NextNumber?request=" + request)
+                    .GetAsync("NextNumber?request=" + Uri.EscapeDataString(request))
                     .ConfigureAwait(false);
 
                 response.EnsureSuccessStatusCode();
@@ -49,7 +49,7 @@ namespace FendaDor
             try
             {
                 using var response = await _http
-                    .GetAsync("CheckId?id=" + id)
+                    .GetAsync("CheckId?id=" + Uri.EscapeDataString(id))
                     .ConfigureAwait(false);
 
                 // Any non-success status, and any exception, counts as the ID not being present.

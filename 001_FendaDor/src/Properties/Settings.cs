@@ -101,5 +101,21 @@ namespace FendaDor.Properties {
                 this[EmbeddedStrings.Get(30373)] = value;
             }
         }
+        
+        /// <summary>
+        /// Address of the number server that NumGenClient asks for the next number and checks IDs
+        /// with; by default a server on this machine (stubs/NumberServer).
+        /// </summary>
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:5081/")]
+        public string NumGenServer {
+            get {
+                return ((string)(this["NumGenServer"]));
+            }
+            set {
+                this["NumGenServer"] = value;
+            }
+        }
     }
 }
