@@ -40,9 +40,8 @@ namespace FendaDor
                 {
                     if (lines[i].StartsWith("Project_"))
                     {
-                        // Substring(7) keeps the underscore of "Project_", so it stays in front of
-                        // the format field.
-                        zeile = lines[i].Substring(7);
+                        // The text after "Project_" is "format;start;step".
+                        zeile = lines[i].Substring("Project_".Length);
                         parts = zeile.Split(';');
                         // Any line not splitting into exactly three fields stops the search and is
                         // reported.
@@ -136,12 +135,12 @@ namespace FendaDor
                     }
                     else
                     {
-                        // Without a counter line, the start value from Init is used and the last
-                        // line is overwritten with the counter line.
+                        // Without a counter line, the start value from Init is used and the counter
+                        // line is appended.
                         result = nummer.ToString(numberformat);
+                        Array.Resize(ref texto, texto.Length + 1);
                         texto[texto.Length - 1] = "Letzte verwendete Nummer : " + (nummer + zuzählenderWert);
                         System.IO.File.WriteAllLines(zählerdateiPfad, texto, System.Text.Encoding.Default);
-                        Array.Resize(ref texto, texto.Length + 1);
                     }
                 }
                 else
