@@ -2,7 +2,9 @@ using CommonTools.CustomControls;
 
 using IT2023Translate;
 
+using System.Drawing;
 
+using System.Windows.Forms;
 
 using Syncfusion.Windows.Forms.Tools;
 
