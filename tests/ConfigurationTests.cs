@@ -1,0 +1,50 @@
+using System;
+using System.Data;
+using System.IO;
+using FendaDor;
+using Xunit;
+
+public class ConfigurationTests
+{
+    [Fact]
+    public void WritesAndReadsBackASettingOnTheConfigurationFile()
+    {
+        // Set up as the add-in does (InitializeConfig), on a file of its own with one project.
+        Configuration.ConfigurationFileName = "ConfigurationTests-" + Guid.NewGuid().ToString("N");
+        Configuration.InvApp = new Inventor.Application();
+        string file = Path.Combine(Configuration.ConfigurationPathLocalized, Configuration.ConfigurationFileName) + ".xml";
+        Directory.CreateDirectory(Configuration.ConfigurationPathLocalized);
+        var table = new DataTable(Const.CfgName);
+        table.Columns.Add(Const.FieldPath);
+        table.Columns.Add(Const.FieldValue);
+        table.Rows.Add("#MelnoTec#Project0", "P1");
+        table.Rows.Add("#MelnoTec#LastProject", "P1");
+        Configuration.Table = table;
+        Configuration.FlushToFile();
+        try
+        {
+            Configuration.LastWriteTime = DateTime.MinValue;
+            Assert.Equal("P1", ProjectManager.ActiveProject);
+            Assert.True(Configuration.WriteLine("Plotmarkierung", "Schriftart", "Arial Narrow", true));
+
+            // The settings page writes the key the browser-names command reads.
+            var page = new FendaDor.UserControls.BrowsernamenIPT();
+            ((System.Windows.Forms.CheckBox)page.Controls["CB_ok_Hole"]).Checked = true;
+            string protokoll = "";
+            Configuration.WriteToTable(ref protokoll, page);
+            Configuration.FlushToFile();
+
+            // Read back from the file, not from the table in memory.
+            Configuration.LastWriteTime = DateTime.MinValue;
+            Assert.True(Configuration.ReadLine("Plotmarkierung", "Schriftart", out string value));
+            Assert.Equal("Arial Narrow", value);
+            Assert.True(Configuration.ReadLine(":BrowsernamenIPT:", "ok_Hole", out value));
+            Assert.Equal("True", value);
+            Assert.Contains("P1#Plotmarkierung#Schriftart", File.ReadAllText(file));
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+}
