@@ -504,7 +504,6 @@ namespace FendaDor
 
                 // Trimming drops the last line break, so the box does not end with an empty line.
                 textinhalt = textinhalt.TrimEnd();
-                textinhalt += "}";
                 // When no detail is selected, a message is shown. The new, empty sketch is still
                 // returned.
                 if (idAnzahl > 0)
