@@ -478,7 +478,7 @@ namespace FendaDor
                 {
                     // An unsaved drawing has no file on disk, so a placeholder is shown instead of
                     // the path.
-                    if (!File.Exists(zeichnungsdokument.FullFileName))
+                    if (!System.IO.File.Exists(zeichnungsdokument.FullFileName))
                     {
                         textinhalt += "{\\i kein Name für die Zeichnung vergeben}\r\n";
                     }
