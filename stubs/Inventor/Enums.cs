@@ -38,7 +38,7 @@ public enum PrintRangeEnum { kPrintAllSheets, kPrintCurrentSheet }
 public enum PrintScaleModeEnum { kPrintBestFitScale, kPrintCustomScale, kPrintFullScale }
 public enum PunchRepresentationTypeEnum { kFormedPunchRepresentation, kCenterMarkOnlyRepresentation }
 public enum SelectionDeviceEnum { kBrowserSelection, kGraphicsWindowSelection }
-public enum SelectionFilterEnum { kAllCircularEntities, kAllEntitiesFilter, kAssemblyFeatureFilter, kDrawingSketchedSymbolFilter, kPartEdgeCircularFilter, kPartEdgeFilter, kPartFaceCylindricalFilter, kPartFeatureFilter, kSketchObjectFilter, kSketchPointFilter }
+public enum SelectionFilterEnum { kAllCircularEntities, kAllEntitiesFilter, kAssemblyFeatureFilter, kDrawingDimensionFilter, kDrawingSketchedSymbolFilter, kPartEdgeCircularFilter, kPartEdgeFilter, kPartFaceCylindricalFilter, kPartFeatureFilter, kSketchObjectFilter, kSketchPointFilter }
 public enum ShrinkwrapRemoveStyleEnum { kShrinkwrapRemoveAll, kShrinkwrapRemoveBySize, kShrinkwrapRemoveNone }
 public enum SurfaceTypeEnum { kCylinderSurface, kPlaneSurface, kConeSurface }
 public enum SystemOfMeasureEnum { kDefaultSystemOfMeasure }
