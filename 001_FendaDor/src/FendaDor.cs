@@ -478,7 +478,7 @@ namespace FendaDor
                 {
                     // An unsaved drawing has no file on disk, so a placeholder is shown instead of
                     // the path.
-                    if (!File.Exists(zeichnungsdokument.FullFileName))
+                    if (!System.IO.File.Exists(zeichnungsdokument.FullFileName))
                     {
                         textinhalt += "{\\i kein Name für die Zeichnung vergeben}\r\n";
                     }
@@ -504,7 +504,6 @@ namespace FendaDor
 
                 // Trimming drops the last line break, so the box does not end with an empty line.
                 textinhalt = textinhalt.TrimEnd();
-                textinhalt += "}";
                 // When no detail is selected, a message is shown. The new, empty sketch is still
                 // returned.
                 if (idAnzahl > 0)
