@@ -650,9 +650,11 @@ namespace PridaNia.Tools
             }
             else
             {
+                // ExportSpeichern ends its list with '-' itself and gives "" on failure, so a
+                // failed export leaves the result empty.
                 var ergebnis1 = ExportSpeichern(oDoc, exportPfad, neuerName, dateityp, überschreibeExistierende);
 
-                ergebnisdateien += ergebnis1 + "-";
+                ergebnisdateien += ergebnis1;
             }
 
             // The STL and 3D-PDF branches mark their entry with "._" and this turns the marker
@@ -1074,6 +1076,30 @@ namespace PridaNia.Tools
         #endregion
 
         #region Allgemein
+
+        /// <summary>
+        /// The files of an Export result: the names are each followed by '-', and a '-' inside a
+        /// name is told apart by the file existing only with it.
+        /// </summary>
+        public static List<string> Ergebnisdateien(string ergebnis)
+        {
+            List<string> dateien = new List<string>();
+            string datei = "";
+            foreach (string teil in ergebnis.Split('-'))
+            {
+                datei += teil;
+                if (datei.Length > 0 && System.IO.File.Exists(datei))
+                {
+                    dateien.Add(datei);
+                    datei = "";
+                }
+                else if (datei.Length > 0)
+                {
+                    datei += "-";
+                }
+            }
+            return dateien;
+        }
 
         public enum Exportformats
         {

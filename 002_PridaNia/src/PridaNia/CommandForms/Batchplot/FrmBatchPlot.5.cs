@@ -463,14 +463,14 @@ namespace PridaNia.CommandForms.Batchplot
 							{
 								// "Alle Zeichnungsblätter" exports the whole document as PDF in
 								// one step and forces the copy count to 1 for the rest of the run.
-								// The export result is a '|'-separated list of file paths.
+								// The export result lists the written files, each followed by '-'.
 								DrawingList.AnzahlKopien = 1;
 								if (filename.Length > 55)
 								{ text = Translator.Translate("Drucken {0}", 10473, filename.Substring(0, 20) + "..." + filename.Substring(filename.Length - 25), ""); }
 								else
 								{ text = Translator.Translate("Drucken {0}", 10473, filename, ""); }
-								var pdfFileNames = ExportTool.Export((Document)drawingDocument, ExportTool.Exportformats.PDF, "").Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-								if (pdfFileNames.Length != 0)
+								var pdfFileNames = ExportTool.Ergebnisdateien(ExportTool.Export((Document)drawingDocument, ExportTool.Exportformats.PDF, ""));
+								if (pdfFileNames.Count != 0)
 								{
 									ExportedFiles.AddRange(pdfFileNames);
 								}

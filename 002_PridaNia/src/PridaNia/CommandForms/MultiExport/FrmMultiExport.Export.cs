@@ -141,22 +141,7 @@ namespace PridaNia.CommandForms.MultiExport
                         {
                             fehler = true;
                         }
-                        // The result lists the written files, each followed by '-'; a '-' inside
-                        // a file name is told apart by the file existing only with it.
-                        string datei = "";
-                        foreach (string teil in ergebnis.Split('-'))
-                        {
-                            datei += teil;
-                            if (System.IO.File.Exists(datei))
-                            {
-                                exportierteDateien.Add(datei);
-                                datei = "";
-                            }
-                            else
-                            {
-                                datei += "-";
-                            }
-                        }
+                        exportierteDateien.AddRange(ExportTool.Ergebnisdateien(ergebnis));
                     }
                 }
                 catch (Exception ex)
