@@ -58,4 +58,36 @@ public class ExportTests
         Assert.True(System.IO.File.Exists(file), result);
         Assert.EndsWith("Welle-A.step-", result);
     }
+    [Fact]
+    public void PrintBySheetSizeSubmitsTheActiveDrawingToTheFormatsPrinter()
+    {
+        string formate = ToolDrucken.ProgrammPfadAktuell + "\\Formate\\";
+        Config((formate + "A3#DruckA3Druckername=", "Plotter A3"), (formate + "A3#DruckA3Blattformat=", "A3"),
+               (formate + "- ALLE FORMATE -.ini#Pläne auflicht=", "True"));
+        app.PrintRecordFile = Path.Combine(folder, "print.txt");
+        Document drawing = Saved(DocumentTypeEnum.kDrawingDocumentObject, "Plan.idw");
+
+        Assert.Equal(ToolDrucken.DruckermeldungEnum.OK, ToolDrucken.InventorToolsDrucken(app, "A3", false));
+
+        string[] record = System.IO.File.ReadAllLines(app.PrintRecordFile).Single().Split('\t');
+        Assert.Equal(new[] { drawing.FullFileName, "Plotter A3", "kPaperSizeA3" }, record.Skip(1).Take(3));
+        Assert.Equal("kPrintCurrentSheet", record[7]);
+    }
+    [Fact]
+    public void PrintPresetPrintsAllSheetsWhenTheFormatsSaySo()
+    {
+        string preset = ToolDrucken.ProgrammPfadAktuell + "\\Formate\\<print-mode-2>#Druck<print-mode-2>";
+        Config((preset + "Druckername=", "Drucker 2"), (preset + "Blattformat=", "A4"),
+               (ToolDrucken.ProgrammPfadAktuell + "\\Formate\\- ALLE FORMATE -.ini#Detail auflicht=", "True"));
+        app.PrintRecordFile = Path.Combine(folder, "print.txt");
+        var drawing = (DrawingDocument)Saved(DocumentTypeEnum.kDrawingDocumentObject, "Plan.idw");
+        drawing.Sheets.Add();
+        drawing.Sheets.Add();
+
+        Assert.Equal(ToolDrucken.DruckermeldungEnum.OK, ToolDrucken.InventorToolsDrucken(app, "<print-mode-2>", false));
+
+        string[] record = System.IO.File.ReadAllLines(app.PrintRecordFile).Single().Split('\t');
+        Assert.Equal(new[] { "Drucker 2", "kPaperSizeA4" }, record.Skip(2).Take(2));
+        Assert.Equal("Blatt:1;Blatt:2", record[8]);
+    }
 }

@@ -140,25 +140,34 @@ namespace PridaNia.Tools
                 // printer paper are used. If no paper name matches, the fallback below overwrites
                 // this.
                 printManager.PaperSize = PaperSizeEnum.kPaperSizeCustom;
-                PrinterSettings printerSettings = new PrinterSettings
-                {
-                    PrinterName = druckername
-                };
                 PaperSize paperSize = null;
-                // The paper is matched by its exact printer paper name against the Blattformat
-                // entry, so differences in case or spelling fall through to the fallback.
-                foreach (PaperSize paperSize2 in printerSettings.PaperSizes)
+                // A printer whose paper list the system cannot give (unknown here, no driver)
+                // is treated like one without a paper of that name: the fallback below applies.
+                try
                 {
-                    if (paperSize2.PaperName == blattformat)
+                    PrinterSettings printerSettings = new PrinterSettings
                     {
-                        paperSize = paperSize2;
-                        // PaperSize reports hundredths of an inch, so /100 * 2.54 gives
-                        // centimetres. For example, a width of 827 becomes 8.27 in, which is about
-                        // 21.006 cm.
-                        printManager.PaperHeight = paperSize.Height / 100.0 * 2.54;
-                        printManager.PaperWidth = paperSize.Width / 100.0 * 2.54;
-                        break;
+                        PrinterName = druckername
+                    };
+                    // The paper is matched by its exact printer paper name against the Blattformat
+                    // entry, so differences in case or spelling fall through to the fallback.
+                    foreach (PaperSize paperSize2 in printerSettings.PaperSizes)
+                    {
+                        if (paperSize2.PaperName == blattformat)
+                        {
+                            paperSize = paperSize2;
+                            // PaperSize reports hundredths of an inch, so /100 * 2.54 gives
+                            // centimetres. For example, a width of 827 becomes 8.27 in, which is about
+                            // 21.006 cm.
+                            printManager.PaperHeight = paperSize.Height / 100.0 * 2.54;
+                            printManager.PaperWidth = paperSize.Width / 100.0 * 2.54;
+                            break;
+                        }
                     }
+                }
+                catch (Exception)
+                {
+                    paperSize = null;
                 }
                 // When the printer has no paper of that name, the entry is treated as the
                 // default-size label or one of the fixed A-size names. Anything else aborts the
