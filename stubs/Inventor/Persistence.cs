@@ -267,6 +267,7 @@ internal static class Persistence
                     var def = dwg.SymbolDefinitions.FirstOrDefault(d => d.Name == (string)y.Attribute("Definition")); if (def == null) continue;
                     var sym = s.SketchedSymbols.Add(def, new Point2d { X = (double?)y.Attribute("X") ?? 0, Y = (double?)y.Attribute("Y") ?? 0 }); Get(y, sym, doc); ReadAttributeSets(y, sym.AttributeSets);
                 }
+                foreach (var d in e.Elements("Dimension")) { var dim = new LinearGeneralDimension(); dim.Text.Text = (string)d.Attribute("Text") ?? ""; dim.Text.FormattedText = (string)d.Attribute("FormattedText") ?? "<DimensionValue/>"; s.DrawingDimensions.List.Add(dim); }
                 foreach (var y in e.Elements("SurfaceTextureSymbol")) { var sym = s.SurfaceTextureSymbols.Add(new ObjectCollection(new object[] { new Point2d { X = (double?)y.Attribute("X") ?? 0, Y = (double?)y.Attribute("Y") ?? 0 } }), null); Get(y, sym, doc); ReadAttributeSets(y, sym.AttributeSets); }
             }
         }
