@@ -90,4 +90,82 @@ public class ExportTests
         Assert.Equal(new[] { "Drucker 2", "kPaperSizeA4" }, record.Skip(2).Take(2));
         Assert.Equal("Blatt:1;Blatt:2", record[8]);
     }
+    [Fact]
+    public void SheetMetalExportWritesTheFlatPatternOfAFlattenedPart()
+    {
+        Config(("ExpFlachmusterFeTAdd.ini#PDFMid", "True"),
+               ("ExpFlachmusterFeTAdd.ini#AnderenAblagepfad", "<%FileNameWithoutExtension%>_"));
+        string file = Path.Combine(folder, "Blech.ipt");
+        System.IO.File.WriteAllText(file, "<InventorDocument Type=\"Part\"><SheetMetal Thickness=\"2 mm\" FlatPattern=\"true\" /></InventorDocument>");
+        Document part = app.Documents.Open(file, true);
+
+        ExportTool.Export_Blech(part);
+
+        Assert.StartsWith("%PDF", System.IO.File.ReadAllText(Path.Combine(folder, "Blech_Flachmuster.pdf")));
+    }
+    /// <summary>
+    /// Runs the code and closes each modal window it opens; returns the windows' captions.
+    /// </summary>
+    static System.Collections.Generic.List<string> Dismissing(Action run)
+    {
+        var captions = new System.Collections.Generic.List<string>();
+        using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList())
+                {
+                    captions.Add(form.Text);
+                    form.Close();
+                }
+            };
+            timer.Start();
+            run();
+        }
+        return captions;
+    }
+
+    DrawingDocument Drawing(string sheetContent)
+    {
+        string file = Path.Combine(folder, "Plan.idw");
+        System.IO.File.WriteAllText(file, "<InventorDocument Type=\"Drawing\"><Sheet Name=\"Blatt\">" + sheetContent + "</Sheet></InventorDocument>");
+        return (DrawingDocument)app.Documents.Open(file, true);
+    }
+
+    [Fact]
+    public void ScaleOfTheFirstViewIsWrittenToTheDrawing()
+    {
+        Config();
+        DrawingDocument drawing = Drawing("<View File=\"Welle.ipt\" Scale=\"0.5\" /><View File=\"Welle.ipt\" Scale=\"2\" />");
+
+        BeimSpeichernEvent.MaßstabErstansicht(drawing);
+
+        Assert.Equal("1:2", drawing.PropertySets["Inventor User Defined Properties"]["Maßstab"].Value);
+    }
+
+    [Fact]
+    public void DimensionOverridesAreReported()
+    {
+        Config();
+        DrawingDocument drawing = Drawing("<Dimension Text=\"12\" /><Dimension Text=\"15\" FormattedText=\"15\" />");
+        System.Collections.Generic.List<string> reported = null;
+
+        var shown = Dismissing(() => reported = BeimSpeichernEvent.MaßüberschreibungMelden(drawing));
+
+        Assert.Equal(new[] { "Blatt:1: 15" }, reported);
+        Assert.Single(shown);
+    }
+
+    [Fact]
+    public void OnSaveExportsTheFormatsConfiguredForTheDocumentKind()
+    {
+        Config(("exportieren_Teile#exportieren_STEP_Teile", "True"), ("Export.ini#TeileName", "<%FileNameWithoutExtension%>-S"));
+        Document part = Saved(DocumentTypeEnum.kPartDocumentObject, "Welle.ipt");
+
+        BeimSpeichernEvent.BeimSpeichern(part, EventTimingEnum.kAfter, app.TransientObjects.CreateNameValueMap(), out HandlingCodeEnum handling);
+
+        Assert.True(System.IO.File.Exists(Path.Combine(folder, "Welle-S.step")));
+        Assert.Contains("Welle-S.step", StandardArguments.Arguments);
+        Assert.Equal(HandlingCodeEnum.kEventNotHandled, handling);
+    }
 }
