@@ -125,10 +125,10 @@ public class ExportTests
         return captions;
     }
 
-    DrawingDocument Drawing(string sheetContent)
+    DrawingDocument Drawing(string content)
     {
         string file = Path.Combine(folder, "Plan.idw");
-        System.IO.File.WriteAllText(file, "<InventorDocument Type=\"Drawing\"><Sheet Name=\"Blatt\">" + sheetContent + "</Sheet></InventorDocument>");
+        System.IO.File.WriteAllText(file, "<InventorDocument Type=\"Drawing\">" + content + "</InventorDocument>");
         return (DrawingDocument)app.Documents.Open(file, true);
     }
 
@@ -136,7 +136,7 @@ public class ExportTests
     public void ScaleOfTheFirstViewIsWrittenToTheDrawing()
     {
         Config();
-        DrawingDocument drawing = Drawing("<View File=\"Welle.ipt\" Scale=\"0.5\" /><View File=\"Welle.ipt\" Scale=\"2\" />");
+        DrawingDocument drawing = Drawing("<Sheet Name=\"Blatt\"><View File=\"Welle.ipt\" Scale=\"0.5\" /><View File=\"Welle.ipt\" Scale=\"2\" /></Sheet>");
 
         BeimSpeichernEvent.MaßstabErstansicht(drawing);
 
@@ -147,7 +147,7 @@ public class ExportTests
     public void DimensionOverridesAreReported()
     {
         Config();
-        DrawingDocument drawing = Drawing("<Dimension Text=\"12\" /><Dimension Text=\"15\" FormattedText=\"15\" />");
+        DrawingDocument drawing = Drawing("<Sheet Name=\"Blatt\"><Dimension Text=\"12\" /><Dimension Text=\"15\" FormattedText=\"15\" /></Sheet>");
         System.Collections.Generic.List<string> reported = null;
 
         var shown = Dismissing(() => reported = BeimSpeichernEvent.MaßüberschreibungMelden(drawing));
@@ -167,5 +167,26 @@ public class ExportTests
         Assert.True(System.IO.File.Exists(Path.Combine(folder, "Welle-S.step")));
         Assert.Contains("Welle-S.step", StandardArguments.Arguments);
         Assert.Equal(HandlingCodeEnum.kEventNotHandled, handling);
+    }
+    /// <summary>
+    /// The add-in's hidden string of a key, through its own placeholder accessor.
+    /// </summary>
+    static string S(int key) => (string)typeof(ExportTool).Assembly.GetType("StringTable").GetMethod("hvk").Invoke(null, new object[] { key });
+
+    [Fact]
+    public void TitleBlockAndBorderAreSwappedForTheTemplates()
+    {
+        string vorlage = Path.Combine(folder, "Vorlage.idw");
+        Config((S(32849) + "#" + S(32872), vorlage), (S(32849) + "#" + S(37852), "True"), (S(32849) + "#" + S(37878), "True"),
+               (S(63700) + "#" + S(62118), vorlage), (S(63700) + "#" + S(2016), "True"), (S(1996) + "#" + S(8490), "Neu"), (S(1996) + "#" + S(3922), ";"),
+               (S(38603) + "#" + S(38573), vorlage), (S(38603) + "#" + S(46128), "True"),
+               (S(52607) + "#" + S(57121), "RahmenNeu"), (S(52607) + "#" + S(53905), "RahmenAlt"), (S(52607) + "#" + S(60025), ";"));
+        System.IO.File.WriteAllText(vorlage, "<InventorDocument Type=\"Drawing\"><TitleBlockDefinition Name=\"Neu\" /><BorderDefinition Name=\"RahmenNeu\" /></InventorDocument>");
+        DrawingDocument drawing = Drawing("<Sheet Size=\"kA3DrawingSheetSize\" TitleBlock=\"Alt\" Border=\"RahmenAlt\" />");
+
+        SchriftfeldRahmenTauschen.Ausführen(drawing);
+
+        Assert.Equal("Neu", drawing.ActiveSheet.TitleBlock.Name);
+        Assert.Equal("RahmenNeu", drawing.ActiveSheet.Border.Name);
     }
 }
