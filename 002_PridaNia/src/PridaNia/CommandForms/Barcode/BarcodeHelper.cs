@@ -82,6 +82,7 @@ namespace PridaNia.CommandForms.Barcode
 
         /// <summary>
         /// Reads the attributes from the specified drawing sketch and retrieves barcode-related settings.
+        /// The attribute set and attributes are the ones AttributeSchreiben writes.
         /// </summary>
         /// <param name="oDrwSketch">The drawing sketch to read attributes from.</param>
         /// <param name="rawData">The raw data used for the barcode content, or <see cref="string.Empty"/> if not available.</param>
@@ -103,46 +104,46 @@ namespace PridaNia.CommandForms.Barcode
             txtSkalierfaktor = 0;
 
             // Check if attribute set exists
-            if (oAttSets.get_NameIsUsed(StringTable.hvk(93277)))
+            if (oAttSets.get_NameIsUsed(StringTable.hvk(77886)))
             {
-                Inventor.AttributeSet oStatusAttSet = oAttSets.get_Item(StringTable.hvk(93277));
+                Inventor.AttributeSet oStatusAttSet = oAttSets.get_Item(StringTable.hvk(77886));
                 // Check if attribute exists
-                if (oStatusAttSet.get_NameIsUsed(StringTable.hvk(93291)))
+                if (oStatusAttSet.get_NameIsUsed(StringTable.hvk(78295)))
                 {
                     Inventor.Attribute oAtt;
-                    oAtt = oStatusAttSet.get_Item(StringTable.hvk(93291));
+                    oAtt = oStatusAttSet.get_Item(StringTable.hvk(78295));
                     selectedEncodingType = (string)oAtt.Value;
                 }
-                if (oStatusAttSet.get_NameIsUsed(StringTable.hvk(94031)))
+                if (oStatusAttSet.get_NameIsUsed(StringTable.hvk(93427)))
                 {
                     Inventor.Attribute oAtt;
-                    oAtt = oStatusAttSet.get_Item(StringTable.hvk(94031));
+                    oAtt = oStatusAttSet.get_Item(StringTable.hvk(93427));
                     rawData = (string)oAtt.Value;
                 }
-                if (oStatusAttSet.get_NameIsUsed(StringTable.hvk(94033)))
+                if (oStatusAttSet.get_NameIsUsed(StringTable.hvk(93409)))
                 {
                     Inventor.Attribute oAtt;
-                    oAtt = oStatusAttSet.get_Item(StringTable.hvk(94033));
+                    oAtt = oStatusAttSet.get_Item(StringTable.hvk(93409));
                     formel = (string)oAtt.Value;
                 }
-                if (oStatusAttSet.get_NameIsUsed(StringTable.hvk(94040)))
+                if (oStatusAttSet.get_NameIsUsed(StringTable.hvk(93435)))
                 {
                     Inventor.Attribute oAtt;
-                    oAtt = oStatusAttSet.get_Item(StringTable.hvk(94040));
+                    oAtt = oStatusAttSet.get_Item(StringTable.hvk(93435));
                     // Only the exact text written by bool.ToString() ("True") counts as true; any
                     // other stored text reads back as false.
                     wertAlsText = (string)oAtt.Value == true.ToString();
                 }
-                if (oStatusAttSet.get_NameIsUsed(StringTable.hvk(93960)))
+                if (oStatusAttSet.get_NameIsUsed(StringTable.hvk(93327)))
                 {
                     Inventor.Attribute oAtt;
-                    oAtt = oStatusAttSet.get_Item(StringTable.hvk(93960));
+                    oAtt = oStatusAttSet.get_Item(StringTable.hvk(93327));
                     BxHmm = (string)oAtt.Value;
                 }
-                if (oStatusAttSet.get_NameIsUsed(StringTable.hvk(93969)))
+                if (oStatusAttSet.get_NameIsUsed(StringTable.hvk(93340)))
                 {
                     Inventor.Attribute oAtt;
-                    oAtt = oStatusAttSet.get_Item(StringTable.hvk(93969));
+                    oAtt = oStatusAttSet.get_Item(StringTable.hvk(93340));
                     // If the stored text does not parse, TryParse leaves the factor at 0. It
                     // parses with the current culture, the same culture the writer formats with,
                     // so a drawing saved under a comma-decimal culture may read back as 0
