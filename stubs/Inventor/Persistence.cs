@@ -177,6 +177,7 @@ internal static class Persistence
         var type = x?.Attribute("Type") != null ? (DocumentTypeEnum)Enum.Parse(typeof(DocumentTypeEnum), "k" + (string)x.Attribute("Type") + "DocumentObject") : TypeOf(file);
         var doc = Document.Create(app, type == DocumentTypeEnum.kUnknownDocumentObject ? DocumentTypeEnum.kPartDocumentObject : type);
         doc.FullFileName = Path.GetFullPath(file);
+        if (System.IO.File.Exists(file)) doc.FileSaveCounter = 1;
         if (x == null) return doc;
         doc.SubType = (string)x.Attribute("SubType") ?? "";
         if (x.Attribute("DisplayName") != null) doc.DisplayName = (string)x.Attribute("DisplayName");
