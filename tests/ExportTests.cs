@@ -189,4 +189,37 @@ public class ExportTests
         Assert.Equal("Neu", drawing.ActiveSheet.TitleBlock.Name);
         Assert.Equal("RahmenNeu", drawing.ActiveSheet.Border.Name);
     }
+    static object Call(object target, string method, params object[] args) =>
+        target.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(target, args);
+
+    static T Field<T>(object target, string name) =>
+        (T)target.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(target);
+
+    [Fact]
+    public void MultiExportListsTheAssemblysPartsAndExportsTheTickedFormat()
+    {
+        Config(("Export.ini#TeileName", "<%FileNameWithoutExtension%>-M"));
+        System.IO.File.WriteAllText(Path.Combine(folder, "Welle.ipt"), "<InventorDocument Type=\"Part\" />");
+        System.IO.File.WriteAllText(Path.Combine(folder, "Gruppe.iam"), "<InventorDocument Type=\"Assembly\"><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /></InventorDocument>");
+        app.Documents.Open(Path.Combine(folder, "Gruppe.iam"), true);
+        using (var form = new PridaNia.CommandForms.MultiExport.FrmMultiExport(app))
+        {
+            form.Show();
+            // The format check boxes carry the format in their tag (a hidden text); one of the
+            // standard-part group is given the format it stands for here.
+            var box = Field<System.Windows.Forms.TableLayoutPanel>(form, "LayoutPanelTwo").Controls.OfType<Syncfusion.Windows.Forms.Tools.CheckBoxAdv>().First();
+            box.Tag = "STEP";
+            box.Checked = true;
+
+            Call(form, "OnButtonOneClick", null, EventArgs.Empty);
+            var list = (DataTable)Field<System.Windows.Forms.DataGridView>(form, "exportGrid").DataSource;
+            // The assembly itself has no ticked format, so only the part is listed.
+            Assert.Equal(new[] { "Welle.ipt" }, list.Rows.Cast<DataRow>().Select(r => (string)r["Dateiname"]));
+            Call(form, "OnButtonThreeClick", null, EventArgs.Empty);
+
+            Assert.True(System.IO.File.Exists(Path.Combine(folder, "Welle-M.step")));
+            Assert.False((bool)list.Rows.Find("Welle.ipt")["RES"]);
+            form.Close();
+        }
+    }
 }

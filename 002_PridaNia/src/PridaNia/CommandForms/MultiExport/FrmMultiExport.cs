@@ -111,7 +111,6 @@ public partial class FrmMultiExport : Form
     private Panel titleBarPanel;
     private SfButton minimizeButton;
     private SfButton closeButton;
-    private Label LabelTwo;
     private Label titleLabel;
     private TextBoxExt TextBoxThree;
     private GroupBox GroupBoxSix;
@@ -229,7 +228,7 @@ public partial class FrmMultiExport : Form
         CheckBoxFortyTwo.Text = Translator.Translate(StringTable.hvk(12316), 11706, "", "");
         CheckBoxFortyOne.Text = Translator.Translate(StringTable.hvk(12324), 11707, "", "");
         CheckBoxFortyThree.Text = Translator.Translate(StringTable.hvk(16219), 11708, "", "");
-        LabelTwo.Text = Translator.Translate(StringTable.hvk(16233), 11712, "", "");
+        titleLabel.Text = Translator.Translate(StringTable.hvk(16233), 11712, "", "");
         BomStructureRadio.Text = Translator.Translate(StringTable.hvk(16141), 11713, "", "");
         RadioButtonSix.Text = Translator.Translate(StringTable.hvk(12333), 11714, "", "");
         AllLevelsCheck.Text = Translator.Translate(StringTable.hvk(12338), 11715, "", "");
@@ -308,9 +307,9 @@ public partial class FrmMultiExport : Form
         titleBarPanel.MouseDown += OnTitleBarMouseDown;
         titleBarPanel.MouseMove += OnTitleBarMouseMove;
         titleBarPanel.MouseUp += OnTitleBarMouseUp;
-        LabelTwo.MouseDown += OnTitleBarMouseDown;
-        LabelTwo.MouseMove += OnTitleBarMouseMove;
-        LabelTwo.MouseUp += OnTitleBarMouseUp;
+        titleLabel.MouseDown += OnTitleBarMouseDown;
+        titleLabel.MouseMove += OnTitleBarMouseMove;
+        titleLabel.MouseUp += OnTitleBarMouseUp;
 
         closeButton.MouseEnter += OnCloseButtonMouseEnter;
         closeButton.MouseLeave += OnCloseButtonMouseLeave;
@@ -406,7 +405,7 @@ public partial class FrmMultiExport : Form
         {
             // e.X and e.Y are relative to the control that raised the event. New location = old
             // location - grab offset + current offset, which shifts the window by the mouse delta.
-            // The same handlers are wired to titleBarPanel and LabelTwo, so the offset is relative
+            // The same handlers are wired to titleBarPanel and titleLabel, so the offset is relative
             // to whichever of them got the MouseDown.
             Location = new Point((Location.X - dragOrigin.X) + e.X, (Location.Y - dragOrigin.Y) + e.Y);
             // Forces an immediate repaint so the window does not smear while it moves.
