@@ -31,6 +31,44 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
         {
         }
 
+        /// <summary>
+        /// Waits until the user picks an entity that passes the filters (with ersteAuswahlBeendet
+        /// the first pick ends the wait), clicks the button (buttonWeiterGeklickt) or cancels, and
+        /// returns the entities picked (empty when cancelled). The prompt shows in the status bar,
+        /// the button in a small window beside the model.
+        /// </summary>
+        public ObjectsEnumerator DoSelection(List<SelectionFilterEnum> filter, Inventor.Application app, bool ersteAuswahlBeendet, string hinweis, string buttonText, ComponentOccurrence occ)
+        {
+            oApp = app;
+            oFilterMulti = filter;
+            bFirstRun = ersteAuswahlBeendet;
+            bStillSelecting = true;
+            buttonWeiterGeklickt = false;
+            oInteractionEvents = app.CommandManager.CreateInteractionEvents();
+            oSelectEvents = oInteractionEvents.SelectEvents;
+            foreach (SelectionFilterEnum f in filter) oSelectEvents.AddSelectionFilter(f);
+            oSelectEvents.OnPreSelect += OnPreSelect;
+            oSelectEvents.OnSelect += OnSelect;
+            oInteractionEvents.OnTerminate += OnSelect;
+            oInteractionEvents.StatusBarText = hinweis;
+            using (var weiter = new System.Windows.Forms.Form { Text = hinweis, FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow, TopMost = true, AutoSize = true, AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink, StartPosition = System.Windows.Forms.FormStartPosition.Manual, Location = System.Windows.Forms.Cursor.Position })
+            {
+                var knopf = new System.Windows.Forms.Button { Text = buttonText, AutoSize = true };
+                knopf.Click += (s, e) => onWeiterClick();
+                weiter.Controls.Add(knopf);
+                weiter.Show();
+                oInteractionEvents.Start();
+                while (bStillSelecting)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+            }
+            ObjectsEnumerator ergebnis = oSelectEvents.SelectedEntities;
+            oInteractionEvents.Stop();
+            return ergebnis;
+        }
+
         [System.Runtime.InteropServices.DllImport("user32.dll")]
         public static extern int SetForegroundWindow(IntPtr hwnd);
 
