@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CommonTools.ExtensionMethods;
 using IT2023Translate;
 using Inventor;
 using FendaDor;
