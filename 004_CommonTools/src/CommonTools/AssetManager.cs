@@ -36,7 +36,7 @@ namespace CommonTools
             if (material == null && bibliothek != null)
                 material = AusBibliothek(bibliothek.MaterialAssets, name)?.CopyTo(doc, true);
             if (material == null) return;
-            doc.ActiveMaterial = material;
+            doc.ActiveMaterial = (MaterialAsset)material;
             if (!darstellungBehalten)
                 doc.AppearanceSourceType = AppearanceSourceTypeEnum.kMaterialAppearance;
             appearanceName = doc.ActiveAppearance.DisplayName;
@@ -75,7 +75,7 @@ namespace CommonTools
         /// <summary>New plain appearance in the part with the colour rgb (red, green, blue).</summary>
         public static Asset CreateDocumentAppearance(PartDocument doc, string name, byte[] rgb)
         {
-            Asset darstellung = doc.Assets.Add(AssetTypeEnum.kAssetTypeAppearance, "Generic", name, name);
+            Asset darstellung = doc.AppearanceAssets.Add(AssetTypeEnum.kAssetTypeAppearance, name, name);
             SetAppearanceValues(rgb, darstellung);
             return darstellung;
         }
@@ -83,7 +83,7 @@ namespace CommonTools
         /// <summary>New plain appearance in the assembly with the colour rgb (red, green, blue).</summary>
         public static Asset CreateDocumentAppearance(AssemblyDocument doc, string name, byte[] rgb)
         {
-            Asset darstellung = doc.Assets.Add(AssetTypeEnum.kAssetTypeAppearance, "Generic", name, name);
+            Asset darstellung = doc.AppearanceAssets.Add(AssetTypeEnum.kAssetTypeAppearance, name, name);
             SetAppearanceValues(rgb, darstellung);
             return darstellung;
         }

@@ -30,10 +30,9 @@ namespace CommonTools
             clientGraphics ??= sätze.Add(clientId);
         }
 
-        private GraphicsNode NeuerKnoten(string name, Color farbe)
+        private GraphicsNode NeuerKnoten(string name)
         {
             GraphicsNode knoten = clientGraphics.AddNode(nächsteId++);
-            knoten.Color = farbe ?? HighlightColor;
             if (name != null) knoten.DisplayName = name;
             return knoten;
         }
@@ -50,16 +49,16 @@ namespace CommonTools
         /// <summary>Shows the bodies of the occurrence in the highlight colour.</summary>
         public void HighlightComponent(ComponentOccurrence occ)
         {
-            GraphicsNode knoten = NeuerKnoten(occ.Name, null);
-            foreach (SurfaceBody body in occ.SurfaceBodies) knoten.AddSurfaceGraphics(body);
+            GraphicsNode knoten = NeuerKnoten(occ.Name);
+            foreach (SurfaceBody body in occ.SurfaceBodies) knoten.AddSurfaceGraphics(body).Color = HighlightColor;
             app.ActiveView.Update();
         }
 
         /// <summary>Marks the edge where a component will be inserted, drawn in the highlight colour.</summary>
         public void ShowInsertSymbol(Edge kante)
         {
-            GraphicsNode knoten = NeuerKnoten(null, null);
-            knoten.AddCurveGraphics(kante.Geometry);
+            GraphicsNode knoten = NeuerKnoten(null);
+            knoten.AddCurveGraphics(kante.Geometry).Color = HighlightColor;
             app.ActiveView.Update();
         }
 
@@ -69,8 +68,8 @@ namespace CommonTools
         /// </summary>
         public void Colorize(SurfaceBody body, Color farbe, Matrix transformation, string name)
         {
-            GraphicsNode knoten = NeuerKnoten(name, farbe);
-            knoten.AddSurfaceGraphics(body);
+            GraphicsNode knoten = NeuerKnoten(name);
+            knoten.AddSurfaceGraphics(body).Color = farbe ?? HighlightColor;
             if (transformation != null) knoten.Transformation = transformation;
         }
     }

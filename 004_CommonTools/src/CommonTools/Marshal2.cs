@@ -1,36 +1,20 @@
 using System;
-using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace CommonTools
 {
     /// <summary>
     /// Hands out the running host application by its ProgID, as the running-object table does
-    /// on Windows. Mono has no COM, so the program that runs the host application enters it with
-    /// RegisterActiveObject.
+    /// on Windows. Mono has no COM: the host's running application is the one its API names
+    /// (Inventor.Application.Current).
     /// </summary>
     public static class Marshal2
     {
-        private static readonly Dictionary<string, object> aktiveObjekte = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-
-        public static void RegisterActiveObject(object objekt, string progId)
-        {
-            lock (aktiveObjekte) aktiveObjekte[progId] = objekt;
-        }
-
-        public static void RevokeActiveObject(string progId)
-        {
-            lock (aktiveObjekte) aktiveObjekte.Remove(progId);
-        }
-
-        /// <summary>The running object; throws a COMException (MK_E_UNAVAILABLE) when none is registered.</summary>
+        /// <summary>The running object; throws a COMException (MK_E_UNAVAILABLE) when none runs under the ProgID.</summary>
         public static object GetActiveObject(string progId)
         {
-            lock (aktiveObjekte)
-            {
-                if (progId != null && aktiveObjekte.TryGetValue(progId, out var objekt))
-                    return objekt;
-            }
+            if (string.Equals(progId, "Inventor.Application", StringComparison.OrdinalIgnoreCase) && Inventor.Application.Current != null)
+                return Inventor.Application.Current;
             throw new COMException("Operation unavailable: " + progId, unchecked((int)0x800401E3));
         }
     }

@@ -25,7 +25,7 @@ namespace CommonTools
         {
             InteractionEvents ereignisse = app.CommandManager.CreateInteractionEvents();
             SelectEvents auswahl = ereignisse.SelectEvents;
-            auswahl.AddSelectionFilter(SelectionFilterEnum.kPartFaceFilter);
+            auswahl.AddSelectionFilter(SelectionFilterEnum.kAllEntitiesFilter);
             auswahl.SingleSelectEnabled = einzeln;
             ereignisse.StatusBarText = hinweis;
             auswahl.OnPreSelect += (ref object entity, out bool doHighlight, ref ObjectCollection more, SelectionDeviceEnum device, Point modelPosition, Point2d viewPosition, View view)

@@ -65,6 +65,10 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
                 }
             }
             ObjectsEnumerator ergebnis = oSelectEvents.SelectedEntities;
+            // Unhooked first, so that ending the interaction does not clear buttonWeiterGeklickt.
+            oSelectEvents.OnPreSelect -= OnPreSelect;
+            oSelectEvents.OnSelect -= OnSelect;
+            oInteractionEvents.OnTerminate -= OnSelect;
             oInteractionEvents.Stop();
             return ergebnis;
         }
