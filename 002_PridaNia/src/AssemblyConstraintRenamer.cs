@@ -11,6 +11,14 @@ internal class AssemblyConstraintRenamer
 	private readonly Inventor.Application inventorApp;
 	private bool constraintAdded = false;
 
+	public AssemblyConstraintRenamer(Inventor.Application app)
+	{
+		inventorApp = app;
+		assemblyEvents = app.AssemblyEvents;
+		assemblyEvents.OnNewRelationship += OnNewRelationship;
+		assemblyEvents.OnNewOccurrence += OnOccurrenceAdded;
+	}
+
 	private void OnNewRelationship(Inventor._AssemblyDocument DocumentObject, object Relationship,
 	Inventor.EventTimingEnum BeforeOrAfter, Inventor.NameValueMap Context, out Inventor.HandlingCodeEnum HandlingCode)
 	{

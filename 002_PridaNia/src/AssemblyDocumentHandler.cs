@@ -18,6 +18,13 @@ internal class AssemblyDocumentHandler
     /// </summary>
     public static bool Enabled { get; set; } = true;
 
+    public AssemblyDocumentHandler(Inventor.Application app)
+    {
+        inventorApp = app;
+        assemblyEvents = app.AssemblyEvents;
+        assemblyEvents.OnNewOccurrence += OnNewOccurrence;
+    }
+
     private void OnNewOccurrence(
         _AssemblyDocument DocumentObject,
         ComponentOccurrence Occurrence,

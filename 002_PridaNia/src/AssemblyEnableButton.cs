@@ -21,6 +21,15 @@ internal class AssemblyEnableButton : RibbonButtonManager
 {
     private readonly CommandDefinition commandDefinition;
     private MiniToolbarController frm;
+    public AssemblyEnableButton()
+    {
+        commandDefinition = DefineCommand(nameof(AssemblyEnableButton), "Assembly", AssemblyRibbon);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += UserInputEventsCommandExecute;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        InventorApplication.ApplicationEvents.OnNewEditObject += ApplicationEvents_OnActivateEditObject;
+    }
+
     private void ApplicationEvents_OnActivateEditObject(object EditObject, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)
     {
         // Only the after-timing is acted on, so ActiveDocument and ActiveOccurrence already

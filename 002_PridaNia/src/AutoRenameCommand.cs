@@ -7,6 +7,14 @@ internal class AutoRenameCommand : RibbonButtonManager
 {
     private CommandDefinition _commandDefinition;
 
+    public AutoRenameCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(AutoRenameCommand), "Assembly", AssemblyRibbon);
+        CreatedButton = CreateButton(_commandDefinition);
+        CreatedButton.OnExecute += Internal_OnExecute;
+        CreatedButton.OnHelp += Internal_OnHelp;
+    }
+
     /// <summary>
     /// Öffnet das "Automatische Umbenennungs"-Formular
     /// </summary>

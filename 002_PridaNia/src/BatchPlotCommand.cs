@@ -11,6 +11,14 @@ internal class BatchPlotCommand : RibbonButtonManager
 {
     private CommandDefinition _commandDefinition;
 
+    public BatchPlotCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(BatchPlotCommand), "Print", AllRibbons);
+        CreatedButton = CreateButton(_commandDefinition);
+        CreatedButton.OnExecute += Internal_OnExecute;
+        CreatedButton.OnHelp += Internal_OnHelp;
+    }
+
     /// <summary>
     /// Öffnet das Formular zur Auswahl der zu druckenden Dokumente
     /// </summary>

@@ -7,6 +7,14 @@ internal class BomXtCommand : RibbonButtonManager
 {
     private CommandDefinition sCmdTo;
 
+    public BomXtCommand()
+    {
+        sCmdTo = DefineCommand(nameof(BomXtCommand), "Properties", AssemblyRibbon);
+        CreatedButton = CreateButton(sCmdTo);
+        CreatedButton.OnExecute += BillOfMaterialDialog_OnExecute;
+        CreatedButton.OnHelp += BillOfMaterialOpenDialog_OnExecute;
+    }
+
     //----------------------------------------------------------------------------
     // BillOfMaterialDialog
     private void BillOfMaterialDialog_OnExecute(NameValueMap Context)

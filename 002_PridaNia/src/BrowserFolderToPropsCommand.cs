@@ -13,6 +13,14 @@ internal class BrowserFolderToPropsCommand : RibbonButtonManager
 {
     private readonly CommandDefinition commandDefinition;
 
+    public BrowserFolderToPropsCommand()
+    {
+        commandDefinition = DefineCommand(nameof(BrowserFolderToPropsCommand), "BrowserFolders", AssemblyRibbon);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += OnExecute;
+        CreatedButton.OnHelp += OnHelp;
+    }
+
     private void OnExecute(NameValueMap Context)
     {
         RibbonButtonManager.CommandCatalog.CloseActiveForm();

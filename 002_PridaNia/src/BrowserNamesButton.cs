@@ -21,6 +21,14 @@ internal class BrowserNamesButton : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public BrowserNamesButton()
+    {
+        commandDefinition = DefineCommand(nameof(BrowserNamesButton), "Assembly", AssemblyRibbon);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += UserInputEventsCommandExecute;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

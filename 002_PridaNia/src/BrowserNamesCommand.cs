@@ -10,6 +10,14 @@ internal class BrowserNamesCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public BrowserNamesCommand()
+	{
+		commandDefinition = DefineCommand(nameof(BrowserNamesCommand), "Part", PartRibbon);
+		CreatedButton = CreateButton(commandDefinition);
+		CreatedButton.OnExecute += OnExecute;
+		CreatedButton.OnHelp += OnHelp;
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

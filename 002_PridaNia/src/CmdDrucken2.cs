@@ -9,6 +9,14 @@ internal class PrintToolsCommand : RibbonButtonManager
 {
     private CommandDefinition _commandDefinition;
 
+    public PrintToolsCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(PrintToolsCommand), "Print", DrawingRibbon);
+        CreatedButton = CreateButton(_commandDefinition);
+        CreatedButton.OnExecute += Internal_OnExecute;
+        CreatedButton.OnHelp += Internal_OnHelp;
+    }
+
     /// <summary>
     /// Führt den Druckvorgang aus
     /// </summary>
@@ -40,6 +48,14 @@ internal class PrintToolsThirdCommand : RibbonButtonManager
 {
     private readonly CommandDefinition _commandDefinition;
 
+    public PrintToolsThirdCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(PrintToolsThirdCommand), "Print", DrawingRibbon);
+        CreatedButton = CreateButton(_commandDefinition);
+        CreatedButton.OnExecute += Internal_OnExecute;
+        CreatedButton.OnHelp += Internal_OnHelp;
+    }
+
     /// <summary>
     /// Führt den Druckvorgang aus
     /// </summary>
@@ -69,6 +85,14 @@ internal class PrintToolsFourthCommand : RibbonButtonManager
 {
     private readonly CommandDefinition _commandDefinition;
 
+    public PrintToolsFourthCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(PrintToolsFourthCommand), "Print", DrawingRibbon);
+        CreatedButton = CreateButton(_commandDefinition);
+        CreatedButton.OnExecute += Internal_OnExecute;
+        CreatedButton.OnHelp += Internal_OnHelp;
+    }
+
     /// <summary>
     /// Führt den Druckvorgang aus
     /// </summary>
@@ -97,6 +121,14 @@ internal class PrintToolsFourthCommand : RibbonButtonManager
 internal class PrintToolsFifthCommand : RibbonButtonManager
 {
     private readonly CommandDefinition _commandDefinition;
+
+    public PrintToolsFifthCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(PrintToolsFifthCommand), "Print", DrawingRibbon);
+        CreatedButton = CreateButton(_commandDefinition);
+        CreatedButton.OnExecute += Internal_OnExecute;
+        CreatedButton.OnHelp += Internal_OnHelp;
+    }
 
     /// <summary>
     /// Führt den Druckvorgang aus

@@ -8,6 +8,14 @@ internal class BarcodeUpdateCommand : RibbonButtonManager
 {
     private CommandDefinition _commandDefinition;
 
+    public BarcodeUpdateCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(BarcodeUpdateCommand), "Drawing", DrawingRibbon);
+        CreatedButton = CreateButton(_commandDefinition);
+        CreatedButton.OnExecute += Internal_OnExecute;
+        CreatedButton.OnHelp += Internal_OnHelp;
+    }
+
     /// <summary>
     /// Aktualisiert den Barcode.
     /// </summary>
@@ -41,6 +49,14 @@ internal class BarcodeEditCommand : RibbonButtonManager
 {
     private CommandDefinition _commandDefinition;
 
+    public BarcodeEditCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(BarcodeEditCommand), "Drawing", DrawingRibbon);
+        CreatedButton = CreateButton(_commandDefinition);
+        CreatedButton.OnExecute += Internal_OnExecute;
+        CreatedButton.OnHelp += Internal_OnHelp;
+    }
+
     /// <summary>
     /// Öffnet das Formular zur Barcodebearbeitung
     /// </summary>
@@ -71,6 +87,14 @@ internal class BarcodeEditCommand : RibbonButtonManager
 internal class BarcodeNewCommand : RibbonButtonManager
 {
     private CommandDefinition _commandDefinition;
+
+    public BarcodeNewCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(BarcodeNewCommand), "Drawing", DrawingRibbon);
+        CreatedButton = CreateButton(_commandDefinition);
+        CreatedButton.OnExecute += Internal_OnExecute;
+        CreatedButton.OnHelp += Internal_OnHelp;
+    }
 
     /// <summary>
     /// Öffnet das Formular zur Barcodeerstellung

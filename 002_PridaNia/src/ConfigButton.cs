@@ -25,6 +25,15 @@ internal class ConfigButton : RibbonButtonManager
     private ToggleButtonCommand _toggleButtonCommand;
     #region Befehlsablauf
 
+    public ConfigButton(ToggleButtonCommand toggleButtonCommand)
+    {
+        _toggleButtonCommand = toggleButtonCommand;
+        commandDefinition = DefineCommand(nameof(ConfigButton), "Settings", AllRibbons);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += UserInputEventsCommandExecute;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

@@ -44,6 +44,16 @@ internal class DocumentEventHandler
 
     #endregion Felder
 
+    public DocumentEventHandler(Inventor.Application app)
+    {
+        iApp = app;
+        ventdoks = new List<string>();
+        iAppEvents = app.ApplicationEvents;
+        iAppEvents.OnOpenDocument += RegistryApp_OnOpenDocument;
+        // The handler's shape is that of the activation event (a close event also names the file).
+        iAppEvents.OnActivateDocument += RegistryApp_OnCloseDocument;
+    }
+
 
     #region Eventhandler
 

@@ -11,6 +11,13 @@ internal class DocumentSaveHandler
     private readonly Inventor.Application _ap;
     private readonly ModelStateEvents _inventorModelStateEvent;
 
+    public DocumentSaveHandler(Inventor.Application app)
+    {
+        _ap = app;
+        _inventorModelStateEvent = app.ModelStateEvents;
+        _inventorModelStateEvent.OnActivateModelState += _inventorModelStateEvent_ActiveStateChanged;
+    }
+
     #region INVENTOR EVENTS
 
     private void _inventorModelStateEvent_ActiveStateChanged(_Document DocumentObject, ModelState ModelState,

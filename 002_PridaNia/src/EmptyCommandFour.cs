@@ -10,6 +10,14 @@ internal class EmptyCommandFour : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     private MiniToolbarController? miniToolbar;
 
+    public EmptyCommandFour()
+    {
+        commandDefinition = DefineCommand(nameof(EmptyCommandFour), "BrowserFolders", AssemblyRibbon);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += OnExecute;
+        CreatedButton.OnHelp += OnHelp;
+    }
+
     private void OnExecute(NameValueMap Context)
     {
     }

@@ -10,6 +10,14 @@ internal class EmptyCommandOne : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     private MiniToolbarController? miniToolbar;
 
+    public EmptyCommandOne()
+    {
+        commandDefinition = DefineCommand(nameof(EmptyCommandOne), "BrowserFolders", AssemblyRibbon);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += OnExecute;
+        CreatedButton.OnHelp += OnHelp;
+    }
+
     private void OnExecute(NameValueMap Context)
     {
     }

@@ -10,6 +10,14 @@ internal class EmptyCommandThree : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     private MiniToolbarController? miniToolbar;
 
+    public EmptyCommandThree()
+    {
+        commandDefinition = DefineCommand(nameof(EmptyCommandThree), "BrowserFolders", AssemblyRibbon);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += OnExecute;
+        CreatedButton.OnHelp += OnHelp;
+    }
+
     private void OnExecute(NameValueMap Context)
     {
     }

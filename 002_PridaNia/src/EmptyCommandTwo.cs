@@ -10,6 +10,14 @@ internal class EmptyCommandTwo : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     private MiniToolbarController? miniToolbar;
 
+    public EmptyCommandTwo()
+    {
+        commandDefinition = DefineCommand(nameof(EmptyCommandTwo), "BrowserFolders", AssemblyRibbon);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += OnExecute;
+        CreatedButton.OnHelp += OnHelp;
+    }
+
     private void OnExecute(NameValueMap Context)
     {
     }

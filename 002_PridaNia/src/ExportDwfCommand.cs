@@ -9,6 +9,14 @@ internal class ExportDwfCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public ExportDwfCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ExportDwfCommand), "Export", DocumentRibbons);
+		CreatedButton = CreateButton(commandDefinition);
+		CreatedButton.OnExecute += OnExecute;
+		CreatedButton.OnHelp += OnHelp;
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

@@ -9,6 +9,14 @@ internal class ExportDwgCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public ExportDwgCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ExportDwgCommand), "Export", DocumentRibbons);
+		CreatedButton = CreateButton(commandDefinition);
+		CreatedButton.OnExecute += OnExecute;
+		CreatedButton.OnHelp += OnHelp;
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

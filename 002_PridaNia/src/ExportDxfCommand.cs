@@ -9,6 +9,14 @@ internal class ExportDxfCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public ExportDxfCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ExportDxfCommand), "Export", DocumentRibbons);
+		CreatedButton = CreateButton(commandDefinition);
+		CreatedButton.OnExecute += OnExecute;
+		CreatedButton.OnHelp += OnHelp;
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

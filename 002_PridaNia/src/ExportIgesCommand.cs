@@ -9,6 +9,14 @@ internal class ExportIgesCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public ExportIgesCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ExportIgesCommand), "Export", ModelRibbons);
+		CreatedButton = CreateButton(commandDefinition);
+		CreatedButton.OnExecute += OnExecute;
+		CreatedButton.OnHelp += OnHelp;
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

@@ -9,6 +9,14 @@ internal class ExportJpgCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public ExportJpgCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ExportJpgCommand), "Export", DocumentRibbons);
+		CreatedButton = CreateButton(commandDefinition);
+		CreatedButton.OnExecute += OnExecute;
+		CreatedButton.OnHelp += OnHelp;
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

@@ -10,6 +10,14 @@ internal class ExportSheetMetalCommand : RibbonButtonManager
 {
 	private CommandDefinition commandDefinition;
 
+	public ExportSheetMetalCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ExportSheetMetalCommand), "Export", PartRibbon);
+		CreatedButton = CreateButton(commandDefinition);
+		CreatedButton.OnExecute += OnExecute;
+		CreatedButton.OnHelp += OnHelp;
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

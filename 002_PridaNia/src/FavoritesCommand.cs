@@ -9,6 +9,14 @@ internal class FavoritesCommand : RibbonButtonManager
 {
 	private CommandDefinition commandDefinition;
 
+	public FavoritesCommand()
+	{
+		commandDefinition = DefineCommand(nameof(FavoritesCommand), "Drawing", DrawingRibbon);
+		CreatedButton = CreateButton(commandDefinition);
+		CreatedButton.OnExecute += OnExecute;
+		CreatedButton.OnHelp += OnHelp;
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		// ShowForm is used here without a prior CloseActiveForm call.

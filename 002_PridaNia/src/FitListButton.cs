@@ -24,6 +24,16 @@ internal class FitListButton : RibbonButtonManager
     private CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public FitListButton()
+    {
+        commandDefinition = DefineCommand(nameof(FitListButton), "Drawing", DrawingRibbon);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += UserInputEventsCommandExecute;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        applicationEvents = InventorApplication.ApplicationEvents;
+        applicationEvents.OnSaveDocument += ApplicationEvents_OnSaveDocument;
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

@@ -21,6 +21,14 @@ internal class HelpButton : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public HelpButton()
+    {
+        commandDefinition = DefineCommand(nameof(HelpButton), "Settings", AllRibbons);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += UserInputEventsCommandExecute;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+    }
+
     /// <summary>
     /// Unlike the other buttons, this one does not call CommandCatalog.ua first.
     /// </summary>

@@ -8,6 +8,14 @@ internal class HoleColorCommand : RibbonButtonManager
 {
 	private CommandDefinition commandDefinition;
 
+	public HoleColorCommand()
+	{
+		commandDefinition = DefineCommand(nameof(HoleColorCommand), "Part", PartRibbon);
+		CreatedButton = CreateButton(commandDefinition);
+		CreatedButton.OnExecute += OnExecute;
+		CreatedButton.OnHelp += OnHelp;
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

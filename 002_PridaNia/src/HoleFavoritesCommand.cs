@@ -9,6 +9,14 @@ internal class HoleFavoritesCommand : RibbonButtonManager
 {
 	private CommandDefinition commandDefinition;
 
+	public HoleFavoritesCommand()
+	{
+		commandDefinition = DefineCommand(nameof(HoleFavoritesCommand), "Part", PartRibbon);
+		CreatedButton = CreateButton(commandDefinition);
+		CreatedButton.OnExecute += OnExecute;
+		CreatedButton.OnHelp += OnHelp;
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.ShowForm(new FrmBohrungsfav(RibbonButtonManager.InventorApplication));

@@ -9,6 +9,14 @@ internal class InterfaceCustomizeCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public InterfaceCustomizeCommand()
+	{
+		commandDefinition = DefineCommand(nameof(InterfaceCustomizeCommand), "Settings", AllRibbons);
+		CreatedButton = CreateButton(commandDefinition);
+		CreatedButton.OnExecute += OnExecute;
+		CreatedButton.OnHelp += OnHelp;
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.ShowForm(new frmBenOberflAnpassen(RibbonButtonManager.InventorApplication));

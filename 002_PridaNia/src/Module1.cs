@@ -6,7 +6,7 @@ class DocumentEventHandler2
 {
     public DocumentEventHandler2(Inventor.Application app)
     {
-     
+        app.ApplicationEvents.OnSaveDocument += OnDocumentSave;
     }
 
     /// <summary>

@@ -18,6 +18,14 @@ internal class MultiExportButton : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public MultiExportButton()
+    {
+        commandDefinition = DefineCommand(nameof(MultiExportButton), "Export", AllRibbons);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += UserInputEventsCommandExecute;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

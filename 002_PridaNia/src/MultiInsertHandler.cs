@@ -20,6 +20,16 @@ internal class MultiInsertHandler : RibbonButtonManager
 
     #region Events
 
+    public MultiInsertHandler()
+    {
+        commandDefinition = DefineCommand(nameof(MultiInsertHandler), "Assembly", AssemblyRibbon);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += UserInputEventsCommandExecute;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        _modelingEvent = InventorApplication.ModelingEvents;
+        _modelingEvent.OnParameterChange += ModelingEvents_OnChangeComponentPattern;
+    }
+
     private void ModelingEvents_OnChangeComponentPattern(_Document DocumentObject, Parameter Parameter, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)
     {
         HandlingCode = HandlingCodeEnum.kEventHandled;

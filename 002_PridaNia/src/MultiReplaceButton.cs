@@ -25,6 +25,14 @@ internal class MultiReplaceButton : RibbonButtonManager
     private CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public MultiReplaceButton()
+    {
+        commandDefinition = DefineCommand(nameof(MultiReplaceButton), "Assembly", AssemblyRibbon);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += UserInputEventsCommandExecute;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

@@ -30,6 +30,19 @@ internal class NumberingCommandHandler
     private string _letzterDateiname;
     private bool _ereignisAktiv;
 
+    public NumberingCommandHandler(Inventor.Application app)
+    {
+        _ap = app;
+        _inventorFileUIEvents = app.FileUIEvents;
+        _inventorFileUIEvents.OnPopulateFileMetadata += _inventorApplicationEvents_OnClickUserDefinedStart;
+        // A command that starts clears the recorded name, one that ends records it.
+        _userInputEvents = app.CommandManager.UserInputEvents;
+        _userInputEvents.OnActivateCommand += _inventorFileUIEvents_OnCreateActiveSketchEdit;
+        _userInputEvents.OnTerminateCommand += _inventorFileUIEvents_OnCloseActiveSketchEdit;
+        _inventorAssemblyEvents = app.AssemblyEvents;
+        _inventorAssemblyEvents.OnNewOccurrence += _inventorAssemblyEvents_OnActivateOccurrenceDef;
+    }
+
 
     /// <summary>
     /// Static, so the last recorded command name is shared by every instance. It is set on close,

@@ -25,6 +25,14 @@ internal class PlaceReplaceButton : RibbonButtonManager
     private bool _open;
     #region Events
 
+    public PlaceReplaceButton()
+    {
+        commandDefinition = DefineCommand(nameof(PlaceReplaceButton), "Assembly", AssemblyRibbon);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += UserInputEventsCommandExecute;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+    }
+
     /// <summary>
     /// Disposes the form and clears the field so the next click creates a fresh instance.
     /// </summary>

@@ -9,6 +9,14 @@ internal class PrintToolsSecondCommand : RibbonButtonManager
 {
     private readonly CommandDefinition _commandDefinition;
 
+    public PrintToolsSecondCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(PrintToolsSecondCommand), "Print", DrawingRibbon);
+        CreatedButton = CreateButton(_commandDefinition);
+        CreatedButton.OnExecute += Internal_OnExecute;
+        CreatedButton.OnHelp += Internal_OnHelp;
+    }
+
     /// <summary>
     /// Führt den Druckvorgang aus
     /// </summary>

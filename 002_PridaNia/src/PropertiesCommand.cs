@@ -12,6 +12,14 @@ internal class PropertiesCommand : RibbonButtonManager
 {
     private readonly CommandDefinition commandDefinition;
 
+    public PropertiesCommand()
+    {
+        commandDefinition = DefineCommand(nameof(PropertiesCommand), "Properties", DocumentRibbons);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += OnExecute;
+        CreatedButton.OnHelp += OnHelp;
+    }
+
     private void OnExecute(NameValueMap Context)
     {
         RibbonButtonManager.CommandCatalog.CloseActiveForm();

@@ -22,6 +22,14 @@ internal class PropertyManagerButton : RibbonButtonManager
     private CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public PropertyManagerButton()
+    {
+        commandDefinition = DefineCommand(nameof(PropertyManagerButton), "Properties", AllRibbons);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += UserInputEventsCommandExecute;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         //Zeigt den iPropManager an

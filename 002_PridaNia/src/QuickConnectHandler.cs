@@ -28,6 +28,17 @@ internal class QuickConnectHandler : RibbonButtonManager
     private ComponentOccurrence comp;
     private bool _isActive;
     private ComponentOccurrence _otherOccurrence;
+
+    public QuickConnectHandler()
+    {
+        commandDefinition = DefineCommand(nameof(QuickConnectHandler), "Assembly", AssemblyRibbon);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += MyAssemblyEvents_OnAddConstraint;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        userInputEvents = InventorApplication.CommandManager.UserInputEvents;
+        userInputEvents.OnActivateCommand += MyUserInputEvents_OnActivateCommand;
+    }
+
     private void MyUserInputEvents_OnActivateCommand(string CommandName, NameValueMap Context)
     {
         // The old occurrence is cleared each time a command starts, so a stale selection never

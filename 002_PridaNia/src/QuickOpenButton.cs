@@ -19,6 +19,14 @@ internal class QuickOpenButton : RibbonButtonManager
     private CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public QuickOpenButton()
+    {
+        commandDefinition = DefineCommand(nameof(QuickOpenButton), "Files", AllRibbons);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += UserInputEventsCommandExecute;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

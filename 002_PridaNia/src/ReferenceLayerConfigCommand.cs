@@ -10,6 +10,14 @@ internal class ReferenceLayerConfigCommand : RibbonButtonManager
 {
 	private CommandDefinition commandDefinition;
 
+	public ReferenceLayerConfigCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ReferenceLayerConfigCommand), "Drawing", DrawingRibbon);
+		CreatedButton = CreateButton(commandDefinition);
+		CreatedButton.OnExecute += OnExecute;
+		CreatedButton.OnHelp += OnHelp;
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.ShowForm(new FrmReferenzLayerKonfig(RibbonButtonManager.InventorApplication));

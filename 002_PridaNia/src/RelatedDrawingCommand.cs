@@ -7,6 +7,15 @@ internal class RelatedDrawingCommand : RibbonButtonManager
 {
     private readonly CommandDefinition sCmdTo;
 
+    public RelatedDrawingCommand()
+    {
+        sCmdTo = DefineCommand(nameof(RelatedDrawingCommand), "Files", ModelRibbons);
+        CreatedButton = CreateButton(sCmdTo);
+        CreatedButton.OnExecute += BasicEnvironmentOpenDrafting_OnExecute;
+        CreatedButton.OnHelp += BasicEnvironmentOpenDraftingOpenDialog_OnExecute;
+        InventorApplication.ApplicationEvents.OnApplicationOptionChange += CheckEnvironment;
+    }
+
     //----------------------------------------------------------------------------
     // CheckEnvironment
     private void CheckEnvironment(EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)

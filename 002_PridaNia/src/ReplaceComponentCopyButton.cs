@@ -22,6 +22,14 @@ internal class ReplaceComponentCopyButton : RibbonButtonManager
     private CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public ReplaceComponentCopyButton()
+    {
+        commandDefinition = DefineCommand(nameof(ReplaceComponentCopyButton), "Assembly", AssemblyRibbon);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += UserInputEventsCommandExecute;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         // CommandCatalog.ua is not called here; the form goes straight to CommandCatalog.ty.

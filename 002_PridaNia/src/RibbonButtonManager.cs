@@ -36,9 +36,32 @@ internal class RibbonButtonManager
         {
         }
 
+        /// <summary>
+        /// Mono has no OLE pictures (AxHost's conversion throws there), so the image is handed to
+        /// the host wrapped in a picture of its own.
+        /// </summary>
         public static stdole.IPictureDisp ToPictureDisp(Image image)
         {
-            return (stdole.IPictureDisp)GetIPictureDispFromPicture(image);
+            return image == null ? null : new ImagePicture(image);
+        }
+    }
+
+    /// <summary>
+    /// A picture that carries its image; its size is the image's size in pixels.
+    /// </summary>
+    public sealed class ImagePicture : stdole.IPictureDisp
+    {
+        public ImagePicture(Image image) => Image = image;
+
+        public Image Image { get; }
+        public int Handle => 0;
+        public int hPal { get; set; }
+        public short Type => 1;
+        public int Width => Image.Width;
+        public int Height => Image.Height;
+
+        public void Render(int hdc, int x, int y, int cx, int cy, int xSrc, int ySrc, int cxSrc, int cySrc, IntPtr prcWBounds)
+        {
         }
     }
 
@@ -51,7 +74,7 @@ internal class RibbonButtonManager
 
         public static Image ToImage(stdole.IPictureDisp iPictureDisp)
         {
-            return GetPictureFromIPictureDisp(iPictureDisp);
+            return (iPictureDisp as ImagePicture)?.Image;
         }
     }
 
@@ -146,6 +169,31 @@ internal class RibbonButtonManager
     private Log log = MLogManager.Initialize();
 
     public static string LogText;
+
+    /// <summary>
+    /// The ribbons the add-in's commands are placed on (ModelRibbons: part and assembly,
+    /// DocumentRibbons: with drawing, AllRibbons: also without document).
+    /// </summary>
+    protected static readonly Environment[] AllRibbons = { Environment.ZeroDoc, Environment.Part, Environment.Assembly, Environment.Drawing },
+        DocumentRibbons = { Environment.Part, Environment.Assembly, Environment.Drawing },
+        ModelRibbons = { Environment.Part, Environment.Assembly },
+        PartRibbon = { Environment.Part },
+        AssemblyRibbon = { Environment.Assembly },
+        DrawingRibbon = { Environment.Drawing };
+
+    /// <summary>
+    /// The definition of one of the add-in's commands, placed in the given panel of the add-in's tab
+    /// on each given ribbon. The texts of a command are hidden strings that are not in the
+    /// repository, so its plain name stands for display name, description (Category), tooltip
+    /// (Group) and help topic; Label and Tooltip stay empty, so it shows the default icon.
+    /// </summary>
+    protected static CommandDefinition DefineCommand(string name, string panel, Environment[] ribbons)
+    {
+        var definition = new CommandDefinition { DisplayName = name, Category = name, Group = name, HelpTopic = name };
+        foreach (var ribbon in ribbons)
+            definition.Environments.Add(new CommandOptions { Scope = ribbon, Name = "PridaNia", Shortcut = panel });
+        return definition;
+    }
 
     public ButtonDefinition CreateButton(CommandDefinition cmdm)
     {

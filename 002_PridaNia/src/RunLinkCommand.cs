@@ -16,6 +16,15 @@ class RunLinkCommand : RibbonButtonManager
     private int commandIndex;
     private CommandDefinition commandDefinition;
 
+    public RunLinkCommand(int commandIndex)
+    {
+        this.commandIndex = commandIndex;
+        commandDefinition = DefineCommand(nameof(RunLinkCommand) + commandIndex, "Links", AllRibbons);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += OnExecute;
+        CreatedButton.OnHelp += OnHelp;
+    }
+
     private void OnExecute(NameValueMap Context)
     {
         string Value = default;

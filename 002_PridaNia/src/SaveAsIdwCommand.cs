@@ -8,6 +8,14 @@ internal class SaveAsIdwCommand : RibbonButtonManager
 {
     private CommandDefinition sCmdTo;
 
+    public SaveAsIdwCommand()
+    {
+        sCmdTo = DefineCommand(nameof(SaveAsIdwCommand), "Files", ModelRibbons);
+        CreatedButton = CreateButton(sCmdTo);
+        CreatedButton.OnExecute += DrawingAndModelUpdateDialog_OnExecute;
+        CreatedButton.OnHelp += DrawingAndModelUpdateOpenDialog_OnExecute;
+    }
+
     //----------------------------------------------------------------------------
     // DrawingAndModelUpdateDialog
     private void DrawingAndModelUpdateDialog_OnExecute(NameValueMap Context)

@@ -9,6 +9,14 @@ internal class SaveDimensionOverrideCommand : RibbonButtonManager
 {
 	private CommandDefinition commandDefinition;
 
+	public SaveDimensionOverrideCommand()
+	{
+		commandDefinition = DefineCommand(nameof(SaveDimensionOverrideCommand), "Drawing", DrawingRibbon);
+		CreatedButton = CreateButton(commandDefinition);
+		CreatedButton.OnExecute += OnExecute;
+		CreatedButton.OnHelp += OnHelp;
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

@@ -21,6 +21,14 @@ internal class ScaleFirstViewButton : RibbonButtonManager
     private CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public ScaleFirstViewButton()
+    {
+        commandDefinition = DefineCommand(nameof(ScaleFirstViewButton), "Drawing", DrawingRibbon);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += UserInputEventsCommandExecute;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

@@ -7,6 +7,14 @@ internal class SelectionSetCommand : RibbonButtonManager
 {
     private CommandDefinition _commandDefinition;
 
+    public SelectionSetCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(SelectionSetCommand), "Assembly", AssemblyRibbon);
+        CreatedButton = CreateButton(_commandDefinition);
+        CreatedButton.OnExecute += Internal_OnExecute;
+        CreatedButton.OnHelp += Internal_OnHelp;
+    }
+
     /// <summary>
     /// Öffnet das "Auswahlsatz"-Formular
     /// </summary>

@@ -7,6 +7,14 @@ internal class SheetFrameSwapCommand : RibbonButtonManager
 {
     private CommandDefinition sCmdTo;
 
+    public SheetFrameSwapCommand()
+    {
+        sCmdTo = DefineCommand(nameof(SheetFrameSwapCommand), "Drawing", DrawingRibbon);
+        CreatedButton = CreateButton(sCmdTo);
+        CreatedButton.OnExecute += SchriftfeldRahmenTauschen_OnExecute;
+        CreatedButton.OnHelp += TitleBlockBorderReplaceOpenDialog_OnExecute;
+    }
+
     //----------------------------------------------------------------------------
     // SchriftfeldRahmenTauschen
     private void SchriftfeldRahmenTauschen_OnExecute(NameValueMap Context)

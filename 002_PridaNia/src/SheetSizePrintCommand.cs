@@ -8,6 +8,14 @@ internal class SheetSizePrintCommand : RibbonButtonManager
 {
     private readonly CommandDefinition sCmdTo;
 
+    public SheetSizePrintCommand()
+    {
+        sCmdTo = DefineCommand(nameof(SheetSizePrintCommand), "Print", DrawingRibbon);
+        CreatedButton = CreateButton(sCmdTo);
+        CreatedButton.OnExecute += SizeAndPrintScale_OnExecute;
+        CreatedButton.OnHelp += SizeAndPrintScaleOpenDialog_OnExecute;
+    }
+
     //----------------------------------------------------------------------------
     // SizeAndPrintScale
     private void SizeAndPrintScale_OnExecute(NameValueMap Context)

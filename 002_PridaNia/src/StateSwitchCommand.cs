@@ -7,6 +7,14 @@ internal class StateSwitchCommand : RibbonButtonManager
 {
     private CommandDefinition sCmdTo;
 
+    public StateSwitchCommand()
+    {
+        sCmdTo = DefineCommand(nameof(StateSwitchCommand), "Assembly", AssemblyRibbon);
+        CreatedButton = CreateButton(sCmdTo);
+        CreatedButton.OnExecute += SwitchStateDialog_OnExecute;
+        CreatedButton.OnHelp += SwitchStateOpenDialog_OnExecute;
+    }
+
     //----------------------------------------------------------------------------
     // SwitchStateDialog
     private void SwitchStateDialog_OnExecute(NameValueMap Context)

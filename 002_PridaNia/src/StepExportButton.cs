@@ -22,6 +22,14 @@ internal class StepExportButton : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public StepExportButton()
+    {
+        commandDefinition = DefineCommand(nameof(StepExportButton), "Export", ModelRibbons);
+        CreatedButton = CreateButton(commandDefinition);
+        CreatedButton.OnExecute += UserInputEventsCommandExecute;
+        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         // CommandCatalog.ua runs before the export, the same first step most buttons here take.

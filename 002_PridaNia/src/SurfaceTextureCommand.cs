@@ -10,6 +10,15 @@ internal class SurfaceTextureCommand : RibbonButtonManager
     private CommandDefinition sCmdTo;
     internal readonly SurfaceTextureManager AttributeState;
 
+    public SurfaceTextureCommand()
+    {
+        AttributeState = new SurfaceTextureManager(InventorApplication);
+        sCmdTo = DefineCommand(nameof(SurfaceTextureCommand), "Drawing", DrawingRibbon);
+        CreatedButton = CreateButton(sCmdTo);
+        CreatedButton.OnExecute += SurfaceTextureRemarkDelete_OnExecute;
+        CreatedButton.OnHelp += SurfaceTextureRemarkOpenDialog_OnExecute;
+    }
+
     //----------------------------------------------------------------------------
     // SurfaceTextureRemarkDelete
     private void SurfaceTextureRemarkDelete_OnExecute(NameValueMap Context)

@@ -31,6 +31,28 @@ internal class SurfaceTextureManager
     {
         inventorApp = inventorApplication;
         transientGeometry = inventorApp.TransientGeometry;
+        userInputEvents = inventorApp.CommandManager.UserInputEvents;
+        userInputEvents.OnActivateCommand += OnActivateCommand;
+        userInputEvents.OnTerminateCommand += OnTerminateCommand;
+        userInputEvents.OnDrag += OnDrag;
+        applicationEvents = inventorApp.ApplicationEvents;
+        applicationEvents.OnActivateDocument += OnActivateDocument;
+        refreshTimer.Tick += OnRefreshTimerTick;
+    }
+
+    /// <summary>
+    /// Die Änderungsereignisse kommen vom aktiven Dokument, daher folgt documentEvents dem zuletzt
+    /// aktivierten Dokument.
+    /// </summary>
+    private void OnActivateDocument(_Document DocumentObject, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)
+    {
+        if (BeforeOrAfter == EventTimingEnum.kAfter)
+        {
+            if (documentEvents != null) documentEvents.OnChange -= OnDocumentChange;
+            documentEvents = ((Document)DocumentObject).DocumentEvents;
+            documentEvents.OnChange += OnDocumentChange;
+        }
+        HandlingCode = HandlingCodeEnum.kEventNotHandled;
     }
 
     /// <summary>

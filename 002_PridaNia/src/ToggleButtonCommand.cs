@@ -56,6 +56,19 @@ internal class ToggleButtonCommand : RibbonButtonManager
 		}
 	}
 
+	public ToggleButtonCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ToggleButtonCommand), "Settings", AllRibbons);
+		CreatedButton = CreateButton(commandDefinition);
+		CreatedButton.OnExecute += OnExecute;
+		CreatedButton.OnHelp += OnHelp;
+		// The icons of the two states are named by hidden strings that are not in the repository, so
+		// both states show the command's own icons.
+		inactiveStandardIcon = activeStandardIcon = LoadIcon(commandDefinition.Tooltip, StringTable.hvk(59829));
+		inactiveLargeIcon = activeLargeIcon = LoadIcon(commandDefinition.Label, StringTable.hvk(65087));
+		LoadToggleState();
+	}
+
 	/// <summary>
 	/// Restores the stored state at load; a missing or unparsable value makes TryParse yield false,
 	/// so the toggle starts inactive.

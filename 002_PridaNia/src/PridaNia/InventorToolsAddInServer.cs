@@ -22,6 +22,7 @@ public partial class InventorToolsAddInServer : ApplicationAddInServer
     private Inventor.Application inventorApplication;
     private string licenceKey;
     private ToggleButtonCommand toggleButtonCommand;
+    private object[] eventHandlers;
 
     Log log = MLogManager.Initialize();
 
@@ -30,6 +31,38 @@ public partial class InventorToolsAddInServer : ApplicationAddInServer
     /// </summary>
     public InventorToolsAddInServer()
     {
+    }
+
+    /// <summary>
+    /// Start des Add-In: Übersetzung, Konfiguration, Lizenz und Befehle; die Ereignis-Handler nur
+    /// mit gültiger Lizenz
+    /// </summary>
+    public void Activate(ApplicationAddInSite addInSiteObject, bool firstTime)
+    {
+        inventorApplication = addInSiteObject.Application;
+        // Commands are created only when their icon key (default ML.k5) contains this tag, and the
+        // licence is checked out under it.
+        RibbonButtonManager.ButtonTag = ML.k5;
+        InitialzeTranslation();
+        InitializeConfig();
+        inventorApplication.ApplicationEvents.OnQuit += OnLicenceCheckIn;
+        inventorApplication.ApplicationEvents.OnReady += OnShowSplashScreen;
+        bool isLicenceValid = CheckOutLicence();
+        AddCommandButtons(isLicenceValid);
+        AddInBridge.SetApplication(inventorApplication);
+        if (isLicenceValid == false) return;
+        // The handlers subscribe the host's events themselves; they are kept here for the add-in's
+        // lifetime. SurfaceTextureCommand made its SurfaceTextureManager.
+        eventHandlers = new object[]
+        {
+            new DocumentEventHandler(inventorApplication),
+            new DocumentEventHandler2(inventorApplication),
+            new DocumentSaveHandler(inventorApplication),
+            new AssemblyDocumentHandler(inventorApplication),
+            new NumberingCommandHandler(inventorApplication),
+            new AssemblyConstraintRenamer(inventorApplication),
+            new PridaNia.Tools.BrowsernamenIPTEvents(inventorApplication)
+        };
     }
 
     /// <summary>
@@ -44,7 +77,9 @@ public partial class InventorToolsAddInServer : ApplicationAddInServer
             log.NewLine(StringTable.hvk(65054), false);
             // The licence dialog is parented to Inventor's main window.
             System.Windows.Forms.Control mainFrame = System.Windows.Forms.Control.FromHandle((IntPtr)inventorApplication.MainFrameHWND);
-            _ = inventorApplication.LoginUserName;
+            // The licence is checked out for the user logged in to Inventor, as the settings
+            // program does; check-in passes the same user.
+            licenceKey = inventorApplication.LoginUserName;
             // Checks out for this machine; returns true only when the check-out succeeds, and any
             // exception is shown and treated as no licence.
             if (CheckLicense.CheckOut(mainFrame, RibbonButtonManager.ButtonTag, System.Environment.MachineName, licenceKey, false, out string checkOutInfo))

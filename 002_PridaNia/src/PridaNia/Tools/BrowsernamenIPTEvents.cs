@@ -15,6 +15,17 @@ namespace PridaNia.Tools
 		/// </summary>
 		private string commandLog;
 
+		public BrowsernamenIPTEvents(Inventor.Application app)
+		{
+			inventorApp = app;
+			userInputEvents = app.CommandManager.UserInputEvents;
+			userInputEvents.OnActivateCommand += OnCommandStart;
+			userInputEvents.OnTerminateCommand += OnCommandEnd;
+			modelingEvents = app.ModelingEvents;
+			modelingEvents.OnNewFeature += OnNewFeature;
+			modelingEvents.OnFeatureChange += OnFeatureChange;
+		}
+
 
 		private void OnCommandStart(string CommandName, NameValueMap Context)
 		{
