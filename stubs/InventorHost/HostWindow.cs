@@ -1,0 +1,185 @@
+// Stands in for the CAD host's main window: it starts the stand-in application, loads the add-in
+// (PridaNia.InventorToolsAddInServer) and activates it, shows the ribbon of the active environment
+// with the tabs, panels and buttons the add-in put there (a click runs the button), creates and
+// opens documents, raises OnReady after the start and OnQuit on closing, and deactivates the add-in.
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Inventor;
+
+namespace InventorHost
+{
+    internal static class Program
+    {
+        [STAThread]
+        private static void Main()
+        {
+            System.Windows.Forms.Application.EnableVisualStyles();
+            System.Windows.Forms.Application.Run(new HostWindow());
+        }
+    }
+
+    internal sealed class HostWindow : Form
+    {
+        private readonly Inventor.Application app;
+        private readonly PridaNia.InventorToolsAddInServer addIn = new PridaNia.InventorToolsAddInServer();
+        private readonly ToolStrip quickAccess = new ToolStrip { Dock = DockStyle.Top };
+        private readonly TabControl ribbonView = new TabControl { Dock = DockStyle.Top, Height = 150 };
+        private readonly ListBox documentList = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
+
+        public HostWindow()
+        {
+            Text = "InventorHost";
+            Size = new Size(1200, 700);
+            app = new Inventor.Application(this);
+            var file = new ToolStripMenuItem("File");
+            file.DropDownItems.Add("New part", null, (s, e) => NewDocument(DocumentTypeEnum.kPartDocumentObject));
+            file.DropDownItems.Add("New assembly", null, (s, e) => NewDocument(DocumentTypeEnum.kAssemblyDocumentObject));
+            file.DropDownItems.Add("New drawing", null, (s, e) => NewDocument(DocumentTypeEnum.kDrawingDocumentObject));
+            file.DropDownItems.Add("Open...", null, (s, e) => OpenDocument());
+            file.DropDownItems.Add("Save", null, (s, e) => SaveDocument(false));
+            file.DropDownItems.Add("Save as...", null, (s, e) => SaveDocument(true));
+            file.DropDownItems.Add("Close", null, (s, e) => Run(() => app.ActiveDocument?.Close(false)));
+            file.DropDownItems.Add("Exit", null, (s, e) => Close());
+            var menu = new MenuStrip();
+            menu.Items.Add(file);
+            // The documents open in the host; a double click activates one.
+            documentList.DoubleClick += (s, e) => Run(() => (documentList.SelectedItem as DocumentItem)?.Document.Activate());
+            Controls.Add(documentList);
+            Controls.Add(ribbonView);
+            Controls.Add(quickAccess);
+            Controls.Add(menu);
+            MainMenuStrip = menu;
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            addIn.Activate(new ApplicationAddInSite(app), true);
+            ShowRibbon();
+            app.RaiseOnReady();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            app.RaiseOnQuit();
+            addIn.Deactivate();
+            base.OnFormClosed(e);
+        }
+
+        /// <summary>
+        /// Runs an action of the user and shows its failure as the host would; the ribbon and the
+        /// document list are drawn anew afterwards, as the action may have changed them.
+        /// </summary>
+        private void Run(Action action)
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.ToString(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            ShowRibbon();
+        }
+
+        private void NewDocument(DocumentTypeEnum type)
+        {
+            Run(() => app.Documents.Add(type, "", true));
+        }
+
+        private void OpenDocument()
+        {
+            using (var dialog = new OpenFileDialog())
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK) Run(() => app.Documents.Open(dialog.FileName, true));
+            }
+        }
+
+        private void SaveDocument(bool saveAs)
+        {
+            Document document = app.ActiveDocument;
+            if (document == null) return;
+            if (!saveAs && !string.IsNullOrEmpty(document.FullFileName))
+            {
+                Run(() => document.Save());
+                return;
+            }
+            using (var dialog = new SaveFileDialog { FileName = document.DisplayName })
+            {
+                if (dialog.ShowDialog(this) == DialogResult.OK) Run(() => document.SaveAs(dialog.FileName, false));
+            }
+        }
+
+        /// <summary>
+        /// Shows the ribbon of the active environment: no document, or the active document's type.
+        /// </summary>
+        private void ShowRibbon()
+        {
+            Document active = app.ActiveDocument;
+            string environment = active == null ? "ZeroDoc"
+                : active.DocumentType == DocumentTypeEnum.kPartDocumentObject ? "Part"
+                : active.DocumentType == DocumentTypeEnum.kAssemblyDocumentObject ? "Assembly"
+                : active.DocumentType == DocumentTypeEnum.kDrawingDocumentObject ? "Drawing" : "Presentation";
+            Ribbon ribbon = app.UserInterfaceManager.Ribbons[environment];
+            Text = $"InventorHost - {environment}" + (active == null ? "" : $" - {active.DisplayName}");
+
+            quickAccess.Items.Clear();
+            foreach (CommandControl control in ribbon.QuickAccessControls)
+            {
+                if (control.ControlDefinition is ButtonDefinition button) quickAccess.Items.Add(CommandButton(button).Text, null, (s, e) => Run(() => button.Execute()));
+            }
+
+            ribbonView.TabPages.Clear();
+            foreach (RibbonTab tab in ribbon.RibbonTabs)
+            {
+                var page = new TabPage(tab.DisplayName);
+                var panels = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, WrapContents = false };
+                foreach (RibbonPanel panel in tab.RibbonPanels)
+                {
+                    var group = new GroupBox { Text = panel.DisplayName, AutoSize = true, Height = 110 };
+                    var buttons = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, FlowDirection = FlowDirection.TopDown, Height = 90 };
+                    foreach (CommandControl control in panel.CommandControls)
+                    {
+                        // A control without a definition is a separator.
+                        if (control.ControlDefinition is ButtonDefinition button) buttons.Controls.Add(CommandButton(button));
+                        else buttons.Controls.Add(new Label { Width = 2, Height = 80, BorderStyle = BorderStyle.Fixed3D });
+                    }
+                    group.Controls.Add(buttons);
+                    panels.Controls.Add(group);
+                }
+                page.Controls.Add(panels);
+                ribbonView.TabPages.Add(page);
+            }
+
+            documentList.Items.Clear();
+            foreach (Document document in app.Documents)
+            {
+                documentList.Items.Add(new DocumentItem(document, document == active));
+            }
+        }
+
+        private Button CommandButton(ButtonDefinition button)
+        {
+            var control = new Button { Text = button.DisplayName, AutoSize = true, Enabled = button.Enabled };
+            control.Click += (s, e) => Run(() => button.Execute());
+            return control;
+        }
+
+        private sealed class DocumentItem
+        {
+            public DocumentItem(Document document, bool active)
+            {
+                Document = document;
+                Active = active;
+            }
+
+            public Document Document { get; }
+            public bool Active { get; }
+
+            public override string ToString() => (Active ? "* " : "  ") + Document.DisplayName + "   " + Document.FullFileName;
+        }
+    }
+}
