@@ -24,10 +24,8 @@ internal class AssemblyEnableButton : RibbonButtonManager
     public AssemblyEnableButton()
     {
         commandDefinition = DefineCommand(nameof(AssemblyEnableButton), "Assembly", AssemblyRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
-        InventorApplication.ApplicationEvents.OnNewEditObject += ApplicationEvents_OnActivateEditObject;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
+        InventorApplication.ApplicationEvents.OnActivateEditObject += ApplicationEvents_OnActivateEditObject;
     }
 
     private void ApplicationEvents_OnActivateEditObject(object EditObject, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)

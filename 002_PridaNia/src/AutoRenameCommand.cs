@@ -10,9 +10,7 @@ internal class AutoRenameCommand : RibbonButtonManager
     public AutoRenameCommand()
     {
         _commandDefinition = DefineCommand(nameof(AutoRenameCommand), "Assembly", AssemblyRibbon);
-        CreatedButton = CreateButton(_commandDefinition);
-        CreatedButton.OnExecute += Internal_OnExecute;
-        CreatedButton.OnHelp += Internal_OnHelp;
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
     }
 
     /// <summary>

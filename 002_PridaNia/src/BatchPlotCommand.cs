@@ -14,9 +14,7 @@ internal class BatchPlotCommand : RibbonButtonManager
     public BatchPlotCommand()
     {
         _commandDefinition = DefineCommand(nameof(BatchPlotCommand), "Print", AllRibbons);
-        CreatedButton = CreateButton(_commandDefinition);
-        CreatedButton.OnExecute += Internal_OnExecute;
-        CreatedButton.OnHelp += Internal_OnHelp;
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
     }
 
     /// <summary>

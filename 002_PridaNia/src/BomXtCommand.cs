@@ -10,9 +10,7 @@ internal class BomXtCommand : RibbonButtonManager
     public BomXtCommand()
     {
         sCmdTo = DefineCommand(nameof(BomXtCommand), "Properties", AssemblyRibbon);
-        CreatedButton = CreateButton(sCmdTo);
-        CreatedButton.OnExecute += BillOfMaterialDialog_OnExecute;
-        CreatedButton.OnHelp += BillOfMaterialOpenDialog_OnExecute;
+        CreateButton(sCmdTo, BillOfMaterialDialog_OnExecute, BillOfMaterialOpenDialog_OnExecute);
     }
 
     //----------------------------------------------------------------------------

@@ -16,9 +16,7 @@ internal class BrowserFolderToPropsCommand : RibbonButtonManager
     public BrowserFolderToPropsCommand()
     {
         commandDefinition = DefineCommand(nameof(BrowserFolderToPropsCommand), "BrowserFolders", AssemblyRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += OnExecute;
-        CreatedButton.OnHelp += OnHelp;
+        CreateButton(commandDefinition, OnExecute, OnHelp);
     }
 
     private void OnExecute(NameValueMap Context)

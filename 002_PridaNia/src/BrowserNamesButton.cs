@@ -24,9 +24,7 @@ internal class BrowserNamesButton : RibbonButtonManager
     public BrowserNamesButton()
     {
         commandDefinition = DefineCommand(nameof(BrowserNamesButton), "Assembly", AssemblyRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     private void UserInputEventsCommandExecute(NameValueMap Context)

@@ -13,9 +13,7 @@ internal class BrowserNamesCommand : RibbonButtonManager
 	public BrowserNamesCommand()
 	{
 		commandDefinition = DefineCommand(nameof(BrowserNamesCommand), "Part", PartRibbon);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

@@ -12,9 +12,7 @@ internal class PrintToolsCommand : RibbonButtonManager
     public PrintToolsCommand()
     {
         _commandDefinition = DefineCommand(nameof(PrintToolsCommand), "Print", DrawingRibbon);
-        CreatedButton = CreateButton(_commandDefinition);
-        CreatedButton.OnExecute += Internal_OnExecute;
-        CreatedButton.OnHelp += Internal_OnHelp;
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
     }
 
     /// <summary>
@@ -51,9 +49,7 @@ internal class PrintToolsThirdCommand : RibbonButtonManager
     public PrintToolsThirdCommand()
     {
         _commandDefinition = DefineCommand(nameof(PrintToolsThirdCommand), "Print", DrawingRibbon);
-        CreatedButton = CreateButton(_commandDefinition);
-        CreatedButton.OnExecute += Internal_OnExecute;
-        CreatedButton.OnHelp += Internal_OnHelp;
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
     }
 
     /// <summary>
@@ -88,9 +84,7 @@ internal class PrintToolsFourthCommand : RibbonButtonManager
     public PrintToolsFourthCommand()
     {
         _commandDefinition = DefineCommand(nameof(PrintToolsFourthCommand), "Print", DrawingRibbon);
-        CreatedButton = CreateButton(_commandDefinition);
-        CreatedButton.OnExecute += Internal_OnExecute;
-        CreatedButton.OnHelp += Internal_OnHelp;
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
     }
 
     /// <summary>
@@ -125,9 +119,7 @@ internal class PrintToolsFifthCommand : RibbonButtonManager
     public PrintToolsFifthCommand()
     {
         _commandDefinition = DefineCommand(nameof(PrintToolsFifthCommand), "Print", DrawingRibbon);
-        CreatedButton = CreateButton(_commandDefinition);
-        CreatedButton.OnExecute += Internal_OnExecute;
-        CreatedButton.OnHelp += Internal_OnHelp;
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
     }
 
     /// <summary>

@@ -11,9 +11,7 @@ internal class BarcodeUpdateCommand : RibbonButtonManager
     public BarcodeUpdateCommand()
     {
         _commandDefinition = DefineCommand(nameof(BarcodeUpdateCommand), "Drawing", DrawingRibbon);
-        CreatedButton = CreateButton(_commandDefinition);
-        CreatedButton.OnExecute += Internal_OnExecute;
-        CreatedButton.OnHelp += Internal_OnHelp;
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
     }
 
     /// <summary>
@@ -52,9 +50,7 @@ internal class BarcodeEditCommand : RibbonButtonManager
     public BarcodeEditCommand()
     {
         _commandDefinition = DefineCommand(nameof(BarcodeEditCommand), "Drawing", DrawingRibbon);
-        CreatedButton = CreateButton(_commandDefinition);
-        CreatedButton.OnExecute += Internal_OnExecute;
-        CreatedButton.OnHelp += Internal_OnHelp;
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
     }
 
     /// <summary>
@@ -91,9 +87,7 @@ internal class BarcodeNewCommand : RibbonButtonManager
     public BarcodeNewCommand()
     {
         _commandDefinition = DefineCommand(nameof(BarcodeNewCommand), "Drawing", DrawingRibbon);
-        CreatedButton = CreateButton(_commandDefinition);
-        CreatedButton.OnExecute += Internal_OnExecute;
-        CreatedButton.OnHelp += Internal_OnHelp;
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
     }
 
     /// <summary>

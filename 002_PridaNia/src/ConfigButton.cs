@@ -29,9 +29,7 @@ internal class ConfigButton : RibbonButtonManager
     {
         _toggleButtonCommand = toggleButtonCommand;
         commandDefinition = DefineCommand(nameof(ConfigButton), "Settings", AllRibbons);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     private void UserInputEventsCommandExecute(NameValueMap Context)

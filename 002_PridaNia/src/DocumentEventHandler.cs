@@ -50,8 +50,7 @@ internal class DocumentEventHandler
         ventdoks = new List<string>();
         iAppEvents = app.ApplicationEvents;
         iAppEvents.OnOpenDocument += RegistryApp_OnOpenDocument;
-        // The handler's shape is that of the activation event (a close event also names the file).
-        iAppEvents.OnActivateDocument += RegistryApp_OnCloseDocument;
+        iAppEvents.OnCloseDocument += RegistryApp_OnCloseDocument;
     }
 
 

@@ -13,9 +13,7 @@ internal class EmptyCommandFour : RibbonButtonManager
     public EmptyCommandFour()
     {
         commandDefinition = DefineCommand(nameof(EmptyCommandFour), "BrowserFolders", AssemblyRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += OnExecute;
-        CreatedButton.OnHelp += OnHelp;
+        CreateButton(commandDefinition, OnExecute, OnHelp);
     }
 
     private void OnExecute(NameValueMap Context)

@@ -13,9 +13,7 @@ internal class EmptyCommandOne : RibbonButtonManager
     public EmptyCommandOne()
     {
         commandDefinition = DefineCommand(nameof(EmptyCommandOne), "BrowserFolders", AssemblyRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += OnExecute;
-        CreatedButton.OnHelp += OnHelp;
+        CreateButton(commandDefinition, OnExecute, OnHelp);
     }
 
     private void OnExecute(NameValueMap Context)

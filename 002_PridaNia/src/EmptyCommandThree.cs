@@ -13,9 +13,7 @@ internal class EmptyCommandThree : RibbonButtonManager
     public EmptyCommandThree()
     {
         commandDefinition = DefineCommand(nameof(EmptyCommandThree), "BrowserFolders", AssemblyRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += OnExecute;
-        CreatedButton.OnHelp += OnHelp;
+        CreateButton(commandDefinition, OnExecute, OnHelp);
     }
 
     private void OnExecute(NameValueMap Context)

@@ -13,9 +13,7 @@ internal class EmptyCommandTwo : RibbonButtonManager
     public EmptyCommandTwo()
     {
         commandDefinition = DefineCommand(nameof(EmptyCommandTwo), "BrowserFolders", AssemblyRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += OnExecute;
-        CreatedButton.OnHelp += OnHelp;
+        CreateButton(commandDefinition, OnExecute, OnHelp);
     }
 
     private void OnExecute(NameValueMap Context)

@@ -12,9 +12,7 @@ internal class ExportDwfCommand : RibbonButtonManager
 	public ExportDwfCommand()
 	{
 		commandDefinition = DefineCommand(nameof(ExportDwfCommand), "Export", DocumentRibbons);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

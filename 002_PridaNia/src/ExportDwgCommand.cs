@@ -12,9 +12,7 @@ internal class ExportDwgCommand : RibbonButtonManager
 	public ExportDwgCommand()
 	{
 		commandDefinition = DefineCommand(nameof(ExportDwgCommand), "Export", DocumentRibbons);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

@@ -12,9 +12,7 @@ internal class ExportDxfCommand : RibbonButtonManager
 	public ExportDxfCommand()
 	{
 		commandDefinition = DefineCommand(nameof(ExportDxfCommand), "Export", DocumentRibbons);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

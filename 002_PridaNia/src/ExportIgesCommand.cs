@@ -12,9 +12,7 @@ internal class ExportIgesCommand : RibbonButtonManager
 	public ExportIgesCommand()
 	{
 		commandDefinition = DefineCommand(nameof(ExportIgesCommand), "Export", ModelRibbons);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

@@ -12,9 +12,7 @@ internal class ExportJpgCommand : RibbonButtonManager
 	public ExportJpgCommand()
 	{
 		commandDefinition = DefineCommand(nameof(ExportJpgCommand), "Export", DocumentRibbons);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

@@ -12,9 +12,7 @@ internal class ExportPdfCommand : RibbonButtonManager
 	public ExportPdfCommand()
 	{
 		commandDefinition = DefineCommand(nameof(ExportPdfCommand), "Export", DocumentRibbons);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

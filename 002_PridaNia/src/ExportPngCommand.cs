@@ -12,9 +12,7 @@ internal class ExportPngCommand : RibbonButtonManager
 	public ExportPngCommand()
 	{
 		commandDefinition = DefineCommand(nameof(ExportPngCommand), "Export", DocumentRibbons);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

@@ -13,9 +13,7 @@ internal class ExportSheetMetalCommand : RibbonButtonManager
 	public ExportSheetMetalCommand()
 	{
 		commandDefinition = DefineCommand(nameof(ExportSheetMetalCommand), "Export", PartRibbon);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

@@ -12,9 +12,7 @@ internal class FavoritesCommand : RibbonButtonManager
 	public FavoritesCommand()
 	{
 		commandDefinition = DefineCommand(nameof(FavoritesCommand), "Drawing", DrawingRibbon);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

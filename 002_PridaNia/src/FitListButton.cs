@@ -27,9 +27,7 @@ internal class FitListButton : RibbonButtonManager
     public FitListButton()
     {
         commandDefinition = DefineCommand(nameof(FitListButton), "Drawing", DrawingRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
         applicationEvents = InventorApplication.ApplicationEvents;
         applicationEvents.OnSaveDocument += ApplicationEvents_OnSaveDocument;
     }

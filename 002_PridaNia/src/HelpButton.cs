@@ -24,9 +24,7 @@ internal class HelpButton : RibbonButtonManager
     public HelpButton()
     {
         commandDefinition = DefineCommand(nameof(HelpButton), "Settings", AllRibbons);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     /// <summary>

@@ -11,9 +11,7 @@ internal class HoleColorCommand : RibbonButtonManager
 	public HoleColorCommand()
 	{
 		commandDefinition = DefineCommand(nameof(HoleColorCommand), "Part", PartRibbon);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

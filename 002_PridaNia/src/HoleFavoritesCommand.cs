@@ -12,9 +12,7 @@ internal class HoleFavoritesCommand : RibbonButtonManager
 	public HoleFavoritesCommand()
 	{
 		commandDefinition = DefineCommand(nameof(HoleFavoritesCommand), "Part", PartRibbon);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

@@ -12,9 +12,7 @@ internal class InterfaceCustomizeCommand : RibbonButtonManager
 	public InterfaceCustomizeCommand()
 	{
 		commandDefinition = DefineCommand(nameof(InterfaceCustomizeCommand), "Settings", AllRibbons);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

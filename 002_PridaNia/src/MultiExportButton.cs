@@ -21,9 +21,7 @@ internal class MultiExportButton : RibbonButtonManager
     public MultiExportButton()
     {
         commandDefinition = DefineCommand(nameof(MultiExportButton), "Export", AllRibbons);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     private void UserInputEventsCommandExecute(NameValueMap Context)

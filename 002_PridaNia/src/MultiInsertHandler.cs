@@ -23,11 +23,9 @@ internal class MultiInsertHandler : RibbonButtonManager
     public MultiInsertHandler()
     {
         commandDefinition = DefineCommand(nameof(MultiInsertHandler), "Assembly", AssemblyRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
         _modelingEvent = InventorApplication.ModelingEvents;
-        _modelingEvent.OnParameterChange += ModelingEvents_OnChangeComponentPattern;
+        _modelingEvent.OnChangeComponentPattern += ModelingEvents_OnChangeComponentPattern;
     }
 
     private void ModelingEvents_OnChangeComponentPattern(_Document DocumentObject, Parameter Parameter, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)

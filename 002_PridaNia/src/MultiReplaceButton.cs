@@ -28,9 +28,7 @@ internal class MultiReplaceButton : RibbonButtonManager
     public MultiReplaceButton()
     {
         commandDefinition = DefineCommand(nameof(MultiReplaceButton), "Assembly", AssemblyRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     private void UserInputEventsCommandExecute(NameValueMap Context)

@@ -39,7 +39,7 @@ internal class NumberingCommandHandler
         _userInputEvents.OnActivateCommand += _inventorFileUIEvents_OnCreateActiveSketchEdit;
         _userInputEvents.OnTerminateCommand += _inventorFileUIEvents_OnCloseActiveSketchEdit;
         _inventorAssemblyEvents = app.AssemblyEvents;
-        _inventorAssemblyEvents.OnNewOccurrence += _inventorAssemblyEvents_OnActivateOccurrenceDef;
+        _inventorAssemblyEvents.OnActivateOccurrence += _inventorAssemblyEvents_OnActivateOccurrenceDef;
     }
 
 

@@ -28,9 +28,7 @@ internal class PlaceReplaceButton : RibbonButtonManager
     public PlaceReplaceButton()
     {
         commandDefinition = DefineCommand(nameof(PlaceReplaceButton), "Assembly", AssemblyRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     /// <summary>

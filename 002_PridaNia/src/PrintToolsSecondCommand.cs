@@ -12,9 +12,7 @@ internal class PrintToolsSecondCommand : RibbonButtonManager
     public PrintToolsSecondCommand()
     {
         _commandDefinition = DefineCommand(nameof(PrintToolsSecondCommand), "Print", DrawingRibbon);
-        CreatedButton = CreateButton(_commandDefinition);
-        CreatedButton.OnExecute += Internal_OnExecute;
-        CreatedButton.OnHelp += Internal_OnHelp;
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
     }
 
     /// <summary>

@@ -15,9 +15,7 @@ internal class PropertiesCommand : RibbonButtonManager
     public PropertiesCommand()
     {
         commandDefinition = DefineCommand(nameof(PropertiesCommand), "Properties", DocumentRibbons);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += OnExecute;
-        CreatedButton.OnHelp += OnHelp;
+        CreateButton(commandDefinition, OnExecute, OnHelp);
     }
 
     private void OnExecute(NameValueMap Context)

@@ -25,9 +25,7 @@ internal class PropertyManagerButton : RibbonButtonManager
     public PropertyManagerButton()
     {
         commandDefinition = DefineCommand(nameof(PropertyManagerButton), "Properties", AllRibbons);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     private void UserInputEventsCommandExecute(NameValueMap Context)

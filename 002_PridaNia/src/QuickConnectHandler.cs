@@ -32,9 +32,7 @@ internal class QuickConnectHandler : RibbonButtonManager
     public QuickConnectHandler()
     {
         commandDefinition = DefineCommand(nameof(QuickConnectHandler), "Assembly", AssemblyRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += MyAssemblyEvents_OnAddConstraint;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, MyAssemblyEvents_OnAddConstraint, UserInputEventsCommandHelp);
         userInputEvents = InventorApplication.CommandManager.UserInputEvents;
         userInputEvents.OnActivateCommand += MyUserInputEvents_OnActivateCommand;
     }

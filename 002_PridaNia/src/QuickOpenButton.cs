@@ -22,9 +22,7 @@ internal class QuickOpenButton : RibbonButtonManager
     public QuickOpenButton()
     {
         commandDefinition = DefineCommand(nameof(QuickOpenButton), "Files", AllRibbons);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     private void UserInputEventsCommandExecute(NameValueMap Context)

@@ -26,9 +26,7 @@ internal class ReferenceExchangeButton : RibbonButtonManager
     public ReferenceExchangeButton()
     {
         commandDefinition = DefineCommand(nameof(ReferenceExchangeButton), "Assembly", AssemblyRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     private void UserInputEventsCommandExecute(NameValueMap Context)

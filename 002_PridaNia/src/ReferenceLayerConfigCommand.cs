@@ -13,9 +13,7 @@ internal class ReferenceLayerConfigCommand : RibbonButtonManager
 	public ReferenceLayerConfigCommand()
 	{
 		commandDefinition = DefineCommand(nameof(ReferenceLayerConfigCommand), "Drawing", DrawingRibbon);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

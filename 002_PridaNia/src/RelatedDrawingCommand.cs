@@ -10,9 +10,7 @@ internal class RelatedDrawingCommand : RibbonButtonManager
     public RelatedDrawingCommand()
     {
         sCmdTo = DefineCommand(nameof(RelatedDrawingCommand), "Files", ModelRibbons);
-        CreatedButton = CreateButton(sCmdTo);
-        CreatedButton.OnExecute += BasicEnvironmentOpenDrafting_OnExecute;
-        CreatedButton.OnHelp += BasicEnvironmentOpenDraftingOpenDialog_OnExecute;
+        CreateButton(sCmdTo, BasicEnvironmentOpenDrafting_OnExecute, BasicEnvironmentOpenDraftingOpenDialog_OnExecute);
         InventorApplication.ApplicationEvents.OnApplicationOptionChange += CheckEnvironment;
     }
 

@@ -25,9 +25,7 @@ internal class ReplaceComponentCopyButton : RibbonButtonManager
     public ReplaceComponentCopyButton()
     {
         commandDefinition = DefineCommand(nameof(ReplaceComponentCopyButton), "Assembly", AssemblyRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     private void UserInputEventsCommandExecute(NameValueMap Context)

@@ -195,6 +195,19 @@ internal class RibbonButtonManager
         return definition;
     }
 
+    /// <summary>
+    /// Creates the command's button and hooks its click and help handlers. The button stays null
+    /// when the command is not registered: its icon key lacks ButtonTag, or the host refused the
+    /// definition (e.g. one of that internal name exists already).
+    /// </summary>
+    protected void CreateButton(CommandDefinition cmdm, ButtonDefinitionSink_OnExecuteEventHandler onExecute, ButtonDefinitionSink_OnHelpEventHandler onHelp)
+    {
+        CreatedButton = CreateButton(cmdm);
+        if (CreatedButton == null) return;
+        CreatedButton.OnExecute += onExecute;
+        CreatedButton.OnHelp += onHelp;
+    }
+
     public ButtonDefinition CreateButton(CommandDefinition cmdm)
     {
         // Commands whose icon key lacks the current button tag are not registered at all and are

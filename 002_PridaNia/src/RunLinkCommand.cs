@@ -20,9 +20,7 @@ class RunLinkCommand : RibbonButtonManager
     {
         this.commandIndex = commandIndex;
         commandDefinition = DefineCommand(nameof(RunLinkCommand) + commandIndex, "Links", AllRibbons);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += OnExecute;
-        CreatedButton.OnHelp += OnHelp;
+        CreateButton(commandDefinition, OnExecute, OnHelp);
     }
 
     private void OnExecute(NameValueMap Context)

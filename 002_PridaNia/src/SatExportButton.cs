@@ -25,9 +25,7 @@ internal class SatExportButton : RibbonButtonManager
     public SatExportButton()
     {
         commandDefinition = DefineCommand(nameof(SatExportButton), "Export", ModelRibbons);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     private void UserInputEventsCommandExecute(NameValueMap Context)

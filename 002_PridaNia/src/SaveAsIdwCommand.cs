@@ -11,9 +11,7 @@ internal class SaveAsIdwCommand : RibbonButtonManager
     public SaveAsIdwCommand()
     {
         sCmdTo = DefineCommand(nameof(SaveAsIdwCommand), "Files", ModelRibbons);
-        CreatedButton = CreateButton(sCmdTo);
-        CreatedButton.OnExecute += DrawingAndModelUpdateDialog_OnExecute;
-        CreatedButton.OnHelp += DrawingAndModelUpdateOpenDialog_OnExecute;
+        CreateButton(sCmdTo, DrawingAndModelUpdateDialog_OnExecute, DrawingAndModelUpdateOpenDialog_OnExecute);
     }
 
     //----------------------------------------------------------------------------

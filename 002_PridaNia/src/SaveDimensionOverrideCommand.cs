@@ -12,9 +12,7 @@ internal class SaveDimensionOverrideCommand : RibbonButtonManager
 	public SaveDimensionOverrideCommand()
 	{
 		commandDefinition = DefineCommand(nameof(SaveDimensionOverrideCommand), "Drawing", DrawingRibbon);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
 	}
 
 	private void OnExecute(NameValueMap Context)

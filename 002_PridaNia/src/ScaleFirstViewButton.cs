@@ -24,9 +24,7 @@ internal class ScaleFirstViewButton : RibbonButtonManager
     public ScaleFirstViewButton()
     {
         commandDefinition = DefineCommand(nameof(ScaleFirstViewButton), "Drawing", DrawingRibbon);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     private void UserInputEventsCommandExecute(NameValueMap Context)

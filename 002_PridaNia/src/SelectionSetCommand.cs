@@ -10,9 +10,7 @@ internal class SelectionSetCommand : RibbonButtonManager
     public SelectionSetCommand()
     {
         _commandDefinition = DefineCommand(nameof(SelectionSetCommand), "Assembly", AssemblyRibbon);
-        CreatedButton = CreateButton(_commandDefinition);
-        CreatedButton.OnExecute += Internal_OnExecute;
-        CreatedButton.OnHelp += Internal_OnHelp;
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
     }
 
     /// <summary>

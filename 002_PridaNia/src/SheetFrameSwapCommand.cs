@@ -10,9 +10,7 @@ internal class SheetFrameSwapCommand : RibbonButtonManager
     public SheetFrameSwapCommand()
     {
         sCmdTo = DefineCommand(nameof(SheetFrameSwapCommand), "Drawing", DrawingRibbon);
-        CreatedButton = CreateButton(sCmdTo);
-        CreatedButton.OnExecute += SchriftfeldRahmenTauschen_OnExecute;
-        CreatedButton.OnHelp += TitleBlockBorderReplaceOpenDialog_OnExecute;
+        CreateButton(sCmdTo, SchriftfeldRahmenTauschen_OnExecute, TitleBlockBorderReplaceOpenDialog_OnExecute);
     }
 
     //----------------------------------------------------------------------------

@@ -11,9 +11,7 @@ internal class SheetSizePrintCommand : RibbonButtonManager
     public SheetSizePrintCommand()
     {
         sCmdTo = DefineCommand(nameof(SheetSizePrintCommand), "Print", DrawingRibbon);
-        CreatedButton = CreateButton(sCmdTo);
-        CreatedButton.OnExecute += SizeAndPrintScale_OnExecute;
-        CreatedButton.OnHelp += SizeAndPrintScaleOpenDialog_OnExecute;
+        CreateButton(sCmdTo, SizeAndPrintScale_OnExecute, SizeAndPrintScaleOpenDialog_OnExecute);
     }
 
     //----------------------------------------------------------------------------

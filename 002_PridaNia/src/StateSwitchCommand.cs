@@ -10,9 +10,7 @@ internal class StateSwitchCommand : RibbonButtonManager
     public StateSwitchCommand()
     {
         sCmdTo = DefineCommand(nameof(StateSwitchCommand), "Assembly", AssemblyRibbon);
-        CreatedButton = CreateButton(sCmdTo);
-        CreatedButton.OnExecute += SwitchStateDialog_OnExecute;
-        CreatedButton.OnHelp += SwitchStateOpenDialog_OnExecute;
+        CreateButton(sCmdTo, SwitchStateDialog_OnExecute, SwitchStateOpenDialog_OnExecute);
     }
 
     //----------------------------------------------------------------------------

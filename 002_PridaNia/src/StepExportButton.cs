@@ -25,9 +25,7 @@ internal class StepExportButton : RibbonButtonManager
     public StepExportButton()
     {
         commandDefinition = DefineCommand(nameof(StepExportButton), "Export", ModelRibbons);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     private void UserInputEventsCommandExecute(NameValueMap Context)

@@ -25,9 +25,7 @@ internal class StlExportButton : RibbonButtonManager
     public StlExportButton()
     {
         commandDefinition = DefineCommand(nameof(StlExportButton), "Export", ModelRibbons);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     private void UserInputEventsCommandExecute(NameValueMap Context)

@@ -14,9 +14,7 @@ internal class SurfaceTextureCommand : RibbonButtonManager
     {
         AttributeState = new SurfaceTextureManager(InventorApplication);
         sCmdTo = DefineCommand(nameof(SurfaceTextureCommand), "Drawing", DrawingRibbon);
-        CreatedButton = CreateButton(sCmdTo);
-        CreatedButton.OnExecute += SurfaceTextureRemarkDelete_OnExecute;
-        CreatedButton.OnHelp += SurfaceTextureRemarkOpenDialog_OnExecute;
+        CreateButton(sCmdTo, SurfaceTextureRemarkDelete_OnExecute, SurfaceTextureRemarkOpenDialog_OnExecute);
     }
 
     //----------------------------------------------------------------------------

@@ -25,9 +25,7 @@ internal class TiffExportButton : RibbonButtonManager
     public TiffExportButton()
     {
         commandDefinition = DefineCommand(nameof(TiffExportButton), "Export", DocumentRibbons);
-        CreatedButton = CreateButton(commandDefinition);
-        CreatedButton.OnExecute += UserInputEventsCommandExecute;
-        CreatedButton.OnHelp += UserInputEventsCommandHelp;
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
     }
 
     private void UserInputEventsCommandExecute(NameValueMap Context)

@@ -59,9 +59,8 @@ internal class ToggleButtonCommand : RibbonButtonManager
 	public ToggleButtonCommand()
 	{
 		commandDefinition = DefineCommand(nameof(ToggleButtonCommand), "Settings", AllRibbons);
-		CreatedButton = CreateButton(commandDefinition);
-		CreatedButton.OnExecute += OnExecute;
-		CreatedButton.OnHelp += OnHelp;
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+		if (CreatedButton == null) return;
 		// The icons of the two states are named by hidden strings that are not in the repository, so
 		// both states show the command's own icons.
 		inactiveStandardIcon = activeStandardIcon = LoadIcon(commandDefinition.Tooltip, StringTable.hvk(59829));

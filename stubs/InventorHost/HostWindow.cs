@@ -22,7 +22,7 @@ namespace InventorHost
 
     internal sealed class HostWindow : Form
     {
-        private readonly Inventor.Application app;
+        private readonly Inventor.Application app = new Inventor.Application();
         private readonly PridaNia.InventorToolsAddInServer addIn = new PridaNia.InventorToolsAddInServer();
         private readonly ToolStrip quickAccess = new ToolStrip { Dock = DockStyle.Top };
         private readonly TabControl ribbonView = new TabControl { Dock = DockStyle.Top, Height = 150 };
@@ -32,7 +32,6 @@ namespace InventorHost
         {
             Text = "InventorHost";
             Size = new Size(1200, 700);
-            app = new Inventor.Application(this);
             var file = new ToolStripMenuItem("File");
             file.DropDownItems.Add("New part", null, (s, e) => NewDocument(DocumentTypeEnum.kPartDocumentObject));
             file.DropDownItems.Add("New assembly", null, (s, e) => NewDocument(DocumentTypeEnum.kAssemblyDocumentObject));
@@ -56,6 +55,12 @@ namespace InventorHost
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
+            // The add-in parents its dialogs to the host's main window and places its splash over it.
+            app.MainFrameHWND = (int)Handle;
+            app.Left = Left;
+            app.Top = Top;
+            app.Width = Width;
+            app.Height = Height;
             addIn.Activate(new ApplicationAddInSite(app), true);
             ShowRibbon();
             app.RaiseOnReady();
@@ -63,7 +68,8 @@ namespace InventorHost
 
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
-            app.RaiseOnQuit();
+            // Quit closes the documents and raises OnQuit.
+            app.Quit();
             addIn.Deactivate();
             base.OnFormClosed(e);
         }
