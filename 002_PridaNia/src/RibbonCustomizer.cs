@@ -7,6 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Inventor;
 using Environment = PridaNia.Commands.Environment;
+using File = System.IO.File;
 
 /// <summary>
 /// Keeps the layout of the add-in's commands on the ribbons: reads it from the running ribbons,

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
+using View = Inventor.View;
 
 /// <summary>
 /// Diese Manager-Klasse kümmert sich um alle Eigenschaften der Allgemeinen Oberflächenangaben in Inventor-Zeichnungen.
