@@ -5,6 +5,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Inventor;
 
@@ -25,8 +26,9 @@ namespace InventorHost
         private readonly Inventor.Application app = new Inventor.Application();
         private readonly PridaNia.InventorToolsAddInServer addIn = new PridaNia.InventorToolsAddInServer();
         private readonly ToolStrip quickAccess = new ToolStrip { Dock = DockStyle.Top };
-        private readonly TabControl ribbonView = new TabControl { Dock = DockStyle.Top, Height = 150 };
+        private readonly TabControl ribbonView = new TabControl { Dock = DockStyle.Top, Height = 175 };
         private readonly ListBox documentList = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
+        private readonly StatusStrip status = new StatusStrip();
 
         public HostWindow()
         {
@@ -46,6 +48,7 @@ namespace InventorHost
             // The documents open in the host; a double click activates one.
             documentList.DoubleClick += (s, e) => Run(() => (documentList.SelectedItem as DocumentItem)?.Document.Activate());
             Controls.Add(documentList);
+            Controls.Add(status);
             Controls.Add(ribbonView);
             Controls.Add(quickAccess);
             Controls.Add(menu);
@@ -63,7 +66,10 @@ namespace InventorHost
             app.Height = Height;
             addIn.Activate(new ApplicationAddInSite(app), true);
             ShowRibbon();
-            app.RaiseOnReady();
+            // The stand-in raises its application events through ApplicationEvents.Fire; no public
+            // member of it raises OnReady, which only the host does.
+            typeof(ApplicationEvents).GetMethod("Fire", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(app.ApplicationEvents, new object[] { "Ready", null, EventTimingEnum.kAfter });
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
@@ -131,6 +137,8 @@ namespace InventorHost
                 : active.DocumentType == DocumentTypeEnum.kDrawingDocumentObject ? "Drawing" : "Presentation";
             Ribbon ribbon = app.UserInterfaceManager.Ribbons[environment];
             Text = $"InventorHost - {environment}" + (active == null ? "" : $" - {active.DisplayName}");
+            status.Items.Clear();
+            status.Items.Add("Ribbon: " + environment);
 
             quickAccess.Items.Clear();
             foreach (CommandControl control in ribbon.QuickAccessControls)
@@ -145,13 +153,25 @@ namespace InventorHost
                 var panels = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, WrapContents = false };
                 foreach (RibbonPanel panel in tab.RibbonPanels)
                 {
-                    var group = new GroupBox { Text = panel.DisplayName, AutoSize = true, Height = 110 };
-                    var buttons = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, FlowDirection = FlowDirection.TopDown, Height = 90 };
+                    var group = new GroupBox { Text = panel.DisplayName, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
+                    // Buttons in columns of three, as on a ribbon; a control without a definition is
+                    // a separator.
+                    var buttons = new FlowLayoutPanel { Location = new System.Drawing.Point(4, 16), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
+                    FlowLayoutPanel column = null;
                     foreach (CommandControl control in panel.CommandControls)
                     {
-                        // A control without a definition is a separator.
-                        if (control.ControlDefinition is ButtonDefinition button) buttons.Controls.Add(CommandButton(button));
-                        else buttons.Controls.Add(new Label { Width = 2, Height = 80, BorderStyle = BorderStyle.Fixed3D });
+                        if (!(control.ControlDefinition is ButtonDefinition button))
+                        {
+                            buttons.Controls.Add(new Label { Width = 2, Height = 90, BorderStyle = BorderStyle.Fixed3D });
+                            column = null;
+                            continue;
+                        }
+                        if (column == null || column.Controls.Count == 3)
+                        {
+                            column = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, FlowDirection = FlowDirection.TopDown, WrapContents = false };
+                            buttons.Controls.Add(column);
+                        }
+                        column.Controls.Add(CommandButton(button));
                     }
                     group.Controls.Add(buttons);
                     panels.Controls.Add(group);
