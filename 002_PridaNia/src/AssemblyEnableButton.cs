@@ -21,6 +21,13 @@ internal class AssemblyEnableButton : RibbonButtonManager
 {
     private readonly CommandDefinition commandDefinition;
     private MiniToolbarController frm;
+    public AssemblyEnableButton()
+    {
+        commandDefinition = DefineCommand(nameof(AssemblyEnableButton), "Assembly", AssemblyRibbon);
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
+        InventorApplication.ApplicationEvents.OnActivateEditObject += ApplicationEvents_OnActivateEditObject;
+    }
+
     private void ApplicationEvents_OnActivateEditObject(object EditObject, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)
     {
         // Only the after-timing is acted on, so ActiveDocument and ActiveOccurrence already

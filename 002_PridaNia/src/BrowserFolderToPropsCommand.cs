@@ -13,6 +13,12 @@ internal class BrowserFolderToPropsCommand : RibbonButtonManager
 {
     private readonly CommandDefinition commandDefinition;
 
+    public BrowserFolderToPropsCommand()
+    {
+        commandDefinition = DefineCommand(nameof(BrowserFolderToPropsCommand), "BrowserFolders", AssemblyRibbon);
+        CreateButton(commandDefinition, OnExecute, OnHelp);
+    }
+
     private void OnExecute(NameValueMap Context)
     {
         RibbonButtonManager.CommandCatalog.CloseActiveForm();

@@ -10,6 +10,12 @@ internal class BrowserNamesCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public BrowserNamesCommand()
+	{
+		commandDefinition = DefineCommand(nameof(BrowserNamesCommand), "Part", PartRibbon);
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

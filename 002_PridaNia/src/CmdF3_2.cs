@@ -8,6 +8,12 @@ internal class BarcodeUpdateCommand : RibbonButtonManager
 {
     private CommandDefinition _commandDefinition;
 
+    public BarcodeUpdateCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(BarcodeUpdateCommand), "Drawing", DrawingRibbon);
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
+    }
+
     /// <summary>
     /// Aktualisiert den Barcode.
     /// </summary>
@@ -41,6 +47,12 @@ internal class BarcodeEditCommand : RibbonButtonManager
 {
     private CommandDefinition _commandDefinition;
 
+    public BarcodeEditCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(BarcodeEditCommand), "Drawing", DrawingRibbon);
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
+    }
+
     /// <summary>
     /// Öffnet das Formular zur Barcodebearbeitung
     /// </summary>
@@ -71,6 +83,12 @@ internal class BarcodeEditCommand : RibbonButtonManager
 internal class BarcodeNewCommand : RibbonButtonManager
 {
     private CommandDefinition _commandDefinition;
+
+    public BarcodeNewCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(BarcodeNewCommand), "Drawing", DrawingRibbon);
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
+    }
 
     /// <summary>
     /// Öffnet das Formular zur Barcodeerstellung

@@ -25,6 +25,13 @@ internal class ConfigButton : RibbonButtonManager
     private ToggleButtonCommand _toggleButtonCommand;
     #region Befehlsablauf
 
+    public ConfigButton(ToggleButtonCommand toggleButtonCommand)
+    {
+        _toggleButtonCommand = toggleButtonCommand;
+        commandDefinition = DefineCommand(nameof(ConfigButton), "Settings", AllRibbons);
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

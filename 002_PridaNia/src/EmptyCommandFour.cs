@@ -10,6 +10,12 @@ internal class EmptyCommandFour : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     private MiniToolbarController? miniToolbar;
 
+    public EmptyCommandFour()
+    {
+        commandDefinition = DefineCommand(nameof(EmptyCommandFour), "BrowserFolders", AssemblyRibbon);
+        CreateButton(commandDefinition, OnExecute, OnHelp);
+    }
+
     private void OnExecute(NameValueMap Context)
     {
     }

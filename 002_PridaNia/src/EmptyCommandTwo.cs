@@ -10,6 +10,12 @@ internal class EmptyCommandTwo : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     private MiniToolbarController? miniToolbar;
 
+    public EmptyCommandTwo()
+    {
+        commandDefinition = DefineCommand(nameof(EmptyCommandTwo), "BrowserFolders", AssemblyRibbon);
+        CreateButton(commandDefinition, OnExecute, OnHelp);
+    }
+
     private void OnExecute(NameValueMap Context)
     {
     }

@@ -9,6 +9,12 @@ internal class ExportIgesCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public ExportIgesCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ExportIgesCommand), "Export", ModelRibbons);
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

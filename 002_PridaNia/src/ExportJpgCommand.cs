@@ -9,6 +9,12 @@ internal class ExportJpgCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public ExportJpgCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ExportJpgCommand), "Export", DocumentRibbons);
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

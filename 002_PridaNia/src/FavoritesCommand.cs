@@ -9,6 +9,12 @@ internal class FavoritesCommand : RibbonButtonManager
 {
 	private CommandDefinition commandDefinition;
 
+	public FavoritesCommand()
+	{
+		commandDefinition = DefineCommand(nameof(FavoritesCommand), "Drawing", DrawingRibbon);
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		// ShowForm is used here without a prior CloseActiveForm call.

@@ -9,6 +9,12 @@ internal class HoleFavoritesCommand : RibbonButtonManager
 {
 	private CommandDefinition commandDefinition;
 
+	public HoleFavoritesCommand()
+	{
+		commandDefinition = DefineCommand(nameof(HoleFavoritesCommand), "Part", PartRibbon);
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.ShowForm(new FrmBohrungsfav(RibbonButtonManager.InventorApplication));

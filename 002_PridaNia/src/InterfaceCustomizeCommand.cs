@@ -9,6 +9,12 @@ internal class InterfaceCustomizeCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public InterfaceCustomizeCommand()
+	{
+		commandDefinition = DefineCommand(nameof(InterfaceCustomizeCommand), "Settings", AllRibbons);
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.ShowForm(new frmBenOberflAnpassen(RibbonButtonManager.InventorApplication));

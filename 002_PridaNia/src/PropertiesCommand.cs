@@ -12,6 +12,12 @@ internal class PropertiesCommand : RibbonButtonManager
 {
     private readonly CommandDefinition commandDefinition;
 
+    public PropertiesCommand()
+    {
+        commandDefinition = DefineCommand(nameof(PropertiesCommand), "Properties", DocumentRibbons);
+        CreateButton(commandDefinition, OnExecute, OnHelp);
+    }
+
     private void OnExecute(NameValueMap Context)
     {
         RibbonButtonManager.CommandCatalog.CloseActiveForm();

@@ -19,6 +19,12 @@ internal class QuickOpenButton : RibbonButtonManager
     private CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public QuickOpenButton()
+    {
+        commandDefinition = DefineCommand(nameof(QuickOpenButton), "Files", AllRibbons);
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

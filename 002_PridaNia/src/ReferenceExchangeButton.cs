@@ -23,6 +23,12 @@ internal class ReferenceExchangeButton : RibbonButtonManager
     private CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public ReferenceExchangeButton()
+    {
+        commandDefinition = DefineCommand(nameof(ReferenceExchangeButton), "Assembly", AssemblyRibbon);
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

@@ -16,6 +16,13 @@ class RunLinkCommand : RibbonButtonManager
     private int commandIndex;
     private CommandDefinition commandDefinition;
 
+    public RunLinkCommand(int commandIndex)
+    {
+        this.commandIndex = commandIndex;
+        commandDefinition = DefineCommand(nameof(RunLinkCommand) + commandIndex, "Links", AllRibbons);
+        CreateButton(commandDefinition, OnExecute, OnHelp);
+    }
+
     private void OnExecute(NameValueMap Context)
     {
         string Value = default;

@@ -9,6 +9,12 @@ internal class SaveDimensionOverrideCommand : RibbonButtonManager
 {
 	private CommandDefinition commandDefinition;
 
+	public SaveDimensionOverrideCommand()
+	{
+		commandDefinition = DefineCommand(nameof(SaveDimensionOverrideCommand), "Drawing", DrawingRibbon);
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

@@ -8,6 +8,12 @@ internal class SheetSizePrintCommand : RibbonButtonManager
 {
     private readonly CommandDefinition sCmdTo;
 
+    public SheetSizePrintCommand()
+    {
+        sCmdTo = DefineCommand(nameof(SheetSizePrintCommand), "Print", DrawingRibbon);
+        CreateButton(sCmdTo, SizeAndPrintScale_OnExecute, SizeAndPrintScaleOpenDialog_OnExecute);
+    }
+
     //----------------------------------------------------------------------------
     // SizeAndPrintScale
     private void SizeAndPrintScale_OnExecute(NameValueMap Context)

@@ -7,6 +7,12 @@ internal class StateSwitchCommand : RibbonButtonManager
 {
     private CommandDefinition sCmdTo;
 
+    public StateSwitchCommand()
+    {
+        sCmdTo = DefineCommand(nameof(StateSwitchCommand), "Assembly", AssemblyRibbon);
+        CreateButton(sCmdTo, SwitchStateDialog_OnExecute, SwitchStateOpenDialog_OnExecute);
+    }
+
     //----------------------------------------------------------------------------
     // SwitchStateDialog
     private void SwitchStateDialog_OnExecute(NameValueMap Context)

@@ -10,6 +10,13 @@ internal class SurfaceTextureCommand : RibbonButtonManager
     private CommandDefinition sCmdTo;
     internal readonly SurfaceTextureManager AttributeState;
 
+    public SurfaceTextureCommand()
+    {
+        AttributeState = new SurfaceTextureManager(InventorApplication);
+        sCmdTo = DefineCommand(nameof(SurfaceTextureCommand), "Drawing", DrawingRibbon);
+        CreateButton(sCmdTo, SurfaceTextureRemarkDelete_OnExecute, SurfaceTextureRemarkOpenDialog_OnExecute);
+    }
+
     //----------------------------------------------------------------------------
     // SurfaceTextureRemarkDelete
     private void SurfaceTextureRemarkDelete_OnExecute(NameValueMap Context)
