@@ -294,7 +294,7 @@ namespace PridaNia.CommandForms.Eigenschaften
 			label.Font = new System.Drawing.Font(label.Font, System.Drawing.FontStyle.Regular);
 		}
 
-		private Control FindControlAt(ControlCollection controlsDurchsuchen, System.Drawing.Point point)
+		private Control FindControlAt(Control.ControlCollection controlsDurchsuchen, System.Drawing.Point point)
 		{
 			Control result = null;
 			foreach (Control control in controlsDurchsuchen)

@@ -349,6 +349,8 @@ public partial class FrmStücklisteXT : Syncfusion.WinForms.Controls.SfForm
 
     private Label QrContentCaption;
 
+    private Label QrContentHintLabel;
+
     private TableLayoutPanel QrLayout;
 
     private ComboBox RowFilterCombo;

@@ -86,7 +86,7 @@ public partial class FrmStücklisteXT:Syncfusion.WinForms.Controls.SfForm
             ((Inventor.ProgressBarObject)oProgressBar).Close();
         }
 
-        if (this.BomGrid.Columns.Contains(StringTable.hvk(119448)) && this.BomGrid.Columns.Contains(this.SourceColumnTextBox.Text) && this.ImageFormatComboBox.SelectedIndex > -1 && this.ImageSizeComboBox.SelectedIndex > -1 && this.PreviewSizeCombo.SelectedIndex > -1)
+        if (this.BomGrid.Columns.Contains(StringTable.hvk(119448)) && this.BomGrid.Columns.Contains(this.QrContentTextBox.Text) && this.ImageFormatComboBox.SelectedIndex > -1 && this.ImageSizeComboBox.SelectedIndex > -1 && this.PreviewSizeCombo.SelectedIndex > -1)
         {
             int index = ((System.Windows.Forms.DataGridViewColumn)this.BomGrid.Columns[StringTable.hvk(119448)]).Index;
             int displayIndex = this.BomGrid.Columns[StringTable.hvk(119448)].DisplayIndex;
@@ -128,7 +128,7 @@ public partial class FrmStücklisteXT:Syncfusion.WinForms.Controls.SfForm
             {
                 // Rows whose source cell is not a string, or is blank, keep their current image.
                 // The progress bar still advances for them.
-                if (row.Cells[((System.Windows.Forms.Control)this.SourceColumnTextBox).Text].Value is string input && !string.IsNullOrWhiteSpace(input))
+                if (row.Cells[((System.Windows.Forms.Control)this.QrContentTextBox).Text].Value is string input && !string.IsNullOrWhiteSpace(input))
                 {
                     System.Drawing.Image image = GenerateQrCode(input, headingNumber, subHeadingNumber, (int)this.ImageScaleUpDown.Value, this.ImageSizeComboBox.SelectedItem.ToString());
                     ((System.Windows.Forms.DataGridViewCell)(System.Windows.Forms.DataGridViewImageCell)row.Cells[index]).Value = (object)image;

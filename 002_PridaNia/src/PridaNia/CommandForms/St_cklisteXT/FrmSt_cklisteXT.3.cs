@@ -98,8 +98,8 @@ namespace PridaNia.CommandForms.StücklisteXT {
               value: out sRessourcenTabelle) == true) {
                 
           DataTable dtRessourcenTabelle = FendaDor.ConfigurationConverters.Xml2DataTable(
-            Path: ci.RessourcenTabelle, 
-            Xml: sRessourcenTabelle);
+            tableName: ci.RessourcenTabelle, 
+            value: sRessourcenTabelle);
  
           foreach (DataRow drRessourcenTabelle in dtRessourcenTabelle.Rows) {
             if (string.IsNullOrWhiteSpace(drRessourcenTabelle[ci.RessourcenTabelle_Kennzeichnung]?.ToString()) == false) {
@@ -149,8 +149,8 @@ namespace PridaNia.CommandForms.StücklisteXT {
             value: out string sTemplateSchablone) == true) {
 
         DataTable dtTemplateSchablone = FendaDor.ConfigurationConverters.Xml2DataTable(
-          Path: ci.AllgemeineDatentabelle,
-          Xml: sTemplateSchablone);
+          tableName: ci.AllgemeineDatentabelle,
+          value: sTemplateSchablone);
     
         foreach (DataRow drTemplate in dtTemplateSchablone.Rows) {
           // Rows whose active flag is DBNull or not a bool are skipped instead of failing the

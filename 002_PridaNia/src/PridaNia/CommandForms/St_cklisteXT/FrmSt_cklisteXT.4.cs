@@ -193,7 +193,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 		{
 			// Validation is skipped while a drag is in progress, so rows being moved are not
 			// blocked mid-drag.
-			if (bus.DragInProgress)
+			if (RowReorderer.DragInProgress)
 				return;
 
 			e.Cancel = false;

@@ -103,7 +103,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 									// Other columns resolve through the property map keyed by
 									// column index and then through CellFormats; if either lookup
 									// fails, s1 stays empty and the column is left unset.
-									if (properties.TryGetValue(i, out (string propertyname, string cat, string setname) pis1) == true)
+									if (SpecialColumnProperties.TryGetValue(i, out (string propertyname, string cat, string setname) pis1) == true)
 									{
 										if (CellFormats.TryGetValue(pis1.propertyname, out (string name, CellFormatting format) pis) == true)
 										{

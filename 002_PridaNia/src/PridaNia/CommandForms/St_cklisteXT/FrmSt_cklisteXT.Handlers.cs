@@ -96,7 +96,7 @@ namespace PridaNia.CommandForms.StücklisteXT
             {
                 duplicates.Add(Resources.strNoPreviewSize);
             }
-            gesamtkonfiguration.QRCodeInhalt = ((Control)QrContentBox).Text;
+            gesamtkonfiguration.QRCodeInhalt = ((Control)QrContentTextBox).Text;
             gesamtkonfiguration.WeitereSeitenDatenBis = OtherPagesDataToInput.Value;
             gesamtkonfiguration.SeitenumbruchVerwenden = (bool)PageBreakCheck.Checked;
             gesamtkonfiguration.ErsteSeiteDatenBis = FirstPageBreakUpDown.Value;
@@ -177,7 +177,7 @@ namespace PridaNia.CommandForms.StücklisteXT
                 ((ListControl)PreviewSizeCombo).SelectedIndex = PreviewSizeCombo.FindStringExact(gk.MiniaturansichtVorschauGröße);
                 ((ListControl)ImageSizeComboBox).SelectedIndex = gk.QRCodeErrorLevel;
                 ((ListControl)ImageFormatComboBox).SelectedIndex = gk.QRCodeVersion;
-                ((Control)QrContentBox).Text = gk.QRCodeInhalt;
+                ((Control)QrContentTextBox).Text = gk.QRCodeInhalt;
                 PageBreakCheck.Checked = gk.SeitenumbruchVerwenden;
                 FirstPageBreakUpDown.Value = gk.ErsteSeiteDatenBis;
                 FirstPageBreakInput.Value = gk.ErsteSeiteUmbruchNach;
@@ -294,7 +294,7 @@ namespace PridaNia.CommandForms.StücklisteXT
                 Settings.Default.StuecklXT_MinituransichtVorschauGröße = Convert.ToInt32(PreviewSizeCombo.SelectedItem);
                 Settings.Default.StuecklXT_QRCodeVersion = ImageFormatComboBox.SelectedIndex;
                 Settings.Default.StuecklXT_QRCodeErrorLevel = ImageSizeComboBox.SelectedIndex;
-                Settings.Default.StuecklXT_QRCodeInhalt = ((Control)QrContentBox).Text;
+                Settings.Default.StuecklXT_QRCodeInhalt = ((Control)QrContentTextBox).Text;
                 Settings.Default.StuecklXT_QRPadding = ImageScaleUpDown.Value;
                 Settings.Default.StuecklXT_SeitenumbruchVerwenden = (bool)PageBreakCheck.Checked;
                 Settings.Default.StuecklXT_ErsteSeiteDatenBis = FirstPageBreakUpDown.Value;

@@ -379,9 +379,9 @@ namespace PridaNia.CommandForms.StücklisteXT
                                                     // A QR code is only made when the column named in
                                                     // the text box exists and the row holds non-blank
                                                     // text.
-                                                    if (dt.Columns.Contains(QrColumnNameBox.Text))
+                                                    if (dt.Columns.Contains(QrContentTextBox.Text))
                                                     {
-                                                        if (dgr.Cells[QrColumnNameBox.Text].Value is string blg)
+                                                        if (dgr.Cells[QrContentTextBox.Text].Value is string blg)
                                                         {
                                                             if (!string.IsNullOrWhiteSpace(blg))
                                                             {

@@ -3,7 +3,7 @@ namespace PridaNia.CommandForms.StücklisteXT
     /// <summary>
     /// Names of the BOM dialog: settings sections and keys, table and column names, list
     /// entries and messages. Each value is its own name, so every reader and writer of a name
-    /// meets the same text; the three below that must agree with other values say so.
+    /// meets the same text; the four below that must agree with other values say so.
     /// </summary>
     internal static class ci
     {
@@ -16,7 +16,11 @@ namespace PridaNia.CommandForms.StücklisteXT
         public const string Automatik_Vorlagenschrift_Automatik = nameof(Automatik_Vorlagenschrift_Automatik);
         public const string Automatik_Zusatz_Automatik = nameof(Automatik_Zusatz_Automatik);
         public const string Benutzer_BenutzerIni_Benutzer = nameof(Benutzer_BenutzerIni_Benutzer);
-        public const string Def_Format2_Def = nameof(Def_Format2_Def);
+        /// <summary>
+        /// The column whose combo editor offers the sources: the source column itself, as the handler
+        /// reads the picked entry as a row of the source list.
+        /// </summary>
+        public const string Def_Format2_Def = Def_Quelle_Def;
         public const string Def_Format2_Str = nameof(Def_Format2_Str);
         public const string Def_Muster_Def = nameof(Def_Muster_Def);
         public const string Def_Name_Str = nameof(Def_Name_Str);

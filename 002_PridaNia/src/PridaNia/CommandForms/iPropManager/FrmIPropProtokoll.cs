@@ -588,7 +588,7 @@ public class FrmIPropProtokoll : SfForm
 		((SfForm)this).Style.MdiChild.IconVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;
 		this.Text = "Iproperties-Manager";
 		((Form)this).FormClosing += fqd;
-		((Control)this).Load += fpy;
+		((Form)this).Load += fpy;
 		((ToolStrip)fpo).Items.AddRange(new ToolStripItem[2] { fpp, fpu });
 		((Control)fpo).Name = "contextMenuStrip1";
 		((Control)fpo).Size = new Size(204, 48);
