@@ -475,6 +475,7 @@ public class DocumentEvents
 {
     public event DocumentEventsSink_OnEventHandler OnSave, OnClose, OnActivate, OnDeactivate;
     public event DocumentEventsSink_OnChangeEventHandler OnChange;
+    public event DocumentEventsSink_OnEventHandler OnChangeSelectSet;
     internal bool Fire(string name, EventTimingEnum t) { var h = name == "Save" ? OnSave : OnClose; var c = HandlingCodeEnum.kEventNotHandled; h?.Invoke(t, new NameValueMap(), out c); return c != HandlingCodeEnum.kEventCanceled; }
     internal void FireChange(CommandTypesEnum reason) { foreach (var t in new[] { EventTimingEnum.kBefore, EventTimingEnum.kAfter }) OnChange?.Invoke(reason, t, new NameValueMap(), out _); }
 }
