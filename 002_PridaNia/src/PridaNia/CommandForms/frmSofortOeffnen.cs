@@ -69,9 +69,8 @@ namespace PridaNia.CommandForms
 
 			// Sets the Inventor main frame as owner so the dialog stays above Inventor and
 			// minimizes with it. This needs the window handle, so it must run after
-			// InitializeComponent. The nint handle is passed as an int, so it only fits when the
-			// handle value fits in 32 bits.
-			SetWindowLong(this.Handle, GWL_HWNDPARENT, m_oApp.MainFrameHWND);
+			// InitializeComponent.
+			CommonLib.User32DllHelper.SetWindowLongPtr64(this.Handle, CommonLib.User32DllHelper.GWLParameter.GWL_HWNDPARENT, m_oApp.MainFrameHWND);
 			this.AutoScaleMode = AutoScaleMode.Dpi;
 
 			panelTitel.MouseDown += new MouseEventHandler(AirForm_MouseDown);

@@ -308,11 +308,10 @@ public partial class frmMultiEinfügen : Form
 
     private Syncfusion.WinForms.Controls.SfButton confirmButton2;
 
-    [DllImport("user32.dll", EntryPoint = "SetForegroundWindow")]
-    internal static extern nint SetForegroundWindow(nint hWnd);
+    // Mono has no user32.dll: both go through CommonLib.User32DllHelper (Windows Forms).
+    internal static nint SetForegroundWindow(nint hWnd) => CommonLib.User32DllHelper.SetForegroundWindow(hWnd) ? hWnd : 0;
 
-    [DllImport("user32.dll", EntryPoint = "SetFocus")]
-    internal static extern nint SetFocus(nint hWnd);
+    internal static nint SetFocus(nint hWnd) => CommonLib.User32DllHelper.SetFocus(hWnd) ? hWnd : 0;
 
     public AssemblyComponentDefinition ActiveEditAsmCompDef
     {

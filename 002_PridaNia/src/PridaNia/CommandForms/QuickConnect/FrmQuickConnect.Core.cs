@@ -211,7 +211,7 @@ namespace PridaNia.CommandForms.QuickConnect
 			{
 				return true;
 			}
-			if (filtername.StartsWith('*') && featureName.EndsWith(FrmQuickConnectStrings.PR_10KV_3ONH_RJ_5HHR))
+			if (filtername.Length > 1 && filtername.StartsWith('*') && filtername.EndsWith(FrmQuickConnectStrings.PR_10KV_3ONH_RJ_5HHR))
 			{
 				return featureName.Contains(filtername.Substring(1, filtername.Length - 2));
 			}

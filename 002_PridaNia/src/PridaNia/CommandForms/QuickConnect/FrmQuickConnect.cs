@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CommonLib.ITAddin.Common;
-using CommonTools.Common.Interfaces;
-using CommonTools.ITAddin.Common;
 // ReSharper disable All
 
 #endregion
