@@ -36,6 +36,14 @@ namespace PridaNia.CommandForms.KomponenteErsetzenDurchKopieMitZeichn
             btnAbbrechen.Text = Translator.Translate(StringTable.hvk(25817), 11498, "", "");
         }
 
+        /// <summary>
+        /// Names the occurrence the question is about in the caption.
+        /// </summary>
+        public FrmErsetzenEinzelnAlle(string komponente) : this()
+        {
+            this.Text = $"{this.Text} - {komponente}";
+        }
+
         private void btnNurAusgewählte_Click(object sender, EventArgs e)
         {
             SelectedButton = FrmErsetzenEinzelnAlle.Selection.Nur_das_ausgewählte_Exemplar_ersetzen;

@@ -9,6 +9,8 @@ using Inventor;
 using IT2023Translate;
 using FendaDor;
 using NVCompany;
+using Color = System.Drawing.Color;
+using File = System.IO.File;
 
 namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
 {

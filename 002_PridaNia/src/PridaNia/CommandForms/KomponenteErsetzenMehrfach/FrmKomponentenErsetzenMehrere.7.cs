@@ -7,6 +7,7 @@ using IT2023Translate;
 using CommonTools;
 using PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor;
 using CommonTools.CustomControls.AdvancedDataGridView;
+using PridaNia.CommandForms.KomponenteErsetzenDurchKopieMitZeichn;
 
 namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
 {

@@ -152,7 +152,9 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor
                         string RegelInhalt = ((string)dataRow["Text"]).ToUpper();
                         if (RegelInhalt.StartsWith("<ZÄHLER"))
                         {
-                            zähler = new Zähler(RegelInhalt, Zähler.anwendung);
+                            // The definition is parsed from the text as written: its tags
+                            // and id are matched case-sensitively.
+                            zähler = new Zähler((string)dataRow["Text"], Zähler.anwendung);
                             if (Zähler.ZählerListe.Find(delegate (Zähler z)
                             {
                                 return z.ID == zähler.ID;
