@@ -230,6 +230,7 @@ public class Face
     public int TransientKey { get; set; }
     public PartFeature CreatedByFeature { get; set; }
     public AttributeSets AttributeSets { get; } = new AttributeSets();
+    public bool IsParamReversed { get; set; }
 }
 public class FaceProxy : Face
 {

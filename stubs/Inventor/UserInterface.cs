@@ -13,7 +13,7 @@ public class CommandManager
     internal CommandManager(Application app)
     {
         this.app = app; ControlDefinitions = new ControlDefinitions(app);
-        foreach (var n in new[] { "AppZoomCmd", "ViewFitCommand", "AppPartUCSPlacementCmd", "AppShowSelectBrowserCmd", "RefreshControlCmd", "AppSaveAsCmd", "AppSaveAllCmd", "AppRenameCmd", "AppActivateCmd", "AppDeactivateCmd", "AssemblyPlaceComponentCmd", "AssemblyConstraintCmd", "AssemblySnapCmd" })
+        foreach (var n in new[] { "AppZoomCmd", "ViewFitCommand", "AppPartUCSPlacementCmd", "AppShowSelectBrowserCmd", "RefreshControlCmd", "AppSaveAsCmd", "AppSaveAllCmd", "AppRenameCmd", "AppActivateCmd", "AppDeactivateCmd", "AssemblyPlaceComponentCmd", "AssemblyConstraintCmd", "AssemblySnapCmd", "AppCopyCmd", "AppPasteCmd", "AppUndoCmd", "AppRedoCmd" })
             ControlDefinitions.List.Add(new ControlDefinition(app) { InternalName = n, DisplayName = n });
     }
     public ControlDefinitions ControlDefinitions { get; }
