@@ -6,10 +6,11 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
     {
         static string Placeholder = string.Empty;
 
+        /// <summary>Default: joint at a round hole edge; Slot: joint along a slot.</summary>
         private enum InsertMode
         {
             Default,
-            Alternate
+            Slot
         }
     }
 }
