@@ -68,6 +68,7 @@ public class Sheet
     public SurfaceTextureSymbols SurfaceTextureSymbols { get; }
     public DrawingNotes DrawingNotes { get; } = new DrawingNotes();
     public DrawingDimensions DrawingDimensions { get; } = new DrawingDimensions();
+    CustomTables customTables; public CustomTables CustomTables => customTables ??= new CustomTables(this);
     public HostCollection<DrawingCurve> DrawingCurves => new HostCollection<DrawingCurve>(DrawingViews.List.SelectMany(v => v.Curves));
     public void Activate() { Doc.ActiveSheet = this; }
     public void Delete(bool RetainDependentViews = false) => Doc.Sheets.List.Remove(this);
@@ -296,6 +297,28 @@ public class GeneralNote
     public void Delete() => owner.List.Remove(this);
 }
 public class DrawingDimensions : HostCollection<DrawingDimension> { }
+public class CustomTables : HostCollection<CustomTable>
+{
+    readonly Sheet sheet;
+    internal CustomTables(Sheet sheet) { this.sheet = sheet; }
+    public CustomTable Add(string Title, Point2d PlacementPoint, int NumberOfColumns, int NumberOfRows, object ColumnTitles, object Contents = null, object ColumnWidths = null, object RowHeights = null, object Reserved = null)
+    {
+        var t = new CustomTable(this) { Title = Title, Position = PlacementPoint.Copy(), ColumnCount = NumberOfColumns, RowCount = NumberOfRows, ColumnTitles = (string[])ColumnTitles, Contents = (string[])Contents ?? new string[NumberOfColumns * NumberOfRows] };
+        List.Add(t); sheet.Doc.Dirty = true; return t;
+    }
+}
+public class CustomTable
+{
+    readonly CustomTables owner;
+    internal CustomTable(CustomTables owner) { this.owner = owner; }
+    public string Title { get; set; }
+    public Point2d Position { get; set; }
+    public int ColumnCount { get; internal set; }
+    public int RowCount { get; internal set; }
+    public string[] ColumnTitles { get; internal set; }
+    public string[] Contents { get; internal set; }
+    public void Delete() => owner.List.Remove(this);
+}
 public class DrawingDimension
 {
     public DimensionText Text { get; } = new DimensionText();

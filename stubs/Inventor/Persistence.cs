@@ -8,7 +8,7 @@
 // Elements: PropertySet/Property (Type="Double|Boolean|DateTime|Int32", default text), Parameter, AttributeSet/
 // Attribute, Rule, ModelState, Mass, Material, Feature (Kind="Hole|Thread|Fillet|Chamfer|..." with the feature's
 // properties as attributes), WorkPlane/WorkAxis/WorkPoint, Occurrence, Constraint, Joint, BOM/Item, BrowserFolder,
-// Sheet (with View, SketchedSymbol, SurfaceTextureSymbol, TitleBlockPrompt), TitleBlockDefinition,
+// Sheet (with View, SketchedSymbol, SurfaceTextureSymbol, TitleBlockPrompt, Dimension, CustomTable), TitleBlockDefinition,
 // BorderDefinition, SketchedSymbolDefinition, Model (presentation). Unknown elements are ignored.
 // Exports (SaveAs/SaveCopyAs to a foreign extension, translator add-ins, DataIO) write a file under the name
 // asked: a blank image for image formats, a one-page PDF for .pdf, else a text file naming format and source.
@@ -150,6 +150,8 @@ internal static class Persistence
                 e.Add(s.DrawingViews.List.Select(v => Put(new XElement("View", new XAttribute("File", v.FileName == null ? "" : Rel(doc, v.FileName)), new XAttribute("X", v.Position.X.ToString("R", Inv)), new XAttribute("Y", v.Position.Y.ToString("R", Inv))), v, "ScaleString")));
                 e.Add(s.SketchedSymbols.List.Select(y => Put(new XElement("SketchedSymbol", new XAttribute("Definition", y.Definition.Name), new XAttribute("X", y.Position.X.ToString("R", Inv)), new XAttribute("Y", y.Position.Y.ToString("R", Inv)), AttributeSetsXml(y.AttributeSets, null)), y)));
                 e.Add(s.SurfaceTextureSymbols.List.Select(y => Put(new XElement("SurfaceTextureSymbol", new XAttribute("X", y.Position.X.ToString("R", Inv)), new XAttribute("Y", y.Position.Y.ToString("R", Inv)), AttributeSetsXml(y.AttributeSets, null)), y)));
+                e.Add(s.DrawingDimensions.List.Select(d => new XElement("Dimension", new XAttribute("ModelValue", d.ModelValue.ToString("R", Inv)), new XAttribute("ToleranceType", d.Tolerance.ToleranceType), new XAttribute("HoleTolerance", d.Tolerance.HoleTolerance), new XAttribute("ShaftTolerance", d.Tolerance.ShaftTolerance))));
+                e.Add(s.CustomTables.List.Select(t => new XElement("CustomTable", new XAttribute("Title", t.Title), new XAttribute("X", t.Position.X.ToString("R", Inv)), new XAttribute("Y", t.Position.Y.ToString("R", Inv)), new XAttribute("Columns", t.ColumnCount), t.ColumnTitles.Select(c => new XElement("ColumnTitle", c)), t.Contents.Select(c => new XElement("Cell", c)))));
                 root.Add(e);
             }
         }
@@ -268,6 +270,8 @@ internal static class Persistence
                     var sym = s.SketchedSymbols.Add(def, new Point2d { X = (double?)y.Attribute("X") ?? 0, Y = (double?)y.Attribute("Y") ?? 0 }); Get(y, sym, doc); ReadAttributeSets(y, sym.AttributeSets);
                 }
                 foreach (var y in e.Elements("SurfaceTextureSymbol")) { var sym = s.SurfaceTextureSymbols.Add(new ObjectCollection(new object[] { new Point2d { X = (double?)y.Attribute("X") ?? 0, Y = (double?)y.Attribute("Y") ?? 0 } }), null); Get(y, sym, doc); ReadAttributeSets(y, sym.AttributeSets); }
+                foreach (var y in e.Elements("Dimension")) { var d = new DrawingDimension { ModelValue = (double?)y.Attribute("ModelValue") ?? 0 }; var tt = (string)y.Attribute("ToleranceType"); if (tt != null) d.Tolerance.SetToFits((ToleranceTypeEnum)Enum.Parse(typeof(ToleranceTypeEnum), tt), (string)y.Attribute("HoleTolerance"), (string)y.Attribute("ShaftTolerance")); s.DrawingDimensions.List.Add(d); }
+                foreach (var y in e.Elements("CustomTable")) { var cells = y.Elements("Cell").Select(c => c.Value).ToArray(); int cols = (int?)y.Attribute("Columns") ?? 1; s.CustomTables.Add((string)y.Attribute("Title"), new Point2d { X = (double?)y.Attribute("X") ?? 0, Y = (double?)y.Attribute("Y") ?? 0 }, cols, cells.Length / Math.Max(cols, 1), y.Elements("ColumnTitle").Select(c => c.Value).ToArray(), cells); }
             }
         }
         if (doc is PresentationDocument ipn) ipn.Models.AddRange(x.Elements("Model").Select(m => (string)m.Attribute("File")));
