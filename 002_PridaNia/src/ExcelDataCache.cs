@@ -119,21 +119,22 @@ internal static class ExcelDataCache
 
                 bool ok = true;
 
-                // An empty upper limit yields false; an empty lower limit keeps 0.0.
+                // An empty upper limit yields false; an empty lower limit keeps 0.0. Cells read as
+                // numbers or as text both go through their text.
                 if (erg[0][namePassung] is DBNull)
                 {
                     ok = false;
                 }
                 else
                 {
-                    if (!double.TryParse(NormalizeDecimalSeparator((string)erg[0][namePassung]), out obererGrenzwert))
+                    if (!double.TryParse(NormalizeDecimalSeparator(Convert.ToString(erg[0][namePassung])), out obererGrenzwert))
                     {
                         return false;
                     }
 
                     if (!(erg[1][namePassung] is DBNull))
                     {
-                        if (!double.TryParse(NormalizeDecimalSeparator((string)erg[1][namePassung]), out untererGrenzwert))
+                        if (!double.TryParse(NormalizeDecimalSeparator(Convert.ToString(erg[1][namePassung])), out untererGrenzwert))
                         {
                             return false;
                         }

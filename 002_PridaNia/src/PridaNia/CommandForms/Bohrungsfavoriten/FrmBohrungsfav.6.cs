@@ -1,6 +1,5 @@
 using CommonTools;
 using Inventor;
-using ITLib;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -23,6 +23,12 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
             InitializeComponent();
         }
 
+        public FrmBohrungsfav(Inventor.Application app) : this()
+        {
+            inventorApp = app;
+            userInputEvents = app.CommandManager.UserInputEvents;
+        }
+
         #region Declarations
 
         /// <summary>

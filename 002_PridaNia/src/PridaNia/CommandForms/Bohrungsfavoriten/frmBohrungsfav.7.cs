@@ -1,5 +1,7 @@
 using CommonTools;
+using System;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using System.Text;
 
@@ -242,9 +244,9 @@ public partial class FrmBohrungsfav : Form
         }
 
         var _dtable = _datenView.ToTable();
-        // The copied table is keyed by the external screw id, so each row's id must be present and
-        // unique.
-        _dtable.PrimaryKey = new DataColumn[] { _dtable.Columns[nameof(SchraubFile.MLogschrauben_ID_ext)] };
+        // The copied table is keyed like the grid's table, by Bohrungsart, so each row's hole type
+        // must be present and unique.
+        _dtable.PrimaryKey = new DataColumn[] { _dtable.Columns["Bohrungsart"] };
         return _dtable;
     }
 
