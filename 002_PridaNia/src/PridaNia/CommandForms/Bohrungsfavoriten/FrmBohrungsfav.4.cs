@@ -561,12 +561,13 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
             //Bohrungsfavoriten speichern
             if (DtFavoriten.Rows.Count > 0 && hasChanges)
             {
-                string Ordnerpfad = FendaDor.Configuration.ConfigurationPathLocalized + "HoleFavorities.xml";
+                // Saved to the file OnFormLoad reads, so the favourites come back next time.
+                string Ordnerpfad = FendaDor.Configuration.ConfigurationPathLocalized + @"\" + DataFileName;
                 // The previous file is copied to a backup first, replacing an older backup, so one
                 // earlier state survives each save.
                 if (System.IO.File.Exists(Ordnerpfad))
                 {
-                    string Ordnerpfad2 = Ordnerpfad.Replace("HoleFavorities.xml", "HoleFavoritiesSicherung.xml");
+                    string Ordnerpfad2 = Ordnerpfad.Replace(".xml", "Sicherung.xml");
                     if (System.IO.File.Exists(Ordnerpfad2)) { System.IO.File.Delete(Ordnerpfad2); }
                     System.IO.File.Copy(Ordnerpfad, Ordnerpfad2);
                 }
