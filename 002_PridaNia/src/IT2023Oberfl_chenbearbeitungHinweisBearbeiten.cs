@@ -1,3 +1,7 @@
+// SurfaceTextureCommand names the message texts without a class (kExactlyOneElementMustBePreSelected,
+// kFunctionNoAvailable), so the constants are imported for every file.
+global using static IT2023OberflächenbearbeitungHinweisBearbeiten;
+
 /// <summary>
 /// Names shared by SurfaceTextureCommand and SurfaceTextureManager: the attribute set that marks a
 /// surface texture symbol as the add-in's, and its key that marks a symbol shown inside the general
