@@ -49,15 +49,15 @@ internal class MiniToolbarController
             ? (referenceOccurrence.Definition as Inventor.AssemblyComponentDefinition).ModelStates
             : (referenceOccurrence.Definition as Inventor.PartComponentDefinition).ModelStates;
         miniToolbar = inventorApp.CommandManager.CreateMiniToolbar();
-        modelStateComboBox = miniToolbar.Controls.AddComboBox("ModelState", "Model State");
+        modelStateComboBox = miniToolbar.Controls.AddComboBox("ModelState");
         modelStateComboBox.AddItem(selectToAddText);
         foreach (Inventor.ModelState modelState in modelStates)
         {
             modelStateComboBox.AddItem(modelState.Name);
         }
-        startCheckBox = miniToolbar.Controls.AddCheckBox("Start", "Start");
-        originCheckBox = miniToolbar.Controls.AddCheckBox("Origin", "Origin");
-        endCheckBox = miniToolbar.Controls.AddCheckBox("End", "End");
+        startCheckBox = miniToolbar.Controls.AddCheckBox("Start", "Start", "Start");
+        originCheckBox = miniToolbar.Controls.AddCheckBox("Origin", "Origin", "Origin");
+        endCheckBox = miniToolbar.Controls.AddCheckBox("End", "End", "End");
         modelStateComboBox.OnSelect += OnModelStateSelected;
         startCheckBox.OnChange += OnStartCheckBoxChanged;
         originCheckBox.OnChange += OnOriginCheckBoxChanged;
