@@ -13,7 +13,8 @@ namespace CommonTools
             FaceProxy
         }
 
-        private bool läuft;
+        /// <summary>True while DoSelection waits; setting it false from outside ends the pick.</summary>
+        public bool bStillSelecting;
 
         /// <summary>
         /// Waits until the user picks (with einzeln one entity ends the pick) or cancels, and
@@ -32,12 +33,12 @@ namespace CommonTools
                 => doHighlight = kontext != SelectionContextEnum.FaceProxy || entity is FaceProxy;
             auswahl.OnSelect += (ObjectsEnumerator gewählt, SelectionDeviceEnum device, Point modelPosition, Point2d viewPosition, View view) =>
             {
-                if (einzeln) läuft = false;
+                if (einzeln) bStillSelecting = false;
             };
-            ereignisse.OnTerminate += () => läuft = false;
-            läuft = true;
+            ereignisse.OnTerminate += () => bStillSelecting = false;
+            bStillSelecting = true;
             ereignisse.Start();
-            while (läuft)
+            while (bStillSelecting)
             {
                 System.Windows.Forms.Application.DoEvents();
                 Thread.Sleep(10);
