@@ -38,6 +38,7 @@ public class Application
     public string Caption { get; set; } = "Inventor";
     public string PrintRecordFile { get; set; } = Path.Combine(Path.GetTempPath(), "inventor-print-records.txt");
     public SoftwareVersion SoftwareVersion { get; } = new SoftwareVersion();
+    public MeasureTools MeasureTools { get; } = new MeasureTools();
     public ThemeManager ThemeManager { get; } = new ThemeManager();
     public GeneralOptions GeneralOptions { get; } = new GeneralOptions();
     public DrawingOptions DrawingOptions { get; } = new DrawingOptions();
@@ -365,5 +366,11 @@ public class FileUIEvents
         if (code == HandlingCodeEnum.kEventHandled && meta.FileNameOverridden && !string.IsNullOrEmpty(meta.FileName)) d.FullFileName = Path.Combine(Path.GetDirectoryName(d.FullFileName) ?? "", meta.FileName);
         if (meta.DisplayNameOverridden) d.DisplayName = meta.DisplayName;
     }
+}
+public class MeasureTools
+{
+    // Distance in cm between two picked entities that carry a position (points, vertices, work points); 0 otherwise.
+    public double GetMinimumDistance(object EntityOne, object EntityTwo) => Position(EntityOne) is Point a && Position(EntityTwo) is Point b ? a.DistanceTo(b) : 0;
+    private static Point Position(object e) => e as Point ?? (e as Vertex)?.Point ?? (e as WorkPoint)?.Point;
 }
 }

@@ -387,8 +387,12 @@ public class ModelState
     public void Activate() => owner.ActiveModelState = this;
     public void Delete() { if (owner.ActiveModelState == this) owner.ActiveModelState = owner.List[0]; owner.List.Remove(this); }
 }
+public class AssetValue { public string Name { get; set; } }
+public class ColorAssetValue : AssetValue { public Color Value { get; set; } }
 public class Asset
 {
+    private readonly Dictionary<string, AssetValue> values = new Dictionary<string, AssetValue>();
+    public AssetValue this[string Name] => values.TryGetValue(Name, out var v) ? v : values[Name] = new ColorAssetValue { Name = Name, Value = new Color() };
     public string Name { get; set; }
     public string DisplayName { get; set; }
     public string CategoryName { get; set; } = "";

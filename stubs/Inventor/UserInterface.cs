@@ -321,8 +321,14 @@ public class GraphicsNode
     public int Id { get; set; }
     public string DisplayName { get; set; } = "";
     public bool Visible { get; set; } = true;
+    public Matrix Transformation { get; set; } = new Matrix();
+    public readonly List<GraphicsPrimitive> Primitives = new List<GraphicsPrimitive>();
+    public GraphicsPrimitive AddSurfaceGraphics(SurfaceBody Body) => Add(Body);
+    public GraphicsPrimitive AddCurveGraphics(object Curve) => Add(Curve);
+    private GraphicsPrimitive Add(object geometry) { var g = new GraphicsPrimitive { Geometry = geometry }; Primitives.Add(g); return g; }
     public void Delete() => Owner?.List.Remove(this);
 }
+public class GraphicsPrimitive { public object Geometry { get; internal set; } public Color Color { get; set; } }
 public class BrowserPanes : HostCollection<BrowserPane>
 {
     internal BrowserPanes(Document doc)
