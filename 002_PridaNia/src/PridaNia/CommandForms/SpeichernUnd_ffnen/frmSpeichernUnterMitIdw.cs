@@ -83,10 +83,11 @@ namespace PridaNia.CommandForms.SpeichernUndÖffnen
                 Document alteZeichnung = inventorApp.Documents.Open(zeichnung, false);
                 alteZeichnung.SaveAs(neueZeichnung, true);
                 neueZeichnungDoc = inventorApp.Documents.Open(neueZeichnung, false);
-                // Only the reference to the model is exchanged; other references stay as they are.
+                // Only the reference to the model is exchanged, found by its file name (the copy
+                // may resolve it in its own folder); other references stay as they are.
                 foreach (FileDescriptor descriptor in neueZeichnungDoc.File.ReferencedFileDescriptors)
                 {
-                    if (string.Equals(Path.GetFullPath(descriptor.FullFileName), Path.GetFullPath(modell.FullFileName), StringComparison.OrdinalIgnoreCase))
+                    if (string.Equals(Path.GetFileName(descriptor.FullFileName), Path.GetFileName(modell.FullFileName), StringComparison.OrdinalIgnoreCase))
                     {
                         descriptor.ReplaceReference(neuesModellDoc.FullFileName);
                     }
