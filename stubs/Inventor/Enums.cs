@@ -2,7 +2,7 @@
 namespace Inventor
 {
 public enum AccuracyEnum { kHigh }
-public enum AppearanceSourceTypeEnum { kBodyAppearance, kFeatureAppearance, kMaterialAppearance }
+public enum AppearanceSourceTypeEnum { kBodyAppearance, kFeatureAppearance, kMaterialAppearance, kOverrideAppearance }
 public enum AssemblyJointTypeEnum { kRigidJointType, kRotationalJointType, kSlideJointType }
 public enum BOMStructureEnum { kDefaultBOMStructure, kInseparableBOMStructure, kNormalBOMStructure, kPhantomBOMStructure, kPurchasedBOMStructure, kReferenceBOMStructure }
 public enum ButtonDisplayEnum { kDisplayTextInLearningMode }

@@ -101,7 +101,7 @@ public class PartFeature
     public Faces Faces { get; } = new Faces();
     public FeatureDimensions FeatureDimensions { get; } = new FeatureDimensions();
     public Box RangeBox { get; set; } = new Box();
-    public Asset Appearance { get; set; }
+    Asset appearance; public Asset Appearance { get => appearance; set { appearance = value; AppearanceSourceType = AppearanceSourceTypeEnum.kOverrideAppearance; } }
     public AppearanceSourceTypeEnum AppearanceSourceType { get; set; } = AppearanceSourceTypeEnum.kBodyAppearance;
     public AttributeSets AttributeSets { get; } = new AttributeSets();
     public ObjectCollection ParentFeatures { get; } = new ObjectCollection();
@@ -222,7 +222,7 @@ public class Face
     public SurfaceTypeEnum SurfaceType => Geometry is Cylinder ? SurfaceTypeEnum.kCylinderSurface : Geometry is Cone ? SurfaceTypeEnum.kConeSurface : SurfaceTypeEnum.kPlaneSurface;
     public Edges Edges { get; } = new Edges();
     public HostCollection<EdgeLoop> EdgeLoops { get; } = new HostCollection<EdgeLoop>();
-    public Asset Appearance { get; set; }
+    Asset appearance; public Asset Appearance { get => appearance; set { appearance = value; AppearanceSourceType = AppearanceSourceTypeEnum.kOverrideAppearance; } }
     public AppearanceSourceTypeEnum AppearanceSourceType { get; set; } = AppearanceSourceTypeEnum.kBodyAppearance;
     public SurfaceEvaluator Evaluator => new SurfaceEvaluator();
     public Point PointOnFace { get; set; } = new Point();
