@@ -235,8 +235,9 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
                 string text = null;
                 byte[] array = null;
                 // Single quotes are doubled because the name is placed in a DataTable filter
-                // expression. A null name produces the filter value of an empty string.
-                DataRow[] array2 = colorAssignments.Select("KTyp = '" + typName?.Replace("'", "''") + "'");
+                // expression. A null name produces the filter value of an empty string. The type
+                // name is the assignment's key column (FrmBohrungsFavFarbenVerwalten).
+                DataRow[] array2 = colorAssignments.Select("completename = '" + typName?.Replace("'", "''") + "'");
                 switch (array2.Length)
                 {
                     // Column 1 holds the appearance name and column 2 its colour bytes; a cast
@@ -364,7 +365,8 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
         {
             if (unitsOfMeasure != null)
             {
-                Marshal.ReleaseComObject(unitsOfMeasure);
+                // Only a COM object (the host's) is released; without COM there is nothing to release.
+                if (Marshal.IsComObject(unitsOfMeasure)) Marshal.ReleaseComObject(unitsOfMeasure);
                 unitsOfMeasure = null;
             }
             PridaNia.Properties.Settings.Default.BohrungenEinfärben_LetztePos = Location;

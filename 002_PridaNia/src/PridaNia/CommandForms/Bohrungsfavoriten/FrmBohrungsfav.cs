@@ -384,7 +384,8 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
             Location = minPosition;
             // Size and the colouring option are restored from the user settings before the session
             // check, so they apply even if no Inventor session is found.
-            Size = Default.BohrungenEinfärben_LetzteSize;
+            // No size saved yet (empty) keeps the designer size.
+            if (!Default.BohrungenEinfärben_LetzteSize.IsEmpty) Size = Default.BohrungenEinfärben_LetzteSize;
             cbBohrungEinfärben.Checked = Default.BohrungenEinfärben_EinfärbenNachZuweisung;
             
             if (inventorApp == null)
@@ -594,7 +595,7 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
                         case "Bohrungstiefe":
                             // The hole depth stays editable only when Durchgangstyp equals DURCH.
                             // Any other value, including an empty one, locks the cell.
-                            if ((string) dgvRowNeu.Cells["Durchgangstyp"].Value != DURCH)
+                            if (dgvRowNeu.Cells["Durchgangstyp"].Value as string != DURCH)
                                 dgvRowNeu.Cells[columnindex].ReadOnly = true;
                             break;
                         case "Ø Senkung":

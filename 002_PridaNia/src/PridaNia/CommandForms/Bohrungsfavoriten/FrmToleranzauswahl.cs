@@ -538,7 +538,7 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
             // release it again.
             if (thisUnitsOfMeasure != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(thisUnitsOfMeasure);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(thisUnitsOfMeasure)) System.Runtime.InteropServices.Marshal.ReleaseComObject(thisUnitsOfMeasure);
                 thisUnitsOfMeasure = null;
             }
         }

@@ -1347,7 +1347,7 @@ namespace PridaNia.CommandForms.Browsernamen
             // FormClosing.
             if (this.iUOM != null)
             {
-                Marshal.ReleaseComObject(this.iUOM);
+                if (Marshal.IsComObject(this.iUOM)) Marshal.ReleaseComObject(this.iUOM);
                 this.iUOM = null;
             }
             // Saves the position so that InitializeWindow can restore it the next time the form

@@ -1,0 +1,100 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FendaDor;
+using Inventor;
+using PridaNia.CommandForms.Bohrungsfavoriten;
+using Xunit;
+
+public class HoleFavouritesTests
+{
+    /// <summary>
+    /// The stand-in application with the add-in's configuration (an empty settings file of its own)
+    /// and the hole colour assignments the settings program writes (one fit, one colour).
+    /// </summary>
+    internal static Inventor.Application Setup()
+    {
+        var app = new Inventor.Application();
+        Configuration.InvApp = app;
+        Configuration.ConfigurationFileName = "UiTests";
+        Directory.CreateDirectory(Configuration.ConfigurationPathLocalized);
+        var table = new DataTable(Const.CfgName);
+        table.Columns.Add(Const.FieldPath);
+        table.Columns.Add(Const.FieldValue);
+        Configuration.Table = table;
+        Configuration.FlushToFile();
+        Configuration.LastWriteTime = DateTime.MinValue;
+        DataTable colours = FrmBohrungsFavFarbenVerwalten.FarbzuweisungenImportieren().Clone();
+        colours.Rows.Add("H7", "Passung H7", new byte[] { 0, 0, 255 });
+        colours.WriteXml(Configuration.ConfigurationPathLocalized + @"\Bohrungsfav2025_Farbzuweisungen.xml", XmlWriteMode.IgnoreSchema);
+        return app;
+    }
+
+    static PartDocument OpenPlate(Inventor.Application app)
+    {
+        string file = Path.Combine(Path.GetTempPath(), "HoleFavouritesTests-" + Guid.NewGuid().ToString("N") + ".ipt");
+        System.IO.File.WriteAllText(file, "<InventorDocument Type=\"Part\"><Feature Kind=\"Hole\" Name=\"Passbohrung\" HoleDiameter=\"8 mm\" /><Feature Kind=\"Hole\" Name=\"Durchgang\" HoleDiameter=\"9 mm\" /></InventorDocument>");
+        return (PartDocument)app.Documents.Open(file);
+    }
+
+    [Fact]
+    public void FavouritesSavedOnCloseAreThereWhenTheDialogOpensAgain()
+    {
+        Inventor.Application app = Setup();
+        OpenPlate(app);
+        System.IO.File.Delete(Configuration.ConfigurationPathLocalized + @"\Bohrungsfav2025.xml");
+        using (var frm = new FrmBohrungsfav(app))
+        {
+            frm.Show();
+            var grid = (DataGridView)Find(frm, c => c is DataGridView);
+            DataTable favourites = (DataTable)grid.DataSource;
+            DataRow row = favourites.NewRow();
+            row["Bohrungsart"] = "Passbohrung 8H7";
+            row["Bohrungstiefe"] = "12 mm";
+            favourites.Rows.Add(row);
+            // The dialog's accept button saves and closes it.
+            frm.AcceptButton.PerformClick();
+        }
+
+        using (var frm = new FrmBohrungsfav(app))
+        {
+            frm.Show();
+            DataTable favourites = (DataTable)((DataGridView)Find(frm, c => c is DataGridView)).DataSource;
+            Assert.Equal(1, favourites.Rows.Count);
+            Assert.Equal("12 mm", favourites.Rows.Find("Passbohrung 8H7")["Bohrungstiefe"]);
+            frm.Close();
+        }
+    }
+
+    [Fact]
+    public void ColouringGivesAHoleTheAppearanceOfItsFitAndClearingPutsTheBodyAppearanceBack()
+    {
+        Inventor.Application app = Setup();
+        PartDocument plate = OpenPlate(app);
+        HoleFeature fit = plate.ComponentDefinition.Features.HoleFeatures[1];
+        HoleFeature plain = plate.ComponentDefinition.Features.HoleFeatures[2];
+        fit.HoleDiameter.Tolerance.SetToFits(ToleranceTypeEnum.kLimitsFitsShowTolerance, "H7", "");
+
+        // As HoleColorCommand does.
+        FrmBohrungsfav.EinfärbenLöschen(app);
+        FrmBohrungsfav.BohrungenEinfärben(app);
+        Assert.Equal("Passung H7", fit.Appearance.DisplayName);
+        Assert.Equal(AppearanceSourceTypeEnum.kBodyAppearance, plain.AppearanceSourceType);
+
+        FrmBohrungsfav.EinfärbenLöschen(app);
+        Assert.Equal(AppearanceSourceTypeEnum.kBodyAppearance, fit.AppearanceSourceType);
+    }
+
+    static Control Find(Control parent, Func<Control, bool> match)
+    {
+        foreach (Control c in parent.Controls)
+        {
+            if (match(c)) return c;
+            Control inner = Find(c, match);
+            if (inner != null) return inner;
+        }
+        return null;
+    }
+}
