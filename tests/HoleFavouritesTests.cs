@@ -11,7 +11,7 @@ using Xunit;
 public class HoleFavouritesTests
 {
     /// <summary>
-    /// The stand-in application with the add-in's configuration (an empty settings file of its own)
+    /// The stand-in application with the add-in's configuration (a settings file of its own, one project)
     /// and the hole colour assignments the settings program writes (one fit, one colour).
     /// </summary>
     internal static Inventor.Application Setup()
@@ -23,6 +23,8 @@ public class HoleFavouritesTests
         var table = new DataTable(Const.CfgName);
         table.Columns.Add(Const.FieldPath);
         table.Columns.Add(Const.FieldValue);
+        table.Rows.Add("#MelnoTec#Project0", "P1");
+        table.Rows.Add("#MelnoTec#LastProject", "P1");
         Configuration.Table = table;
         Configuration.FlushToFile();
         Configuration.LastWriteTime = DateTime.MinValue;
