@@ -7,6 +7,9 @@ using Inventor;
 internal class SheetSizePrintCommand : RibbonButtonManager
 {
     private readonly CommandDefinition sCmdTo;
+    // The message texts are not in the repository; each stands as its own name, which Translate
+    // hands back as long as no translation is found.
+    private const string kUnknownPaperFormat = nameof(kUnknownPaperFormat), kPaperFormat = nameof(kPaperFormat), kDefinesSelection = nameof(kDefinesSelection);
 
     public SheetSizePrintCommand()
     {

@@ -1,5 +1,6 @@
 using System;
 using Inventor;
+using static IT2023OberflächenbearbeitungHinweisBearbeiten;
 
 /// <summary>
 /// Ribbon command that moves the remark attribute set onto the single selected surface texture
