@@ -7,7 +7,12 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using Inventor;
+using File = System.IO.File;
 using Xunit;
+
+// The add-in keeps its state in statics (configuration, ribbon manager, licence settings) that other
+// tests set too, so the tests run one after the other.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class AddInStartTests
 {
@@ -45,34 +50,59 @@ public class AddInStartTests
             LicenceApiClient.Properties.Settings.hs.LizenzServer = $"http://127.0.0.1:{port}/api/licence/";
             InstallDefaultIcon();
             var app = new Inventor.Application();
-            var addIn = new PridaNia.InventorToolsAddInServer();
-            addIn.Activate(new ApplicationAddInSite(app), true);
-            // The stand-in refused the licence: the toggle (disabled) and the settings button only.
-            Assert.False(app.CommandManager.ControlDefinitions["IT2025_TOGGLEBUTTONCOMMAND"].Enabled);
-            Assert.True(app.CommandManager.ControlDefinitions.get_NameIsUsed("IT2025_CONFIGBUTTON"));
-            Assert.False(app.CommandManager.ControlDefinitions.get_NameIsUsed("IT2025_EXPORTPDFCOMMAND"));
-
-            addIn.AddCommandButtons(true);
-            var placed = app.UserInterfaceManager.Ribbons.SelectMany(r => r.RibbonTabs).SelectMany(t => t.RibbonPanels)
-                .SelectMany(p => p.CommandControls).Where(c => c.ControlDefinition != null).Select(c => c.ControlDefinition).ToList();
-            FieldInfo onExecute = typeof(ControlDefinition).GetField("OnExecute", BindingFlags.Instance | BindingFlags.NonPublic);
-            foreach (var (type, command) in Commands)
+            // The add-in's configuration file (its name is a hidden string) with one project, as the
+            // settings program writes it; a file there already is put back afterwards.
+            FendaDor.Configuration.InvApp = app;
+            string config = Path.Combine(FendaDor.Configuration.ConfigurationPathLocalized, S(61945) + ".xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(config));
+            if (File.Exists(config)) File.Move(config, Path.Combine(folder, "config.xml"));
+            var table = new System.Data.DataTable(FendaDor.Const.CfgName);
+            table.Columns.Add(FendaDor.Const.FieldPath);
+            table.Columns.Add(FendaDor.Const.FieldValue);
+            table.Rows.Add("#MelnoTec#Project0", "P1");
+            table.Rows.Add("#MelnoTec#LastProject", "P1");
+            table.WriteXml(config, System.Data.XmlWriteMode.WriteSchema);
+            try
             {
-                string name = "IT2025_" + command.ToUpperInvariant();
-                ControlDefinition definition = placed.FirstOrDefault(d => d.InternalName == name);
-                Assert.True(definition != null, name + " is not on the ribbon");
-                var handlers = (Delegate)onExecute.GetValue(definition);
-                Assert.True(handlers != null && handlers.GetInvocationList().Any(h => h.Target?.GetType().Name == type), name + " has no click handler of " + type);
+                StartAndExport(app, folder);
             }
-
-            Document part = app.Documents.Add(DocumentTypeEnum.kPartDocumentObject, "", true);
-            string partFile = Path.Combine(folder, "Welle.ipt");
-            part.SaveAs(partFile, false);
-            app.CommandManager.ControlDefinitions["IT2025_EXPORTPDFCOMMAND"].Execute();
-            string pdf = File.ReadAllText(Directory.GetFiles(folder, "*.pdf").Single());
-            Assert.StartsWith("%PDF", pdf);
-            Assert.Contains(partFile, pdf);
+            finally
+            {
+                File.Delete(config);
+                if (File.Exists(Path.Combine(folder, "config.xml"))) File.Move(Path.Combine(folder, "config.xml"), config);
+            }
         }
+    }
+
+    static void StartAndExport(Inventor.Application app, string folder)
+    {
+        var addIn = new PridaNia.InventorToolsAddInServer();
+        addIn.Activate(new ApplicationAddInSite(app), true);
+        // The stand-in refused the licence: the toggle (disabled) and the settings button only.
+        Assert.False(app.CommandManager.ControlDefinitions["IT2025_TOGGLEBUTTONCOMMAND"].Enabled);
+        Assert.True(app.CommandManager.ControlDefinitions.get_NameIsUsed("IT2025_CONFIGBUTTON"));
+        Assert.False(app.CommandManager.ControlDefinitions.get_NameIsUsed("IT2025_EXPORTPDFCOMMAND"));
+
+        addIn.AddCommandButtons(true);
+        var placed = app.UserInterfaceManager.Ribbons.SelectMany(r => r.RibbonTabs).SelectMany(t => t.RibbonPanels)
+            .SelectMany(p => p.CommandControls).Where(c => c.ControlDefinition != null).Select(c => c.ControlDefinition).ToList();
+        FieldInfo onExecute = typeof(ControlDefinition).GetField("OnExecute", BindingFlags.Instance | BindingFlags.NonPublic);
+        foreach (var (type, command) in Commands)
+        {
+            string name = "IT2025_" + command.ToUpperInvariant();
+            ControlDefinition definition = placed.FirstOrDefault(d => d.InternalName == name);
+            Assert.True(definition != null, name + " is not on the ribbon");
+            var handlers = (Delegate)onExecute.GetValue(definition);
+            Assert.True(handlers != null && handlers.GetInvocationList().Any(h => h.Target?.GetType().Name == type), name + " has no click handler of " + type);
+        }
+
+        Document part = app.Documents.Add(DocumentTypeEnum.kPartDocumentObject, "", true);
+        string partFile = Path.Combine(folder, "Welle.ipt");
+        part.SaveAs(partFile, false);
+        app.CommandManager.ControlDefinitions["IT2025_EXPORTPDFCOMMAND"].Execute();
+        string pdf = File.ReadAllText(Directory.GetFiles(folder, "*.pdf").Single());
+        Assert.StartsWith("%PDF", pdf);
+        Assert.Contains(partFile, pdf);
     }
 
     /// <summary>
@@ -82,14 +112,16 @@ public class AddInStartTests
     /// </summary>
     static void InstallDefaultIcon()
     {
-        Assembly assembly = typeof(PridaNia.InventorToolsAddInServer).Assembly;
-        MethodInfo hvk = assembly.GetType("StringTable").GetMethod("hvk");
-        string S(int key) => (string)hvk.Invoke(null, new object[] { key });
-        string folder = Path.GetDirectoryName(new Uri(assembly.Location).LocalPath) + S(62031) + S(15208) + S(15210);
+        string folder = Path.GetDirectoryName(new Uri(typeof(PridaNia.InventorToolsAddInServer).Assembly.Location).LocalPath) + S(62031) + S(15208) + S(15210);
         foreach (int theme in new[] { 15224, 15110 })
         {
             using (var icon = new Bitmap(16, 16))
                 icon.Save(folder + S(theme) + S(15236) + S(15117), ImageFormat.Png);
         }
     }
+
+    /// <summary>
+    /// The add-in's hidden string of the key (its placeholder text).
+    /// </summary>
+    static string S(int key) => (string)typeof(PridaNia.InventorToolsAddInServer).Assembly.GetType("StringTable").GetMethod("hvk").Invoke(null, new object[] { key });
 }
