@@ -64,27 +64,33 @@ namespace InventorHost
             app.Top = Top;
             app.Width = Width;
             app.Height = Height;
-            addIn.Activate(new ApplicationAddInSite(app), true);
-            ShowRibbon();
+            Run(() => addIn.Activate(new ApplicationAddInSite(app), true));
             // The stand-in raises its application events through ApplicationEvents.Fire; no public
             // member of it raises OnReady, which only the host does.
-            typeof(ApplicationEvents).GetMethod("Fire", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(app.ApplicationEvents, new object[] { "Ready", null, EventTimingEnum.kAfter });
+            Run(() => typeof(ApplicationEvents).GetMethod("Fire", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(app.ApplicationEvents, new object[] { "Ready", null, EventTimingEnum.kAfter }));
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             // Quit closes the documents and raises OnQuit.
-            app.Quit();
-            addIn.Deactivate();
+            Report(() => app.Quit());
+            Report(() => addIn.Deactivate());
             base.OnFormClosed(e);
         }
 
         /// <summary>
-        /// Runs an action of the user and shows its failure as the host would; the ribbon and the
-        /// document list are drawn anew afterwards, as the action may have changed them.
+        /// Runs an action of the user or of the add-in and shows its failure as the host would; the
+        /// ribbon and the document list are drawn anew afterwards, as the action may have changed
+        /// them.
         /// </summary>
         private void Run(Action action)
+        {
+            Report(action);
+            ShowRibbon();
+        }
+
+        private void Report(Action action)
         {
             try
             {
@@ -92,9 +98,8 @@ namespace InventorHost
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.ToString(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, (ex.InnerException ?? ex).ToString(), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
-            ShowRibbon();
         }
 
         private void NewDocument(DocumentTypeEnum type)
