@@ -73,6 +73,7 @@ public class _Document
     public bool DisplayNameOverridden { get; set; }
     public string SubType { get; set; } = "";
     public string InternalName { get; set; } = "{" + Guid.NewGuid().ToString().ToUpper() + "}";
+    public string GetCustomPartName { get; set; } = "";
     public string RevisionId { get; set; } = "";
     public bool Dirty { get; set; }
     public bool Visible { get; internal set; } = true;
