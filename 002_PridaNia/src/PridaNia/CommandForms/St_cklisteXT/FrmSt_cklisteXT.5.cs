@@ -352,7 +352,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 											}
 											if (s1 == "Bezeichnung" || s1 == "Description")
 												s1 = "Surface";
-											o = CommonTools.PropertiesIO.GetIpropertyValue(propOs, string.Concat("Lannedor Artikelnummer:", s1), out t, out s);
+											o = CommonTools.PropertiesIO.GetIpropertyValue(propOs, string.Concat("SYSTEM:", s1), out t, out s);
 											if (o != null)
 											{
 												#region Formattierung
@@ -365,7 +365,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 													// is chosen, o keeps the raw property value.
 													if (cf.UseUnits == true)
 													{
-														if (s1 == "MassableT")
+														if (s1 == "Mass")
 														{
 															double value = PropertiesIO.MassFromComponentDef(bOMRow.ComponentDefinitions[1]);
 															//Prüfen, ob der Wert in kilo umgewandelt werden soll.

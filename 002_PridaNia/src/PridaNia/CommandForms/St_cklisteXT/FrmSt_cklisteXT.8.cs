@@ -77,6 +77,8 @@ namespace PridaNia.CommandForms.StücklisteXT
                 spaltenNamen.Add("Fehler");
                 spaltenTypen.Add(typeof(string));
 
+                // Built-in properties are looked up through the ids of the property sets.
+                CommonTools.PropertiesIO.InitializeIdCache((Inventor.Document)baugruppe);
                 int zeilen = 0;
                 CountBomRows(bomView.BOMRows, ref zeilen);
                 ProgressIndicator = InventorApp.CreateProgressBar(false, Math.Max(zeilen, 1), Text, true);
