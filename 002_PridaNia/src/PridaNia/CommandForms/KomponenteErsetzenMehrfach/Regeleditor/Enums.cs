@@ -9,7 +9,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor
         /// for a counter, "&lt;Bauteilname&gt;"/"&lt;Artikelnummer&gt;" for the values named in
         /// those columns); a text starting with "&lt;Zähler" only defines a counter.
         /// NeuerPfad1: target folder of models; NeuerPfad2: target folder of drawings (empty:
-        /// NeuerPfad1). Bauteilname: an iProperty, Artikelnummer: a parameter the file must have
+        /// NeuerPfad1). Bauteilname: an iProperty (with a value), Artikelnummer: a parameter the file must have
         /// for the rule to apply (empty: any file). Kommentar: free text.
         /// </summary>
         public enum Regelspaltennamen

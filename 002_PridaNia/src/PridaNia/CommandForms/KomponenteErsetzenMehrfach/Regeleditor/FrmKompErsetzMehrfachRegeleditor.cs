@@ -134,13 +134,17 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor
 
         private static string Feld(DataRow regel, Enums.Regelspaltennamen spalte) => regel[(int)spalte] as string ?? "";
 
-        /// <summary>Value of the document's iProperty with this display name, null if it has none.</summary>
+        /// <summary>Value of the document's iProperty with this display name, null if it has none or it is empty.</summary>
         private static string EigenschaftLesen(Document document, string anzeigename)
         {
             if (document == null) return null;
             foreach (PropertySet ps in document.PropertySets)
                 foreach (Property pr in ps)
-                    if (pr.DisplayName.ToUpper() == anzeigename.ToUpper()) return Convert.ToString(pr.Value);
+                    if (pr.DisplayName.ToUpper() == anzeigename.ToUpper())
+                    {
+                        string wert = Convert.ToString(pr.Value);
+                        return string.IsNullOrEmpty(wert) ? null : wert;
+                    }
             return null;
         }
 

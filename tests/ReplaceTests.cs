@@ -1,0 +1,164 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Inventor;
+using Xunit;
+using Path = System.IO.Path;
+using Application = System.Windows.Forms.Application;
+
+/// <summary>Jobs of the replace, place, rename, select and switch commands on stand-in documents.</summary>
+public class ReplaceTests : IDisposable
+{
+    readonly string dir = Path.Combine(Path.GetTempPath(), "replace-" + Guid.NewGuid().ToString("N"));
+    readonly Inventor.Application app = new Inventor.Application();
+
+    public ReplaceTests() => Directory.CreateDirectory(dir);
+
+    public void Dispose()
+    {
+        app.Quit();
+        try { Directory.Delete(dir, true); } catch { }
+    }
+
+    PartDocument Part(string name, string partNumber = null, string folder = null)
+    {
+        var part = (PartDocument)app.Documents.Add(DocumentTypeEnum.kPartDocumentObject, "", false);
+        if (partNumber != null) part.PropertySets["Design Tracking Properties"]["Part Number"].Value = partNumber;
+        part.SaveAs(Path.Combine(folder ?? dir, name + ".ipt"), false);
+        return part;
+    }
+
+    AssemblyDocument Assembly(string name, params Document[] parts)
+    {
+        var asm = (AssemblyDocument)app.Documents.Add(DocumentTypeEnum.kAssemblyDocumentObject);
+        foreach (var p in parts) asm.ComponentDefinition.Occurrences.Add(p.FullFileName, app.TransientGeometry.CreateMatrix());
+        asm.SaveAs(Path.Combine(dir, name + ".iam"), false);
+        return asm;
+    }
+
+    static object Call(object o, string method, params object[] args) =>
+        o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
+
+    static T Field<T>(object o, string name) =>
+        (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+
+    /// <summary>Closes the message boxes and dialogs a job shows when it is done.</summary>
+    static System.Windows.Forms.Timer CloseModals()
+    {
+        var t = new System.Windows.Forms.Timer { Interval = 200 };
+        t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f.Modal) f.Close(); };
+        t.Start();
+        return t;
+    }
+
+    [Fact]
+    public void RuleSet_FirstFittingRuleGivesFolderAndName()
+    {
+        var withNumber = Part("Welle", "W-100");
+        var without = Part("Mutter");
+        var rules = PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor.NeueRegeltabelle();
+        rules.Rows.Add("<Bauteilname>-*", Path.Combine(dir, "neu"), Path.Combine(dir, "zeichnungen"), "Part Number", "", "");
+        rules.Rows.Add("*_kopie", Path.Combine(dir, "neu"), "", "", "", "");
+        string file = Path.Combine(dir, "regeln.xlsx");
+        CommonLib.XlsxIO.ExportDataTable(rules, file, false, 1, 1);
+
+        var editor = typeof(PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor);
+        editor.GetField("InvApplication").SetValue(null, app);
+        var read = (DataTable)editor.GetMethod("ErsetzungsregelnImportieren").Invoke(null, new object[] { file });
+        string Neu(string alt) => (string)editor.GetMethod("AusAltMachNeu").Invoke(null, new object[] { read, alt });
+
+        Assert.Equal(Path.Combine(dir, "neu", "W-100-Welle.ipt"), Neu(withNumber.FullFileName));
+        Assert.Equal(Path.Combine(dir, "neu", "Mutter_kopie.ipt"), Neu(without.FullFileName));
+        Assert.Equal(Path.Combine(dir, "neu", "Welle_kopie.idw"), Neu(Path.Combine(dir, "Welle.idw")));
+        read.Rows[1][0] = "a/b";
+        Assert.Equal("", Neu(without.FullFileName));
+    }
+
+    [Fact]
+    public void AutoRename_NamesOccurrencesAfterPartNumber()
+    {
+        var welle = Part("Welle", "W-100");
+        var mutter = Part("Mutter", "");
+        var asm = Assembly("Baugruppe", welle, welle, mutter);
+        var frm = new PridaNia.CommandForms.FrmAutoUmbenennen(app) { Eigenschaft = "Part Number" };
+
+        Assert.Equal(2, frm.Umbenennen());
+
+        Assert.Equal(new[] { "W-100:1", "W-100:2", "Mutter:1" }, asm.ComponentDefinition.Occurrences.Cast<ComponentOccurrence>().Select(o => o.Name));
+        Assert.Equal(0, frm.Umbenennen());
+    }
+
+    [Fact]
+    public void PlaceReplace_TilePlacesAndReplacesInModelState()
+    {
+        var welle = Part("Welle");
+        var lang = Part("WelleLang", null, Directory.CreateDirectory(Path.Combine(dir, "bibliothek")).FullName);
+        var asm = Assembly("Baugruppe", welle);
+        var frm = new PlatzierenErsetzenMitModellzustand.frmEinfügenErsetzenMitModellzustand(app) { Ordner = Path.GetDirectoryName(lang.FullFileName) };
+        frm.KachelnAufbauen();
+        var tile = frm.Kacheln.Single();
+
+        Call(tile, "btnInsert_Click", tile, EventArgs.Empty);
+        asm.SelectSet.Select(asm.ComponentDefinition.Occurrences[1]);
+        tile.ReplaceButtonEnabled = true;
+        Call(tile, "btnReplace_Click", tile, EventArgs.Empty);
+
+        var files = asm.ComponentDefinition.Occurrences.Cast<ComponentOccurrence>().Select(o => ((Document)o.Definition.Document).FullFileName);
+        Assert.Equal(new[] { lang.FullFileName, lang.FullFileName }, files);
+    }
+
+    [Fact]
+    public void SelectionSet_SelectsOccurrencesWhoseNameStartsWithPattern()
+    {
+        var asm = Assembly("Baugruppe", Part("Welle"), Part("Mutter"), Part("Wellenring"));
+        var frm = new PridaNia.CommandForms.FrmAuswahlsatz(app);
+        Field<Syncfusion.Windows.Forms.Tools.TextBoxExt>(frm, "textBox1").Text = "Welle\"";
+
+        Call(frm, "btnSuchen_Click", frm, EventArgs.Empty);
+
+        Assert.Equal(new[] { "Welle:1", "Wellenring:1" }, asm.SelectSet.Cast<ComponentOccurrence>().Select(o => o.Name));
+    }
+
+    [Fact]
+    public void SwitchStates_GroundsTheSubassembliesNotSelected()
+    {
+        var unter1 = Assembly("Unter1", Part("Welle"));
+        var unter2 = Assembly("Unter2", Part("Mutter"));
+        var asm = Assembly("Baugruppe", unter1, unter2);
+        app.Documents.Open(asm.FullFileName);
+        var occs = asm.ComponentDefinition.Occurrences;
+        asm.SelectSet.Select(occs[1]);
+        var frm = new PridaNia.CommandForms.ZustandSchalten.FrmZustandSchalten(app);
+        frm.CreateControl();
+        var worker = Field<System.ComponentModel.BackgroundWorker>(frm, "bwkVorgang");
+        bool done = false;
+        worker.RunWorkerCompleted += (s, e) => done = true;
+
+        Call(frm, "btnSperrenJa_Click", frm, EventArgs.Empty);
+        for (int i = 0; i < 500 && !done; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+
+        Assert.True(done);
+        Assert.False(occs[1].Grounded);
+        Assert.True(occs[2].Grounded);
+    }
+
+    [Fact]
+    public void ExchangeReferences_PointsTheAssemblyAtTheNewFile()
+    {
+        var welle = Part("Welle");
+        var neu = Part("WelleNeu");
+        var asm = Assembly("Baugruppe", welle);
+        var frm = new PridaNia.CommandForms.ReferenzAustauschen.FrmChangeRef(app);
+        frm.Show();
+        var panel = Field<Panel>(frm, "pnlReferences");
+        panel.Controls.Cast<Control>().Single(c => c.Name == "txtNeu0").Text = neu.FullFileName;
+
+        using (CloseModals()) Call(frm, "BtnReplace_Click", frm, EventArgs.Empty);
+        frm.Close();
+
+        Assert.Equal(neu.FullFileName, ((Document)asm.ComponentDefinition.Occurrences[1].Definition.Document).FullFileName);
+    }
+}
