@@ -15,7 +15,7 @@ public class Documents : HostCollection<Document>
     public DocumentsEnumerator VisibleDocuments => new DocumentsEnumerator(List.Where(d => d.Visible));
     public Document get_ItemByName(string FullDocumentName) => List.FirstOrDefault(d => Same(d.FullDocumentName, FullDocumentName) || Same(d.FullFileName, FullDocumentName)) ?? throw new ArgumentException("Document not open: " + FullDocumentName);
     public IndexedProperty<string, Document> ItemByName => new IndexedProperty<string, Document>(get_ItemByName);
-    internal static bool Same(string a, string b) => a != null && b != null && string.Equals(Path.GetFullPath(a), Path.GetFullPath(b), StringComparison.OrdinalIgnoreCase);
+    internal static bool Same(string a, string b) => !string.IsNullOrEmpty(a) && !string.IsNullOrEmpty(b) && string.Equals(Path.GetFullPath(a), Path.GetFullPath(b), StringComparison.OrdinalIgnoreCase);
     public Document Add(DocumentTypeEnum DocumentType, string TemplateFileName = "", bool CreateVisible = true)
     {
         var d = !string.IsNullOrEmpty(TemplateFileName) && System.IO.File.Exists(TemplateFileName) ? Persistence.Load(app, TemplateFileName) : Document.Create(app, DocumentType);
