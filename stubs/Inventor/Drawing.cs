@@ -339,24 +339,25 @@ public class AngularGeneralDimension : DrawingDimension { }
 public class OrdinateDimension : DrawingDimension { public OrdinateDimensionSet OrdinateDimensionSet { get; set; } }
 public class OrdinateDimensionSet { public HostCollection<OrdinateDimension> Members { get; } = new HostCollection<OrdinateDimension>(); }
 public class BaselineDimensionSet { public HostCollection<LinearGeneralDimension> Members { get; } = new HostCollection<LinearGeneralDimension>(); }
-public class TextStyle
+public class Style
 {
     public string Name { get; set; } = "Default";
-    public string Font { get; set; } = "Arial";
-    public double FontSize { get; set; } = 0.35;
     public bool UpToDate { get; set; } = true;
     public bool InUse { get; set; }
     public void UpdateFromGlobal() => UpToDate = true;
 }
-public class TextStylesEnumerator : HostCollection<TextStyle> { internal TextStylesEnumerator() { List.Add(new TextStyle()); } }
-public class Layer
+public class TextStyle : Style
 {
-    public string Name { get; set; }
+    public string Font { get; set; } = "Arial";
+    public double FontSize { get; set; } = 0.35;
+}
+public class TextStylesEnumerator : HostCollection<TextStyle> { internal TextStylesEnumerator() { List.Add(new TextStyle()); } }
+public class Layer : Style
+{
     public Color Color { get; set; } = new Color();
     public LineTypeEnum LineType { get; set; } = LineTypeEnum.kDefaultLineType;
     public double LineWeight { get; set; } = 0.035;
     public bool Visible { get; set; } = true;
-    public bool InUse { get; set; }
     internal HostCollection<Layer> Owner;
     public Layer Copy(string NewName) { var l = new Layer { Name = NewName, Color = Color, LineType = LineType, LineWeight = LineWeight, Owner = Owner }; Owner?.List.Add(l); return l; }
     public void Delete() => Owner?.List.Remove(this);
@@ -369,10 +370,10 @@ public class DrawingStylesManager
     public HostCollection<ObjectDefaultsStyle> ObjectDefaultsStyles { get; } = new HostCollection<ObjectDefaultsStyle>(new[] { new ObjectDefaultsStyle() });
     public HostCollection<SurfaceTextureStyle> SurfaceTextureStyles { get; } = new HostCollection<SurfaceTextureStyle>(new[] { new SurfaceTextureStyle() });
     public ObjectDefaultsStyle ActiveObjectDefaults => ObjectDefaultsStyles[1];
-    public HostCollection<object> Styles => new HostCollection<object>(Layers.Cast<object>().Concat(TextStyles).Concat(ObjectDefaultsStyles).Concat(SurfaceTextureStyles));
+    public HostCollection<Style> Styles => new HostCollection<Style>(Layers.Cast<Style>().Concat(TextStyles).Concat(ObjectDefaultsStyles).Concat(SurfaceTextureStyles));
 }
-public class ObjectDefaultsStyle { public string Name { get; set; } = "Default"; public bool InUse { get; set; } = true; public TextStyle SketchTextStyle { get; set; } = new TextStyle(); }
-public class SurfaceTextureStyle { public string Name { get; set; } = "Default"; public bool InUse { get; set; } public TextStyle TextStyle { get; set; } = new TextStyle(); }
+public class ObjectDefaultsStyle : Style { public ObjectDefaultsStyle() { InUse = true; } public TextStyle SketchTextStyle { get; set; } = new TextStyle(); }
+public class SurfaceTextureStyle : Style { public TextStyle TextStyle { get; set; } = new TextStyle(); }
 public class PrintManager
 {
     internal readonly Document Doc;
