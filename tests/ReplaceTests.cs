@@ -161,4 +161,30 @@ public class ReplaceTests : IDisposable
 
         Assert.Equal(neu.FullFileName, ((Document)asm.ComponentDefinition.Occurrences[1].Definition.Document).FullFileName);
     }
+
+    [Fact]
+    public void QuickConnect_FlushesTheTwoCoordinateSystems()
+    {
+        string file = Path.Combine(dir, "Platte.ipt");
+        System.IO.File.WriteAllText(file, "<InventorDocument Type=\"Part\"><UserCoordinateSystem Name=\"KS1\" /></InventorDocument>");
+        var asm = (AssemblyDocument)app.Documents.Add(DocumentTypeEnum.kAssemblyDocumentObject);
+        var occs = asm.ComponentDefinition.Occurrences;
+        asm.SelectSet.Select(occs.Add(file, app.TransientGeometry.CreateMatrix()));
+        asm.SelectSet.Select(occs.Add(file, app.TransientGeometry.CreateMatrix()));
+        var frm = new PridaNia.CommandForms.QuickConnect.FrmQuickConnect(app, null);
+        frm.Show();
+        foreach (var name in new[] { "firstTreeView", "definitionTree" })
+        {
+            var tree = Field<TreeView>(frm, name);
+            tree.SelectedNode = Nodes(tree.Nodes).First(n => n.Tag is UserCoordinateSystemProxy);
+        }
+
+        Call(frm, "CreateFlushConstraints", frm, EventArgs.Empty);
+        frm.Close();
+
+        Assert.Equal(3, asm.ComponentDefinition.Constraints.Cast<AssemblyConstraint>().Count(c => c is FlushConstraint));
+    }
+
+    static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) =>
+        nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 }

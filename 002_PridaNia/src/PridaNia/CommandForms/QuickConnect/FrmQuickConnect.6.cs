@@ -68,6 +68,8 @@ namespace PridaNia.CommandForms.QuickConnect
             var geoProxy = nodeTag as WorkPlaneProxy;
             if (geoProxy != null)
             {
+                // A feature of parentOcc itself is already in the top-level context.
+                if (geoProxy.ContainingOccurrence == parentOcc) return geoProxy;
                 parentOcc.CreateGeometryProxy(geoProxy.ContainingOccurrence, out result);
                 ((ComponentOccurrenceProxy)result).CreateGeometryProxy(geoProxy.NativeObject, out result);
                 return result;
@@ -83,6 +85,8 @@ namespace PridaNia.CommandForms.QuickConnect
             var geoProxy2 = nodeTag as WorkAxisProxy;
             if (geoProxy2 != null)
             {
+                // A feature of parentOcc itself is already in the top-level context.
+                if (geoProxy2.ContainingOccurrence == parentOcc) return geoProxy2;
                 parentOcc.CreateGeometryProxy(geoProxy2.ContainingOccurrence, out result);
                 ((ComponentOccurrenceProxy)result).CreateGeometryProxy(geoProxy2.NativeObject, out result);
                 return result;
@@ -96,6 +100,8 @@ namespace PridaNia.CommandForms.QuickConnect
             var geoProxy3 = nodeTag as WorkPointProxy;
             if (geoProxy3 != null)
             {
+                // A feature of parentOcc itself is already in the top-level context.
+                if (geoProxy3.ContainingOccurrence == parentOcc) return geoProxy3;
                 parentOcc.CreateGeometryProxy(geoProxy3.ContainingOccurrence, out result);
                 ((ComponentOccurrenceProxy)result).CreateGeometryProxy(geoProxy3.NativeObject, out result);
                 return result;
@@ -104,6 +110,18 @@ namespace PridaNia.CommandForms.QuickConnect
             if (workPoint != null)
             {
                 parentOcc.CreateGeometryProxy(workPoint, out result);
+                return result;
+            }
+            // Coordinate systems are wrapped like proxy work features.
+            var ucsProxy = nodeTag as UserCoordinateSystemProxy;
+            if (ucsProxy != null)
+            {
+                if (ucsProxy.ContainingOccurrence == parentOcc)
+                {
+                    return ucsProxy;
+                }
+                parentOcc.CreateGeometryProxy(ucsProxy.ContainingOccurrence, out result);
+                ((ComponentOccurrenceProxy)result).CreateGeometryProxy(ucsProxy.NativeObject, out result);
                 return result;
             }
 
