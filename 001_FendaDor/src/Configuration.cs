@@ -155,6 +155,7 @@ namespace FendaDor
                     Table.Columns.Add(Const.FieldPath);
                     Table.Columns.Add(Const.FieldValue);
                     Table.TableName = Const.CfgName;
+                    Directory.CreateDirectory(ConfigurationPathLocalized);
                     FlushToFile();
                     return true;
                 }
