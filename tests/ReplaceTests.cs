@@ -39,6 +39,21 @@ public class ReplaceTests : IDisposable
         return asm;
     }
 
+    /// <summary>A configuration file of the test's own with one project, as the add-in sets it up.</summary>
+    void UseConfiguration()
+    {
+        FendaDor.Configuration.ConfigurationFileName = "ReplaceTests-" + Guid.NewGuid().ToString("N");
+        FendaDor.Configuration.InvApp = app;
+        Directory.CreateDirectory(FendaDor.Configuration.ConfigurationPathLocalized);
+        var table = new DataTable(FendaDor.Const.CfgName);
+        table.Columns.Add(FendaDor.Const.FieldPath);
+        table.Columns.Add(FendaDor.Const.FieldValue);
+        table.Rows.Add("#MelnoTec#Project0", "P1");
+        table.Rows.Add("#MelnoTec#LastProject", "P1");
+        FendaDor.Configuration.Table = table;
+        FendaDor.Configuration.FlushToFile();
+    }
+
     static object Call(object o, string method, params object[] args) =>
         o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
 
@@ -183,6 +198,53 @@ public class ReplaceTests : IDisposable
         frm.Close();
 
         Assert.Equal(3, asm.ComponentDefinition.Constraints.Cast<AssemblyConstraint>().Count(c => c is FlushConstraint));
+    }
+
+    [Fact]
+    public void ReplaceSeveral_RulesRenameAndTheCopyReplacesTheComponent()
+    {
+        var welle = Part("Welle", "W-100");
+        var asm = Assembly("Baugruppe", welle, Part("Mutter"));
+        app.Documents.Open(asm.FullFileName);
+        UseConfiguration();
+        app.CommandManager.ControlDefinitions.AddButtonDefinition("KomponenteErsetzenMehrfach", "IT2025_KOMPONENTEERSETZENMEHRFACH", CommandTypesEnum.kShapeEditCmdType);
+        var rules = PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor.NeueRegeltabelle();
+        rules.Rows.Add("*-neu", Path.Combine(dir, "neu"), "", "Part Number", "", "");
+        string file = Path.Combine(dir, "regeln.xlsx");
+        CommonLib.XlsxIO.ExportDataTable(rules, file, false, 1, 1);
+        var settings = PridaNia.Properties.Settings.Default;
+        settings.KompErsetzMehrfach_ZuletztVerwendetesRegelwerk = file;
+        settings.KompErsetzMehrfach_NurKopieren_NichtErsetzen = false;
+        PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor.ÄnderungErfolgt = false;
+        asm.SelectSet.Select(asm.ComponentDefinition.Occurrences[1]);
+        var frm = new PridaNia.CommandForms.KomponenteErsetzenMehrfach.FrmKomponentenErsetzenMehrere(app);
+        frm.Show();
+
+        Call(frm, "OnReplaceClick", frm, EventArgs.Empty);
+        using (CloseModals()) Call(frm, "ReplaceButtonClick", frm, EventArgs.Empty);
+
+        string copy = Path.Combine(dir, "neu", "Welle-neu.ipt");
+        Assert.True(System.IO.File.Exists(copy));
+        Assert.Equal(copy, ((Document)asm.ComponentDefinition.Occurrences[1].Definition.Document).FullFileName);
+    }
+
+    [Fact]
+    public void ReplaceByCopy_CopiesPartAndDrawingAndReplacesTheOccurrence()
+    {
+        var welle = Part("Welle");
+        var asm = Assembly("Baugruppe", welle);
+        var dwg = (DrawingDocument)app.Documents.Add(DocumentTypeEnum.kDrawingDocumentObject);
+        dwg.Sheets.Add(DrawingSheetSizeEnum.kA3DrawingSheetSize).DrawingViews.AddBaseView(welle, app.TransientGeometry.CreatePoint2d(10, 10), 1, ViewOrientationTypeEnum.kFrontViewOrientation, DrawingViewStyleEnum.kHiddenLineDrawingViewStyle);
+        dwg.SaveAs(Path.Combine(dir, "Welle.idw"), false);
+        dwg.Close(true);
+        app.Documents.Open(asm.FullFileName);
+        var frm = new PridaNia.CommandForms.KomponenteErsetzenDurchKopieMitZeichn.FrmKompErsetz(app, null) { Komponente = asm.ComponentDefinition.Occurrences[1] };
+
+        string drawingCopy = frm.Ersetzen(Path.Combine(dir, "Welle2.ipt"), true, default);
+
+        Assert.Equal(Path.Combine(dir, "Welle2.ipt"), ((Document)asm.ComponentDefinition.Occurrences[1].Definition.Document).FullFileName);
+        var copy = (DrawingDocument)app.Documents.Open(drawingCopy, false);
+        Assert.Equal(Path.Combine(dir, "Welle2.ipt"), copy.File.ReferencedFileDescriptors.Cast<FileDescriptor>().Single().FullFileName);
     }
 
     static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) =>

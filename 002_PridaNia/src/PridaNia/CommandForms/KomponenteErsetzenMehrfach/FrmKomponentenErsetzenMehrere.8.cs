@@ -236,15 +236,15 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
             }
 
             pfadAlt = (string)tgn.Cells[1].Value;
-            // A separator is added only when the folder lacks one. For example, "C:\A" + "x.ipt"
-            // and "C:\A\" + "x.ipt" both give "C:\A\x.ipt".
+            // A separator (the platform's) is added only when the folder lacks one. For example,
+            // "C:\A" + "x.ipt" and "C:\A\" + "x.ipt" both give "C:\A\x.ipt".
             if (pfadAlt.EndsWith("\\"))
             {
                 pfadAlt = pfadAlt + (string)tgn.Cells[0].Value;
             }
             else
             {
-                pfadAlt = pfadAlt + "\\" + (string)tgn.Cells[0].Value;
+                pfadAlt = pfadAlt + System.IO.Path.DirectorySeparatorChar + (string)tgn.Cells[0].Value;
             }
 
 
@@ -255,7 +255,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
             }
             else
             {
-                pfadNeu = pfadNeu + "\\" + (string)tgn.Cells[2].Value;
+                pfadNeu = pfadNeu + System.IO.Path.DirectorySeparatorChar + (string)tgn.Cells[2].Value;
             }
         }
 
