@@ -238,6 +238,7 @@ public class ReplaceTests : IDisposable
         dwg.SaveAs(Path.Combine(dir, "Welle.idw"), false);
         dwg.Close(true);
         app.Documents.Open(asm.FullFileName);
+        UseConfiguration();
         var frm = new PridaNia.CommandForms.KomponenteErsetzenDurchKopieMitZeichn.FrmKompErsetz(app, null) { Komponente = asm.ComponentDefinition.Occurrences[1] };
 
         string drawingCopy = frm.Ersetzen(Path.Combine(dir, "Welle2.ipt"), true, default);
@@ -245,6 +246,21 @@ public class ReplaceTests : IDisposable
         Assert.Equal(Path.Combine(dir, "Welle2.ipt"), ((Document)asm.ComponentDefinition.Occurrences[1].Definition.Document).FullFileName);
         var copy = (DrawingDocument)app.Documents.Open(drawingCopy, false);
         Assert.Equal(Path.Combine(dir, "Welle2.ipt"), copy.File.ReferencedFileDescriptors.Cast<FileDescriptor>().Single().FullFileName);
+    }
+
+    [Fact]
+    public void QuickOpen_OpensThePartByNumberFromTheWorkspace()
+    {
+        UseConfiguration();
+        app.FileLocations.Workspace = dir;
+        Part("4711", null, Directory.CreateDirectory(Path.Combine(dir, "Normteile")).FullName).Close(true);
+        PridaNia.Properties.Settings.Default.SofortOeffnen_ModellzustandFragen = false;
+        var frm = new PridaNia.CommandForms.frmSofortOeffnen(app);
+        Field<Syncfusion.Windows.Forms.Tools.TextBoxExt>(frm, "txtDateiname").Text = "4711";
+
+        Call(frm, "butÖffnenIPT_Click", frm, EventArgs.Empty);
+
+        Assert.Equal("4711", Path.GetFileNameWithoutExtension(app.ActiveDocument.FullFileName.Replace('\\', '/')));
     }
 
     static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) =>
