@@ -687,7 +687,9 @@ namespace PridaNia.CommandForms.ReferenzAustauschen
                         int iTag = (int)oTag;
                         if (iTag == iIndex)
                         {
-                            if ((control.Name.Contains("txtNeu")))
+                            // The filter comes from the old reference's extension; the chosen
+                            // file goes into the new-reference box of the same row.
+                            if ((control.Name.Contains("txtAlt")))
                             {
                                 TxtText = oTextBox;
                                 switch (System.IO.Path.GetExtension((TxtText.Text)).ToLower())
@@ -703,7 +705,7 @@ namespace PridaNia.CommandForms.ReferenzAustauschen
                                 }
                                 TxtText = null;
                             }
-                            if (control.Name.Contains("btnNeu"))
+                            if (control.Name.Contains("txtNeu"))
                             {
                                 if (strFilter != "")
                                 {
