@@ -7,6 +7,12 @@ internal class AutoRenameCommand : RibbonButtonManager
 {
     private CommandDefinition _commandDefinition;
 
+    public AutoRenameCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(AutoRenameCommand), "Assembly", AssemblyRibbon);
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
+    }
+
     /// <summary>
     /// Öffnet das "Automatische Umbenennungs"-Formular
     /// </summary>

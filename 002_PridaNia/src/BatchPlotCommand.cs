@@ -11,6 +11,12 @@ internal class BatchPlotCommand : RibbonButtonManager
 {
     private CommandDefinition _commandDefinition;
 
+    public BatchPlotCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(BatchPlotCommand), "Print", AllRibbons);
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
+    }
+
     /// <summary>
     /// Öffnet das Formular zur Auswahl der zu druckenden Dokumente
     /// </summary>

@@ -44,6 +44,15 @@ internal class DocumentEventHandler
 
     #endregion Felder
 
+    public DocumentEventHandler(Inventor.Application app)
+    {
+        iApp = app;
+        ventdoks = new List<string>();
+        iAppEvents = app.ApplicationEvents;
+        iAppEvents.OnOpenDocument += RegistryApp_OnOpenDocument;
+        iAppEvents.OnCloseDocument += RegistryApp_OnCloseDocument;
+    }
+
 
     #region Eventhandler
 

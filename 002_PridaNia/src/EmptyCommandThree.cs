@@ -10,6 +10,12 @@ internal class EmptyCommandThree : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     private MiniToolbarController? miniToolbar;
 
+    public EmptyCommandThree()
+    {
+        commandDefinition = DefineCommand(nameof(EmptyCommandThree), "BrowserFolders", AssemblyRibbon);
+        CreateButton(commandDefinition, OnExecute, OnHelp);
+    }
+
     private void OnExecute(NameValueMap Context)
     {
     }

@@ -9,6 +9,12 @@ internal class ExportDwfCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public ExportDwfCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ExportDwfCommand), "Export", DocumentRibbons);
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

@@ -21,6 +21,12 @@ internal class HelpButton : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public HelpButton()
+    {
+        commandDefinition = DefineCommand(nameof(HelpButton), "Settings", AllRibbons);
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
+    }
+
     /// <summary>
     /// Unlike the other buttons, this one does not call CommandCatalog.ua first.
     /// </summary>

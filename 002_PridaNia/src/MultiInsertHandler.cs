@@ -20,6 +20,14 @@ internal class MultiInsertHandler : RibbonButtonManager
 
     #region Events
 
+    public MultiInsertHandler()
+    {
+        commandDefinition = DefineCommand(nameof(MultiInsertHandler), "Assembly", AssemblyRibbon);
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
+        _modelingEvent = InventorApplication.ModelingEvents;
+        _modelingEvent.OnChangeComponentPattern += ModelingEvents_OnChangeComponentPattern;
+    }
+
     private void ModelingEvents_OnChangeComponentPattern(_Document DocumentObject, Parameter Parameter, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)
     {
         HandlingCode = HandlingCodeEnum.kEventHandled;

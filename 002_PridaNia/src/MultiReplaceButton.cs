@@ -25,6 +25,12 @@ internal class MultiReplaceButton : RibbonButtonManager
     private CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public MultiReplaceButton()
+    {
+        commandDefinition = DefineCommand(nameof(MultiReplaceButton), "Assembly", AssemblyRibbon);
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

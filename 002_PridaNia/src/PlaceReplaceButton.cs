@@ -25,6 +25,12 @@ internal class PlaceReplaceButton : RibbonButtonManager
     private bool _open;
     #region Events
 
+    public PlaceReplaceButton()
+    {
+        commandDefinition = DefineCommand(nameof(PlaceReplaceButton), "Assembly", AssemblyRibbon);
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
+    }
+
     /// <summary>
     /// Disposes the form and clears the field so the next click creates a fresh instance.
     /// </summary>

@@ -22,6 +22,12 @@ internal class PropertyManagerButton : RibbonButtonManager
     private CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public PropertyManagerButton()
+    {
+        commandDefinition = DefineCommand(nameof(PropertyManagerButton), "Properties", AllRibbons);
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         //Zeigt den iPropManager an

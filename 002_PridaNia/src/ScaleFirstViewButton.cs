@@ -21,6 +21,12 @@ internal class ScaleFirstViewButton : RibbonButtonManager
     private CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public ScaleFirstViewButton()
+    {
+        commandDefinition = DefineCommand(nameof(ScaleFirstViewButton), "Drawing", DrawingRibbon);
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

@@ -7,6 +7,12 @@ internal class SheetFrameSwapCommand : RibbonButtonManager
 {
     private CommandDefinition sCmdTo;
 
+    public SheetFrameSwapCommand()
+    {
+        sCmdTo = DefineCommand(nameof(SheetFrameSwapCommand), "Drawing", DrawingRibbon);
+        CreateButton(sCmdTo, SchriftfeldRahmenTauschen_OnExecute, TitleBlockBorderReplaceOpenDialog_OnExecute);
+    }
+
     //----------------------------------------------------------------------------
     // SchriftfeldRahmenTauschen
     private void SchriftfeldRahmenTauschen_OnExecute(NameValueMap Context)

@@ -1,5 +1,6 @@
 using System;
 using Inventor;
+using static IT2023OberflächenbearbeitungHinweisBearbeiten;
 
 /// <summary>
 /// Ribbon command that moves the remark attribute set onto the single selected surface texture
@@ -9,6 +10,13 @@ internal class SurfaceTextureCommand : RibbonButtonManager
 {
     private CommandDefinition sCmdTo;
     internal readonly SurfaceTextureManager AttributeState;
+
+    public SurfaceTextureCommand()
+    {
+        AttributeState = new SurfaceTextureManager(InventorApplication);
+        sCmdTo = DefineCommand(nameof(SurfaceTextureCommand), "Drawing", DrawingRibbon);
+        CreateButton(sCmdTo, SurfaceTextureRemarkDelete_OnExecute, SurfaceTextureRemarkOpenDialog_OnExecute);
+    }
 
     //----------------------------------------------------------------------------
     // SurfaceTextureRemarkDelete

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
+using View = Inventor.View;
 
 /// <summary>
 /// Diese Manager-Klasse kümmert sich um alle Eigenschaften der Allgemeinen Oberflächenangaben in Inventor-Zeichnungen.
@@ -31,6 +32,28 @@ internal class SurfaceTextureManager
     {
         inventorApp = inventorApplication;
         transientGeometry = inventorApp.TransientGeometry;
+        userInputEvents = inventorApp.CommandManager.UserInputEvents;
+        userInputEvents.OnActivateCommand += OnActivateCommand;
+        userInputEvents.OnTerminateCommand += OnTerminateCommand;
+        userInputEvents.OnDrag += OnDrag;
+        applicationEvents = inventorApp.ApplicationEvents;
+        applicationEvents.OnActivateDocument += OnActivateDocument;
+        refreshTimer.Tick += OnRefreshTimerTick;
+    }
+
+    /// <summary>
+    /// Die Änderungsereignisse kommen vom aktiven Dokument, daher folgt documentEvents dem zuletzt
+    /// aktivierten Dokument.
+    /// </summary>
+    private void OnActivateDocument(_Document DocumentObject, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)
+    {
+        if (BeforeOrAfter == EventTimingEnum.kAfter)
+        {
+            if (documentEvents != null) documentEvents.OnChange -= OnDocumentChange;
+            documentEvents = ((Document)DocumentObject).DocumentEvents;
+            documentEvents.OnChange += OnDocumentChange;
+        }
+        HandlingCode = HandlingCodeEnum.kEventNotHandled;
     }
 
     /// <summary>

@@ -72,7 +72,7 @@ namespace PridaNia.CommandForms.Batchplot
 						var zeichnung = new BatchPlot.ZeichnungKomplett();
 						// The checkbox cell is unboxed directly, so a node whose cell value is
 						// null throws here and is not caught inside this loop.
-						if ((bool)node.Cells[Checked.Name].Value)
+						if ((bool)node.Cells[1].Value)
 						{
 							DrawingList.Zeichnungen.Add(zeichnung);
 							zeichnung.Dateiname = (string)node.Cells[3].Value;
@@ -81,7 +81,7 @@ namespace PridaNia.CommandForms.Batchplot
 							for (var i = 0; i < node.Nodes.Count; i++)
 							{
 								TreeGridNode unternode = node.Nodes[i];
-								if ((bool)unternode.Cells[Checked.Name].Value)
+								if ((bool)unternode.Cells[1].Value)
 								{
 									try
 									{
@@ -463,14 +463,14 @@ namespace PridaNia.CommandForms.Batchplot
 							{
 								// "Alle Zeichnungsblätter" exports the whole document as PDF in
 								// one step and forces the copy count to 1 for the rest of the run.
-								// The export result is a '|'-separated list of file paths.
+								// The export result lists the written files, each followed by '-'.
 								DrawingList.AnzahlKopien = 1;
 								if (filename.Length > 55)
 								{ text = Translator.Translate("Drucken {0}", 10473, filename.Substring(0, 20) + "..." + filename.Substring(filename.Length - 25), ""); }
 								else
 								{ text = Translator.Translate("Drucken {0}", 10473, filename, ""); }
-								var pdfFileNames = ExportTool.Export((Document)drawingDocument, ExportTool.Exportformats.PDF, "").Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-								if (pdfFileNames.Length != 0)
+								var pdfFileNames = ExportTool.Ergebnisdateien(ExportTool.Export((Document)drawingDocument, ExportTool.Exportformats.PDF, ""));
+								if (pdfFileNames.Count != 0)
 								{
 									ExportedFiles.AddRange(pdfFileNames);
 								}
