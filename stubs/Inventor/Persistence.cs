@@ -315,7 +315,7 @@ internal static class Persistence
         switch (geometry)
         {
             case Face f: return new FaceProxy { ContainingOccurrence = occ, NativeObject = f, Geometry = f.Geometry, Parent = f.Parent };
-            case Edge e: return new EdgeProxy { ContainingOccurrence = occ, NativeObject = e, Geometry = e.Geometry, Parent = e.Parent };
+            case Edge e: return new EdgeProxy { ContainingOccurrence = occ, NativeObject = e, Geometry = e.Geometry, Parent = e.Parent is SurfaceBody body ? MakeProxy(body, occ) : e.Parent, TransientKey = e.TransientKey };
             case WorkPlane w: return new WorkPlaneProxy { ContainingOccurrence = occ, NativeObject = w, Name = w.Name, Definition = w.Definition, Plane = w.Plane };
             case WorkAxis w: return new WorkAxisProxy { ContainingOccurrence = occ, NativeObject = w, Name = w.Name, Line = w.Line };
             case WorkPoint w: return new WorkPointProxy { ContainingOccurrence = occ, NativeObject = w, Name = w.Name, Point = w.Point.Copy() };

@@ -1,7 +1,8 @@
 // Stand-in for the CAD host's API: command manager, control and button definitions (Execute raises OnExecute),
 // ribbons, tabs, panels and command controls, the quick access toolbar, user input / interaction / select
 // events, mini toolbars, browser panes with nodes and folders, graphics views (SaveAsBitmap writes a blank
-// image of the asked size) and client graphics. Pick takes the next entity of the active document's select set.
+// image of the asked size) and client graphics. Pick takes the next pending pick, else the next entity of the
+// active document's select set.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,12 +16,19 @@ public class CommandManager
         this.app = app; ControlDefinitions = new ControlDefinitions(app);
         foreach (var n in new[] { "AppZoomCmd", "ViewFitCommand", "AppPartUCSPlacementCmd", "AppShowSelectBrowserCmd", "RefreshControlCmd", "AppSaveAsCmd", "AppSaveAllCmd", "AppRenameCmd", "AppActivateCmd", "AppDeactivateCmd", "AssemblyPlaceComponentCmd", "AssemblyConstraintCmd", "AssemblySnapCmd", "AppCopyCmd", "AppPasteCmd", "AppUndoCmd", "AppRedoCmd" })
             ControlDefinitions.List.Add(new ControlDefinition(app) { InternalName = n, DisplayName = n });
+        // Copy keeps the selected occurrences; paste places them again in the assembly being edited.
+        var copied = new List<ComponentOccurrence>();
+        ControlDefinitions.get_Item("AppCopyCmd").OnExecute += c => { copied.Clear(); copied.AddRange(app.ActiveDocument.SelectSet.OfType<ComponentOccurrence>().Select(o => (o as ComponentOccurrenceProxy)?.NativeObject ?? o)); };
+        ControlDefinitions.get_Item("AppPasteCmd").OnExecute += c => { foreach (var o in copied) ((AssemblyDocument)app.ActiveEditDocument).ComponentDefinition.Occurrences.Add(((Document)o.Definition.Document).FullFileName, o.Transformation); };
     }
     public ControlDefinitions ControlDefinitions { get; }
     public UserInputEvents UserInputEvents { get; } = new UserInputEvents();
     public string ActiveCommand { get; internal set; } = "";
+    // Entities a person picks in the viewer, in order; Pick takes these first.
+    public Queue<object> PendingPicks { get; } = new Queue<object>();
     public object Pick(SelectionFilterEnum Filter, string Prompt)
     {
+        if (PendingPicks.Count > 0) return PendingPicks.Dequeue();
         var set = app.ActiveDocument?.SelectSet; if (set == null || set.Count == 0) return null;
         var o = set.List[0]; set.List.RemoveAt(0); return o;
     }
@@ -336,6 +344,7 @@ public class BrowserPanes : HostCollection<BrowserPane>
         var top = new BrowserNode(doc, null, null);
         List.Add(new BrowserPaneObject(doc, top) { Name = "Model", InternalName = "UIBrowserPane" });
         List.Add(new BrowserPaneObject(doc, top) { Name = "Modeling", InternalName = "{CF1F4073-8B1B-4CBF-92CC-CF333D53ADD5}" });
+        List.Add(new BrowserPaneObject(doc, top) { Name = "Model", InternalName = "PaneModelView" });
         ActivePane = List[0];
     }
     public BrowserPane ActivePane { get; internal set; }
