@@ -263,6 +263,38 @@ public class ReplaceTests : IDisposable
         Assert.Equal("4711", Path.GetFileNameWithoutExtension(app.ActiveDocument.FullFileName.Replace('\\', '/')));
     }
 
+    [Fact]
+    public void MultiInsert_InsertsACopyAtThePickedHoleEdge()
+    {
+        UseConfiguration();
+        Edge CircleEdge(PartDocument p, int key)
+        {
+            var body = new SurfaceBody();
+            var edge = new Edge { Geometry = new Circle { Radius = 0.4 }, TransientKey = key };
+            typeof(Edge).GetProperty("Parent").SetValue(edge, body);
+            Field<System.Collections.Generic.List<Edge>>(body.Edges, "List").Add(edge);
+            Field<System.Collections.Generic.List<SurfaceBody>>(p.ComponentDefinition.SurfaceBodies, "List").Add(body);
+            return edge;
+        }
+        var bolzen = Part("Bolzen");
+        var platte = Part("Platte");
+        var asm = Assembly("Baugruppe", bolzen, platte);
+        app.Documents.Open(asm.FullFileName);
+        var occs = asm.ComponentDefinition.Occurrences;
+        occs[1].CreateGeometryProxy(CircleEdge(bolzen, 7), out object boltEdge);
+        occs[2].CreateGeometryProxy(CircleEdge(platte, 1), out object holeEdge);
+        app.CommandManager.PendingPicks.Enqueue(boltEdge);
+        var frm = new PridaNia.CommandForms.ITMultiInsert2023.frmMultiEinfügen(app, false);
+        frm.Show();
+        app.CommandManager.PendingPicks.Enqueue(holeEdge);
+
+        Field<RadioButton>(frm, "circlePickRadio").Checked = true;
+        frm.Close();
+
+        var insert = asm.ComponentDefinition.Constraints.Cast<AssemblyConstraint>().OfType<InsertConstraint>().Single();
+        Assert.Equal(new[] { "Bolzen:2", "Platte:1" }, new[] { insert.OccurrenceOne.Name, insert.OccurrenceTwo.Name });
+    }
+
     static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) =>
         nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 }

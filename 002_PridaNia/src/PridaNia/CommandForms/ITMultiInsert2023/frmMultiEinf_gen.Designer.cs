@@ -261,6 +261,7 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
             // undo of the last insertion, moved over the tab header by InitializeForm
             applyButton3 = Knopf("", Resources.undo);
             applyButton3.Enabled = false;
+            applyButton3.Anchor = AnchorStyles.Right;
             applyButton3.Click += OnRemoveInsertionClick;
             toolTip.SetToolTip(applyButton3, Translator.Translate("Letzte Einfügung entfernen"));
 
@@ -316,7 +317,6 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
             actionButton.Click += OnExpandToggleClick;
             okButton = Knopf("OK");
             okButton.Click += OnCloseClick;
-            applyButton3.Margin = new Padding(3);
             enterButton = Knopf("", Resources.ok);
             enterButton.Visible = false;
             helpFlow.Controls.AddRange(new Control[] { okButton, actionButton, enterButton, statusLabel });
