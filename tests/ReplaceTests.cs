@@ -207,7 +207,7 @@ public class ReplaceTests : IDisposable
         var asm = Assembly("Baugruppe", welle, Part("Mutter"));
         app.Documents.Open(asm.FullFileName);
         UseConfiguration();
-        app.CommandManager.ControlDefinitions.AddButtonDefinition("KomponenteErsetzenMehrfach", "IT2025_KOMPONENTEERSETZENMEHRFACH", CommandTypesEnum.kShapeEditCmdType);
+        app.CommandManager.ControlDefinitions.AddButtonDefinition("MultiReplaceButton", "IT2025_MULTIREPLACEBUTTON", CommandTypesEnum.kShapeEditCmdType);
         var rules = PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor.NeueRegeltabelle();
         rules.Rows.Add("*-neu", Path.Combine(dir, "neu"), "", "Part Number", "", "");
         string file = Path.Combine(dir, "regeln.xlsx");

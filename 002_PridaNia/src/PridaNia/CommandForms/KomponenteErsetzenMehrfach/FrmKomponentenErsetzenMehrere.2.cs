@@ -69,6 +69,9 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
             // x 600.
             MinimumSize = new Size(1000, 600);
             this.Size = Settings.Default.KompErsetzMehrfach_LetzteSize;
+            // Mono does not raise a smaller size to MinimumSize: the stored "0, 0" of a first
+            // start would leave the window 2 pixels wide.
+            this.Size = new Size(Math.Max(Width, MinimumSize.Width), Math.Max(Height, MinimumSize.Height));
             this.ApplyButton.Visible = false;
 
             // Aktuell genutztes Regelwerk anzeigen

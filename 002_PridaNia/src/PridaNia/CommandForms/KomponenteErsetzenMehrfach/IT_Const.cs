@@ -8,10 +8,10 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
     {
         /// <summary>
         /// Internal name of the command's button: the name CommandDefinition builds from the
-        /// display name "KomponenteErsetzenMehrfach", so a command defined with that display name
-        /// is found in ControlDefinitions under it.
+        /// display name MultiReplaceButton defines its command with, so the button is found in
+        /// ControlDefinitions under it.
         /// </summary>
-        public static readonly string KomponenteErsetzenMehrfach_Const = CommandDefinition.BuildInternalName("KomponenteErsetzenMehrfach");
+        public static readonly string KomponenteErsetzenMehrfach_Const = CommandDefinition.BuildInternalName(nameof(MultiReplaceButton));
 
         public const string KomponenteErsetzenMehrfach_Hilfe = "KomponenteErsetzenMehrfach";
 

@@ -532,6 +532,9 @@ namespace PridaNia.CommandForms.ReferenzAustauschen
 
             this.Location = Point;
             this.Size = PridaNia.Properties.Settings.Default.ReferenzAustauschen_LetzteSize;
+            // Mono does not raise a smaller size to MinimumSize: the stored "0, 0" of a first
+            // start would leave the window 2 pixels wide.
+            this.Size = new System.Drawing.Size(Math.Max(Width, MinimumSize.Width), Math.Max(Height, MinimumSize.Height));
 
             if (oApp.Documents.Count == 0)
             {
