@@ -36,7 +36,7 @@ public partial class FrmStücklisteXT : SfForm
         {
             // Everything before the first "ORDER BY" is the filter and the rest is the sort part.
             // The check is case-sensitive because it runs on sql, not on the upper-cased copy.
-            sortarg = sql.Substring(sql.IndexOf(@"ORDER BY") + 5);
+            sortarg = sql.Substring(sql.IndexOf(@"ORDER BY") + @"ORDER BY".Length);
             sql = sql.Substring(0, sql.IndexOf(@"ORDER BY"));
             sortarg = sortarg.Replace(@"ASC", "");
             sortarg = sortarg.Replace(@"DESC DESC", @"DESC");

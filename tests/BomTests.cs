@@ -1,0 +1,132 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Inventor;
+using PridaNia.CommandForms.StücklisteXT;
+using Xunit;
+
+/// <summary>
+/// Bill of materials: the export dialog's build and CSV export (R12), the BOM table the add-in
+/// stores in an assembly when it is saved (E4), and the row-filter preset syntax.
+/// </summary>
+public class BomTests
+{
+    const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+    static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+
+    static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
+
+    /// <summary>
+    /// Two parts (one placed twice) in an assembly, written as stand-in documents.
+    /// </summary>
+    static string WriteAssembly(string dir)
+    {
+        System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Welle.ipt"), "<InventorDocument Type=\"Part\"><PropertySet Name=\"Design Tracking Properties\"><Property Name=\"Part Number\">W-100</Property></PropertySet><PropertySet Name=\"Inventor User Defined Properties\"><Property Name=\"Lieferant\">ACME</Property></PropertySet></InventorDocument>");
+        System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Flansch.ipt"), "<InventorDocument Type=\"Part\"><PropertySet Name=\"Design Tracking Properties\"><Property Name=\"Part Number\">F-200</Property></PropertySet></InventorDocument>");
+        string asm = System.IO.Path.Combine(dir, "Baugruppe.iam");
+        System.IO.File.WriteAllText(asm, "<InventorDocument Type=\"Assembly\"><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /><Occurrence Name=\"Welle:2\" File=\"Welle.ipt\" /><Occurrence Name=\"Flansch:1\" File=\"Flansch.ipt\" /></InventorDocument>");
+        return asm;
+    }
+
+    static string NewDir()
+    {
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "BomTests_" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        return dir;
+    }
+
+    [Fact]
+    public void BomExport_BuildsThePartsListOfTheAssemblyAndWritesItAsCsv()
+    {
+        string dir = NewDir();
+        try
+        {
+            var app = new Inventor.Application();
+            app.Documents.Open(WriteAssembly(dir));
+            // Started like the automation method: with a configuration name, so no question is asked.
+            using var form = new FrmStücklisteXT(app, "Automatik");
+            // Column configuration: source, column name, type, Excel column.
+            var spalten = new DataTable();
+            spalten.Columns.Add("Def_Quelle_Def");
+            spalten.Columns.Add(StringTable(130791));
+            spalten.Columns.Add("Def_Typ_Def");
+            spalten.Columns.Add("strColumnNameColumnText");
+            spalten.Rows.Add("ItemNumber", "Pos", "", "A");
+            spalten.Rows.Add("Part Number", "Teilenummer", "", "B");
+            spalten.Rows.Add("ItemQuantity", "Menge", "Ganze_Zahl", "C");
+            spalten.Rows.Add("{Lieferant}", "Lieferant", "", "D");
+            Field<DataGridView>(form, "sourceGrid").DataSource = spalten;
+            Field<ComboBox>(form, "ModeComboBox").SelectedIndex = 1;
+            Field<Syncfusion.Windows.Forms.Tools.CheckBoxAdv>(form, "CsvExportCheck").Checked = true;
+            Field<Syncfusion.Windows.Forms.Tools.CheckBoxAdv>(form, "ExcelExportCheck").Checked = false;
+            Field<Syncfusion.Windows.Forms.Tools.CheckBoxAdv>(form, "CsvTitleRowCheck").Checked = true;
+            Field<System.Windows.Forms.TextBox>(form, "SourcePathBox").Text = System.IO.Path.Combine(dir, "out", "Stueckliste.xlsx");
+
+            Call(form, "OnColumnRemoveClick", form, EventArgs.Empty);
+            Call(form, "ExportBom", form, EventArgs.Empty);
+
+            string[] zeilen = System.IO.File.ReadAllLines(Directory.GetFiles(System.IO.Path.Combine(dir, "out")).Single());
+            string sep = System.Globalization.CultureInfo.CurrentCulture.TextInfo.ListSeparator.Substring(0, 1);
+            Assert.StartsWith(string.Join(sep, "Pos", "Teilenummer", "Menge", "Lieferant"), zeilen[0].TrimStart('\uFEFF'));
+            Assert.StartsWith(string.Join(sep, "1", "W-100", "2", "ACME"), zeilen[1]);
+            Assert.StartsWith(string.Join(sep, "2", "F-200", "1", ""), zeilen[2]);
+            Assert.Equal(3, zeilen.Length);
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
+    public void BomTable_IsStoredInTheAssemblyWhenItIsSaved()
+    {
+        string dir = NewDir();
+        try
+        {
+            var app = new Inventor.Application();
+            var asm = (AssemblyDocument)app.Documents.Open(WriteAssembly(dir));
+            Type handler = typeof(FrmStücklisteXT).Assembly.GetType("DocumentEventHandler2");
+            Activator.CreateInstance(handler, Any, null, new object[] { app }, null);
+
+            asm.Save();
+
+            Assert.True(asm.PropertySets.PropertySetExists("", out PropertySet set));
+            string xml = (string)typeof(FrmStücklisteXT).Assembly.GetType("BomTableBuilder").GetMethod("DecompressFromBase64").Invoke(null, new object[] { (string)set["DataTable"].Value });
+            var table = new DataTable();
+            table.ReadXml(new StringReader(xml));
+            Assert.Equal(new[] { "", "Welle:1", "Welle:2", "Flansch:1" }, table.Rows.Cast<DataRow>().Select(r => r["PartName"].ToString()));
+            Assert.Equal("W-100", table.Rows[2]["Part Number"]);
+            Assert.Equal("ACME", table.Rows[1]["Lieferant"]);
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
+
+    [Theory]
+    [InlineData("[Menge] > 1 ORDER BY [Pos] DESC", "[Menge] > 1", "[Pos] DESC")]
+    [InlineData("[Teilenummer] LIKE 'W@' ORDER BY [Pos] ASC", "[Teilenummer] LIKE 'W*'", "[Pos]")]
+    [InlineData("[Menge] > 1", "[Menge] > 1", "")]
+    public void RowFilterPreset_IsSplitIntoFilterAndSortAtOrderBy(string preset, string filter, string sort)
+    {
+        var args = new object[] { preset, null, null };
+        typeof(FrmStücklisteXT).GetMethod("ParseFilterExpression", Any).Invoke(null, args);
+        Assert.Equal(filter, args[1]);
+        Assert.Equal(sort, args[2]);
+        // The parts apply to a table as they are.
+        var table = new DataTable();
+        table.Columns.Add("Pos", typeof(int));
+        table.Columns.Add("Menge", typeof(double));
+        table.Columns.Add("Teilenummer");
+        table.DefaultView.RowFilter = (string)args[1];
+        table.DefaultView.Sort = (string)args[2];
+    }
+
+    static string StringTable(int key) => (string)typeof(FrmStücklisteXT).Assembly.GetType("StringTable").GetMethod("hvk").Invoke(null, new object[] { key });
+}
