@@ -269,6 +269,7 @@ internal static class Persistence
                     var def = dwg.SymbolDefinitions.FirstOrDefault(d => d.Name == (string)y.Attribute("Definition")); if (def == null) continue;
                     var sym = s.SketchedSymbols.Add(def, new Point2d { X = (double?)y.Attribute("X") ?? 0, Y = (double?)y.Attribute("Y") ?? 0 }); Get(y, sym, doc); ReadAttributeSets(y, sym.AttributeSets);
                 }
+                foreach (var d in e.Elements("Dimension")) { var dim = new LinearGeneralDimension(); dim.Text.Text = (string)d.Attribute("Text") ?? ""; dim.Text.FormattedText = (string)d.Attribute("FormattedText") ?? "<DimensionValue/>"; s.DrawingDimensions.List.Add(dim); }
                 foreach (var y in e.Elements("SurfaceTextureSymbol")) { var sym = s.SurfaceTextureSymbols.Add(new ObjectCollection(new object[] { new Point2d { X = (double?)y.Attribute("X") ?? 0, Y = (double?)y.Attribute("Y") ?? 0 } }), null); Get(y, sym, doc); ReadAttributeSets(y, sym.AttributeSets); }
                 foreach (var y in e.Elements("Dimension")) { var d = new DrawingDimension { ModelValue = (double?)y.Attribute("ModelValue") ?? 0 }; var tt = (string)y.Attribute("ToleranceType"); if (tt != null) d.Tolerance.SetToFits((ToleranceTypeEnum)Enum.Parse(typeof(ToleranceTypeEnum), tt), (string)y.Attribute("HoleTolerance"), (string)y.Attribute("ShaftTolerance")); s.DrawingDimensions.List.Add(d); }
                 foreach (var y in e.Elements("CustomTable")) { var cells = y.Elements("Cell").Select(c => c.Value).ToArray(); int cols = (int?)y.Attribute("Columns") ?? 1; s.CustomTables.Add((string)y.Attribute("Title"), new Point2d { X = (double?)y.Attribute("X") ?? 0, Y = (double?)y.Attribute("Y") ?? 0 }, cols, cells.Length / Math.Max(cols, 1), y.Elements("ColumnTitle").Select(c => c.Value).ToArray(), cells); }
@@ -314,7 +315,7 @@ internal static class Persistence
         switch (geometry)
         {
             case Face f: return new FaceProxy { ContainingOccurrence = occ, NativeObject = f, Geometry = f.Geometry, Parent = f.Parent };
-            case Edge e: return new EdgeProxy { ContainingOccurrence = occ, NativeObject = e, Geometry = e.Geometry, Parent = e.Parent };
+            case Edge e: return new EdgeProxy { ContainingOccurrence = occ, NativeObject = e, Geometry = e.Geometry, Parent = e.Parent is SurfaceBody body ? MakeProxy(body, occ) : e.Parent, TransientKey = e.TransientKey };
             case WorkPlane w: return new WorkPlaneProxy { ContainingOccurrence = occ, NativeObject = w, Name = w.Name, Definition = w.Definition, Plane = w.Plane };
             case WorkAxis w: return new WorkAxisProxy { ContainingOccurrence = occ, NativeObject = w, Name = w.Name, Line = w.Line };
             case WorkPoint w: return new WorkPointProxy { ContainingOccurrence = occ, NativeObject = w, Name = w.Name, Point = w.Point.Copy() };
