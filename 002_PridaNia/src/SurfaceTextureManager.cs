@@ -247,12 +247,11 @@ internal class SurfaceTextureManager
     internal void ReplaceWithGeneralNote(SurfaceTextureSymbol allgemeineAngabe)
     {
         // The transaction groups all additions and deletions into one undo step. It is started
-        // before the drawing-document check, so when that check returns early the transaction is
-        // never ended.
-        Transaction rt = inventorApp.TransactionManager.StartTransaction(inventorApp.ActiveDocument, "InventorTools Transaction");
+        // after the drawing-document check, so an early return leaves no transaction open.
         DrawingDocument oDrawDoc = inventorApp.ActiveDocument as DrawingDocument;
         if (oDrawDoc == null)
             return;
+        Transaction rt = inventorApp.TransactionManager.StartTransaction(inventorApp.ActiveDocument, "InventorTools Transaction");
 
         try
         {
