@@ -77,8 +77,8 @@ namespace PridaNia.CommandForms
             inventorApp = application;
             InitializeComponent();
             // GWL_HWNDPARENT sets Inventor's main window as the owner, so this dialog stays above
-            // it.
-            SetWindowLong(Handle, GWL_HWNDPARENT, inventorApp.MainFrameHWND);
+            // it (through the shared helper, which does it with Windows Forms).
+            CommonLib.User32DllHelper.SetWindowLongPtr64(Handle, CommonLib.User32DllHelper.GWLParameter.GWL_HWNDPARENT, inventorApp.MainFrameHWND);
             // A stored position is used only when both coordinates are positive. Zero or negative
             // values keep the designer's centred start position.
             if (PridaNia.Properties.Settings.Default.BenutzerOberfl_LetztePos.IsEmpty == false)
