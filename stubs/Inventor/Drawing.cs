@@ -114,7 +114,9 @@ public class DrawingView
     public string ActiveModelState { get; set; } = "[Primary]";
     public DocumentDescriptor ReferencedDocumentDescriptor => string.IsNullOrEmpty(FileName) ? null : new DocumentDescriptor(Sheet.Doc, Sheet.Doc.App.Documents.Reference(FileName, Sheet.Doc));
     public ReferencedFileDescriptor ReferencedFile => string.IsNullOrEmpty(FileName) ? null : new ReferencedFileDescriptor(Sheet.Doc, ReferencedDocumentDescriptor.ReferencedDocument.FullFileName);
-    public DrawingCurvesEnumerator get_DrawingCurves(object ModelObject = null) => new DrawingCurvesEnumerator(Curves.Where(c => ModelObject == null || c.ModelGeometry == ModelObject || (ModelObject is ComponentOccurrence o && c.Occurrence == o)));
+    // A view of an assembly shows (at least) one curve of each of its occurrences.
+    void ModelCurves() { if (Curves.Count == 0 && ReferencedDocumentDescriptor?.ReferencedDocument is AssemblyDocument a) Curves.AddRange(a.ComponentDefinition.Occurrences.List.Select(o => new DrawingCurve { Occurrence = o })); }
+    public DrawingCurvesEnumerator get_DrawingCurves(object ModelObject = null) { ModelCurves(); return new DrawingCurvesEnumerator(Curves.Where(c => ModelObject == null || c.ModelGeometry == ModelObject || (ModelObject is ComponentOccurrence o && c.Occurrence == o))); }
     public IndexedProperty<object, DrawingCurvesEnumerator> DrawingCurves => new IndexedProperty<object, DrawingCurvesEnumerator>(get_DrawingCurves);
     public AttributeSets AttributeSets { get; } = new AttributeSets();
     public void Delete() { Sheet.DrawingViews.List.Remove(this); Sheet.Doc.Dirty = true; }
