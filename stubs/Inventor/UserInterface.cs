@@ -223,10 +223,14 @@ public class InteractionEvents
     public bool SelectionActive { get; set; } = true;
     public bool InteractionDisabled { get; set; }
     public event InteractionEventsSink_OnTerminateEventHandler OnTerminate;
+    // A pending pick (CommandManager.PendingPicks) is one pick of the user, else the select set is
+    // taken; with nothing to pick the user ends the interaction (OnTerminate).
     public void Start()
     {
-        var picked = app.ActiveDocument?.SelectSet.List.ToList() ?? new List<object>();
+        var picks = app.CommandManager.PendingPicks;
+        var picked = picks.Count > 0 ? new List<object> { picks.Dequeue() } : app.ActiveDocument?.SelectSet.List.ToList() ?? new List<object>();
         if (SelectionActive && picked.Count > 0) SelectEvents.Fire(picked);
+        else if (picked.Count == 0) OnTerminate?.Invoke();
     }
     public void Stop() => OnTerminate?.Invoke();
     public void SetCursor(CursorTypeEnum CursorType, object CursorData = null, object HotSpotX = null, object HotSpotY = null) { }
