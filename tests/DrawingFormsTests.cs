@@ -43,4 +43,35 @@ public class DrawingFormsTests
         Assert.Equal("Verdeckt", view.get_DrawingCurves(occurrences[2]).Cast<DrawingCurve>().Single().Segments[1].Layer.Name);
         Assert.Null(view.get_DrawingCurves(occurrences[1]).Cast<DrawingCurve>().Single().Segments[1].Layer);
     }
+
+    [Fact]
+    public void TheChosenFavouriteIsAppliedToEachPickedDimensionUntilNoneIsPicked()
+    {
+        Inventor.Application app = HoleFavouritesTests.Setup();
+        string S(int key) => UiAddIn.S(key);
+        // The favourites list the dialog keeps (its file name comes from the translation table).
+        var favourites = new System.Data.DataTable("Favoriten");
+        foreach (string column in new[] { S(133811), "Text", S(178113), S(177931), S(182816), "Textausrichtung", S(183059) })
+            favourites.Columns.Add(column, typeof(string));
+        favourites.Rows.Add("", "Passung", "", "", "", "", "Fav");
+        favourites.WriteXml(FendaDor.Configuration.ConfigurationPathLocalized + "\\" + IT2023Translate.Translator.Translate("\u2311\u00fc\u255a\u2554", 10700) + "_Table.xml", System.Data.XmlWriteMode.WriteSchema);
+        string file = Path.Combine(Path.GetTempPath(), "DrawingFormsTests-" + Guid.NewGuid().ToString("N") + ".idw");
+        System.IO.File.WriteAllText(file, "<InventorDocument Type=\"Drawing\"><Sheet Active=\"true\"><Dimension ModelValue=\"2\" /><Dimension ModelValue=\"3\" /></Sheet></InventorDocument>");
+        var drawing = (DrawingDocument)app.Documents.Open(file);
+        DrawingDimension picked = drawing.ActiveSheet.DrawingDimensions[2];
+        app.CommandManager.PendingPicks.Enqueue(picked);
+
+        // Picking starts when the dialog shows; the user has chosen the favourite by then.
+        var frm = new PridaNia.CommandForms.BemFavoriten.FrmBemFav(app);
+        frm.Load += (s, e) =>
+        {
+            Find<ListView>(frm, "LViewProperties").Items[0].Selected = true;
+            Find<System.Windows.Forms.TextBox>(frm, "TexBoxDimensionsPrt").Text = "Passung";
+        };
+        frm.Show();
+
+        Assert.Equal("Passung" + S(84081), picked.Text.FormattedText);
+        Assert.Equal("<DimensionValue/>", drawing.ActiveSheet.DrawingDimensions[1].Text.FormattedText);
+        Assert.True(frm.IsDisposed || !frm.Visible);
+    }
 }
