@@ -1,6 +1,3 @@
-// SurfaceTextureCommand names the message texts without a class (kExactlyOneElementMustBePreSelected,
-// kFunctionNoAvailable), so the constants are imported for every file.
-global using static IT2023OberflächenbearbeitungHinweisBearbeiten;
 
 /// <summary>
 /// Names shared by SurfaceTextureCommand and SurfaceTextureManager: the attribute set that marks a
