@@ -1,4 +1,3 @@
-
 /// <summary>
 /// Names shared by SurfaceTextureCommand and SurfaceTextureManager: the attribute set that marks a
 /// surface texture symbol as the add-in's, and its key that marks a symbol shown inside the general
