@@ -7,6 +7,12 @@ internal class BomXtCommand : RibbonButtonManager
 {
     private CommandDefinition sCmdTo;
 
+    public BomXtCommand()
+    {
+        sCmdTo = DefineCommand(nameof(BomXtCommand), "Properties", AssemblyRibbon);
+        CreateButton(sCmdTo, BillOfMaterialDialog_OnExecute, BillOfMaterialOpenDialog_OnExecute);
+    }
+
     //----------------------------------------------------------------------------
     // BillOfMaterialDialog
     private void BillOfMaterialDialog_OnExecute(NameValueMap Context)

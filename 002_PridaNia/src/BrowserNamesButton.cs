@@ -21,6 +21,12 @@ internal class BrowserNamesButton : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public BrowserNamesButton()
+    {
+        commandDefinition = DefineCommand(nameof(BrowserNamesButton), "Assembly", AssemblyRibbon);
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

@@ -9,6 +9,12 @@ internal class PrintToolsCommand : RibbonButtonManager
 {
     private CommandDefinition _commandDefinition;
 
+    public PrintToolsCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(PrintToolsCommand), "Print", DrawingRibbon);
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
+    }
+
     /// <summary>
     /// Führt den Druckvorgang aus
     /// </summary>
@@ -40,6 +46,12 @@ internal class PrintToolsThirdCommand : RibbonButtonManager
 {
     private readonly CommandDefinition _commandDefinition;
 
+    public PrintToolsThirdCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(PrintToolsThirdCommand), "Print", DrawingRibbon);
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
+    }
+
     /// <summary>
     /// Führt den Druckvorgang aus
     /// </summary>
@@ -69,6 +81,12 @@ internal class PrintToolsFourthCommand : RibbonButtonManager
 {
     private readonly CommandDefinition _commandDefinition;
 
+    public PrintToolsFourthCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(PrintToolsFourthCommand), "Print", DrawingRibbon);
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
+    }
+
     /// <summary>
     /// Führt den Druckvorgang aus
     /// </summary>
@@ -97,6 +115,12 @@ internal class PrintToolsFourthCommand : RibbonButtonManager
 internal class PrintToolsFifthCommand : RibbonButtonManager
 {
     private readonly CommandDefinition _commandDefinition;
+
+    public PrintToolsFifthCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(PrintToolsFifthCommand), "Print", DrawingRibbon);
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
+    }
 
     /// <summary>
     /// Führt den Druckvorgang aus

@@ -10,6 +10,12 @@ internal class EmptyCommandOne : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     private MiniToolbarController? miniToolbar;
 
+    public EmptyCommandOne()
+    {
+        commandDefinition = DefineCommand(nameof(EmptyCommandOne), "BrowserFolders", AssemblyRibbon);
+        CreateButton(commandDefinition, OnExecute, OnHelp);
+    }
+
     private void OnExecute(NameValueMap Context)
     {
     }

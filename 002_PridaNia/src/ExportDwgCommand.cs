@@ -9,6 +9,12 @@ internal class ExportDwgCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public ExportDwgCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ExportDwgCommand), "Export", DocumentRibbons);
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

@@ -9,6 +9,12 @@ internal class ExportDxfCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public ExportDxfCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ExportDxfCommand), "Export", DocumentRibbons);
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

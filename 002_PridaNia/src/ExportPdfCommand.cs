@@ -9,6 +9,12 @@ internal class ExportPdfCommand : RibbonButtonManager
 {
 	private readonly CommandDefinition commandDefinition;
 
+	public ExportPdfCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ExportPdfCommand), "Export", DocumentRibbons);
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

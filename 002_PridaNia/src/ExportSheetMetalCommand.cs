@@ -10,6 +10,12 @@ internal class ExportSheetMetalCommand : RibbonButtonManager
 {
 	private CommandDefinition commandDefinition;
 
+	public ExportSheetMetalCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ExportSheetMetalCommand), "Export", PartRibbon);
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

@@ -24,6 +24,14 @@ internal class FitListButton : RibbonButtonManager
     private CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public FitListButton()
+    {
+        commandDefinition = DefineCommand(nameof(FitListButton), "Drawing", DrawingRibbon);
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
+        applicationEvents = InventorApplication.ApplicationEvents;
+        applicationEvents.OnSaveDocument += ApplicationEvents_OnSaveDocument;
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

@@ -8,6 +8,12 @@ internal class HoleColorCommand : RibbonButtonManager
 {
 	private CommandDefinition commandDefinition;
 
+	public HoleColorCommand()
+	{
+		commandDefinition = DefineCommand(nameof(HoleColorCommand), "Part", PartRibbon);
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.CloseActiveForm();

@@ -18,6 +18,12 @@ internal class MultiExportButton : RibbonButtonManager
     private readonly CommandDefinition commandDefinition;
     #region Befehlsablauf
 
+    public MultiExportButton()
+    {
+        commandDefinition = DefineCommand(nameof(MultiExportButton), "Export", AllRibbons);
+        CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
+    }
+
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         CommandCatalog.ua();

@@ -9,6 +9,12 @@ internal class PrintToolsSecondCommand : RibbonButtonManager
 {
     private readonly CommandDefinition _commandDefinition;
 
+    public PrintToolsSecondCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(PrintToolsSecondCommand), "Print", DrawingRibbon);
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
+    }
+
     /// <summary>
     /// Führt den Druckvorgang aus
     /// </summary>

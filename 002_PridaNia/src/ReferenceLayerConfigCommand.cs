@@ -10,6 +10,12 @@ internal class ReferenceLayerConfigCommand : RibbonButtonManager
 {
 	private CommandDefinition commandDefinition;
 
+	public ReferenceLayerConfigCommand()
+	{
+		commandDefinition = DefineCommand(nameof(ReferenceLayerConfigCommand), "Drawing", DrawingRibbon);
+		CreateButton(commandDefinition, OnExecute, OnHelp);
+	}
+
 	private void OnExecute(NameValueMap Context)
 	{
 		RibbonButtonManager.CommandCatalog.ShowForm(new FrmReferenzLayerKonfig(RibbonButtonManager.InventorApplication));

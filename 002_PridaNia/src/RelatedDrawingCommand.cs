@@ -7,6 +7,13 @@ internal class RelatedDrawingCommand : RibbonButtonManager
 {
     private readonly CommandDefinition sCmdTo;
 
+    public RelatedDrawingCommand()
+    {
+        sCmdTo = DefineCommand(nameof(RelatedDrawingCommand), "Files", ModelRibbons);
+        CreateButton(sCmdTo, BasicEnvironmentOpenDrafting_OnExecute, BasicEnvironmentOpenDraftingOpenDialog_OnExecute);
+        InventorApplication.ApplicationEvents.OnApplicationOptionChange += CheckEnvironment;
+    }
+
     //----------------------------------------------------------------------------
     // CheckEnvironment
     private void CheckEnvironment(EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)

@@ -8,6 +8,12 @@ internal class SaveAsIdwCommand : RibbonButtonManager
 {
     private CommandDefinition sCmdTo;
 
+    public SaveAsIdwCommand()
+    {
+        sCmdTo = DefineCommand(nameof(SaveAsIdwCommand), "Files", ModelRibbons);
+        CreateButton(sCmdTo, DrawingAndModelUpdateDialog_OnExecute, DrawingAndModelUpdateOpenDialog_OnExecute);
+    }
+
     //----------------------------------------------------------------------------
     // DrawingAndModelUpdateDialog
     private void DrawingAndModelUpdateDialog_OnExecute(NameValueMap Context)

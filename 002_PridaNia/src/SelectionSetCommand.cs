@@ -7,6 +7,12 @@ internal class SelectionSetCommand : RibbonButtonManager
 {
     private CommandDefinition _commandDefinition;
 
+    public SelectionSetCommand()
+    {
+        _commandDefinition = DefineCommand(nameof(SelectionSetCommand), "Assembly", AssemblyRibbon);
+        CreateButton(_commandDefinition, Internal_OnExecute, Internal_OnHelp);
+    }
+
     /// <summary>
     /// Öffnet das "Auswahlsatz"-Formular
     /// </summary>

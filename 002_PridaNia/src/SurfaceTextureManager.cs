@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Syncfusion.Windows.Forms;
+using View = Inventor.View;
 
 /// <summary>
 /// Diese Manager-Klasse kümmert sich um alle Eigenschaften der Allgemeinen Oberflächenangaben in Inventor-Zeichnungen.
@@ -31,6 +32,28 @@ internal class SurfaceTextureManager
     {
         inventorApp = inventorApplication;
         transientGeometry = inventorApp.TransientGeometry;
+        userInputEvents = inventorApp.CommandManager.UserInputEvents;
+        userInputEvents.OnActivateCommand += OnActivateCommand;
+        userInputEvents.OnTerminateCommand += OnTerminateCommand;
+        userInputEvents.OnDrag += OnDrag;
+        applicationEvents = inventorApp.ApplicationEvents;
+        applicationEvents.OnActivateDocument += OnActivateDocument;
+        refreshTimer.Tick += OnRefreshTimerTick;
+    }
+
+    /// <summary>
+    /// Die Änderungsereignisse kommen vom aktiven Dokument, daher folgt documentEvents dem zuletzt
+    /// aktivierten Dokument.
+    /// </summary>
+    private void OnActivateDocument(_Document DocumentObject, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)
+    {
+        if (BeforeOrAfter == EventTimingEnum.kAfter)
+        {
+            if (documentEvents != null) documentEvents.OnChange -= OnDocumentChange;
+            documentEvents = ((Document)DocumentObject).DocumentEvents;
+            documentEvents.OnChange += OnDocumentChange;
+        }
+        HandlingCode = HandlingCodeEnum.kEventNotHandled;
     }
 
     /// <summary>
@@ -224,12 +247,11 @@ internal class SurfaceTextureManager
     internal void ReplaceWithGeneralNote(SurfaceTextureSymbol allgemeineAngabe)
     {
         // The transaction groups all additions and deletions into one undo step. It is started
-        // before the drawing-document check, so when that check returns early the transaction is
-        // never ended.
-        Transaction rt = inventorApp.TransactionManager.StartTransaction(inventorApp.ActiveDocument, "InventorTools Transaction");
+        // after the drawing-document check, so an early return leaves no transaction open.
         DrawingDocument oDrawDoc = inventorApp.ActiveDocument as DrawingDocument;
         if (oDrawDoc == null)
             return;
+        Transaction rt = inventorApp.TransactionManager.StartTransaction(inventorApp.ActiveDocument, "InventorTools Transaction");
 
         try
         {

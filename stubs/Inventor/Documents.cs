@@ -15,7 +15,7 @@ public class Documents : HostCollection<Document>
     public DocumentsEnumerator VisibleDocuments => new DocumentsEnumerator(List.Where(d => d.Visible));
     public Document get_ItemByName(string FullDocumentName) => List.FirstOrDefault(d => Same(d.FullDocumentName, FullDocumentName) || Same(d.FullFileName, FullDocumentName)) ?? throw new ArgumentException("Document not open: " + FullDocumentName);
     public IndexedProperty<string, Document> ItemByName => new IndexedProperty<string, Document>(get_ItemByName);
-    internal static bool Same(string a, string b) => a != null && b != null && string.Equals(Path.GetFullPath(a), Path.GetFullPath(b), StringComparison.OrdinalIgnoreCase);
+    internal static bool Same(string a, string b) => !string.IsNullOrEmpty(a) && !string.IsNullOrEmpty(b) && string.Equals(Path.GetFullPath(a), Path.GetFullPath(b), StringComparison.OrdinalIgnoreCase);
     public Document Add(DocumentTypeEnum DocumentType, string TemplateFileName = "", bool CreateVisible = true)
     {
         var d = !string.IsNullOrEmpty(TemplateFileName) && System.IO.File.Exists(TemplateFileName) ? Persistence.Load(app, TemplateFileName) : Document.Create(app, DocumentType);
@@ -73,6 +73,7 @@ public class _Document
     public bool DisplayNameOverridden { get; set; }
     public string SubType { get; set; } = "";
     public string InternalName { get; set; } = "{" + Guid.NewGuid().ToString().ToUpper() + "}";
+    public string GetCustomPartName { get; set; } = "";
     public string RevisionId { get; set; } = "";
     public bool Dirty { get; set; }
     public bool Visible { get; internal set; } = true;
@@ -387,8 +388,12 @@ public class ModelState
     public void Activate() => owner.ActiveModelState = this;
     public void Delete() { if (owner.ActiveModelState == this) owner.ActiveModelState = owner.List[0]; owner.List.Remove(this); }
 }
+public class AssetValue { public string Name { get; set; } }
+public class ColorAssetValue : AssetValue { public Color Value { get; set; } }
 public class Asset
 {
+    private readonly Dictionary<string, AssetValue> values = new Dictionary<string, AssetValue>();
+    public AssetValue this[string Name] => values.TryGetValue(Name, out var v) ? v : values[Name] = new ColorAssetValue { Name = Name, Value = new Color() };
     public string Name { get; set; }
     public string DisplayName { get; set; }
     public string CategoryName { get; set; } = "";
@@ -475,6 +480,7 @@ public class DocumentEvents
 {
     public event DocumentEventsSink_OnEventHandler OnSave, OnClose, OnActivate, OnDeactivate;
     public event DocumentEventsSink_OnChangeEventHandler OnChange;
+    public event DocumentEventsSink_OnEventHandler OnChangeSelectSet;
     internal bool Fire(string name, EventTimingEnum t) { var h = name == "Save" ? OnSave : OnClose; var c = HandlingCodeEnum.kEventNotHandled; h?.Invoke(t, new NameValueMap(), out c); return c != HandlingCodeEnum.kEventCanceled; }
     internal void FireChange(CommandTypesEnum reason) { foreach (var t in new[] { EventTimingEnum.kBefore, EventTimingEnum.kAfter }) OnChange?.Invoke(reason, t, new NameValueMap(), out _); }
 }

@@ -68,6 +68,7 @@ public class Sheet
     public SurfaceTextureSymbols SurfaceTextureSymbols { get; }
     public DrawingNotes DrawingNotes { get; } = new DrawingNotes();
     public DrawingDimensions DrawingDimensions { get; } = new DrawingDimensions();
+    CustomTables customTables; public CustomTables CustomTables => customTables ??= new CustomTables(this);
     public HostCollection<DrawingCurve> DrawingCurves => new HostCollection<DrawingCurve>(DrawingViews.List.SelectMany(v => v.Curves));
     public void Activate() { Doc.ActiveSheet = this; }
     public void Delete(bool RetainDependentViews = false) => Doc.Sheets.List.Remove(this);
@@ -113,7 +114,9 @@ public class DrawingView
     public string ActiveModelState { get; set; } = "[Primary]";
     public DocumentDescriptor ReferencedDocumentDescriptor => string.IsNullOrEmpty(FileName) ? null : new DocumentDescriptor(Sheet.Doc, Sheet.Doc.App.Documents.Reference(FileName, Sheet.Doc));
     public ReferencedFileDescriptor ReferencedFile => string.IsNullOrEmpty(FileName) ? null : new ReferencedFileDescriptor(Sheet.Doc, ReferencedDocumentDescriptor.ReferencedDocument.FullFileName);
-    public DrawingCurvesEnumerator get_DrawingCurves(object ModelObject = null) => new DrawingCurvesEnumerator(Curves.Where(c => ModelObject == null || c.ModelGeometry == ModelObject || (ModelObject is ComponentOccurrence o && c.Occurrence == o)));
+    // A view of an assembly shows (at least) one curve of each of its occurrences.
+    void ModelCurves() { if (Curves.Count == 0 && ReferencedDocumentDescriptor?.ReferencedDocument is AssemblyDocument a) Curves.AddRange(a.ComponentDefinition.Occurrences.List.Select(o => new DrawingCurve { Occurrence = o })); }
+    public DrawingCurvesEnumerator get_DrawingCurves(object ModelObject = null) { ModelCurves(); return new DrawingCurvesEnumerator(Curves.Where(c => ModelObject == null || c.ModelGeometry == ModelObject || (ModelObject is ComponentOccurrence o && c.Occurrence == o))); }
     public IndexedProperty<object, DrawingCurvesEnumerator> DrawingCurves => new IndexedProperty<object, DrawingCurvesEnumerator>(get_DrawingCurves);
     public AttributeSets AttributeSets { get; } = new AttributeSets();
     public void Delete() { Sheet.DrawingViews.List.Remove(this); Sheet.Doc.Dirty = true; }
@@ -244,8 +247,8 @@ public class SurfaceTextureSymbols : HostCollection<SurfaceTextureSymbol>
     public SurfaceTextureSymbol Add(object Points, object SurfaceTextureType, bool ForceTail = false, bool Majority = false, bool AllAroundSymbol = false, string MaximumRoughness = "", string MinimumRoughness = "", string ProductionMethod = "", string AdditionalProductionMethod = "", string SamplingLength = "", string AdditionalSamplingLength = "", object LayDirection = null, string MachiningAllowance = "", string AdditionalRoughness = "", string SurfaceWaviness = "", SurfaceTextureStyle Style = null, Layer Layer = null)
     {
         var first = (Points as ObjectCollection)?.FirstOrDefault();
-        var s = new SurfaceTextureSymbol(sheet) { SurfaceTextureType = SurfaceTextureType, ForceTail = ForceTail, Majority = Majority, AllAroundSymbol = AllAroundSymbol, MaximumRoughness = MaximumRoughness, MinimumRoughness = MinimumRoughness, ProductionMethod = ProductionMethod, AdditionalProductionMethod = AdditionalProductionMethod, SamplingLength = SamplingLength, AdditionalSamplingLength = AdditionalSamplingLength, LayDirection = LayDirection is LayDirectionTypeEnum l ? l : default, MachiningAllowance = MachiningAllowance, AdditionalRoughness = AdditionalRoughness, SurfaceWaviness = SurfaceWaviness, Style = Style ?? new SurfaceTextureStyle(), Layer = Layer, Position = first as Point2d ?? (first as GeometryIntent)?.PointOnSheet ?? new Point2d() };
-        List.Add(s); sheet.Doc.Dirty = true; return s;
+        var s = new SurfaceTextureSymbol(sheet) { SurfaceTextureType = SurfaceTextureType, ForceTail = ForceTail, Majority = Majority, AllAroundSymbol = AllAroundSymbol, MaximumRoughness = MaximumRoughness, MinimumRoughness = MinimumRoughness, ProductionMethod = ProductionMethod, AdditionalProductionMethod = AdditionalProductionMethod, SamplingLength = SamplingLength, AdditionalSamplingLength = AdditionalSamplingLength, LayDirection = LayDirection is LayDirectionTypeEnum l ? l : default, MachiningAllowance = MachiningAllowance, AdditionalRoughness = AdditionalRoughness, SurfaceWaviness = SurfaceWaviness, Style = Style ?? sheet.Doc.StylesManager.SurfaceTextureStyles[1], Layer = Layer, Position = ((first as Point2d) ?? (first as GeometryIntent)?.PointOnSheet ?? new Point2d()).Copy() };
+        s.Style.InUse = true; List.Add(s); sheet.Doc.Dirty = true; return s;
     }
 }
 public class SurfaceTextureSymbol
@@ -296,6 +299,28 @@ public class GeneralNote
     public void Delete() => owner.List.Remove(this);
 }
 public class DrawingDimensions : HostCollection<DrawingDimension> { }
+public class CustomTables : HostCollection<CustomTable>
+{
+    readonly Sheet sheet;
+    internal CustomTables(Sheet sheet) { this.sheet = sheet; }
+    public CustomTable Add(string Title, Point2d PlacementPoint, int NumberOfColumns, int NumberOfRows, object ColumnTitles, object Contents = null, object ColumnWidths = null, object RowHeights = null, object Reserved = null)
+    {
+        var t = new CustomTable(this) { Title = Title, Position = PlacementPoint.Copy(), ColumnCount = NumberOfColumns, RowCount = NumberOfRows, ColumnTitles = (string[])ColumnTitles, Contents = (string[])Contents ?? new string[NumberOfColumns * NumberOfRows] };
+        List.Add(t); sheet.Doc.Dirty = true; return t;
+    }
+}
+public class CustomTable
+{
+    readonly CustomTables owner;
+    internal CustomTable(CustomTables owner) { this.owner = owner; }
+    public string Title { get; set; }
+    public Point2d Position { get; set; }
+    public int ColumnCount { get; internal set; }
+    public int RowCount { get; internal set; }
+    public string[] ColumnTitles { get; internal set; }
+    public string[] Contents { get; internal set; }
+    public void Delete() => owner.List.Remove(this);
+}
 public class DrawingDimension
 {
     public DimensionText Text { get; } = new DimensionText();
@@ -316,24 +341,25 @@ public class AngularGeneralDimension : DrawingDimension { }
 public class OrdinateDimension : DrawingDimension { public OrdinateDimensionSet OrdinateDimensionSet { get; set; } }
 public class OrdinateDimensionSet { public HostCollection<OrdinateDimension> Members { get; } = new HostCollection<OrdinateDimension>(); }
 public class BaselineDimensionSet { public HostCollection<LinearGeneralDimension> Members { get; } = new HostCollection<LinearGeneralDimension>(); }
-public class TextStyle
+public class Style
 {
     public string Name { get; set; } = "Default";
-    public string Font { get; set; } = "Arial";
-    public double FontSize { get; set; } = 0.35;
     public bool UpToDate { get; set; } = true;
     public bool InUse { get; set; }
     public void UpdateFromGlobal() => UpToDate = true;
 }
-public class TextStylesEnumerator : HostCollection<TextStyle> { internal TextStylesEnumerator() { List.Add(new TextStyle()); } }
-public class Layer
+public class TextStyle : Style
 {
-    public string Name { get; set; }
+    public string Font { get; set; } = "Arial";
+    public double FontSize { get; set; } = 0.35;
+}
+public class TextStylesEnumerator : HostCollection<TextStyle> { internal TextStylesEnumerator() { List.Add(new TextStyle()); } }
+public class Layer : Style
+{
     public Color Color { get; set; } = new Color();
     public LineTypeEnum LineType { get; set; } = LineTypeEnum.kDefaultLineType;
     public double LineWeight { get; set; } = 0.035;
     public bool Visible { get; set; } = true;
-    public bool InUse { get; set; }
     internal HostCollection<Layer> Owner;
     public Layer Copy(string NewName) { var l = new Layer { Name = NewName, Color = Color, LineType = LineType, LineWeight = LineWeight, Owner = Owner }; Owner?.List.Add(l); return l; }
     public void Delete() => Owner?.List.Remove(this);
@@ -346,10 +372,10 @@ public class DrawingStylesManager
     public HostCollection<ObjectDefaultsStyle> ObjectDefaultsStyles { get; } = new HostCollection<ObjectDefaultsStyle>(new[] { new ObjectDefaultsStyle() });
     public HostCollection<SurfaceTextureStyle> SurfaceTextureStyles { get; } = new HostCollection<SurfaceTextureStyle>(new[] { new SurfaceTextureStyle() });
     public ObjectDefaultsStyle ActiveObjectDefaults => ObjectDefaultsStyles[1];
-    public HostCollection<object> Styles => new HostCollection<object>(Layers.Cast<object>().Concat(TextStyles).Concat(ObjectDefaultsStyles).Concat(SurfaceTextureStyles));
+    public HostCollection<Style> Styles => new HostCollection<Style>(Layers.Cast<Style>().Concat(TextStyles).Concat(ObjectDefaultsStyles).Concat(SurfaceTextureStyles));
 }
-public class ObjectDefaultsStyle { public string Name { get; set; } = "Default"; public bool InUse { get; set; } = true; public TextStyle SketchTextStyle { get; set; } = new TextStyle(); }
-public class SurfaceTextureStyle { public string Name { get; set; } = "Default"; public bool InUse { get; set; } public TextStyle TextStyle { get; set; } = new TextStyle(); }
+public class ObjectDefaultsStyle : Style { public ObjectDefaultsStyle() { InUse = true; } public TextStyle SketchTextStyle { get; set; } = new TextStyle(); }
+public class SurfaceTextureStyle : Style { public TextStyle TextStyle { get; set; } = new TextStyle(); }
 public class PrintManager
 {
     internal readonly Document Doc;

@@ -1,7 +1,8 @@
 // Stand-in for the CAD host's API: command manager, control and button definitions (Execute raises OnExecute),
 // ribbons, tabs, panels and command controls, the quick access toolbar, user input / interaction / select
 // events, mini toolbars, browser panes with nodes and folders, graphics views (SaveAsBitmap writes a blank
-// image of the asked size) and client graphics. Pick takes the next entity of the active document's select set.
+// image of the asked size) and client graphics. Pick takes the next pending pick, else the next entity of the
+// active document's select set.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,14 +14,21 @@ public class CommandManager
     internal CommandManager(Application app)
     {
         this.app = app; ControlDefinitions = new ControlDefinitions(app);
-        foreach (var n in new[] { "AppZoomCmd", "ViewFitCommand", "AppPartUCSPlacementCmd", "AppShowSelectBrowserCmd", "RefreshControlCmd", "AppSaveAsCmd", "AppSaveAllCmd", "AppRenameCmd", "AppActivateCmd", "AppDeactivateCmd", "AssemblyPlaceComponentCmd", "AssemblyConstraintCmd", "AssemblySnapCmd" })
+        foreach (var n in new[] { "AppZoomCmd", "ViewFitCommand", "AppPartUCSPlacementCmd", "AppShowSelectBrowserCmd", "RefreshControlCmd", "AppSaveAsCmd", "AppSaveAllCmd", "AppRenameCmd", "AppActivateCmd", "AppDeactivateCmd", "AssemblyPlaceComponentCmd", "AssemblyConstraintCmd", "AssemblySnapCmd", "AppCopyCmd", "AppPasteCmd", "AppUndoCmd", "AppRedoCmd" })
             ControlDefinitions.List.Add(new ControlDefinition(app) { InternalName = n, DisplayName = n });
+        // Copy keeps the selected occurrences; paste places them again in the assembly being edited.
+        var copied = new List<ComponentOccurrence>();
+        ControlDefinitions.get_Item("AppCopyCmd").OnExecute += c => { copied.Clear(); copied.AddRange(app.ActiveDocument.SelectSet.OfType<ComponentOccurrence>().Select(o => (o as ComponentOccurrenceProxy)?.NativeObject ?? o)); };
+        ControlDefinitions.get_Item("AppPasteCmd").OnExecute += c => { foreach (var o in copied) ((AssemblyDocument)app.ActiveEditDocument).ComponentDefinition.Occurrences.Add(((Document)o.Definition.Document).FullFileName, o.Transformation); };
     }
     public ControlDefinitions ControlDefinitions { get; }
     public UserInputEvents UserInputEvents { get; } = new UserInputEvents();
     public string ActiveCommand { get; internal set; } = "";
+    // Entities a person picks in the viewer, in order; Pick takes these first.
+    public Queue<object> PendingPicks { get; } = new Queue<object>();
     public object Pick(SelectionFilterEnum Filter, string Prompt)
     {
+        if (PendingPicks.Count > 0) return PendingPicks.Dequeue();
         var set = app.ActiveDocument?.SelectSet; if (set == null || set.Count == 0) return null;
         var o = set.List[0]; set.List.RemoveAt(0); return o;
     }
@@ -215,10 +223,14 @@ public class InteractionEvents
     public bool SelectionActive { get; set; } = true;
     public bool InteractionDisabled { get; set; }
     public event InteractionEventsSink_OnTerminateEventHandler OnTerminate;
+    // A pending pick (CommandManager.PendingPicks) is one pick of the user, else the select set is
+    // taken; with nothing to pick the user ends the interaction (OnTerminate).
     public void Start()
     {
-        var picked = app.ActiveDocument?.SelectSet.List.ToList() ?? new List<object>();
+        var picks = app.CommandManager.PendingPicks;
+        var picked = picks.Count > 0 ? new List<object> { picks.Dequeue() } : app.ActiveDocument?.SelectSet.List.ToList() ?? new List<object>();
         if (SelectionActive && picked.Count > 0) SelectEvents.Fire(picked);
+        else if (picked.Count == 0) OnTerminate?.Invoke();
     }
     public void Stop() => OnTerminate?.Invoke();
     public void SetCursor(CursorTypeEnum CursorType, object CursorData = null, object HotSpotX = null, object HotSpotY = null) { }
@@ -321,8 +333,14 @@ public class GraphicsNode
     public int Id { get; set; }
     public string DisplayName { get; set; } = "";
     public bool Visible { get; set; } = true;
+    public Matrix Transformation { get; set; } = new Matrix();
+    public readonly List<GraphicsPrimitive> Primitives = new List<GraphicsPrimitive>();
+    public GraphicsPrimitive AddSurfaceGraphics(SurfaceBody Body) => Add(Body);
+    public GraphicsPrimitive AddCurveGraphics(object Curve) => Add(Curve);
+    private GraphicsPrimitive Add(object geometry) { var g = new GraphicsPrimitive { Geometry = geometry }; Primitives.Add(g); return g; }
     public void Delete() => Owner?.List.Remove(this);
 }
+public class GraphicsPrimitive { public object Geometry { get; internal set; } public Color Color { get; set; } }
 public class BrowserPanes : HostCollection<BrowserPane>
 {
     internal BrowserPanes(Document doc)
@@ -330,6 +348,7 @@ public class BrowserPanes : HostCollection<BrowserPane>
         var top = new BrowserNode(doc, null, null);
         List.Add(new BrowserPaneObject(doc, top) { Name = "Model", InternalName = "UIBrowserPane" });
         List.Add(new BrowserPaneObject(doc, top) { Name = "Modeling", InternalName = "{CF1F4073-8B1B-4CBF-92CC-CF333D53ADD5}" });
+        List.Add(new BrowserPaneObject(doc, top) { Name = "Model", InternalName = "PaneModelView" });
         ActivePane = List[0];
     }
     public BrowserPane ActivePane { get; internal set; }

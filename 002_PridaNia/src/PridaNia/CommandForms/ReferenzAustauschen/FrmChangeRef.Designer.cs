@@ -532,6 +532,9 @@ namespace PridaNia.CommandForms.ReferenzAustauschen
 
             this.Location = Point;
             this.Size = PridaNia.Properties.Settings.Default.ReferenzAustauschen_LetzteSize;
+            // Mono does not raise a smaller size to MinimumSize: the stored "0, 0" of a first
+            // start would leave the window 2 pixels wide.
+            this.Size = new System.Drawing.Size(Math.Max(Width, MinimumSize.Width), Math.Max(Height, MinimumSize.Height));
 
             if (oApp.Documents.Count == 0)
             {
@@ -687,7 +690,9 @@ namespace PridaNia.CommandForms.ReferenzAustauschen
                         int iTag = (int)oTag;
                         if (iTag == iIndex)
                         {
-                            if ((control.Name.Contains("txtNeu")))
+                            // The filter comes from the old reference's extension; the chosen
+                            // file goes into the new-reference box of the same row.
+                            if ((control.Name.Contains("txtAlt")))
                             {
                                 TxtText = oTextBox;
                                 switch (System.IO.Path.GetExtension((TxtText.Text)).ToLower())
@@ -703,7 +708,7 @@ namespace PridaNia.CommandForms.ReferenzAustauschen
                                 }
                                 TxtText = null;
                             }
-                            if (control.Name.Contains("btnNeu"))
+                            if (control.Name.Contains("txtNeu"))
                             {
                                 if (strFilter != "")
                                 {

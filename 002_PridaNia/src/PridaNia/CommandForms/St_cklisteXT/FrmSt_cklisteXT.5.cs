@@ -103,7 +103,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 									// Other columns resolve through the property map keyed by
 									// column index and then through CellFormats; if either lookup
 									// fails, s1 stays empty and the column is left unset.
-									if (properties.TryGetValue(i, out (string propertyname, string cat, string setname) pis1) == true)
+									if (SpecialColumnProperties.TryGetValue(i, out (string propertyname, string cat, string setname) pis1) == true)
 									{
 										if (CellFormats.TryGetValue(pis1.propertyname, out (string name, CellFormatting format) pis) == true)
 										{
@@ -352,7 +352,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 											}
 											if (s1 == "Bezeichnung" || s1 == "Description")
 												s1 = "Surface";
-											o = CommonTools.PropertiesIO.GetIpropertyValue(propOs, string.Concat("Lannedor Artikelnummer:", s1), out t, out s);
+											o = CommonTools.PropertiesIO.GetIpropertyValue(propOs, string.Concat("SYSTEM:", s1), out t, out s);
 											if (o != null)
 											{
 												#region Formattierung
@@ -365,7 +365,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 													// is chosen, o keeps the raw property value.
 													if (cf.UseUnits == true)
 													{
-														if (s1 == "MassableT")
+														if (s1 == "Mass")
 														{
 															double value = PropertiesIO.MassFromComponentDef(bOMRow.ComponentDefinitions[1]);
 															//Prüfen, ob der Wert in kilo umgewandelt werden soll.
