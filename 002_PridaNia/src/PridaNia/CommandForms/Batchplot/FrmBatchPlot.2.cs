@@ -327,14 +327,15 @@ namespace PridaNia.CommandForms.Batchplot
 				{
 					this.fileNameBox.Text = this.fileNameBox.Text.Substring(0, this.fileNameBox.Text.Length - 4);
 				}
-				// The full path becomes the primary key only once. Adding the same path twice from
-				// the scan, the referenced documents and the BOM then raises a constraint error
-				// instead of creating a duplicate row.
+				// A sorted table (ToTable below) has lost its key: the file name becomes the primary
+				// key again, as in the constructor. Adding the same file name twice from the scan
+				// and the referenced documents then raises a constraint error instead of creating
+				// a duplicate row; the BOM walk checks the key first.
 				if (this.FileTable.PrimaryKey.Length == 0)
 				{
 					this.FileTable.PrimaryKey = new DataColumn[]
 					{
-						this.FileTable.Columns["Kompletter Pfad"]
+						this.FileTable.Columns["Filename"]
 					};
 				}
 				this.addMappedDrawings(liste_DruckmappenSammelname, this.InventorApp.ActiveDocument);
@@ -356,7 +357,7 @@ namespace PridaNia.CommandForms.Batchplot
 					{
 						Document document = (Document)obj;
 						this.addMappedDrawings(liste_DruckmappenSammelname, document);
-						this.progressBar.Value += this.progressBar.Step;
+						this.progressBar.PerformStep();
 						// DoEvents keeps the dialog repainting during the long walk, but it also
 						// lets the user trigger other handlers in the middle of the loop.
 						System.Windows.Forms.Application.DoEvents();

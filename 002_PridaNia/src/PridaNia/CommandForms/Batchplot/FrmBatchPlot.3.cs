@@ -52,7 +52,7 @@ namespace PridaNia.CommandForms.Batchplot
 
 
                         // The resolved name loses everything from its last dot, e.g.
-                        // "C:\D\P100.ipt" becomes "C:\D\P100". The ".pdf" and ".dwg" variants are
+                        // "C:\D\P100.ipt" becomes "C:\D\P100". The ".idw" and ".dwg" variants are
                         // built from that base.
                         String _fullFileName = Umgebungsvariable.Auflösen(fileNameBox.Text, InventorApp, occ);
                         if (_fullFileName.Contains("."))
@@ -67,25 +67,25 @@ namespace PridaNia.CommandForms.Batchplot
                             {
                                 // The vault download is requested before the row check, so the
                                 // file referenced by the row has already been fetched.
-                                if (File.Exists(_fullFileName + ".pdf"))
-                                { VaultTools.DownloadFiles((Document)InventorApp.ActiveDocument, Path.GetFileNameWithoutExtension(_fullFileName) + ".pdf"); }
+                                if (File.Exists(_fullFileName + ".idw"))
+                                { VaultTools.DownloadFiles((Document)InventorApp.ActiveDocument, Path.GetFileNameWithoutExtension(_fullFileName) + ".idw"); }
                             }
 
-                            //pdf prüfen
+                            //idw prüfen
                             if (checkBoxAlternate.Checked == true)
                             {
-                                if (File.Exists(_fullFileName + ".pdf"))
+                                if (File.Exists(_fullFileName + ".idw"))
                                 {
                                     // Rows.Contains searches the table's primary key, so the table
                                     // passed in must have its key on the file name column. A
                                     // drawing used by several BOM rows is listed once, with the
                                     // value of the first row.
-                                    if (dt.Rows.Contains(Path.GetFileName(_fullFileName + ".pdf")) == false)
+                                    if (dt.Rows.Contains(Path.GetFileName(_fullFileName + ".idw")) == false)
                                     {
                                         DataRow Row = dt.NewRow();
-                                        Row["Filename"] = Path.GetFileName(_fullFileName + ".pdf");
-                                        Row["Quantity"] = _propWert;
-                                        Row["FullFileName"] = _fullFileName + ".pdf";
+                                        Row["Filename"] = Path.GetFileName(_fullFileName + ".idw");
+                                        Row["DesktopName"] = _propWert;
+                                        Row["FullFileName"] = _fullFileName + ".idw";
 
                                         //Eintrag hinzufügen
                                         dt.Rows.Add(Row);
@@ -108,7 +108,7 @@ namespace PridaNia.CommandForms.Batchplot
                                     {
                                         DataRow Row = dt.NewRow();
                                         Row["Filename"] = Path.GetFileName(_fullFileName + ".dwg");
-                                        Row["Quantity"] = _propWert;
+                                        Row["DesktopName"] = _propWert;
                                         Row["FullFileName"] = _fullFileName + ".dwg";
 
                                         //Eintrag hinzufügen
@@ -122,7 +122,7 @@ namespace PridaNia.CommandForms.Batchplot
                         // The bar advances once per non-virtual component, so its maximum must
                         // cover every such row in all nesting levels. DoEvents keeps the dialog
                         // painting during the walk.
-                        progressBar.Value += progressBar.Step;
+                        progressBar.PerformStep();
                         System.Windows.Forms.Application.DoEvents();
                     }
                 }
@@ -186,8 +186,8 @@ namespace PridaNia.CommandForms.Batchplot
             {
                 if (checkBoxAlternate.Checked == true)
                 {
-                    if (File.Exists(_fullFileName + ".pdf"))
-                    { VaultTools.DownloadFiles((Document)InventorApp.ActiveDocument, Path.GetFileNameWithoutExtension(_fullFileName) + ".pdf"); }
+                    if (File.Exists(_fullFileName + ".idw"))
+                    { VaultTools.DownloadFiles((Document)InventorApp.ActiveDocument, Path.GetFileNameWithoutExtension(_fullFileName) + ".idw"); }
                 }
 
                 if (checkBoxExtra.Checked == true)
@@ -196,10 +196,10 @@ namespace PridaNia.CommandForms.Batchplot
                     { VaultTools.DownloadFiles((Document)InventorApp.ActiveDocument, Path.GetFileNameWithoutExtension(_fullFileName) + ".dwg"); }
                 }
 
-                //pdf prüfen
+                //idw prüfen
                 if (checkBoxAlternate.Checked == true)
                 {
-                    if (File.Exists(_fullFileName + ".pdf"))
+                    if (File.Exists(_fullFileName + ".idw"))
                     {
                         if (comboBoxFileType.SelectedItem != null)
                         {
@@ -210,17 +210,17 @@ namespace PridaNia.CommandForms.Batchplot
                             {
                                 // Unlike the BOM walk, rows here are added without a duplicate
                                 // check.
-                                FileTable.Rows.Add(Path.GetFileName(_fullFileName + ".pdf"), true, "", _fullFileName + ".pdf");
+                                FileTable.Rows.Add(Path.GetFileName(_fullFileName + ".idw"), true, "", _fullFileName + ".idw");
                             }
                             else
                             {
                                 string _propWert = (string)PropertiesIO.GetIpropertyValue(doc, comboBoxFileType.SelectedItem.ToString(), out _typeOfValue, out _nameField);
-                                FileTable.Rows.Add(Path.GetFileName(_fullFileName + ".pdf"), true, _propWert, _fullFileName + ".pdf");
+                                FileTable.Rows.Add(Path.GetFileName(_fullFileName + ".idw"), true, _propWert, _fullFileName + ".idw");
                             }
                         }
                         else
                         {
-                            FileTable.Rows.Add(Path.GetFileName(_fullFileName + ".pdf"), true, "", _fullFileName + ".pdf");
+                            FileTable.Rows.Add(Path.GetFileName(_fullFileName + ".idw"), true, "", _fullFileName + ".idw");
                         }
                     }
                 }

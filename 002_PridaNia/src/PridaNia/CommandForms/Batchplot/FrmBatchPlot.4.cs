@@ -39,7 +39,7 @@ namespace PridaNia.CommandForms.Batchplot
             {
                 try
                 {
-                    string text = (string)dataRow["FileNameFull"];
+                    string text = (string)dataRow["FullFileName"];
                     string text2 = this.progressBar.Value.ToString() + " / " + this.progressBar.Maximum.ToString() + ": ";
                     // Characters kept from each end of a long path so the status line stays near
                     // 55 characters plus prefix. Example: prefix "3 / 10: " is 8 characters, so
@@ -55,7 +55,7 @@ namespace PridaNia.CommandForms.Batchplot
                     }
                     // The counter is advanced before any skip or failure below, so every row moves
                     // the bar one step.
-                    this.progressBar.Value += this.progressBar.Step;
+                    this.progressBar.PerformStep();
                     // Lets the form repaint the status text and progress bar while this loop
                     // blocks the UI thread.
                     System.Windows.Forms.Application.DoEvents();
@@ -91,9 +91,9 @@ namespace PridaNia.CommandForms.Batchplot
                     else
                     {
                         TreeGridNode treeGridNode2 = null;
-                        // Only files whose extension is not ".IDW" are opened here; ".IDW" entries
-                        // get no tree node in this method.
-                        if (text3 != ".IDW")
+                        // The drawings (".IDW", ".DWG") are opened here; a part is no drawing and
+                        // gets no tree node in this method.
+                        if (text3 != ".IPT")
                         {
                             DrawingDocument drawingDocument = null;
                             try
@@ -130,7 +130,7 @@ namespace PridaNia.CommandForms.Batchplot
                             }
                             treeGridNode2.Cells[0].Value = Path.GetFileName(text);
                             treeGridNode2.Cells[1].Value = true;
-                            treeGridNode2.Cells[2].Value = dataRow["DwgTyp"];
+                            treeGridNode2.Cells[2].Value = dataRow["DesktopName"];
                             treeGridNode2.Cells[3].Value = text;
                             treeGridNode2.Cells[4].Value = this.DefaultPlotValues[0];
                             treeGridNode2.Cells[4].Tag = this.DefaultPlotValues[0];
@@ -139,7 +139,7 @@ namespace PridaNia.CommandForms.Batchplot
                                 string text4 = sheet.Name;
                                 string text5 = sheet.Size.ToString();
                                 // Takes characters 1 and 2 of the enum name as the paper-size
-                                // label shown after "DIN A".
+                                // label shown after "DIN ", e.g. "A3".
                                 text5 = text5.Substring(1, 2);
                                 PageOrientationTypeEnum orientation = sheet.Orientation;
                                 string text6;
@@ -167,7 +167,7 @@ namespace PridaNia.CommandForms.Batchplot
                                 {
                                     text6 = "Hochformat";
                                 }
-                                TreeGridNode treeGridNode3 = treeGridNode2.Nodes.Add(text4 + " (DIN A" + text5 + ", " + text6 + ")");
+                                TreeGridNode treeGridNode3 = treeGridNode2.Nodes.Add(text4 + " (DIN " + text5 + ", " + text6 + ")");
                                 treeGridNode3.ImageIndex = 0;
                                 treeGridNode3.Cells[1].Value = true;
                                 treeGridNode3.Cells[2].Value = "";

@@ -96,8 +96,8 @@ namespace PridaNia.CommandForms.Batchplot
 										string gewähltesFormat;
 										// For .DRW files the format comes from the parent row's
 										// column 4. For other files it is the two characters after
-										// the last '(' in the sheet node text, e.g. "Blatt1 (A3)"
-										// gives "A3". A name without '(' or too short makes
+										// the last " (DIN " in the sheet node text, e.g. "Blatt:1 (DIN
+										// A3, Hochformat)" gives "A3". A name too short makes
 										// Substring throw, and the catch below drops that sheet
 										// silently.
 										if (System.IO.Path.GetExtension(zeichnung.Dateiname).ToUpper() == ".DRW")
@@ -108,7 +108,7 @@ namespace PridaNia.CommandForms.Batchplot
 										else
 										{
 											var name = (string)unternode.Cells[0].Value;
-											var pos = name.LastIndexOf('(');
+											var pos = name.LastIndexOf(" (DIN ") + 5;
 											gewähltesFormat = name.Substring(pos + 1, 2);
 										}
 										var ausgabeformat = ResolvePaperSize(gewähltesFormat, (string)unternode.Cells[4].Value);

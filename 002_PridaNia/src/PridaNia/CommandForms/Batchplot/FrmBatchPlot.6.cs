@@ -25,7 +25,7 @@ namespace PridaNia.CommandForms.Batchplot
             // status text and never moves the bar.
             if (e.ProgressPercentage == 1)
             {
-                progressBar.Value += progressBar.Step;
+                progressBar.PerformStep();
                 statusLabel.Text = (string)e.UserState;
                 return;
             }
@@ -34,7 +34,7 @@ namespace PridaNia.CommandForms.Batchplot
             // finished.
             if (e.ProgressPercentage == 4)
             {
-                progressBar.Value += progressBar.Step;
+                progressBar.PerformStep();
                 // A code 4 report whose state is not a TreeGridNode still advances the bar but
                 // leaves the status text unchanged.
                 TreeGridNode treeGridNode = e.UserState as TreeGridNode;
@@ -52,7 +52,7 @@ namespace PridaNia.CommandForms.Batchplot
             }
             else if (e.ProgressPercentage == 2)
             {
-                progressBar.Value += progressBar.Step;
+                progressBar.PerformStep();
                 TreeGridNode treeGridNode2 = e.UserState as TreeGridNode;
                 if (treeGridNode2 == null)
                 {
@@ -145,7 +145,7 @@ namespace PridaNia.CommandForms.Batchplot
             Configuration.WriteLine("BatchPlot", StringTable.hvk(137702), IsPaused.ToString(), false);
             Configuration.WriteLine("BatchPlot", StringTable.hvk(137677), IsProcessing.ToString(), false);
             Configuration.FlushToFile();
-            RunButton.Text = Translator.Translate("! ! !491103! ! !", 10401, "", "");
+            RunButton.Text = Translator.Translate("Auftrag jetzt ausführen", 10401, "", "");
             statusLabel.Text = "";
             // Zipping needs at least one exported file, the zip option, and a target: either
             // manual choice or a catalog entry past index 0.
@@ -362,7 +362,7 @@ namespace PridaNia.CommandForms.Batchplot
             // for example, an interval of 1000 takes 1 s off per tick.
             var t = new TimeSpan(0, 0, 0, 0, ScheduleTimer.Interval);
             TimeUntilStart = TimeUntilStart.Subtract(t);
-            RunButton.Text = Translator.Translate("! ! !491103! ! !", 10467, "", "") + "" + FormatRemainingTime();
+            RunButton.Text = Translator.Translate("Wird angehalten bis", 10467, "", "") + "" + FormatRemainingTime();
             // The run starts once the remaining time drops below zero; the timer is disabled first
             // so the run is started only once.
             if (TimeUntilStart.TotalSeconds < 0.0)

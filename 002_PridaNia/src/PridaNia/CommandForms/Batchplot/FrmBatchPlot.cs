@@ -26,6 +26,7 @@ public partial class FrmBatchPlot : Form {
    private readonly Color ErrorColor = Color.Red;
    /// <summary>
    /// The first and last two entries are translated labels, and the middle five are fixed strings.
+   /// The labels carry the source texts ResolvePaperSize compares them with.
    /// </summary>
    private readonly object[] DefaultPlotValues;
    /// <summary>
@@ -78,7 +79,7 @@ public partial class FrmBatchPlot : Form {
       // input.
       InventorApp.SilentOperation = true;
       buttonStart.Text = Translator.Translate("Text10400", 10400);
-      RunButton.Text = Translator.Translate("Text10401", 10401);
+      RunButton.Text = Translator.Translate("Auftrag jetzt ausführen", 10401);
       labelOutputHint.Text = Translator.Translate("Text10403", 10403);
       bomSortCheckBox.Text = Translator.Translate("4_choose_layer", 10404);
       labelFileType.Text = Translator.Translate("4_from_folder", 10405);
@@ -102,14 +103,14 @@ public partial class FrmBatchPlot : Form {
       labelWidth.Text = Translator.Translate("4_collect_filelist", 10422);
       labelHeight.Text = Translator.Translate("6_save_config", 10423);
       DefaultPlotValues = new object[] {
-         Translator.Translate("2_choose_field", 10424),
+         Translator.Translate("Blattgrössen AUTO", 10424),
          "Value1",
          "Value2",
          "Value3",
          "Value4",
          "Value5",
-         Translator.Translate("Text10425", 10425),
-         Translator.Translate("Text10426", 10426)
+         Translator.Translate("Blätter mit gewählter Blattgröße", 10425),
+         Translator.Translate("Alle Zeichnungsblätter", 10426)
       };
       checkBoxOptionB.Text = Translator.Translate("5_openExcel", 10429);
       checkBoxOptionA.Text = Translator.Translate("5_openPDF", 10430);
@@ -144,14 +145,15 @@ public partial class FrmBatchPlot : Form {
       // The instance is not kept. Only its constructor's effect on this form's controls is relied
       // on.
       new PaintEditControls(this);
-      // Column1 is the primary key, so a file path can appear only once. Adding a duplicate row
-      // with the same key throws a ConstraintException from DataTable.
+      // Rows are added as (file name, ticked, value shown, full path). The file name is the
+      // primary key, so a file name can appear only once. Adding a duplicate row with the same
+      // key throws a ConstraintException from DataTable.
       FileTable = new DataTable("Table");
-      FileTable.Columns.Add("Column1", typeof(string));
+      FileTable.Columns.Add("Filename", typeof(string));
       FileTable.Columns.Add("Column2", typeof(bool));
-      FileTable.Columns.Add("Column3", typeof(string));
-      FileTable.Columns.Add("Column4", typeof(string));
-      FileTable.PrimaryKey = new DataColumn[] { FileTable.Columns["Column1"] };
+      FileTable.Columns.Add("DesktopName", typeof(string));
+      FileTable.Columns.Add("FullFileName", typeof(string));
+      FileTable.PrimaryKey = new DataColumn[] { FileTable.Columns["Filename"] };
       if (dateiliste.Length > 0) {
          addFilesFromListFile(dateiliste, FileTable);
       }

@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using FendaDor;
+using Inventor;
+using PridaNia.Tools;
+using Xunit;
+
+/// <summary>
+/// Jobs of the batch plot, the number generator and the barcode symbols, each run on stand-in
+/// documents made for it with a configuration file of its own.
+/// </summary>
+public class BatchTests
+{
+    readonly string folder = Path.Combine(Path.GetTempPath(), "BatchTests-" + Guid.NewGuid().ToString("N"));
+    readonly Inventor.Application app = new Inventor.Application();
+
+    /// <summary>
+    /// A configuration with one project P1 holding the given "parent#key" = value settings.
+    /// </summary>
+    void Config(params (string Key, string Value)[] settings)
+    {
+        Directory.CreateDirectory(folder);
+        Configuration.ConfigurationFileName = "BatchTests-" + Guid.NewGuid().ToString("N");
+        Configuration.InvApp = app;
+        Directory.CreateDirectory(Configuration.ConfigurationPathLocalized);
+        var table = new DataTable(Const.CfgName);
+        table.Columns.Add(Const.FieldPath);
+        table.Columns.Add(Const.FieldValue);
+        table.Rows.Add("#MelnoTec#Project0", "P1");
+        table.Rows.Add("#MelnoTec#LastProject", "P1");
+        foreach (var (key, value) in settings)
+            table.Rows.Add("P1#" + key, value);
+        Configuration.Table = table;
+        Configuration.FlushToFile();
+        Configuration.LastWriteTime = DateTime.MinValue;
+    }
+
+    void Write(string name, string content) => System.IO.File.WriteAllText(Path.Combine(folder, name), content);
+
+    static T Field<T>(object target, string name) =>
+        (T)target.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(target);
+
+    static object Call(object target, string method, params object[] args) =>
+        target.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(target, args);
+
+    /// <summary>
+    /// Runs the code and answers each modal window it opens with OK; returns the windows' texts.
+    /// </summary>
+    static List<string> Confirming(Action run)
+    {
+        var shown = new List<string>();
+        using (var timer = new Timer { Interval = 200 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    shown.Add(form.Text);
+                    form.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            run();
+        }
+        return shown;
+    }
+
+    static DataTable Table(string name, params string[][] rows)
+    {
+        var table = new DataTable(name);
+        foreach (string column in rows[0]) table.Columns.Add(column);
+        foreach (string[] row in rows.Skip(1)) table.Rows.Add(row);
+        return table;
+    }
+
+    [Fact]
+    public void BatchPlotPrintsTheDrawingsOfTheAssemblysPartsFoundInTheFolderAndZipsTheExportedPdf()
+    {
+        string formate = ToolDrucken.ProgrammPfadAktuell + "\\Formate\\";
+        string zipFolder = Path.Combine(folder, "zip");
+        Config((formate + "A3#DruckA3Druckername=", "Plotter A3"), (formate + "A3#DruckA3Blattformat=", "A3"),
+               (formate + "- ALLE FORMATE -.ini#Pläne auflicht=", "True"),
+               ("CommonSettings#XmlConfig", ConfigurationConverters.DataTable2Xml(Table("XmlConfig", new[] { "Title" }, new[] { "Mappe" }))),
+               ("ITBatchplot.xml#pfade", ConfigurationConverters.DataTable2Xml(Table("pfade", new[] { "Katalog", "Pfad", "Name" }, new[] { "Mappe", zipFolder, "Pläne" }))));
+        app.PrintRecordFile = Path.Combine(folder, "print.txt");
+        Directory.CreateDirectory(Path.Combine(folder, "Zeichnungen"));
+        Write("Welle.ipt", "<InventorDocument Type=\"Part\" />");
+        Write("Bolzen.ipt", "<InventorDocument Type=\"Part\" />");
+        Write("Zeichnungen\\Welle.idw", "<InventorDocument Type=\"Drawing\"><Sheet Size=\"kA3DrawingSheetSize\"><View File=\"..\\Welle.ipt\" /></Sheet></InventorDocument>");
+        Write("Zeichnungen\\Bolzen.idw", "<InventorDocument Type=\"Drawing\"><Sheet Size=\"kA4DrawingSheetSize\"><View File=\"..\\Bolzen.ipt\" /></Sheet></InventorDocument>");
+        Write("Gruppe.iam", "<InventorDocument Type=\"Assembly\"><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /><Occurrence Name=\"Bolzen:1\" File=\"Bolzen.ipt\" /></InventorDocument>");
+        var assembly = (AssemblyDocument)app.Documents.Open(Path.Combine(folder, "Gruppe.iam"), true);
+        // No BOM view is enabled, so the drawings are looked up for every referenced document.
+        assembly.ComponentDefinition.BOM.StructuredViewEnabled = false;
+        using (var form = new PridaNia.CommandForms.Batchplot.FrmBatchPlot("", app))
+        {
+            form.Show();
+            Field<RadioButton>(form, "radioButtonFit").Checked = true;
+            Field<Control>(form, "scanPathBox").Text = Path.Combine(folder, "Zeichnungen");
+            Field<Syncfusion.Windows.Forms.Tools.CheckBoxAdv>(form, "checkBoxOptionB").Checked = true;
+            Field<ComboBox>(form, "comboBoxConfig").SelectedIndex = 1;
+
+            Confirming(() => Call(form, "RunBatchPlot", null, EventArgs.Empty));
+            var tree = Field<CommonTools.CustomControls.AdvancedDataGridView.TreeGridView>(form, "fileTreeGrid");
+            var drawings = tree.Nodes[0].Nodes.ToDictionary(n => (string)n.Cells[0].Value);
+            Assert.Equal(new[] { "Bolzen.idw", "Welle.idw" }, drawings.Keys.OrderBy(k => k));
+            // Bolzen is exported to PDF as a whole, Welle printed sheet by sheet by its sheet size.
+            drawings["Bolzen.idw"].Cells[4].Value = Field<object[]>(form, "DefaultPlotValues")[7];
+            Confirming(() =>
+            {
+                form.BtnAusführen_Click(form, EventArgs.Empty);
+                var worker = Field<System.ComponentModel.BackgroundWorker>(form, "PlotWorker");
+                for (int i = 0; i < 300 && (worker.IsBusy || !System.IO.File.Exists(Path.Combine(zipFolder, "Pläne.zip"))); i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            });
+
+            string[] record = System.IO.File.ReadAllLines(app.PrintRecordFile).Single().Split('\t');
+            Assert.Equal(new[] { Path.Combine(folder, "Zeichnungen", "Welle.idw"), "Plotter A3", "kPaperSizeA3" }, record.Skip(1).Take(3));
+            // The archive names its entries in plain text.
+            Assert.Contains("Bolzen_idw.pdf", System.Text.Encoding.ASCII.GetString(System.IO.File.ReadAllBytes(Path.Combine(zipFolder, "Pläne.zip"))));
+            form.Close();
+        }
+    }
+}
