@@ -128,4 +128,45 @@ public class BatchTests
             form.Close();
         }
     }
+
+    /// <summary>
+    /// The add-in's hidden string of a key, through its own placeholder accessor.
+    /// </summary>
+    static string S(int key) => (string)typeof(ToolDrucken).Assembly.GetType("StringTable").GetMethod("hvk").Invoke(null, new object[] { key });
+
+    [Fact]
+    public void NumberGeneratorNamesEachNewFileFromTheSchemeWorkbookWithTheNextCounterNumber()
+    {
+        Config(("Allgemeine_Optionen#Zählerdatei", "wahr"));
+        string schema = Path.Combine(folder, "Nummernschema.xlsx"), zähler = Path.Combine(folder, "ITAddIn_NG.xml");
+        using (var workbook = new ClosedXML.Excel.XLWorkbook())
+        {
+            // Row 1 is a title. Row 2 names the columns (from B) of the first block, A3 its kind,
+            // rows 3 on its values; a separator in column A ends a block and names the columns of
+            // the next one. A one-value block gives a text box, the counter column the number.
+            var sheet = workbook.Worksheets.Add("Teile");
+            sheet.Cell("A1").Value = "Nummernschema";
+            sheet.Cell("B2").Value = "Präfix";
+            sheet.Cell("A3").Value = "Text";
+            sheet.Cell("B3").Value = "TN-";
+            sheet.Cell("A4").Value = S(31457);
+            sheet.Cell("B4").Value = S(31365);
+            sheet.Cell("A5").Value = "Zähler";
+            workbook.SaveAs(schema);
+        }
+        System.IO.File.WriteAllLines(zähler, new[] { "Project_00000;100;1" });
+
+        var names = new List<string>();
+        for (int i = 0; i < 2; i++)
+            using (var form = new PridaNia.CommandForms.Nummerngenerator.FrmNummerngenerator(app, schema, zähler, "Bauteil" + i, true, 1))
+            {
+                form.NummerSchemaGenerieren();
+                Call(form, "btnÜbernehmen_Click", null, EventArgs.Empty);
+                names.Add(form.NeuerDateiname);
+            }
+
+        // The second file must not get the number remembered from the first one.
+        Assert.Equal(new[] { "TN-00100", "TN-00101" }, names);
+        Assert.Equal("Letzte verwendete Nummer : 102", System.IO.File.ReadAllLines(zähler).Last());
+    }
 }

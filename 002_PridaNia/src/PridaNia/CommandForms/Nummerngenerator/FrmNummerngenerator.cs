@@ -866,7 +866,7 @@ namespace PridaNia.CommandForms.Nummerngenerator
                     {
                         if (tbx.Tag is string colName)
                         {
-                            if (colName == Translator.Translate(StringTable.hvk(110304), 4014, "", ""))
+                            if (colName == Translator.Translate(StringTable.hvk(31365), 4014, "", ""))
                             {
                                 ergebnis += tbx.Text;
                                 verwendetesMuster += "{0}";
@@ -930,8 +930,8 @@ namespace PridaNia.CommandForms.Nummerngenerator
                     {
                         if (tbx.Tag is string)
                         {
-                            if (tbx.Tag.ToString() == Translator.Translate(StringTable.hvk(110507), 4014, "", ""))
-                                suchstring += tbx.Name + ";" + Translator.Translate(StringTable.hvk(110507), 4014, "", "") + ";";
+                            if (tbx.Tag.ToString() == Translator.Translate(StringTable.hvk(31365), 4014, "", ""))
+                                suchstring += tbx.Name + ";" + Translator.Translate(StringTable.hvk(31365), 4014, "", "") + ";";
                             else
                                 suchstring += tbx.Name + ";" + tbx.Text + ";";
                         }
