@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using TextBox = System.Windows.Forms.TextBox;
 using FendaDor;
 using Inventor;
 using PridaNia.Tools;
@@ -168,5 +169,32 @@ public class BatchTests
         // The second file must not get the number remembered from the first one.
         Assert.Equal(new[] { "TN-00100", "TN-00101" }, names);
         Assert.Equal("Letzte verwendete Nummer : 102", System.IO.File.ReadAllLines(zähler).Last());
+    }
+
+    [Fact]
+    public void NewBarcodeMakesASymbolDefinitionWhoseImageReadsAsTheValue()
+    {
+        Config();
+        Write("Plan.idw", "<InventorDocument Type=\"Drawing\"><Sheet Size=\"kA3DrawingSheetSize\" /></InventorDocument>");
+        var drawing = (DrawingDocument)app.Documents.Open(Path.Combine(folder, "Plan.idw"), true);
+        using (var form = new PridaNia.CommandForms.Barcode.FrmBarcodeNeu(app))
+        {
+            form.Show();
+            Field<CheckBox>(form, "chkCreationFromFormula").Checked = false;
+            Field<ComboBox>(form, "cmbBarcodeCode").SelectedItem = "CODE_128";
+            Field<TextBox>(form, "txtValue").Text = "4711-A";
+            Field<TextBox>(form, "txtBreite").Text = "40";
+            Field<TextBox>(form, "txtHoehe").Text = "15";
+            Field<TextBox>(form, "txtTexthoehe").Text = "10";
+
+            // Placing the symbol runs a host command whose name is a hidden string; its error is
+            // shown and confirmed.
+            Confirming(() => Call(form, "btnOk_Click", null, EventArgs.Empty));
+
+            SketchImage image = drawing.SketchedSymbolDefinitions.Cast<SketchedSymbolDefinition>().Single().Sketch.SketchImages.Cast<SketchImage>().Single();
+            using (var png = new System.Drawing.Bitmap(image.FullFileName))
+                Assert.Equal("4711-A", new ZXing.BarcodeReader().Decode(png).Text);
+            form.Close();
+        }
     }
 }

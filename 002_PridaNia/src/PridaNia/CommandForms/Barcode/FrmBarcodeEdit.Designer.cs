@@ -267,7 +267,7 @@ public class FrmBarcodeEdit : Form
             this.cboBarcodeTyp.SelectedIndex = cboBarcodeTyp.FindStringExact(s1Typ);
             this.chkWertAlsText.Checked = bAlsText;
             string[] sPaced;
-            sPaced = sImageSize.Split('x');
+            sPaced = sImageSize.Split(new[] { StringTable.hvk(90235) }, StringSplitOptions.None);
             if (sPaced.Length == 2)
             {
                 this.txtBreite.Text = sPaced[0];
@@ -517,7 +517,8 @@ public class FrmBarcodeEdit : Form
     public static void UpdateBarcode(Inventor.Application invApp)
     {
         Inventor.DrawingDocument invDoc = ((Inventor.DrawingDocument)invApp.ActiveDocument);
-        System.Collections.IEnumerator barcodes = invDoc.AttributeManager.FindObjects("ITWeltaZo", "ITWeltaZo:Barcode", Type.Missing).GetEnumerator();
+        // The attribute set is the one BarcodeHelper.AttributeSchreiben writes and AttributeLesen reads below.
+        System.Collections.IEnumerator barcodes = invDoc.AttributeManager.FindObjects(StringTable.hvk(77886), "ITWeltaZo:Barcode", Type.Missing).GetEnumerator();
         while (barcodes.MoveNext())
         {
             if (!(barcodes.Current is Inventor.SketchedSymbolDefinition))
@@ -540,7 +541,7 @@ public class FrmBarcodeEdit : Form
                     BarcodeHelper.AttributeLesen(MySketchedSymbolDefinition.Sketch, out s1BarcodeText, out s1Formel, out s1Typ, out bAlsText, out sImageSize, out fTextSize);
 
                     string[] sPaced;
-                    sPaced = sImageSize.Split('x');
+                    sPaced = sImageSize.Split(new[] { StringTable.hvk(90235) }, StringSplitOptions.None);
                     if (sPaced.Length != 2) continue;
                     #endregion
                     if (s1Formel.Length > 0)
