@@ -75,6 +75,8 @@ public class Application
     public void CreateFileDialog(out FileDialog Dialog) => Dialog = new FileDialog();
     public ProgressBar CreateProgressBar(bool DisplayInStatusBar, int NumberOfSteps, string Title, bool AllowCancel = false) => new ProgressBarObject { Message = Title, NumberOfSteps = NumberOfSteps };
     public void Quit() { foreach (var d in Documents.List.ToList()) d.Close(true); ApplicationEvents.Fire("Quit", null, EventTimingEnum.kBefore); }
+    // The host raises OnReady once its start is done (Quit above raises OnQuit).
+    public void RaiseOnReady() => ApplicationEvents.Fire("Ready", null, EventTimingEnum.kAfter);
 }
 // What the host requires of an add-in class; the host window creates the class, calls Activate with a site
 // that carries the application, and Deactivate when it closes.

@@ -5,7 +5,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Inventor;
 
@@ -65,10 +64,8 @@ namespace InventorHost
             app.Width = Width;
             app.Height = Height;
             Run(() => addIn.Activate(new ApplicationAddInSite(app), true));
-            // The stand-in raises its application events through ApplicationEvents.Fire; no public
-            // member of it raises OnReady, which only the host does.
-            Run(() => typeof(ApplicationEvents).GetMethod("Fire", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(app.ApplicationEvents, new object[] { "Ready", null, EventTimingEnum.kAfter }));
+            // The start is done: the host raises OnReady.
+            Run(() => app.RaiseOnReady());
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
