@@ -114,7 +114,9 @@ public class DrawingView
     public string ActiveModelState { get; set; } = "[Primary]";
     public DocumentDescriptor ReferencedDocumentDescriptor => string.IsNullOrEmpty(FileName) ? null : new DocumentDescriptor(Sheet.Doc, Sheet.Doc.App.Documents.Reference(FileName, Sheet.Doc));
     public ReferencedFileDescriptor ReferencedFile => string.IsNullOrEmpty(FileName) ? null : new ReferencedFileDescriptor(Sheet.Doc, ReferencedDocumentDescriptor.ReferencedDocument.FullFileName);
-    public DrawingCurvesEnumerator get_DrawingCurves(object ModelObject = null) => new DrawingCurvesEnumerator(Curves.Where(c => ModelObject == null || c.ModelGeometry == ModelObject || (ModelObject is ComponentOccurrence o && c.Occurrence == o)));
+    // A view of an assembly shows (at least) one curve of each of its occurrences.
+    void ModelCurves() { if (Curves.Count == 0 && ReferencedDocumentDescriptor?.ReferencedDocument is AssemblyDocument a) Curves.AddRange(a.ComponentDefinition.Occurrences.List.Select(o => new DrawingCurve { Occurrence = o })); }
+    public DrawingCurvesEnumerator get_DrawingCurves(object ModelObject = null) { ModelCurves(); return new DrawingCurvesEnumerator(Curves.Where(c => ModelObject == null || c.ModelGeometry == ModelObject || (ModelObject is ComponentOccurrence o && c.Occurrence == o))); }
     public IndexedProperty<object, DrawingCurvesEnumerator> DrawingCurves => new IndexedProperty<object, DrawingCurvesEnumerator>(get_DrawingCurves);
     public AttributeSets AttributeSets { get; } = new AttributeSets();
     public void Delete() { Sheet.DrawingViews.List.Remove(this); Sheet.Doc.Dirty = true; }
@@ -245,8 +247,8 @@ public class SurfaceTextureSymbols : HostCollection<SurfaceTextureSymbol>
     public SurfaceTextureSymbol Add(object Points, object SurfaceTextureType, bool ForceTail = false, bool Majority = false, bool AllAroundSymbol = false, string MaximumRoughness = "", string MinimumRoughness = "", string ProductionMethod = "", string AdditionalProductionMethod = "", string SamplingLength = "", string AdditionalSamplingLength = "", object LayDirection = null, string MachiningAllowance = "", string AdditionalRoughness = "", string SurfaceWaviness = "", SurfaceTextureStyle Style = null, Layer Layer = null)
     {
         var first = (Points as ObjectCollection)?.FirstOrDefault();
-        var s = new SurfaceTextureSymbol(sheet) { SurfaceTextureType = SurfaceTextureType, ForceTail = ForceTail, Majority = Majority, AllAroundSymbol = AllAroundSymbol, MaximumRoughness = MaximumRoughness, MinimumRoughness = MinimumRoughness, ProductionMethod = ProductionMethod, AdditionalProductionMethod = AdditionalProductionMethod, SamplingLength = SamplingLength, AdditionalSamplingLength = AdditionalSamplingLength, LayDirection = LayDirection is LayDirectionTypeEnum l ? l : default, MachiningAllowance = MachiningAllowance, AdditionalRoughness = AdditionalRoughness, SurfaceWaviness = SurfaceWaviness, Style = Style ?? new SurfaceTextureStyle(), Layer = Layer, Position = first as Point2d ?? (first as GeometryIntent)?.PointOnSheet ?? new Point2d() };
-        List.Add(s); sheet.Doc.Dirty = true; return s;
+        var s = new SurfaceTextureSymbol(sheet) { SurfaceTextureType = SurfaceTextureType, ForceTail = ForceTail, Majority = Majority, AllAroundSymbol = AllAroundSymbol, MaximumRoughness = MaximumRoughness, MinimumRoughness = MinimumRoughness, ProductionMethod = ProductionMethod, AdditionalProductionMethod = AdditionalProductionMethod, SamplingLength = SamplingLength, AdditionalSamplingLength = AdditionalSamplingLength, LayDirection = LayDirection is LayDirectionTypeEnum l ? l : default, MachiningAllowance = MachiningAllowance, AdditionalRoughness = AdditionalRoughness, SurfaceWaviness = SurfaceWaviness, Style = Style ?? sheet.Doc.StylesManager.SurfaceTextureStyles[1], Layer = Layer, Position = ((first as Point2d) ?? (first as GeometryIntent)?.PointOnSheet ?? new Point2d()).Copy() };
+        s.Style.InUse = true; List.Add(s); sheet.Doc.Dirty = true; return s;
     }
 }
 public class SurfaceTextureSymbol
