@@ -70,20 +70,21 @@ internal class RelatedDrawingCommand : RibbonButtonManager
         {
             FendaDor.ZugehörigeZeichnung.VonDocument((Inventor.Document)InventorApplication.ActiveDocument, out strDocIliegend, out strDocPresAufstehend);
         }
-        // The DWG setting picks the first path, any other setting picks the second one.
+        // VonDocument gives the IDW path first and the DWG path second: the DWG setting opens the
+        // DWG drawing, any other setting the IDW drawing.
         if (InventorApplication.DrawingOptions.DefaultDrawingFileType == DefaultDrawingFileTypeEnum.kDWGDefaultDrawingFileType)
         {
             // If the file does not exist, nothing is opened and no message is shown.
-            if (System.IO.File.Exists(strDocIliegend))
+            if (System.IO.File.Exists(strDocPresAufstehend))
             {
-                InventorApplication.Documents.Open(strDocIliegend, true);
+                InventorApplication.Documents.Open(strDocPresAufstehend, true);
             }
         }
         else
         {
-            if (System.IO.File.Exists(strDocPresAufstehend))
+            if (System.IO.File.Exists(strDocIliegend))
             {
-                InventorApplication.Documents.Open(strDocPresAufstehend, true);
+                InventorApplication.Documents.Open(strDocIliegend, true);
             }
         }
     }

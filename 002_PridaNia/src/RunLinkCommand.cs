@@ -39,11 +39,11 @@ class RunLinkCommand : RibbonButtonManager
         if (Value.ToUpper().StartsWith("ILOGIC:"))
         {
             string SnippetCode;
-            // With a trailing save marker, the snippet ends before the last 3 characters;
-            // "iLogic:Foo:SAVE" gives "Foo:" before trimming.
+            // With a trailing save marker, the snippet ends before the marker's 5 characters;
+            // "iLogic:Foo:SAVE" gives "Foo".
             bool SaveDoc = Value.ToUpper().EndsWith(":SAVE");
             if (SaveDoc)
-                SnippetCode = Value.Substring(7, Value.Length - 7 - 3).Trim();
+                SnippetCode = Value.Substring(7, Value.Length - 7 - 5).Trim();
             else
                 SnippetCode = Value.Substring(7).Trim();
             CommonTools.ILogicTools.Run(RibbonButtonManager.InventorApplication.ActiveEditDocument, SnippetCode, SaveDoc);

@@ -22,14 +22,14 @@ internal class ToggleButtonCommand : RibbonButtonManager
 	private readonly Image activeLargeIcon;
 
 	/// <summary>
-	/// The state is read back from the description text, so getter and setter must use the same
+	/// The state is read back from the description text, so getter and setter use the same
 	/// translation key and id for the active text.
 	/// </summary>
 	public bool IsActive
 	{
 		get
 		{
-			return ((ButtonDefinitionObject)CreatedButton).DescriptionText == IT2023Translate.Translator.Translate("FrmPiDF_mhDruTeCB_ckYfUg_gkmZXM", 12801);
+			return ((ButtonDefinitionObject)CreatedButton).DescriptionText == IT2023Translate.Translator.Translate("FrmPiDF_mhDruTeCB_DEldawkYa_HH", 12801);
 		}
 		set
 		{
