@@ -145,7 +145,7 @@ internal class DocumentEventHandler
                     // they are compared.
                     if (oPath[0] == '.') // relativer Pfad erkannt, Namen anpassen.
                     {
-                        oPath = oPath.Replace(@".", System.IO.Path.GetDirectoryName(oDesignProject.FullFileName));
+                        oPath = System.IO.Path.GetDirectoryName(oDesignProject.FullFileName) + oPath.Substring(1);
                     }
                     if (((Document)documentObject).FullFileName.StartsWith(oPath))
                     {
