@@ -1,0 +1,121 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using FendaDor;
+using Inventor;
+using Xunit;
+using File = System.IO.File;
+using Path = System.IO.Path;
+
+/// <summary>
+/// The add-in's own commands (toggle, links, related drawing, model-state mini toolbar, help) and
+/// its host-event handlers, on the add-in started as UiAddIn does.
+/// </summary>
+public class StartJobsTests
+{
+    readonly string dir = Path.Combine(Path.GetTempPath(), "StartJobsTests-" + Guid.NewGuid().ToString("N"));
+
+    public StartJobsTests() => Directory.CreateDirectory(dir);
+
+    static ButtonDefinition Button(Inventor.Application app, string command) => (ButtonDefinition)app.CommandManager.ControlDefinitions["IT2025_" + command.ToUpperInvariant()];
+
+    /// <summary>The command object behind a ribbon button (the target of its click handler).</summary>
+    static object Command(Inventor.Application app, string command) =>
+        ((Delegate)typeof(ControlDefinition).GetField("OnExecute", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Button(app, command))).GetInvocationList().First().Target;
+
+    static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+
+    /// <summary>A handler of the add-in's host events, made as Activate makes it with a licence.</summary>
+    static object Handler(Inventor.Application app, string type) => Activator.CreateInstance(typeof(PridaNia.InventorToolsAddInServer).Assembly.GetType(type), app);
+
+    string Write(string name, string xml)
+    {
+        string file = Path.Combine(dir, name);
+        File.WriteAllText(file, xml);
+        return file;
+    }
+
+    [Fact]
+    public void ToggleSwitchesOnAndOffAfterConfirmingAndKeepsTheStateInTheConfiguration()
+    {
+        Inventor.Application app = UiAddIn.Start();
+        // The start without a licence disabled it.
+        Button(app, "ToggleButtonCommand").Enabled = true;
+        foreach (string state in new[] { "True", "False" })
+        {
+            UiAddIn.Click<Form>(app, "ToggleButtonCommand", box => box.DialogResult = DialogResult.Yes);
+            Configuration.ReadLine("PiDBBH_mhDruTeCB_LYnKhBwjCpNYE", "PiDBBH_mhDruTeCB_Yh_0wXqb", out string saved);
+            Assert.Equal(state, saved);
+        }
+    }
+
+    [Fact]
+    public void LinkWithAnILogicRuleRunsTheRuleOnTheDocumentAndSavesIt()
+    {
+        Inventor.Application app = UiAddIn.Start();
+        string file = Write("Welle.ipt", "<InventorDocument Type=\"Part\"><Rule Name=\"Stempel\">iProperties.Value(\"Project\", \"Part Number\") = \"W-7\"</Rule></InventorDocument>");
+        app.Documents.Open(file);
+        Configuration.WriteLine("Externe_Kommandos.ini", "Externes_Kommando_3", "iLogic:Stempel:SAVE", true);
+        Button(app, "RunLinkCommand3").Execute();
+        Assert.Contains("<Property Name=\"Part Number\">W-7</Property>", File.ReadAllText(file));
+    }
+
+    [Fact]
+    public void RelatedDrawingOpensTheIdwOrWithTheDwgSettingTheDwg()
+    {
+        Inventor.Application app = UiAddIn.Start();
+        app.Documents.Open(Write("Welle.ipt", "<InventorDocument Type=\"Part\" />"));
+        string idw = Write("Welle.idw", "<InventorDocument Type=\"Drawing\" />");
+        string dwg = Write("Welle.dwg", "<InventorDocument Type=\"Drawing\" />");
+        Button(app, "RelatedDrawingCommand").Execute();
+        Assert.Equal(idw, app.ActiveDocument.FullFileName);
+
+        app.Documents.Open(Path.Combine(dir, "Welle.ipt"));
+        app.DrawingOptions.DefaultDrawingFileType = DefaultDrawingFileTypeEnum.kDWGDefaultDrawingFileType;
+        Button(app, "RelatedDrawingCommand").Execute();
+        Assert.Equal(dwg, app.ActiveDocument.FullFileName);
+    }
+
+    [Fact]
+    public void MiniToolbarSwitchesTheSelectedOccurrencesToThePickedModelState()
+    {
+        Inventor.Application app = UiAddIn.Start();
+        Write("Platte.ipt", "<InventorDocument Type=\"Part\"><ModelState Name=\"Kurz\" /><ModelState Name=\"Lang\" /></InventorDocument>");
+        var asm = (AssemblyDocument)app.Documents.Open(Write("Gruppe.iam", "<InventorDocument Type=\"Assembly\"><Occurrence Name=\"Platte:1\" File=\"Platte.ipt\" /><Occurrence Name=\"Platte:2\" File=\"Platte.ipt\" /><Occurrence Name=\"Platte:3\" File=\"Platte.ipt\" /></InventorDocument>"));
+        asm.SelectSet.Select(asm.ComponentDefinition.Occurrences[1]);
+        asm.SelectSet.Select(asm.ComponentDefinition.Occurrences[3]);
+        Button(app, "AssemblyEnableButton").Execute();
+
+        var combo = Field<MiniToolbarComboBox>(Field<object>(Command(app, "AssemblyEnableButton"), "frm"), "modelStateComboBox");
+        combo.Select(combo.ListItems.First(i => i.Text == "Lang"));
+        Assert.Equal(new[] { "Lang", "[Primary]", "Lang" }, asm.ComponentDefinition.Occurrences.Select(o => o.ActiveModelState));
+    }
+
+    [Fact]
+    public void HelpOpensTheCommandsTopicBelowTheHelpSite()
+    {
+        string site = CommonTools.Properties.Settings.Default.HelpWebsite.TrimEnd('/');
+        Assert.Equal(site + "/HelpButton", CommonTools.ITHelpManager.HelpAddress("HelpButton"));
+        // A full address (as some dialogs pass) keeps only its page, below the help site.
+        Assert.Equal(site + "/hilfe/seite?x=1#teil", CommonTools.ITHelpManager.HelpAddress("https://example.invalid/hilfe/seite?x=1#teil"));
+    }
+
+    [Fact]
+    public void OnOpenThePartGetsTheRulesOfTheConfiguredTemplate()
+    {
+        Inventor.Application app = UiAddIn.Start();
+        Handler(app, "DocumentEventHandler");
+        string template = Write("Vorlage.ipt", "<InventorDocument Type=\"Part\"><Rule Name=\"Gewicht\">Parameter(\"d0\") = 5</Rule></InventorDocument>");
+        string konfig = "Konfiguration\\Datei-Öffnen";
+        Configuration.WriteLine(konfig, "Dokument_öffnen_Automatik", "True", true);
+        Configuration.WriteLine(konfig, UiAddIn.S(34570), template, true);
+        Configuration.WriteLine(konfig, UiAddIn.S(34684), "True", true);
+
+        Document part = app.Documents.Open(Write("Welle.ipt", "<InventorDocument Type=\"Part\" />"));
+        var rules = (RuleAutomation)app.ApplicationAddIns.get_ItemById("{3bdd8d79-2179-4b11-8a5a-257b1c0263ac}").Automation;
+        Assert.Equal("Gewicht", rules.GetRules(part).Single().Name);
+        Assert.DoesNotContain(app.Documents.Cast<Document>(), d => d.FullFileName == template);
+    }
+}
