@@ -207,7 +207,7 @@ public class AssemblyConstraints : HostCollection<AssemblyConstraint>
     {
         c.Owner = owner; c.EntityOne = one; c.EntityTwo = two;
         int n = 1; while (List.Any(x => x.Name == kind + ":" + n)) n++;
-        c.Name = kind + ":" + n; List.Add(c); owner.Doc.Dirty = true;
+        c.Name = kind + ":" + n; List.Add(c); owner.Doc.Dirty = true; Persistence.AddParameters(owner, c);
         owner.Events.FireRelationship(owner.Doc as _AssemblyDocument, c);
         return c;
     }

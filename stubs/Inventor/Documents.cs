@@ -316,13 +316,13 @@ public class Parameter
     public bool ExposedAsProperty { get; set; }
     public bool InUse { get; set; } = true;
     string expression = "0";
-    public string Expression { get => expression; set { expression = value; var v = UnitsOfMeasure.Parse(value, Units); if (v != null) this.value = v.Value; } }
+    public string Expression { get => expression; set { expression = value; var v = UnitsOfMeasure.Parse(value, Units); if (v != null) this.value = v.Value; owner?.App?.ModelingEvents.FireChange(owner, this); } }
     double value;
-    public object Value { get => value; set { this.value = Convert.ToDouble(value); expression = owner?.UnitsOfMeasure.GetPreciseStringFromValue(this.value, Units) ?? Convert.ToString(value); } }
+    public object Value { get => value; set { this.value = Convert.ToDouble(value); expression = owner?.UnitsOfMeasure.GetPreciseStringFromValue(this.value, Units) ?? Convert.ToString(value); owner?.App?.ModelingEvents.FireChange(owner, this); } }
     public double ModelValue => value;
     public Tolerance Tolerance { get; } = new Tolerance();
     public object Parent => owner;
-    public ObjectCollection Dependents => new ObjectCollection();
+    public ObjectCollection Dependents => new ObjectCollection(Persistence.DependentsOf(this));
     public void Delete() => (owner as PartDocument)?.ComponentDefinition.Parameters.List.Remove(this);
 }
 public class ModelParameter : Parameter { internal ModelParameter(Document owner) : base(owner) { } }
@@ -473,6 +473,7 @@ public class ModelingEvents
     public event ModelingEventsSink_OnFeatureEventHandler OnNewFeature, OnFeatureChange, OnDelete;
     public event ModelingEventsSink_OnParameterEventHandler OnParameterChange, OnChangeComponentPattern;
     internal void FireNew(Document d, PartFeature f) { foreach (var t in new[] { EventTimingEnum.kBefore, EventTimingEnum.kAfter }) OnNewFeature?.Invoke(d, f, t, new NameValueMap(), out _); }
+    internal void FireChange(Document d, Parameter p) { foreach (var t in new[] { EventTimingEnum.kBefore, EventTimingEnum.kAfter }) OnParameterChange?.Invoke(d, p, t, new NameValueMap(), out _); }
 }
 public delegate void DocumentEventsSink_OnEventHandler(EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode);
 public delegate void DocumentEventsSink_OnChangeEventHandler(CommandTypesEnum ReasonsForChange, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode);

@@ -73,6 +73,11 @@ internal static class Persistence
         if (value is Parameter q) p.Expression = q.Expression; else if (value is string s) p.Expression = s; else p.Value = Convert.ToDouble(value ?? 0.0);
         return p;
     }
+    // A constraint's values are model parameters of its assembly, named d0, d1, ... (not saved as Parameter
+    // elements: the constraint keeps them).
+    internal static void AddParameters(AssemblyComponentDefinition a, AssemblyConstraint c) { foreach (var p in c.GetType().GetProperties().Where(x => x.PropertyType == typeof(Parameter)).Select(x => (Parameter)x.GetValue(c)).Where(x => x != null)) { int n = 0; while (a.Parameters.get_NameIsUsed("d" + n)) n++; p.Name = "d" + n; a.Parameters.List.Add(p); } }
+    // The constraints and joints of the parameter's assembly that it drives.
+    internal static IEnumerable<object> DependentsOf(Parameter p) => p.Parent is AssemblyDocument a ? a.ComponentDefinition.Constraints.List.Where(c => c.GetType().GetProperties().Any(x => x.PropertyType == typeof(Parameter) && x.GetValue(c) == p)).Cast<object>().Concat(a.ComponentDefinition.Joints.List.Where(j => j.Definition?.Gap == p)) : Enumerable.Empty<object>();
     static string Rel(Document doc, string file) { var dir = Path.GetDirectoryName(doc.FullFileName); return !string.IsNullOrEmpty(dir) && file.StartsWith(dir + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase) ? file.Substring(dir.Length + 1) : file; }
     static object Value(XElement e)
     {
@@ -101,7 +106,7 @@ internal static class Persistence
         }
         var cd = (doc as PartDocument)?.ComponentDefinition ?? (ComponentDefinition)(doc as AssemblyDocument)?.ComponentDefinition;
         var prms = (cd?.Parameters ?? (doc as DrawingDocument)?.Parameters)?.List ?? new List<Parameter>();
-        root.Add(prms.Where(p => p.Name != "Thickness" || !(cd is SheetMetalComponentDefinition)).Select(p => new XElement("Parameter", new XAttribute("Name", p.Name), new XAttribute("Expression", p.Expression), new XAttribute("Units", p.Units), p is ModelParameter ? null : new XAttribute("User", true), p.ExposedAsProperty ? new XAttribute("ExposedAsProperty", true) : null)));
+        root.Add(prms.Where(p => (p.Name != "Thickness" || !(cd is SheetMetalComponentDefinition)) && !DependentsOf(p).Any()).Select(p => new XElement("Parameter", new XAttribute("Name", p.Name), new XAttribute("Expression", p.Expression), new XAttribute("Units", p.Units), p is ModelParameter ? null : new XAttribute("User", true), p.ExposedAsProperty ? new XAttribute("ExposedAsProperty", true) : null)));
         root.Add(AttributeSetsXml(doc.AttributeSets, null));
         root.Add(doc.Rules.Select(r => new XElement("Rule", new XAttribute("Name", r.Name), r.Text)));
         if (cd != null)
@@ -233,7 +238,7 @@ internal static class Persistence
             foreach (var e in x.Elements("Constraint"))
             {
                 var t = typeof(AssemblyConstraint).Assembly.GetType("Inventor." + (string)e.Attribute("Kind") + "Constraint") ?? typeof(MateConstraint);
-                var c = (AssemblyConstraint)Activator.CreateInstance(t, true); c.Owner = a; Get(e, c, doc); c.One = Occ(e, "One"); c.Two = Occ(e, "Two"); a.Constraints.List.Add(c);
+                var c = (AssemblyConstraint)Activator.CreateInstance(t, true); c.Owner = a; Get(e, c, doc); c.One = Occ(e, "One"); c.Two = Occ(e, "Two"); a.Constraints.List.Add(c); AddParameters(a, c);
             }
             foreach (var e in x.Elements("Joint")) a.Joints.List.Add(Get(e, new AssemblyJoint { Owner = a, Definition = new AssemblyJointDefinition { JointType = (AssemblyJointTypeEnum)Enum.Parse(typeof(AssemblyJointTypeEnum), (string)e.Attribute("JointType")), OriginOne = Occ(e, "One"), OriginTwo = Occ(e, "Two") } }, doc));
             if (x.Element("BOM") is XElement be) { Get(be, a.BOM, doc); foreach (var i in be.Elements("Item")) a.BOM.ItemNumbers[(string)i.Attribute("Key")] = (string)i.Attribute("Number"); }
