@@ -14,7 +14,7 @@ internal class MultiInsertHandler : RibbonButtonManager
     private frmMultiEinfügen frmMultiEinfügen;
     private ModelingEvents _modelingEvent;
     private bool _multiEinfügenIsOpen;
-    private static string _iPartFactoryTableIntestineSymbol;
+    private static string _iPartFactoryTableIntestineSymbol = "- ";
     private static bool _editingiPart;
 
 
@@ -25,7 +25,8 @@ internal class MultiInsertHandler : RibbonButtonManager
         commandDefinition = DefineCommand(nameof(MultiInsertHandler), "Assembly", AssemblyRibbon);
         CreateButton(commandDefinition, UserInputEventsCommandExecute, UserInputEventsCommandHelp);
         _modelingEvent = InventorApplication.ModelingEvents;
-        _modelingEvent.OnChangeComponentPattern += ModelingEvents_OnChangeComponentPattern;
+        // The handler has the shape of the host's parameter change event: a changed pattern parameter.
+        _modelingEvent.OnParameterChange += ModelingEvents_OnChangeComponentPattern;
     }
 
     private void ModelingEvents_OnChangeComponentPattern(_Document DocumentObject, Parameter Parameter, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode)
@@ -97,24 +98,17 @@ internal class MultiInsertHandler : RibbonButtonManager
     }
 
     /// <summary>
-    /// Reads the part between the first '_' and the first ':' that follows it. For example, with
-    /// prefix P, "P_A3:1" gives "A3". Any name without the prefix, the '_' or the ':' gives null.
+    /// Multi insert names the constraints and joints of one pick "&lt;prefix&gt;- &lt;suffix&gt;: &lt;n&gt;" with
+    /// a random suffix per pick, which holds no space but may hold '_', ':' or '-'. The group is the
+    /// name without ": &lt;n&gt;", e.g. "P- a_:b: 3" gives "P- a_:b". Any other name gives null.
     /// </summary>
     private static string GetName(string name)
     {
-        // The prefix comes from the static field. StartsWith throws if that field is still null.
-        if (name.StartsWith(_iPartFactoryTableIntestineSymbol))
+        int end = name.LastIndexOf(": ", StringComparison.Ordinal);
+        if (end > 0 && name.LastIndexOf(_iPartFactoryTableIntestineSymbol, end, StringComparison.Ordinal) >= 0 && int.TryParse(name.Substring(end + 2), out _))
         {
-            string[] split = name.Split('_');
-            if (split.Length > 1)
-            {
-                string[] split2 = split[1].Split(':');
-                if (split2.Length > 1)
-                {
-                    string value = split2[0];
-                    return value;
-                }
-            }
+            string value = name.Substring(0, end);
+            return value;
         }
         return null;
     }
@@ -132,6 +126,8 @@ internal class MultiInsertHandler : RibbonButtonManager
             // The open flag is set before the form is handed over, so pattern syncing is active
             // while the form runs.
             _multiEinfügenIsOpen = true;
+            // Hooked before the host's own close handler, which clears its active form.
+            frmMultiEinfügen.FormClosed += frmMultiEinfügen_FormClosed;
             CommandCatalog.ty(frmMultiEinfügen);
             return;
         }
