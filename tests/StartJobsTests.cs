@@ -25,6 +25,23 @@ public class StartJobsTests
     static object Command(Inventor.Application app, string command) =>
         ((Delegate)typeof(ControlDefinition).GetField("OnExecute", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Button(app, command))).GetInvocationList().First().Target;
 
+    static readonly Type Manager = typeof(PridaNia.InventorToolsAddInServer).Assembly.GetType("RibbonButtonManager");
+
+    /// <summary>
+    /// UiAddIn's start with a main window, as the host window gives it before the start: the add-in's
+    /// form host shows its dialogs owned by it (Mono cannot show a form owned by handle 0).
+    /// </summary>
+    static Inventor.Application StartWithMainWindow()
+    {
+        Inventor.Application app = UiAddIn.Start();
+        app.MainFrameHWND = (int)new Form().Handle;
+        Manager.GetField("CommandCatalog").SetValue(null, Activator.CreateInstance(Manager.Assembly.GetType("InventorFormHost"), app));
+        return app;
+    }
+
+    /// <summary>The add-in's open modeless form (its form host's active form).</summary>
+    static Form ActiveForm() => Field<Form>(Manager.GetField("CommandCatalog").GetValue(null), "m_form");
+
     static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
 
     /// <summary>A handler of the add-in's host events, made as Activate makes it with a licence.</summary>
@@ -117,5 +134,33 @@ public class StartJobsTests
         var rules = (RuleAutomation)app.ApplicationAddIns.get_ItemById("{3bdd8d79-2179-4b11-8a5a-257b1c0263ac}").Automation;
         Assert.Equal("Gewicht", rules.GetRules(part).Single().Name);
         Assert.DoesNotContain(app.Documents.Cast<Document>(), d => d.FullFileName == template);
+    }
+
+    [Fact]
+    public void WhileMultiInsertIsOpenAChangedDistanceGoesToTheConstraintsOfTheSamePick()
+    {
+        Inventor.Application app = StartWithMainWindow();
+        Write("Bolzen.ipt", "<InventorDocument Type=\"Part\" />");
+        // Two picks as multi insert names them: "<prefix>- <random suffix>: <n>"; the suffix may hold '_' and ':'.
+        string p = UiAddIn.S(104574) + "- ";
+        var asm = (AssemblyDocument)app.Documents.Open(Write("Gruppe.iam", "<InventorDocument Type=\"Assembly\">"
+            + string.Concat(Enumerable.Range(1, 3).Select(i => $"<Occurrence Name=\"Bolzen:{i}\" File=\"Bolzen.ipt\" />"))
+            + $"<Constraint Kind=\"Insert\" One=\"Bolzen:1\" Name=\"{p}a_:b: 1\" Distance=\"0 mm\" /><Constraint Kind=\"Insert\" One=\"Bolzen:2\" Name=\"{p}a_:b: 2\" Distance=\"0 mm\" />"
+            + $"<Constraint Kind=\"Insert\" One=\"Bolzen:3\" Name=\"{p}x-_9: 1\" Distance=\"0 mm\" /></InventorDocument>"));
+        Parameter[] distances = asm.ComponentDefinition.Constraints.Cast<InsertConstraint>().Select(c => c.Distance).ToArray();
+
+        // The dialog starts with the pick of a circular edge of the part to insert (else it closes).
+        var edge = new Edge { Geometry = new Circle { Radius = 0.4 } };
+        typeof(Edge).GetProperty("Parent").SetValue(edge, new SurfaceBody());
+        asm.ComponentDefinition.Occurrences[1].CreateGeometryProxy(edge, out object pick);
+        app.CommandManager.PendingPicks.Enqueue(pick);
+        Button(app, "MultiInsertHandler").Execute();
+        distances[1].Expression = "4 mm";
+        Assert.Equal(new[] { "4 mm", "4 mm", "0 mm" }, distances.Select(d => d.Expression));
+
+        // Closed, the multi insert no longer keeps them in step.
+        ActiveForm().Close();
+        distances[0].Expression = "1 mm";
+        Assert.Equal(new[] { "1 mm", "4 mm", "0 mm" }, distances.Select(d => d.Expression));
     }
 }
