@@ -14,7 +14,7 @@ internal class MultiInsertHandler : RibbonButtonManager
     private frmMultiEinfügen frmMultiEinfügen;
     private ModelingEvents _modelingEvent;
     private bool _multiEinfügenIsOpen;
-    private static string _iPartFactoryTableIntestineSymbol = "- ";
+    private static string _iPartFactoryTableIntestineSymbol = ": ";
     private static bool _editingiPart;
 
 
@@ -98,14 +98,15 @@ internal class MultiInsertHandler : RibbonButtonManager
     }
 
     /// <summary>
-    /// Multi insert names the constraints and joints of one pick "&lt;prefix&gt;- &lt;suffix&gt;: &lt;n&gt;" with
-    /// a random suffix per pick, which holds no space but may hold '_', ':' or '-'. The group is the
-    /// name without ": &lt;n&gt;", e.g. "P- a_:b: 3" gives "P- a_:b". Any other name gives null.
+    /// Multi insert numbers the constraints and joints of one pick "&lt;name&gt;: &lt;n&gt;", the name being
+    /// "&lt;prefix&gt;- &lt;suffix&gt;" with a random suffix per pick (no space, but maybe '_' or ':'). The
+    /// group is the name without ": &lt;n&gt;", e.g. "P- a_:b: 3" gives "P- a_:b". Any other name
+    /// (e.g. the host's "Insert:1") gives null.
     /// </summary>
     private static string GetName(string name)
     {
-        int end = name.LastIndexOf(": ", StringComparison.Ordinal);
-        if (end > 0 && name.LastIndexOf(_iPartFactoryTableIntestineSymbol, end, StringComparison.Ordinal) >= 0 && int.TryParse(name.Substring(end + 2), out _))
+        int end = name.LastIndexOf(_iPartFactoryTableIntestineSymbol, StringComparison.Ordinal);
+        if (end > 0 && int.TryParse(name.Substring(end + 2), out _))
         {
             string value = name.Substring(0, end);
             return value;
