@@ -26,7 +26,6 @@ internal class DocumentSaveHandler
                 NameValueMap SolutionContext = _ap.TransientObjects.CreateNameValueMap();
 
                 SolutionContext.Add("FileName", ((Inventor.Document) DocumentObject).FullFileName);
-                SolutionContext.Add("FileName", ((Document)DocumentObject).FullFileName);
                 // The original timing is not passed on; the save handler always sees kBefore,
                 // whatever BeforeOrAfter holds.
                 PridaNia.Tools.BeimSpeichernEvent.BeimSpeichern(DocumentObject,
