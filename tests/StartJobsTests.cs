@@ -47,6 +47,23 @@ public class StartJobsTests
     /// <summary>A handler of the add-in's host events, made as Activate makes it with a licence.</summary>
     static object Handler(Inventor.Application app, string type) => Activator.CreateInstance(typeof(PridaNia.InventorToolsAddInServer).Assembly.GetType(type), app);
 
+    /// <summary>While the action runs, the first modal window of type T that opens is answered by answer.</summary>
+    static void Answering<T>(Action<T> answer, Action action) where T : Form
+    {
+        using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+        {
+            timer.Tick += (s, e) =>
+            {
+                T form = System.Windows.Forms.Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
+                if (form == null) return;
+                timer.Stop();
+                answer(form);
+            };
+            timer.Start();
+            action();
+        }
+    }
+
     string Write(string name, string xml)
     {
         string file = Path.Combine(dir, name);
@@ -162,5 +179,27 @@ public class StartJobsTests
         ActiveForm().Close();
         distances[0].Expression = "1 mm";
         Assert.Equal(new[] { "1 mm", "4 mm", "0 mm" }, distances.Select(d => d.Expression));
+    }
+
+    [Fact]
+    public void ANewFileIsSavedUnderTheNameTheNumberGeneratorGives()
+    {
+        Inventor.Application app = UiAddIn.Start();
+        app.FileLocations.Workspace = dir;
+        Handler(app, "NumberingCommandHandler");
+        string section = UiAddIn.S(34890);
+        Configuration.WriteLine(section, "global/versionInformationList/nummerngenerator", "True", true);
+        Configuration.WriteLine(section, "global/versionInformationList/prefix", Write("Nummernschema.xlsx", ""), true);
+        Configuration.WriteLine(section, "global/versionInformationList/postfix", Write("Zaehler.txt", "Project_0000;100;1"), true);
+        Configuration.WriteLine("Allgemeine_Optionen", "Zählerdatei", "wahr", true);
+        Document part = app.Documents.Add(DocumentTypeEnum.kPartDocumentObject);
+        // The dialog (its name from a numbering scheme is the form's own work) answers with a name.
+        Answering<PridaNia.CommandForms.Nummerngenerator.FrmNummerngenerator>(frm =>
+        {
+            frm.NeuerDateiname = "W-0100.ipt";
+            frm.DialogResult = DialogResult.OK;
+        }, () => part.Save());
+        Assert.Equal(Path.Combine(dir, "W-0100.ipt"), part.FullFileName);
+        Assert.True(File.Exists(part.FullFileName));
     }
 }
