@@ -12,6 +12,7 @@ using Xunit;
 /// Bill of materials: the export dialog's build and CSV export (R12), the BOM table the add-in
 /// stores in an assembly when it is saved (E4), and the row-filter preset syntax.
 /// </summary>
+[Collection("WinForms")]
 public class BomTests
 {
     const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;

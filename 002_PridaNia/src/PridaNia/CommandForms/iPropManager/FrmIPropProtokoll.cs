@@ -114,12 +114,12 @@ public class FrmIPropProtokoll : SfForm
 		this.MinimumSize = new Size(base.Width, base.Height);
 		((Control)fpk).Text = Translator.Translate("Die folgenden Eigenschaften sind in {0} Bauteil(en) ungleich.", 11291, fpe, Ersetzungszeilen.Count.ToString());
 		((Control)fps).BackColor = fpd;
-		// Each entry is split on ';'. One field adds a plain item; four fields (path, current
-		// value, new value, flag) add a full row; any other count is dropped, so the list can be
-		// shorter than Ersetzungszeilen.
+		// Each entry is split on the "#&" the manager's preview writes between its fields. One field
+		// adds a plain item; four fields (path, current value, new value, flag) add a full row; any
+		// other count is dropped, so the list can be shorter than Ersetzungszeilen.
 		foreach (string Ersetzungszeile in Ersetzungszeilen)
 		{
-			string[] array = Ersetzungszeile.Split(';');
+			string[] array = Ersetzungszeile.Split(new[] { "#&" }, StringSplitOptions.None);
 			ListViewItem listViewItem = new ListViewItem(array[0]);
 			if (array.Length == 1)
 			{

@@ -30,9 +30,10 @@ namespace PridaNia.CommandForms.iPropManager
         {
             if (!radioOptionTwo.Checked)
             {
-                // With one document, Maximum becomes 0; the loop still increments Value once, so
-                // the bar is at its limit after the first document.
-                progressBar.Maximum = docs.Length - 1;
+                // The loop increments Value once per document before reading it, so it ends at
+                // docs.Length; with Length - 1 the last document's step was out of range and its
+                // properties were lost.
+                progressBar.Maximum = docs.Length;
                 progressBar.Minimum = 0;
                 progressBar.Step = 1;
                 progressBar.Value = 0;
@@ -71,8 +72,8 @@ namespace PridaNia.CommandForms.iPropManager
 
                     if (radioOptionTwo.Checked == false)
                     {
-                        // Value is incremented for every index, including null documents skipped
-                        // above, so the bar reaches Maximum after the last document.
+                        // Value is incremented for every document read (null entries are skipped
+                        // above), so the bar reaches Maximum at the last document.
                         progressBar.Value++;
                         if (i % 10 == 0)
                             Application.DoEvents();
