@@ -15,7 +15,7 @@ public class Documents : HostCollection<Document>
     public DocumentsEnumerator VisibleDocuments => new DocumentsEnumerator(List.Where(d => d.Visible));
     public Document get_ItemByName(string FullDocumentName) => List.FirstOrDefault(d => Same(d.FullDocumentName, FullDocumentName) || Same(d.FullFileName, FullDocumentName)) ?? throw new ArgumentException("Document not open: " + FullDocumentName);
     public IndexedProperty<string, Document> ItemByName => new IndexedProperty<string, Document>(get_ItemByName);
-    internal static bool Same(string a, string b) => a != null && b != null && string.Equals(Path.GetFullPath(a), Path.GetFullPath(b), StringComparison.OrdinalIgnoreCase);
+    internal static bool Same(string a, string b) => !string.IsNullOrEmpty(a) && !string.IsNullOrEmpty(b) && string.Equals(Path.GetFullPath(a), Path.GetFullPath(b), StringComparison.OrdinalIgnoreCase);
     public Document Add(DocumentTypeEnum DocumentType, string TemplateFileName = "", bool CreateVisible = true)
     {
         var d = !string.IsNullOrEmpty(TemplateFileName) && System.IO.File.Exists(TemplateFileName) ? Persistence.Load(app, TemplateFileName) : Document.Create(app, DocumentType);
@@ -388,8 +388,12 @@ public class ModelState
     public void Activate() => owner.ActiveModelState = this;
     public void Delete() { if (owner.ActiveModelState == this) owner.ActiveModelState = owner.List[0]; owner.List.Remove(this); }
 }
+public class AssetValue { public string Name { get; set; } }
+public class ColorAssetValue : AssetValue { public Color Value { get; set; } }
 public class Asset
 {
+    private readonly Dictionary<string, AssetValue> values = new Dictionary<string, AssetValue>();
+    public AssetValue this[string Name] => values.TryGetValue(Name, out var v) ? v : values[Name] = new ColorAssetValue { Name = Name, Value = new Color() };
     public string Name { get; set; }
     public string DisplayName { get; set; }
     public string CategoryName { get; set; } = "";
