@@ -49,25 +49,20 @@ public class BatchTests
         target.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(target, args);
 
     /// <summary>
-    /// Runs the code and answers each modal window it opens with OK; returns the windows' texts.
+    /// Runs the code and answers each modal window it opens with OK.
     /// </summary>
-    static List<string> Confirming(Action run)
+    static void Confirming(Action run)
     {
-        var shown = new List<string>();
         using (var timer = new Timer { Interval = 200 })
         {
             timer.Tick += (s, e) =>
             {
                 foreach (var form in System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                {
-                    shown.Add(form.Text);
                     form.DialogResult = DialogResult.OK;
-                }
             };
             timer.Start();
             run();
         }
-        return shown;
     }
 
     static DataTable Table(string name, params string[][] rows)
