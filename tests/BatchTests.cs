@@ -19,26 +19,7 @@ public class BatchTests
     readonly string folder = Path.Combine(Path.GetTempPath(), "BatchTests-" + Guid.NewGuid().ToString("N"));
     readonly Inventor.Application app = new Inventor.Application();
 
-    /// <summary>
-    /// A configuration with one project P1 holding the given "parent#key" = value settings.
-    /// </summary>
-    void Config(params (string Key, string Value)[] settings)
-    {
-        Directory.CreateDirectory(folder);
-        Configuration.ConfigurationFileName = "BatchTests-" + Guid.NewGuid().ToString("N");
-        Configuration.InvApp = app;
-        Directory.CreateDirectory(Configuration.ConfigurationPathLocalized);
-        var table = new DataTable(Const.CfgName);
-        table.Columns.Add(Const.FieldPath);
-        table.Columns.Add(Const.FieldValue);
-        table.Rows.Add("#MelnoTec#Project0", "P1");
-        table.Rows.Add("#MelnoTec#LastProject", "P1");
-        foreach (var (key, value) in settings)
-            table.Rows.Add("P1#" + key, value);
-        Configuration.Table = table;
-        Configuration.FlushToFile();
-        Configuration.LastWriteTime = DateTime.MinValue;
-    }
+    void Config(params (string Key, string Value)[] settings) => ExportTests.Config(app, folder, "BatchTests-", settings);
 
     void Write(string name, string content) => System.IO.File.WriteAllText(Path.Combine(folder, name), content);
 

@@ -16,13 +16,16 @@ public class ExportTests
     readonly string folder = Path.Combine(Path.GetTempPath(), "ExportTests-" + Guid.NewGuid().ToString("N"));
     readonly Inventor.Application app = new Inventor.Application();
 
+    void Config(params (string Key, string Value)[] settings) => Config(app, folder, "ExportTests-", settings);
+
     /// <summary>
-    /// A configuration with one project P1 holding the given "parent#key" = value settings.
+    /// A configuration file of its own (name + a new id) with one project P1 holding the given
+    /// "parent#key" = value settings.
     /// </summary>
-    void Config(params (string Key, string Value)[] settings)
+    internal static void Config(Inventor.Application app, string folder, string name, params (string Key, string Value)[] settings)
     {
         Directory.CreateDirectory(folder);
-        Configuration.ConfigurationFileName = "ExportTests-" + Guid.NewGuid().ToString("N");
+        Configuration.ConfigurationFileName = name + Guid.NewGuid().ToString("N");
         Configuration.InvApp = app;
         Directory.CreateDirectory(Configuration.ConfigurationPathLocalized);
         var table = new DataTable(Const.CfgName);
