@@ -203,4 +203,20 @@ public class StartJobsTests
         Assert.Equal(Path.Combine(dir, "W-0100.ipt"), part.FullFileName);
         Assert.True(File.Exists(part.FullFileName));
     }
+
+    [Fact]
+    public void OnSaveThePartIsExportedAndTheDrawingGetsTheScaleOfItsFirstView()
+    {
+        Inventor.Application app = UiAddIn.Start();
+        Handler(app, "DocumentSaveHandler");
+        Configuration.WriteLine("exportieren_Teile", "exportieren_STEP_Teile", "True", true);
+        Configuration.WriteLine("BeimSpeichern", "MaßstabErstansicht", "True", true);
+
+        app.Documents.Open(Write("Welle.ipt", "<InventorDocument Type=\"Part\" />")).Save();
+        Assert.True(File.Exists(Path.Combine(dir, "Welle_ipt.step")));
+
+        string plan = Write("Plan.idw", "<InventorDocument Type=\"Drawing\"><Sheet Name=\"Blatt\"><View File=\"Welle.ipt\" Scale=\"0.5\" /></Sheet></InventorDocument>");
+        app.Documents.Open(plan).Save();
+        Assert.Contains("<Property Name=\"Maßstab\">1:2</Property>", File.ReadAllText(plan));
+    }
 }

@@ -2,8 +2,9 @@ using Inventor;
 using System.Security.Principal;
 
 /// <summary>
-/// Passes model-state changes on to the save handling, so a state switch is processed like a save
-/// that is about to happen.
+/// Runs the save handling on the host's save event (with its own timing, before and after) and
+/// passes model-state changes on to it, so a state switch is processed like a save that is about
+/// to happen.
 /// </summary>
 internal class DocumentSaveHandler
 {
@@ -14,6 +15,7 @@ internal class DocumentSaveHandler
     public DocumentSaveHandler(Inventor.Application app)
     {
         _ap = app;
+        app.ApplicationEvents.OnSaveDocument += PridaNia.Tools.BeimSpeichernEvent.BeimSpeichern;
         _inventorModelStateEvent = app.ModelStateEvents;
         _inventorModelStateEvent.OnActivateModelState += _inventorModelStateEvent_ActiveStateChanged;
     }
