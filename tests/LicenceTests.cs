@@ -1,7 +1,10 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using LicenceApiClient;
 using Xunit;
 
@@ -33,5 +36,44 @@ public class LicenceTests
             Assert.Contains("FentaNia|FentaNia-2025-03-31-0.exe|FentaNia", message);
             Assert.Equal("setup", UpdateManager.Download2("FentaNia-2025-03-31-0.exe"));
         }
+    }
+
+    [Fact]
+    public void UpdateCheckStartsTheUpdaterBesideTheAssemblyForANewerVersion()
+    {
+        var versions = Path.Combine(Path.GetTempPath(), "LicenceTests-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(versions, "FentaNia"));
+        File.WriteAllText(Path.Combine(versions, "FentaNia", "FentaNia-2025-03-31-0.exe"), "setup 2");
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        using (new LicenceServer.Server(port, versions))
+        {
+            LicenceApiClient.Properties.Settings.hs.LizenzServer = $"http://127.0.0.1:{port}/api/licence/";
+            UpdateManager.CheckForUpdate(null, "FentaNia", "2025-03-31-0", "Laden?", "Speichern", out string message, out bool isUpToDate);
+            Assert.True(isUpToDate);
+
+            // xunit runs a shadow copy of the assembly; the build put the updater beside the original.
+            string updater = Path.Combine(Path.GetDirectoryName(typeof(UpdateManager).Assembly.Location), "UpdateManager.exe");
+            if (!File.Exists(updater)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UpdateManager.exe"), updater);
+            var before = Process.GetProcesses().Select(p => p.Id).ToList();
+            UpdateManager.CheckForUpdate(null, "FentaNia", "2025-03-30-0", "Laden?", "Speichern", out message, out isUpToDate);
+            Assert.False(isUpToDate);
+            // The new process whose command line (Mono runs it as "mono <exe> <arguments>") names the
+            // updater, once it has been executed.
+            Process started = null;
+            string[] args = null;
+            Assert.True(SpinWait.SpinUntil(() => (started = Process.GetProcesses().Where(p => !before.Contains(p.Id))
+                .FirstOrDefault(p => (args = CommandLine(p)).Contains(updater))) != null, 10000));
+            started.Kill();
+            Assert.Equal(new[] { updater, "FentaNia-2025-03-31-0.exe", "Speichern", "FentaNia", "Laden?", "setup 2", "" }, args.SkipWhile(a => a != updater));
+        }
+    }
+
+    static string[] CommandLine(Process process)
+    {
+        try { return File.ReadAllText($"/proc/{process.Id}/cmdline").Split('\0'); }
+        catch (IOException) { return new string[0]; }
     }
 }
