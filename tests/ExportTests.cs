@@ -51,15 +51,15 @@ public class ExportTests
     public void ExportWritesTheFileNamedByTheConfiguredPatternIntoTheConfiguredFolder()
     {
         string target = Path.Combine(folder, "out");
-        Config(("Export.ini#exportierenSTEP", "True"), ("Export.ini#ExportPfadSTEP", target),
+        Config(("Export.ini#exportierenJPG", "True"), ("Export.ini#ExportPfadJPG", target),
                ("Export.ini#TeileName", "<%FileNameWithoutExtension%>-A"));
         Document part = Saved(DocumentTypeEnum.kPartDocumentObject, "Welle.ipt");
 
-        string result = ExportTool.Export(part, ExportTool.Exportformats.STEP, "");
+        string result = ExportTool.Export(part, ExportTool.Exportformats.JPG, "");
 
-        string file = Path.Combine(target, "Welle-A.step");
+        string file = Path.Combine(target, "Welle-A.jpg");
         Assert.True(System.IO.File.Exists(file), result);
-        Assert.EndsWith("Welle-A.step-", result);
+        Assert.EndsWith("Welle-A.jpg-", result);
     }
     [Fact]
     public void PrintBySheetSizeSubmitsTheActiveDrawingToTheFormatsPrinter()

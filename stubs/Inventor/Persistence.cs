@@ -354,7 +354,7 @@ internal static class Persistence
             using (var g = System.Drawing.Graphics.FromImage(bmp)) g.Clear(back == null ? System.Drawing.Color.White : System.Drawing.Color.FromArgb(back.Red, back.Green, back.Blue));
             var ext = Path.GetExtension(file).ToLowerInvariant();
             var fmt = ext == ".png" ? System.Drawing.Imaging.ImageFormat.Png : ext == ".bmp" ? System.Drawing.Imaging.ImageFormat.Bmp : ext == ".gif" ? System.Drawing.Imaging.ImageFormat.Gif : ext == ".tif" || ext == ".tiff" ? System.Drawing.Imaging.ImageFormat.Tiff : System.Drawing.Imaging.ImageFormat.Jpeg;
-            bmp.Save(file, fmt);
+            using (var stream = System.IO.File.Create(file)) bmp.Save(stream, fmt);
         }
     }
     internal static void Export(Document doc, string file, string format, NameValueMap options = null)
