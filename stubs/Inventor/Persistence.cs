@@ -243,11 +243,11 @@ internal static class Persistence
             }
             foreach (var e in x.Elements("Joint")) a.Joints.List.Add(Get(e, new AssemblyJoint { Owner = a, Definition = new AssemblyJointDefinition { JointType = (AssemblyJointTypeEnum)Enum.Parse(typeof(AssemblyJointTypeEnum), (string)e.Attribute("JointType")), OriginOne = Occ(e, "One"), OriginTwo = Occ(e, "Two") } }, doc));
             if (x.Element("BOM") is XElement be) { Get(be, a.BOM, doc); foreach (var i in be.Elements("Item")) a.BOM.ItemNumbers[(string)i.Attribute("Key")] = (string)i.Attribute("Number"); }
-            foreach (var e in x.Elements("BrowserFolder"))
+            var folders = x.Elements("BrowserFolder").Select(e => asm.BrowserPanes[1].AddBrowserFolder((string)e.Attribute("Name"))).ToList();
+            foreach (var (e, folder) in x.Elements("BrowserFolder").Zip(folders, (e, f) => (e, f)))
             {
                 var members = ((string)e.Attribute("Members") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                var folder = asm.BrowserPanes[1].AddBrowserFolder((string)e.Attribute("Name"));
-                foreach (var m in members) { var o = a.Occurrences.List.FirstOrDefault(q => q.Name == m); if (o != null) folder.Add(asm.BrowserPanes[1].TopNode.Child(o)); }
+                foreach (var m in members) { var o = a.Occurrences.List.FirstOrDefault(q => q.Name == m); var sub = folders.FirstOrDefault(f => f.Name == m && f != folder); if (o != null) folder.Add(asm.BrowserPanes[1].TopNode.Child(o)); else if (sub != null) folder.Add(sub.BrowserNode); }
             }
         }
         if (doc is DrawingDocument dwg)

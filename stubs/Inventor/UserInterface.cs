@@ -396,7 +396,7 @@ public class BrowserNode
     internal BrowserNode Child(object native) { if (!cache.TryGetValue(native, out var n)) cache[native] = n = new BrowserNode(doc, native, this); return n; }
     internal IEnumerable<BrowserNode> ModelChildren => Persistence.ChildrenOf(NativeObject).Select(Child);
     public BrowserNodesEnumerator BrowserNodes => new BrowserNodesEnumerator(Folders != null ? Folders.Select(f => f.BrowserNode).Concat(ModelChildren.Where(n => n.Folder == null)) : NativeObject is BrowserFolder bf ? bf.Members : ModelChildren);
-    public HostCollection<BrowserFolder> BrowserFolders => new HostCollection<BrowserFolder>(Folders ?? Enumerable.Empty<BrowserFolder>());
+    public HostCollection<BrowserFolder> BrowserFolders => new HostCollection<BrowserFolder>(Folders ?? (NativeObject as BrowserFolder)?.Members.Select(m => m.NativeObject).OfType<BrowserFolder>() ?? Enumerable.Empty<BrowserFolder>());
     internal BrowserNode Find(object native) { if (Equals(NativeObject, native)) return this; foreach (var c in ModelChildren) { var f = c.Find(native); if (f != null) return f; } return null; }
     public BrowserNodesEnumerator AllReferencedNodes(BrowserNodeDefinition BrowserNodeDefinition) { var target = (BrowserNodeDefinition as NativeBrowserNodeDefinition)?.NativeObject; var all = new List<BrowserNode>(); void Walk(BrowserNode n) { if (Equals(n.NativeObject, target)) all.Add(n); foreach (var c in n.ModelChildren) Walk(c); } Walk(this); return new BrowserNodesEnumerator(all); }
     public void EnsureVisible() { if (Parent is BrowserNode p) { p.Expanded = true; p.EnsureVisible(); } }
@@ -411,6 +411,6 @@ public class BrowserFolder
     public BrowserNode BrowserNode { get; }
     public bool AllowAddToFolder { get; set; } = true;
     public void Add(BrowserNode BrowserNode, object TargetNode = null) { if (BrowserNode.Folder != null) BrowserNode.Folder.Members.Remove(BrowserNode); BrowserNode.Folder = this; Members.Add(BrowserNode); pane.Doc.Dirty = true; }
-    public void Delete(bool DeleteChildren = false) { foreach (var m in Members) m.Folder = null; Members.Clear(); pane.TopNode.Folders.Remove(this); pane.Doc.Dirty = true; }
+    public void Delete(bool DeleteChildren = false) { foreach (var m in Members) m.Folder = null; Members.Clear(); BrowserNode.Folder?.Members.Remove(BrowserNode); pane.TopNode.Folders.Remove(this); pane.Doc.Dirty = true; }
 }
 }
