@@ -90,12 +90,20 @@ public class BomTests
         try
         {
             var app = new Inventor.Application();
-            var asm = (AssemblyDocument)app.Documents.Open(WriteAssembly(dir));
+            // The assembly holds the table's set from an earlier save and a set written by hand after it.
+            string file = WriteAssembly(dir);
+            System.IO.File.WriteAllText(file, System.IO.File.ReadAllText(file).Replace("</InventorDocument>", "<PropertySet Name=\"\"><Property Name=\"DataTable\"></Property></PropertySet><PropertySet Name=\"Projekt\"><Property Name=\"Kunde\">ACME</Property></PropertySet></InventorDocument>"));
+            var asm = (AssemblyDocument)app.Documents.Open(file);
             Type handler = typeof(FrmStücklisteXT).Assembly.GetType("DocumentEventHandler2");
             Activator.CreateInstance(handler, Any, null, new object[] { app }, null);
 
+            // The table is stored after the save; the next save writes it into the file.
             asm.Save();
+            asm.Save();
+            asm.Close();
+            asm = (AssemblyDocument)app.Documents.Open(file);
 
+            Assert.Equal("ACME", asm.PropertySets["Projekt"]["Kunde"].Value);
             Assert.True(asm.PropertySets.PropertySetExists("", out PropertySet set));
             string xml = (string)typeof(FrmStücklisteXT).Assembly.GetType("BomTableBuilder").GetMethod("DecompressFromBase64").Invoke(null, new object[] { (string)set["DataTable"].Value });
             var table = new DataTable();

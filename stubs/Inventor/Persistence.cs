@@ -290,7 +290,7 @@ internal static class Persistence
         foreach (var e in x.Elements("PropertySet"))
         {
             var name = (string)e.Attribute("Name");
-            if (!sets.PropertySetExists(name, out var s) && !sets.PropertySetExists((string)e.Attribute("InternalName") ?? "", out s)) s = sets.Add(name, (string)e.Attribute("InternalName"));
+            if (!sets.PropertySetExists(name, out var s) && (e.Attribute("InternalName") == null || !sets.PropertySetExists((string)e.Attribute("InternalName"), out s))) s = sets.Add(name, (string)e.Attribute("InternalName"));
             foreach (var p in e.Elements("Property")) { var have = s.List.FirstOrDefault(q => q.Name == (string)p.Attribute("Name")); if (have != null) have.Value = Value(p); else s.Add(Value(p), (string)p.Attribute("Name")); }
         }
     }
