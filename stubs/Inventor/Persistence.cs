@@ -243,11 +243,11 @@ internal static class Persistence
             }
             foreach (var e in x.Elements("Joint")) a.Joints.List.Add(Get(e, new AssemblyJoint { Owner = a, Definition = new AssemblyJointDefinition { JointType = (AssemblyJointTypeEnum)Enum.Parse(typeof(AssemblyJointTypeEnum), (string)e.Attribute("JointType")), OriginOne = Occ(e, "One"), OriginTwo = Occ(e, "Two") } }, doc));
             if (x.Element("BOM") is XElement be) { Get(be, a.BOM, doc); foreach (var i in be.Elements("Item")) a.BOM.ItemNumbers[(string)i.Attribute("Key")] = (string)i.Attribute("Number"); }
-            foreach (var e in x.Elements("BrowserFolder"))
+            var folders = x.Elements("BrowserFolder").Select(e => asm.BrowserPanes[1].AddBrowserFolder((string)e.Attribute("Name"))).ToList();
+            foreach (var (e, folder) in x.Elements("BrowserFolder").Zip(folders, (e, f) => (e, f)))
             {
                 var members = ((string)e.Attribute("Members") ?? "").Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
-                var folder = asm.BrowserPanes[1].AddBrowserFolder((string)e.Attribute("Name"));
-                foreach (var m in members) { var o = a.Occurrences.List.FirstOrDefault(q => q.Name == m); if (o != null) folder.Add(asm.BrowserPanes[1].TopNode.Child(o)); }
+                foreach (var m in members) { var o = a.Occurrences.List.FirstOrDefault(q => q.Name == m); var sub = folders.FirstOrDefault(f => f.Name == m && f != folder); if (o != null) folder.Add(asm.BrowserPanes[1].TopNode.Child(o)); else if (sub != null) folder.Add(sub.BrowserNode); }
             }
         }
         if (doc is DrawingDocument dwg)
@@ -290,7 +290,7 @@ internal static class Persistence
         foreach (var e in x.Elements("PropertySet"))
         {
             var name = (string)e.Attribute("Name");
-            if (!sets.PropertySetExists(name, out var s) && !sets.PropertySetExists((string)e.Attribute("InternalName") ?? "", out s)) s = sets.Add(name, (string)e.Attribute("InternalName"));
+            if (!sets.PropertySetExists(name, out var s) && (e.Attribute("InternalName") == null || !sets.PropertySetExists((string)e.Attribute("InternalName"), out s))) s = sets.Add(name, (string)e.Attribute("InternalName"));
             foreach (var p in e.Elements("Property")) { var have = s.List.FirstOrDefault(q => q.Name == (string)p.Attribute("Name")); if (have != null) have.Value = Value(p); else s.Add(Value(p), (string)p.Attribute("Name")); }
         }
     }
@@ -354,7 +354,7 @@ internal static class Persistence
             using (var g = System.Drawing.Graphics.FromImage(bmp)) g.Clear(back == null ? System.Drawing.Color.White : System.Drawing.Color.FromArgb(back.Red, back.Green, back.Blue));
             var ext = Path.GetExtension(file).ToLowerInvariant();
             var fmt = ext == ".png" ? System.Drawing.Imaging.ImageFormat.Png : ext == ".bmp" ? System.Drawing.Imaging.ImageFormat.Bmp : ext == ".gif" ? System.Drawing.Imaging.ImageFormat.Gif : ext == ".tif" || ext == ".tiff" ? System.Drawing.Imaging.ImageFormat.Tiff : System.Drawing.Imaging.ImageFormat.Jpeg;
-            bmp.Save(file, fmt);
+            using (var stream = System.IO.File.Create(file)) bmp.Save(stream, fmt);
         }
     }
     internal static void Export(Document doc, string file, string format, NameValueMap options = null)
