@@ -53,4 +53,50 @@ public class PropertiesTests
             Directory.Delete(dir, true);
         }
     }
+
+    [Fact]
+    public void ContainsFilterReplacesThePartNumbersOfBothPartsAndLeavesTheAssemblys()
+    {
+        Inventor.Application app = UiAddIn.Start();
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PropertiesTests_" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        string Write(string name, string xml) { System.IO.File.WriteAllText(System.IO.Path.Combine(dir, name), "<InventorDocument " + xml + "</InventorDocument>"); return System.IO.Path.Combine(dir, name); }
+        string number = "<PropertySet Name=\"Design Tracking Properties\"><Property Name=\"Part Number\">";
+        Write("Welle.ipt", "Type=\"Part\">" + number + "W-100</Property></PropertySet>");
+        Write("Flansch.ipt", "Type=\"Part\">" + number + "W-200</Property></PropertySet>");
+        Document asm = app.Documents.Open(Write("Gruppe.iam", "Type=\"Assembly\">" + number + "BG-1</Property></PropertySet><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /><Occurrence Name=\"Flansch:1\" File=\"Flansch.ipt\" />"));
+        // The host holds the referenced documents open with the assembly.
+        foreach (Document referenced in asm.AllReferencedDocuments) { }
+
+        UiAddIn.Click<frmIpropManager>(app, "PropertyManagerButton", frm =>
+        {
+            // The user acts once the dialog has loaded and waits for input.
+            EventHandler act = null;
+            act = (s, e) =>
+            {
+                System.Windows.Forms.Application.Idle -= act;
+                // All documents are read; "Bauteilnummer" (Part Number) "enthält" (contains) "W-", replaced by "X-".
+                ((Syncfusion.Windows.Forms.Tools.RadioButtonAdv)Get(frm, "radioOptionOne")).Checked = true;
+                ((System.Windows.Forms.ComboBox)Get(frm, "PropertySetCombo")).SelectedItem = "Bauteilnummer";
+                ((System.Windows.Forms.ComboBox)Get(frm, "comboBoxThird")).SelectedItem = "enthält";
+                ((System.Windows.Forms.Control)Get(frm, "searchTextBox")).Text = "W-";
+                ((System.Windows.Forms.Control)Get(frm, "MaterialTextBox")).Text = "X-";
+                ((System.Windows.Forms.Button)Get(frm, "browseButton")).PerformClick();
+                // The replacement list is taken over; the closing message is confirmed.
+                var protocol = System.Windows.Forms.Application.OpenForms.OfType<FrmIPropProtokoll>().Single();
+                using (var confirm = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    confirm.Tick += (s2, e2) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f != frm).ToList().ForEach(f => f.Close());
+                    confirm.Start();
+                    ((System.Windows.Forms.Button)Get(protocol, "fpm")).PerformClick();
+                }
+                frm.Close();
+            };
+            System.Windows.Forms.Application.Idle += act;
+        });
+
+        string Number(Document d) => (string)d.PropertySets["Design Tracking Properties"]["Part Number"].Value;
+        Assert.Equal(new[] { "X-100", "X-200" }, asm.ReferencedDocuments.Cast<Document>().Select(Number));
+        Assert.Equal("BG-1", Number(asm));
+    }
 }

@@ -385,13 +385,13 @@ namespace PridaNia.CommandForms.iPropManager
 
             toolTip.SetToolTip(PropertySetCombo, PropertySetCombo.SelectedItem.ToString());
 
-            // Yes/no property: the only filter offered is "ungleich", and the value is picked from
+            // Yes/no property: the only filter offered is "ist", and the value is picked from
             // a True/False list.
             if (val.Value is bool)
 
             {
 
-                comboBoxThird.Items.Add(Translator.Translate(Translator.Translate("ungleich", 11234, "", ""), 11234, "", ""));
+                comboBoxThird.Items.Add(Translator.Translate(Translator.Translate("ist", 11234, "", ""), 11234, "", ""));
 
                 SourceDocumentCombo.Items.Clear();
                 choiceCombo.Items.Clear();
@@ -431,8 +431,8 @@ namespace PridaNia.CommandForms.iPropManager
                 if (text == "Allgemein-Dateinummer")
                 {
 
-                    comboBoxThird.Items.Add(Translator.Translate("ungleich", 11234, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("niedriger", 11235, "", ""));
+                    comboBoxThird.Items.Add(Translator.Translate("ist", 11234, "", ""));
+                    comboBoxThird.Items.Add(Translator.Translate("ist nicht", 11235, "", ""));
 
                     choiceCombo.Items.Clear();
 
@@ -472,11 +472,11 @@ namespace PridaNia.CommandForms.iPropManager
             if (val.Value is double)
             {
 
-                comboBoxThird.Items.Add(Translator.Translate("ungleich", 11234, "", ""));
+                comboBoxThird.Items.Add(Translator.Translate("ist", 11234, "", ""));
 
-                comboBoxThird.Items.Add(Translator.Translate("niedriger", 11235, "", ""));
-                comboBoxThird.Items.Add(Translator.Translate("höher", 11236, "", ""));
-                comboBoxThird.Items.Add(Translator.Translate("zwischen (+-%)", 11237, "", ""));
+                comboBoxThird.Items.Add(Translator.Translate("ist nicht", 11235, "", ""));
+                comboBoxThird.Items.Add(Translator.Translate("größer", 11236, "", ""));
+                comboBoxThird.Items.Add(Translator.Translate("kleiner", 11237, "", ""));
 
                 searchTextBox.Visible = true;
                 searchTextBox.Enabled = true;
@@ -496,11 +496,11 @@ namespace PridaNia.CommandForms.iPropManager
             if (val.Value is System.DateTime)
             {
 
-                comboBoxThird.Items.Add(Translator.Translate("ungleich", 11234, "", ""));
+                comboBoxThird.Items.Add(Translator.Translate("ist", 11234, "", ""));
 
-                comboBoxThird.Items.Add(Translator.Translate("niedriger", 11235, "", ""));
-                comboBoxThird.Items.Add(Translator.Translate("höher", 11236, "", ""));
-                comboBoxThird.Items.Add(Translator.Translate("zwischen (+-%)", 11237, "", ""));
+                comboBoxThird.Items.Add(Translator.Translate("ist nicht", 11235, "", ""));
+                comboBoxThird.Items.Add(Translator.Translate("größer", 11236, "", ""));
+                comboBoxThird.Items.Add(Translator.Translate("kleiner", 11237, "", ""));
 
                 searchTextBox.Visible = false;
 
@@ -528,7 +528,7 @@ namespace PridaNia.CommandForms.iPropManager
                 if (text == "Ausgabe-Endpreis")
                 {
 
-                    comboBoxThird.Items.Add(Translator.Translate("ungleich", 11234, "", ""));
+                    comboBoxThird.Items.Add(Translator.Translate("ist", 11234, "", ""));
 
                     searchTextBox.Visible = false;
 
@@ -595,14 +595,14 @@ namespace PridaNia.CommandForms.iPropManager
                 else
                 {
                     // Plain text properties get the string-matching filters.
-                    comboBoxThird.Items.Add(Translator.Translate("Anfangend mit", 11231, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("Nicht anfangend mit", 11277, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("Endend mit", 11232, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("Nicht endend mit", 11278, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("Enthält", 11233, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("Enthält nicht", 11279, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("ungleich", 11234, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("niedriger", 11298, "", ""));
+                    comboBoxThird.Items.Add(Translator.Translate("enthält", 11231, "", ""));
+                    comboBoxThird.Items.Add(Translator.Translate("enthält nicht", 11277, "", ""));
+                    comboBoxThird.Items.Add(Translator.Translate("beginnt mit", 11232, "", ""));
+                    comboBoxThird.Items.Add(Translator.Translate("beginnt nicht mit", 11278, "", ""));
+                    comboBoxThird.Items.Add(Translator.Translate("endet mit", 11233, "", ""));
+                    comboBoxThird.Items.Add(Translator.Translate("endet nicht mit", 11279, "", ""));
+                    comboBoxThird.Items.Add(Translator.Translate("ist", 11234, "", ""));
+                    comboBoxThird.Items.Add(Translator.Translate("ist nicht", 11235, "", ""));
 
                     searchTextBox.Visible = true;
                     searchTextBox.Enabled = true;

@@ -59,7 +59,7 @@ public partial class frmIpropManager : Form
                         bool searchValue = false;
                         // Choices are compared to translated captions, so these strings must match
                         // the ones the combos were filled with in the current language.
-                        if ((string)choiceCombo.SelectedItem == IT2023Translate.Translator.Translate("Ja", 1344, "", ""))
+                        if ((string)choiceCombo.SelectedItem == IT2023Translate.Translator.Translate("Wahr", 1344, "", ""))
                         {
                             searchValue = true;
                         }
@@ -78,7 +78,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11230, "", ""))
+                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
                         {
                             if (ersetzen)
                             {
@@ -173,7 +173,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11230, "", ""))
+                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
                         {
                             if (ersetzen)
                             {
@@ -227,7 +227,7 @@ public partial class frmIpropManager : Form
                                 text = item.Name + "#&" + choiceCombo.SelectedItem + "#&";
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11230, "", ""))
+                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
                         {
                             if (ersetzen)
                             {
@@ -302,7 +302,7 @@ public partial class frmIpropManager : Form
                                 text = item.Name + "#&" + currentDate.ToString("dd.MM.yyyy") + "#&";
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11230, "", ""))
+                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
                         {
                             if (ersetzen)
                             {
@@ -415,7 +415,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11298, "", ""))
+                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11235, "", ""))
                         {
                             if (!item.Expression.Equals(((Control)searchTextBox).Text, stringComparison) && ersetzen)
                             {
@@ -426,7 +426,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11230, "", ""))
+                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
                         {
                             if (ersetzen)
                             {
