@@ -194,13 +194,13 @@ public class StartJobsTests
         Configuration.WriteLine(section, "global/versionInformationList/postfix", Write("Zaehler.txt", "Project_0000;100;1"), true);
         Configuration.WriteLine("Allgemeine_Optionen", "Zählerdatei", "wahr", true);
         Document part = app.Documents.Add(DocumentTypeEnum.kPartDocumentObject);
-        // The dialog (its name from a numbering scheme is the form's own work) answers with a name.
+        // The dialog (its name from a numbering scheme is the form's own work) answers with a name, without extension.
         Answering<PridaNia.CommandForms.Nummerngenerator.FrmNummerngenerator>(frm =>
         {
-            frm.NeuerDateiname = "W-0100.ipt";
+            frm.NeuerDateiname = "NR-0500";
             frm.DialogResult = DialogResult.OK;
         }, () => part.Save());
-        Assert.Equal(Path.Combine(dir, "W-0100.ipt"), part.FullFileName);
+        Assert.Equal(Path.Combine(dir, "NR-0500.ipt"), part.FullFileName);
         Assert.True(File.Exists(part.FullFileName));
     }
 }

@@ -362,10 +362,10 @@ public class FileUIEvents
     public event FileUIEventsSink_OnPopulateFileMetadataEventHandler OnPopulateFileMetadata;
     internal void FirePopulate(Document d)
     {
-        var meta = new FileMetadata { FullFileName = d.FullFileName, FileName = Path.GetFileName(d.FullFileName), DisplayName = d.DisplayName };
+        var meta = new FileMetadata { FullFileName = d.FullFileName, FileName = Path.GetFileNameWithoutExtension(d.FullFileName), DisplayName = d.DisplayName };
         var code = HandlingCodeEnum.kEventNotHandled;
         OnPopulateFileMetadata?.Invoke(new ObjectsEnumerator(new object[] { meta }), "", new NameValueMap(), out code);
-        if (code == HandlingCodeEnum.kEventHandled && meta.FileNameOverridden && !string.IsNullOrEmpty(meta.FileName)) d.FullFileName = Path.Combine(Path.GetDirectoryName(d.FullFileName) ?? "", meta.FileName);
+        if (code == HandlingCodeEnum.kEventHandled && meta.FileNameOverridden && !string.IsNullOrEmpty(meta.FileName)) d.FullFileName = Path.Combine(Path.GetDirectoryName(d.FullFileName) ?? "", meta.FileName + Path.GetExtension(d.FullFileName));
         if (meta.DisplayNameOverridden) d.DisplayName = meta.DisplayName;
     }
 }
