@@ -138,19 +138,21 @@ public class StartJobsTests
     }
 
     [Fact]
-    public void OnOpenThePartGetsTheRulesOfTheConfiguredTemplate()
+    public void OnOpenTheAssemblyGetsTheRulesOfTheConfiguredTemplate()
     {
         Inventor.Application app = UiAddIn.Start();
         Handler(app, "DocumentEventHandler");
-        string template = Write("Vorlage.ipt", "<InventorDocument Type=\"Part\"><Rule Name=\"Gewicht\">Parameter(\"d0\") = 5</Rule></InventorDocument>");
+        string template = Write("Vorlage.iam", "<InventorDocument Type=\"Assembly\"><Rule Name=\"Gewicht\">Parameter(\"d0\") = 5</Rule></InventorDocument>");
         string konfig = "Konfiguration\\Datei-Öffnen";
         Configuration.WriteLine(konfig, "Dokument_öffnen_Automatik", "True", true);
-        Configuration.WriteLine(konfig, UiAddIn.S(34570), template, true);
+        Configuration.WriteLine(konfig, UiAddIn.S(39691), template, true);
         Configuration.WriteLine(konfig, UiAddIn.S(34684), "True", true);
 
-        Document part = app.Documents.Open(Write("Welle.ipt", "<InventorDocument Type=\"Part\" />"));
+        // A part is active before; the assembly steps run only for the opened assembly being active.
+        app.Documents.Add(DocumentTypeEnum.kPartDocumentObject);
+        Document assembly = app.Documents.Open(Write("Gruppe.iam", "<InventorDocument Type=\"Assembly\" />"));
         var rules = (RuleAutomation)app.ApplicationAddIns.get_ItemById("{3bdd8d79-2179-4b11-8a5a-257b1c0263ac}").Automation;
-        Assert.Equal("Gewicht", rules.GetRules(part).Single().Name);
+        Assert.Equal("Gewicht", rules.GetRules(assembly).Single().Name);
         Assert.DoesNotContain(app.Documents.Cast<Document>(), d => d.FullFileName == template);
     }
 

@@ -9,7 +9,7 @@ namespace Inventor
 public class ComponentDefinition
 {
     internal readonly Document Doc;
-    internal ComponentDefinition(Document doc) { Doc = doc; }
+    internal ComponentDefinition(Document doc) { Doc = doc; ModelStates = new ModelStates(doc); }
     public object Document => Doc;
     public Application Application => Doc.App;
     public virtual ObjectTypeEnum Type => ObjectTypeEnum.kComponentDefinitionObject;
@@ -18,7 +18,7 @@ public class ComponentDefinition
     public BOMStructureEnum BOMStructure { get; set; } = BOMStructureEnum.kNormalBOMStructure;
     public AttributeSets AttributeSets { get; } = new AttributeSets();
     public Parameters Parameters { get; internal set; }
-    public ModelStates ModelStates { get; } = new ModelStates();
+    public ModelStates ModelStates { get; }
     public MassProperties MassProperties { get; } = new MassProperties();
     public PartFeatures Features { get; internal set; }
     public WorkPlanes WorkPlanes { get; } = new WorkPlanes();

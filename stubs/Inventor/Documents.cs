@@ -38,12 +38,12 @@ public class Documents : HostCollection<Document>
             if (!app.ApplicationEvents.FireOpen(null, FullDocumentName, EventTimingEnum.kBefore)) throw new OperationCanceledException();
             d = Persistence.Load(app, file);
             d.Visible = OpenVisible;
-            List.Add(d);
             if (!string.IsNullOrEmpty(state)) d.ModelStates?.get_Item(state).Activate();
+            List.Add(d);
+            if (OpenVisible) app.ActiveDocument = d;
             app.ApplicationEvents.FireOpen(d, d.FullDocumentName, EventTimingEnum.kAfter);
         }
-        else if (OpenVisible) d.Visible = true;
-        if (OpenVisible) app.ActiveDocument = d;
+        else if (OpenVisible) { d.Visible = true; app.ActiveDocument = d; }
         return d;
     }
     internal Document Reference(string file, Document from)
@@ -372,7 +372,8 @@ public class AttributeManager
 }
 public class ModelStates : HostCollection<ModelState>
 {
-    internal ModelStates() { List.Add(new ModelState(this) { Name = "[Primary]", ModelStateType = ModelStateTypeEnum.kPrimaryModelStateType }); ActiveModelState = List[0]; }
+    internal readonly Document Doc;
+    internal ModelStates(Document doc) { Doc = doc; List.Add(new ModelState(this) { Name = "[Primary]", ModelStateType = ModelStateTypeEnum.kPrimaryModelStateType }); ActiveModelState = List[0]; }
     public ModelState ActiveModelState { get; internal set; }
     public ModelState Add(string Name = null) { var m = new ModelState(this) { Name = Name ?? "Model State" + List.Count }; List.Add(m); return m; }
     public ModelState AddSubstitute(string Name, string FullFileName = null) { var m = Add(Name); m.ModelStateType = ModelStateTypeEnum.kSubstituteModelStateType; return m; }
@@ -385,7 +386,8 @@ public class ModelState
     internal ModelState(ModelStates owner) { this.owner = owner; }
     public string Name { get; set; }
     public ModelStateTypeEnum ModelStateType { get; set; } = ModelStateTypeEnum.kRegularModelStateType;
-    public void Activate() => owner.ActiveModelState = this;
+    // The host raises OnActivateModelState before and after it switches an open document's state (not while it opens one).
+    public void Activate() { var d = owner.Doc; if (d.Open) d.App.ModelStateEvents.Fire(d, this, EventTimingEnum.kBefore); owner.ActiveModelState = this; if (d.Open) d.App.ModelStateEvents.Fire(d, this, EventTimingEnum.kAfter); }
     public void Delete() { if (owner.ActiveModelState == this) owner.ActiveModelState = owner.List[0]; owner.List.Remove(this); }
 }
 public class AssetValue { public string Name { get; set; } }
@@ -465,7 +467,11 @@ public class RepresentationsManager
 public class PositionalRepresentation { public string Name { get; set; } public bool Master { get; set; } }
 public class LevelOfDetailRepresentation { public string Name { get; set; } }
 public delegate void ModelStateEventsSink_OnModelStateEventHandler(_Document DocumentObject, ModelState ModelState, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode);
-public class ModelStateEvents { public event ModelStateEventsSink_OnModelStateEventHandler OnActivateModelState; }
+public class ModelStateEvents
+{
+    public event ModelStateEventsSink_OnModelStateEventHandler OnActivateModelState;
+    internal void Fire(Document d, ModelState m, EventTimingEnum t) => OnActivateModelState?.Invoke(d, m, t, new NameValueMap(), out _);
+}
 public delegate void ModelingEventsSink_OnFeatureEventHandler(_Document DocumentObject, PartFeature Feature, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode);
 public delegate void ModelingEventsSink_OnParameterEventHandler(_Document DocumentObject, Parameter Parameter, EventTimingEnum BeforeOrAfter, NameValueMap Context, out HandlingCodeEnum HandlingCode);
 public class ModelingEvents
