@@ -30,8 +30,6 @@ public class PropertiesTests
             System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Baugruppe.iam"), "<InventorDocument Type=\"Assembly\"><PropertySet Name=\"Design Tracking Properties\"><Property Name=\"Part Number\">BG-1</Property></PropertySet><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /><Occurrence Name=\"Flansch:1\" File=\"Flansch.ipt\" /></InventorDocument>");
             var app = new Inventor.Application();
             var asm = app.Documents.Open(System.IO.Path.Combine(dir, "Baugruppe.iam"));
-            // The host holds the referenced documents open with the assembly.
-            foreach (Document referenced in asm.AllReferencedDocuments) { }
 
             using var form = new frmIpropManager(app);
             // Loading lists the documents; with "all documents" chosen the read button collects
@@ -65,8 +63,6 @@ public class PropertiesTests
         Write("Welle.ipt", "Type=\"Part\">" + number + "W-100</Property></PropertySet>");
         Write("Flansch.ipt", "Type=\"Part\">" + number + "W-200</Property></PropertySet>");
         Document asm = app.Documents.Open(Write("Gruppe.iam", "Type=\"Assembly\">" + number + "BG-1</Property></PropertySet><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /><Occurrence Name=\"Flansch:1\" File=\"Flansch.ipt\" />"));
-        // The host holds the referenced documents open with the assembly.
-        foreach (Document referenced in asm.AllReferencedDocuments) { }
 
         UiAddIn.Click<frmIpropManager>(app, "PropertyManagerButton", frm =>
         {

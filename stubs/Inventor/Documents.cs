@@ -40,6 +40,7 @@ public class Documents : HostCollection<Document>
             d.Visible = OpenVisible;
             if (!string.IsNullOrEmpty(state)) d.ModelStates?.get_Item(state).Activate();
             List.Add(d);
+            d.AllReferencedDocuments.ToList(); // the host loads what the document references with it
             if (OpenVisible) app.ActiveDocument = d;
             app.ApplicationEvents.FireOpen(d, d.FullDocumentName, EventTimingEnum.kAfter);
         }
