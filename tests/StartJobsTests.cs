@@ -11,7 +11,7 @@ using Path = System.IO.Path;
 
 /// <summary>
 /// The add-in's own commands (toggle, links, related drawing, model-state mini toolbar, help) and
-/// its host-event handlers (on open, new file, pattern sync of multi insert), on the add-in started
+/// its host-event handlers (on open, on save, new file, pattern sync of multi insert), on the add-in started
 /// as UiAddIn does.
 /// </summary>
 public class StartJobsTests
