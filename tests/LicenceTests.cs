@@ -13,16 +13,8 @@ public class LicenceTests
     [Fact]
     public void StandInRefusesCheckOutAndServesTheVersions()
     {
-        var versions = Path.Combine(Path.GetTempPath(), "LicenceTests-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Path.Combine(versions, "FentaNia"));
-        File.WriteAllText(Path.Combine(versions, "FentaNia", "FentaNia-2025-03-31-0.exe"), "setup");
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        using (new LicenceServer.Server(port, versions))
+        using (Serve("setup"))
         {
-            LicenceApiClient.Properties.Settings.hs.LizenzServer = $"http://127.0.0.1:{port}/api/licence/";
             // The refusal says "beendet": without a date of a granted check-out in the last 30 days
             // the client refuses without a message box (with one it would show its grace notice).
             Assert.True((DateTime.Now - LicencePropertyStore.ReadLastValidAccess()).TotalDays > 30);
@@ -41,16 +33,8 @@ public class LicenceTests
     [Fact]
     public void UpdateCheckStartsTheUpdaterBesideTheAssemblyForANewerVersion()
     {
-        var versions = Path.Combine(Path.GetTempPath(), "LicenceTests-" + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(Path.Combine(versions, "FentaNia"));
-        File.WriteAllText(Path.Combine(versions, "FentaNia", "FentaNia-2025-03-31-0.exe"), "setup 2");
-        var probe = new TcpListener(IPAddress.Loopback, 0);
-        probe.Start();
-        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-        probe.Stop();
-        using (new LicenceServer.Server(port, versions))
+        using (Serve("setup 2"))
         {
-            LicenceApiClient.Properties.Settings.hs.LizenzServer = $"http://127.0.0.1:{port}/api/licence/";
             UpdateManager.CheckForUpdate(null, "FentaNia", "2025-03-31-0", "Laden?", "Speichern", out string message, out bool isUpToDate);
             Assert.True(isUpToDate);
 
@@ -69,6 +53,22 @@ public class LicenceTests
             started.Kill();
             Assert.Equal(new[] { updater, "FentaNia-2025-03-31-0.exe", "Speichern", "FentaNia", "Laden?", "setup 2", "" }, args.SkipWhile(a => a != updater));
         }
+    }
+
+    /// <summary>The licence server stand-in on a free loopback port, serving one update file of
+    /// FentaNia with the given content; the client's setting LizenzServer points at it.</summary>
+    static LicenceServer.Server Serve(string content)
+    {
+        var versions = Path.Combine(Path.GetTempPath(), "LicenceTests-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(Path.Combine(versions, "FentaNia"));
+        File.WriteAllText(Path.Combine(versions, "FentaNia", "FentaNia-2025-03-31-0.exe"), content);
+        var probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        var server = new LicenceServer.Server(port, versions);
+        LicenceApiClient.Properties.Settings.hs.LizenzServer = $"http://127.0.0.1:{port}/api/licence/";
+        return server;
     }
 
     static string[] CommandLine(Process process)
