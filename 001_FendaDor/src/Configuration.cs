@@ -189,7 +189,8 @@ namespace FendaDor
                     // Several entries for the same printer reduce to one name, so the list check
                     // below removes duplicates.
                     printer = contents[j][Const.FieldName].ToString().Replace(ProjectManager.ActiveProject + "Printers.", "");
-                    printer = printer.Substring(0, printer.IndexOf(':'));  // schneidet jeweils den weiteren Parameter "Definition" und "Eigenschaften" ab
+                    if (printer.IndexOf(':') > -1)
+                        printer = printer.Substring(0, printer.IndexOf(':'));  // schneidet jeweils den weiteren Parameter "Definition" und "Eigenschaften" ab
                     if (!ls.Contains(printer))
                     {
                         ls.Add(printer);
@@ -451,7 +452,7 @@ namespace FendaDor
                                         }
                                         else
                                         {
-                                            toggle.ToggleState = ToggleButtonState.Inactive;
+                                            toggle.ToggleState = fieldValue == "-1" ? ToggleButtonState.Active : ToggleButtonState.Inactive;
                                             import = true;
                                         }
                                     }
@@ -511,7 +512,7 @@ namespace FendaDor
                                     {
                                         // damit klappt es auf jeden Fall
                                         comboBox.Tag = fieldValue;
-                                        if (int.TryParse(fieldValue, out int index) && index > -1)
+                                        if (int.TryParse(fieldValue, out int index) && index > -1 && index < comboBox.Items.Count)
                                         {
                                             comboBox.SelectedIndex = index;
                                         }
