@@ -147,34 +147,50 @@ namespace FendaDor
 
             // The table is rebuilt from the grid, so deleted grid rows drop out and the "Leer" row
             // is added fresh at the end.
-            dtFarbzuweisungen.Rows.Clear();
-            foreach (DataGridViewRow row in dgvFarbzuweisung.Rows)
+            DataTable dtNeu = dtFarbzuweisungen.Clone();
+            try
             {
-                // The grid's new-row placeholder and rows with an empty name or display text are
-                // skipped. An empty display text drops the whole row.
-                if (row.Cells["completename"].Value != null)
+                foreach (DataGridViewRow row in dgvFarbzuweisung.Rows)
                 {
-                    if (row.Cells["display"].Value != null)
+                    // The grid's new-row placeholder and rows with an empty name or display text are
+                    // skipped. An empty display text drops the whole row.
+                    if (row.Cells["completename"].Value != null)
                     {
-                        DataRow dt = dtFarbzuweisungen.NewRow();
+                        if (row.Cells["display"].Value != null)
+                        {
+                            DataRow dt = dtNeu.NewRow();
 
-                        Color c = row.Cells["color"].Style.BackColor;
-                        arr = new byte[] { c.R, c.G, c.B };
-                        dt["completename"] = row.Cells["completename"].Value;
-                        dt["display"] = row.Cells["display"].Value;
-                        dt["color"] = arr;
-                        // "completename" is unique when the table comes from
-                        // FarbzuweisungenImportieren, so two grid rows with the same name make
-                        // this Add throw.
-                        dtFarbzuweisungen.Rows.Add(dt);
+                            Color c = row.Cells["color"].Style.BackColor;
+                            arr = new byte[] { c.R, c.G, c.B };
+                            dt["completename"] = row.Cells["completename"].Value;
+                            dt["display"] = row.Cells["display"].Value;
+                            dt["color"] = arr;
+                            // "completename" is unique when the table comes from
+                            // FarbzuweisungenImportieren, so two grid rows with the same name make
+                            // this Add throw.
+                            dtNeu.Rows.Add(dt);
+                        }
                     }
                 }
+
+                DataRow dtNew = dtNeu.NewRow();
+                dtNew["completename"] = "Leer";
+                dtNew["display"] = textBoxEditColorNone.Text;
+                dtNeu.Rows.Add(dtNew);
+            }
+            catch (ConstraintException ex)
+            {
+                MessageBox.Show(ex.Message);
+                // The OK button's DialogResult would close the dialog; it stays open for a fix.
+                DialogResult = DialogResult.None;
+                return;
             }
 
-            DataRow dtNew = dtFarbzuweisungen.NewRow();
-            dtNew["completename"] = "Leer";
-            dtNew["display"] = textBoxEditColorNone.Text;
-            dtFarbzuweisungen.Rows.Add(dtNew);
+            dtFarbzuweisungen.Rows.Clear();
+            foreach (DataRow r in dtNeu.Rows)
+            {
+                dtFarbzuweisungen.ImportRow(r);
+            }
 
             // The "Leer" row has just been added, so this count is always above zero and the file
             // is always written.
