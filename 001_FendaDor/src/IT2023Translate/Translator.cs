@@ -249,6 +249,7 @@ namespace IT2023Translate
                 sb.AppendLine(string.Join(System.Globalization.CultureInfo.CurrentCulture.TextInfo.ListSeparator, fields));
             }
             var data = sb.ToString();
+            File.WriteAllText(filename, data, Encoding.Default);
         }
 
         private static void ReadTranslationsFromCSFile(string csFile, DataTable translations, string initialDirectory)
@@ -282,6 +283,8 @@ namespace IT2023Translate
                         // them, so the collected text is a concatenation of the pieces without
                         // those characters.
                         var parts = line.Split(@",)".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+                        if (parts.Length < 2)
+                            continue;
                         int nr = 0;
                         int textPos = 1;
                         // parts[1] holding a number means the ID is the second argument; otherwise
