@@ -189,7 +189,7 @@ namespace FendaDor
                     // word and Y in the high word. Casting each word to short keeps negative
                     // values, which occur on monitors left of or above the primary one. For
                     // example, a low word of 0xFFF6 becomes X = -10.
-                    Point p = new Point((short)((int)m.LParam & 0xffff), (short)((int)m.LParam >> 16 & 0xffff));
+                    Point p = new Point((short)(m.LParam.ToInt64() & 0xffff), (short)(m.LParam.ToInt64() >> 16 & 0xffff));
                     p = this.PointToClient(p);
                     // The band is 5 pixels wide on each side, and the corners are checked before
                     // the plain edges. With a client width of 800, X <= 5 counts as the left edge
@@ -216,6 +216,8 @@ namespace FendaDor
                         m.Result = (IntPtr)HTBOTTOM;
                 }
             }
+            else
+                base.WndProc(ref m);
         }
         /// <summary>
         /// dragStart is stored in the coordinates of the control that was pressed, either the

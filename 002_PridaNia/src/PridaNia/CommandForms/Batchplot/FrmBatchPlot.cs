@@ -190,7 +190,7 @@ public partial class FrmBatchPlot : Form {
          // The low and high 16 bits of LParam hold screen X and Y. Casting each to short keeps the
          // sign, so a monitor left of or above the primary one gives negative coordinates instead
          // of values near 65535. For example, 0xFFF6 becomes -10.
-         Point point = new Point((short)((int)m.LParam & 0xFFFF), (short)(((int)m.LParam >> 16) & 0xFFFF));
+         Point point = new Point((short)((int)m.LParam.ToInt64() & 0xFFFF), (short)(((int)m.LParam.ToInt64() >> 16) & 0xFFFF));
          // The bands are measured against ClientSize, so the hit point must be in client
          // coordinates. A form at screen X 300 with the cursor at 302 gives client X 2, which
          // lands in the left band.

@@ -224,7 +224,7 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
                 // LParam packs the screen position as two 16-bit values, X in the low word and Y
                 // in the high word. The cast to short keeps coordinates negative on monitors left
                 // of or above the primary one. For example, a low word of 0xFFF6 becomes X = -10.
-                var cursor = new Point((short) ((int) m.LParam & 0xFFFF), (short) ((int) m.LParam >> 16 & 0xFFFF));
+                var cursor = new Point((short) ((int) m.LParam.ToInt64() & 0xFFFF), (short) ((int) m.LParam.ToInt64() >> 16 & 0xFFFF));
                 // The hit test arrives in screen coordinates, but the 5-pixel bands are measured
                 // against ClientSize, so the point is converted first.
                 cursor = PointToClient(cursor);

@@ -192,7 +192,7 @@ namespace PridaNia.CommandForms.Browsernamen
 
             // LParam holds screen coordinates as two 16-bit halves; masking with 0xFFFF drops the
             // sign, so positions on screens left of or above the primary one come out wrong.
-            System.Drawing.Point cursor = new System.Drawing.Point((int)m.LParam & 0xFFFF, (int)m.LParam >> 16 & 0xFFFF);
+            System.Drawing.Point cursor = new System.Drawing.Point((int)m.LParam.ToInt64() & 0xFFFF, (int)m.LParam.ToInt64() >> 16 & 0xFFFF);
             cursor = this.PointToClient(cursor);
             if (cursor.X <= 5)
             {

@@ -116,7 +116,7 @@ namespace PridaNia.CommandForms.Browsernamen
                 // The low word of LParam is the screen X coordinate and the high word is Y.
                 // Masking to 16 bits makes negative coordinates on monitors left of or above the
                 // primary one appear as large positive values.
-                Point point = new Point((int)m.LParam & 65535, (int)m.LParam >> 16 & 65535);
+                Point point = new Point((int)m.LParam.ToInt64() & 65535, (int)m.LParam.ToInt64() >> 16 & 65535);
                 point = this.PointToClient(point);
                 Size clientSize = this.ClientSize;
                 // A 5-pixel band along each edge is reported as a resize border, and corners take

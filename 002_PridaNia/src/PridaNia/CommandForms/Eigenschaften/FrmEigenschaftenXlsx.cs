@@ -122,8 +122,8 @@ namespace PridaNia.CommandForms.Eigenschaften
                 // each a signed 16-bit value. The short casts keep negative positions on monitors
                 // left of or above the primary one, so 0xFFF6 becomes -10 and not 65526.
                 Point localPoint = new Point(
-                    (short)((int)m.LParam & 0xFFFF),
-                    (short)((int)m.LParam >> 16 & 0xFFFF));
+                    (short)((int)m.LParam.ToInt64() & 0xFFFF),
+                    (short)((int)m.LParam.ToInt64() >> 16 & 0xFFFF));
                 localPoint = this.PointToClient(localPoint);
 
                 // A 5-pixel band on each side of the client area acts as a resize grip, because

@@ -159,7 +159,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
             // LParam packs screen coordinates as two signed 16-bit words, x low and y high. The
             // cast to short keeps negative values on multi-monitor setups, so 0xFFFB in the low
             // word becomes x = -5, not 65531.
-            int lParam = (int)m.LParam;
+            int lParam = (int)m.LParam.ToInt64();
             Point cursor = new Point((short)(lParam & 0xFFFF), (short)((lParam >> 16) & 0xFFFF));
             // The edge tests below compare against ClientSize, so the screen point must be made
             // client-relative first. A form whose top-left sits at screen (100, 50) turns screen

@@ -341,7 +341,7 @@ public partial class FrmMultiExport : Form
             // LParam packs screen coordinates as two signed 16-bit values, low word X and high
             // word Y. The casts to short keep negative values on multi-monitor setups, so 0xFFFF
             // becomes -1 instead of 65535.
-            Point cursor = new Point((short)((int)m.LParam & 0xFFFF), (short)(((int)m.LParam >> 16) & 0xFFFF));
+            Point cursor = new Point((short)((int)m.LParam.ToInt64() & 0xFFFF), (short)(((int)m.LParam.ToInt64() >> 16) & 0xFFFF));
             // The edge tests compare against ClientSize, so the screen point is converted to
             // client coordinates first.
             cursor = PointToClient(cursor);

@@ -105,7 +105,7 @@ namespace PridaNia.CommandForms.ReferenzAustauschen
             if (m.Msg == WM_NCHITTEST)
             {
 
-                Point vcPos = new Point((int)m.LParam & 0xFFFF, ((int)m.LParam >> 16) & 0xFFFF);
+                Point vcPos = new Point((int)m.LParam.ToInt64() & 0xFFFF, ((int)m.LParam.ToInt64() >> 16) & 0xFFFF);
                 vcPos = PointToClient(vcPos);
                 if (vcPos.Y <= 5)
                 {

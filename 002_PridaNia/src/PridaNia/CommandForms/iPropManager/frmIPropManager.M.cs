@@ -195,7 +195,7 @@ public partial class frmIpropManager : Form
             // The screen point is packed into LParam with x in the low word and y in the high
             // word. Each half is cast to short so that negative coordinates on monitors left of or
             // above the primary one keep their sign. For example, low word 0xFFF6 gives x = -10.
-            var clientPoint = new Point((short)((int)m.LParam & 0xFFFF), (short)((int)m.LParam >> 16 & 0xFFFF));
+            var clientPoint = new Point((short)((int)m.LParam.ToInt64() & 0xFFFF), (short)((int)m.LParam.ToInt64() >> 16 & 0xFFFF));
             clientPoint = PointToClient(clientPoint);
             // Corners are tested before plain edges, so a point within 5 px of both the left and
             // top edges resizes diagonally rather than horizontally.
