@@ -47,9 +47,9 @@ namespace FendaDor
                 {
                     if (teilstring.Contains("<") == true)
                     {
-                        // A part starting with ">" pads to the right; one ending with "<" pads to
-                        // the left. Both need '>' and '<' somewhere in the part.
-                        if (teilstring.StartsWith(">") == true)
+                        // A ">" right after the marker pads to the right; a part ending with "<" pads
+                        // to the left. Both need '>' and '<' somewhere in the part.
+                        if (teilstring.Substring(1).StartsWith(">") == true)
                         {
                             linksbündig = true;
                         }
@@ -79,6 +79,11 @@ namespace FendaDor
                             strStartIndex = strLength - 1 - strStartIndex;
                         }
                     }
+                }
+
+                if (!linksbündig && !lNull)
+                {
+                    teilstring = teilstring.Substring(1);
                 }
 
                 // Exactly two comma-separated numbers are required; any other count falls through
@@ -117,6 +122,10 @@ namespace FendaDor
                     if ((startIndex + strLength) > (dateiname.Length + 1))
                     {
                         strLength = dateiname.Length - startIndex + 1;
+                        if (strLength < 0)
+                        {
+                            return "";
+                        }
                     }
                     string str2 = dateiname.Substring(startIndex - 1, strLength);
                     if (strStartIndex > 0)
