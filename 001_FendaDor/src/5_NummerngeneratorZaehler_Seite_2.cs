@@ -149,10 +149,17 @@ namespace FendaDor
                 {
                     string korrDatei;
                     Configuration.ReadLine("Allgemeine_Optionen", "Korrelationsnummerpfad", out korrDatei);
-                    // The configured path goes into the request, and a failed call yields
-                    // 999999999.
-                    n = NumGenClient.NextNum($"/WriteNum?korrDatei={korrDatei}");
-                    result = n.ToString(numberformat);
+                    // The configured path goes into the request; a failed call is reported
+                    // and yields no number.
+                    try
+                    {
+                        n = NumGenClient.NextNum($"/WriteNum?korrDatei={korrDatei}");
+                        result = n.ToString(numberformat);
+                    }
+                    catch (InvalidOperationException ex)
+                    {
+                        MessageBoxAdv.Show(f, ex.Message, f.Text);
+                    }
                 }
             }
             else

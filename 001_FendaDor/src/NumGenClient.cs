@@ -29,9 +29,9 @@ namespace FendaDor
 
                 throw new Exception();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return 999999999;
+                throw new InvalidOperationException("Die nächste Firmennummer konnte nicht ermittelt werden.", ex);
             }
         }
 

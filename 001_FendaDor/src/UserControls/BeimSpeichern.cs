@@ -321,7 +321,16 @@ namespace FendaDor.UserControls
 
             // The message text carries the file name and the requested ID_NR to the numbering
             // server.
-            var num = NumGenClient.NextNum("Versuch, die Datei '" + TxtNummerung.Text + "' zu vergeben. Dies hat die ID_NR \n" + NudVergabeId.Text);
+            int num;
+            try
+            {
+                num = NumGenClient.NextNum("Versuch, die Datei '" + TxtNummerung.Text + "' zu vergeben. Dies hat die ID_NR \n" + NudVergabeId.Text);
+            }
+            catch (InvalidOperationException ex)
+            {
+                MessageBoxAdv.Show(this, ex.Message, "Information", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             // Shows the value returned by NextNum plus one.
             MessageBoxAdv.Show(this, "Die letzte verwendete ID_NR ist: " + (num + 1), "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
