@@ -130,6 +130,11 @@ namespace FendaDor.UserControls
                 {
                     // The table row is read at the index the grid reported, so this assumes the
                     // grid shows table rows in table order, unsorted and unfiltered.
+                    // The grid's blank new-row line has no table row behind it.
+                    if (_rowIndexFromMouseDown >= dataTable.Rows.Count)
+                    {
+                        return;
+                    }
                     var originalRow = dataTable.Rows[_rowIndexFromMouseDown];
 
                     // A copy is built first because a removed DataRow cannot be inserted again;
