@@ -160,11 +160,11 @@ namespace FendaDor.UserControls
                 }
 
                 var sizeTag = comboBoxSeitengroesse.Tag as string;
-                if (sizeTag != null)
+                if (sizeTag != null && comboBoxSeitengroesse.Items.Count > 0)
                 {
                     // Unlike the other restores, a paper size stored in the Tag but not offered by
-                    // the new printer falls back to the first entry instead of -1, so changing the
-                    // printer always leaves a size selected.
+                    // the new printer falls back to the first entry instead of -1, so changing to a
+                    // valid printer always leaves a size selected.
                     comboBoxSeitengroesse.SelectedIndex = Math.Max(0, comboBoxSeitengroesse.FindStringExact(sizeTag));
                 }
             }
