@@ -224,7 +224,7 @@ public class DruckerKachelBenDef : ConfigurationBaseControl
             }
             // If the saved paper name is not found, the first entry is selected instead, so a
             // printer with paper sizes always ends up with some paper size chosen.
-            if (cmbx_Papierformat.Tag is string val3)
+            if (cmbx_Papierformat.Tag is string val3 && cmbx_Papierformat.Items.Count > 0)
             {
                 cmbx_Papierformat.SelectedIndex = Math.Max(0, cmbx_Papierformat.FindStringExact(val3));
             }
@@ -260,9 +260,8 @@ public class DruckerKachelBenDef : ConfigurationBaseControl
     {
         message = string.Empty;
         List<string> fehler = new List<string>();
-        // Only an empty field counts as missing here; the untouched placeholder text has a length
-        // and passes this check.
-        if (btnChecker.TextLength == 0)
+        // An empty field and the untouched placeholder text both count as missing here.
+        if (btnChecker.TextLength == 0 || isPlaceholder)
         {
             fehler.Add(Translator.Translate("Bitte einen Namen eingeben.", 1552, "", ""));
         }
