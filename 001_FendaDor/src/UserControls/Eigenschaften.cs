@@ -301,7 +301,7 @@ public class Eigenschaften : ConfigurationBaseControl
             return;
         }
 
-        if (dgv.Columns[e.ColumnIndex].Name == "external")
+        if (string.Equals(dgv.Columns[e.ColumnIndex].Name, "External", StringComparison.OrdinalIgnoreCase))
         {
             DataGridViewCheckBoxCell onVisibleCell = row.Cells[e.ColumnIndex] as DataGridViewCheckBoxCell;
 
@@ -567,9 +567,9 @@ public class Eigenschaften : ConfigurationBaseControl
 
         DataGridView.HitTestInfo hitTestInfo = dgv_Props.HitTest(e.X, e.Y);
 
-        // Only clicks in the first column with a real row are remembered. EditingControlShowing
-        // relies on this to attach the wizard menu.
-        if (hitTestInfo.ColumnIndex == 0 && hitTestInfo.RowIndex >= 0)
+        // Only clicks in the property name column with a real row are remembered.
+        // EditingControlShowing relies on this to attach the wizard menu.
+        if (hitTestInfo.ColumnIndex == dgv_Props.Columns["Eigenschaft"].Index && hitTestInfo.RowIndex >= 0)
         {
             _cell = dgv_Props.Rows[hitTestInfo.RowIndex].Cells[hitTestInfo.ColumnIndex];
         }
@@ -580,7 +580,7 @@ public class Eigenschaften : ConfigurationBaseControl
     /// </summary>
     private void dgvProps_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
     {
-        if (_cell == null || _cell.ColumnIndex != 0)
+        if (_cell == null || _cell.ColumnIndex != dgv_Props.Columns["Eigenschaft"].Index)
         {
             return;
         }
@@ -592,7 +592,7 @@ public class Eigenschaften : ConfigurationBaseControl
 
         _tbAliasEditor = tb;
 
-        // A new context menu is attached each time an editor for the first column is shown.
+        // A new context menu is attached each time an editor for the property name column is shown.
         ContextMenuStrip cm = new();
 
         cm.Items.Add("Property Wizard für TbNewValue").Click += CmpGegensatz_Click;
