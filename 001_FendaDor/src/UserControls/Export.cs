@@ -584,6 +584,7 @@ public class Export : ConfigurationBaseControl {
         suppressCheckedSync = true;
         rdoFolderBased.Checked = !rdoListBased.Checked;
         suppressCheckedSync = false;
+        ChangeUpFormat();
     }
 
     private void rdoFolderBased_CheckChanged(object sender, EventArgs e) {
@@ -594,6 +595,7 @@ public class Export : ConfigurationBaseControl {
         suppressCheckedSync = true;
         rdoListBased.Checked = !rdoFolderBased.Checked;
         suppressCheckedSync = false;
+        ChangeUpFormat();
     }
 
     /// <summary>
