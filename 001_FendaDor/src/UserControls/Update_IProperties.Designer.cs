@@ -107,7 +107,10 @@ namespace FendaDor.UserControls
                 col.Items.Add(IT2023Translate.Translator.Translate("Ja/Nein", 1342, "", ""));
                 col.Items.Add(IT2023Translate.Translator.Translate("Datum", 1343, "", ""));
 
-                DGrid_CustomerProperties.Columns.Add(col);
+                if (!DGrid_CustomerProperties.Columns.Contains("Propertie"))
+                {
+                    DGrid_CustomerProperties.Columns.Add(col);
+                }
 
                 if (cvalue != null && cvalue.Columns.Count != 0)
                 {
@@ -256,7 +259,7 @@ namespace FendaDor.UserControls
 
                 if(sValue.StartsWith("Dialog: ", StringComparison.OrdinalIgnoreCase))
                 {
-                    sValue = sValue.Substring(7);
+                    sValue = sValue.Substring(8);
 
                     PropertiesIO.DialogLabelToInternalName zeile = PropertiesIO.TabÜbersicht.FirstOrDefault(ip => ip.DialogLabel == sValue);
                     if (string.IsNullOrEmpty(zeile.InternalName))
