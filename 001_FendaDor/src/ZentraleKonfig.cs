@@ -36,9 +36,9 @@ namespace FendaDor
                 return false;
             }
 
-            // The whole file content is used as the path, so a trailing line break in the file
-            // becomes part of it and the folder check then fails.
-            umleitungspfad = System.IO.File.ReadAllText(umleitungtxt);
+            // The whole file content is used as the path, with trailing line breaks removed so
+            // that the folder check sees the plain path.
+            umleitungspfad = System.IO.File.ReadAllText(umleitungtxt).TrimEnd('\r', '\n');
             if (umleitungspfad.Length <= 0)
             {
                 return false;
