@@ -27,7 +27,7 @@ internal static class BomTableBuilder
     /// <param name="actions">MinerActions die jeweiligen Information die vom Tool ermittelt werden sollen.</param>
     /// <param name="dt">DataTable, in den die Daten geschrieben werden</param>
     /// <param name="recursive">Unterbaugruppen ebenfalls auswerten</param>
-    /// <returns>Der übergebene DataTable</returns>
+    /// <returns>Der befüllte DataTable</returns>
     public static DataTable BuildBomTable(AssemblyDocument assemblyDocument, List<MinerAction> actions, DataTable dt, bool recursive = false)
     {
         if(assemblyDocument == null)
@@ -44,11 +44,11 @@ internal static class BomTableBuilder
 
         // In the non-recursive case FillBomTable creates its own table, so the caller's dt is only
         // written to when recursive is true.
-        FillBomTable(assemblyDocument.ComponentDefinition, dt, recursive);
+        DataTable filledTable = FillBomTable(assemblyDocument.ComponentDefinition, dt, recursive);
 
-        // In the non-recursive case the table FillBomTable built is discarded, and the dt that was
-        // passed in is returned unchanged.
-        if (!recursive) return dt;
+        // In the non-recursive case the table FillBomTable built is returned in place of the dt
+        // that was passed in.
+        if (!recursive) return filledTable;
 
         foreach (ComponentOccurrence occ in assemblyDocument.ComponentDefinition.Occurrences)
         {
@@ -96,7 +96,7 @@ internal static class BomTableBuilder
         dtRow["CustomPart"] = string.Empty;
         dtRow["FileName"] = assmDoc.FullFileName;
         dtRow["PartName"] = String.Empty;
-        dtRow["ModelState"] = assmDef.ModelStates.ActiveModelState;
+        dtRow["ModelState"] = assmDef.ModelStates.ActiveModelState.Name;
         dtRow["BomStructure"] = assmDef.BOMStructure;
 
         // Root gates mass properties for both the assembly row and the occurrence rows.
