@@ -58,13 +58,16 @@ internal class BrowserFolderCommands
         if (SelectionDevice == SelectionDeviceEnum.kBrowserSelection || SelectionDevice == SelectionDeviceEnum.kGraphicsWindowSelection)
         {
             GetSelection(out var selectedOccs, out var selectedBrowserFolders);
-            if (selectedOccs.Count > 0)
+            if (selectedOccs.Count == 0)
             {
                 // The buttons are anchored next to existing menu entries, so if that anchor entry
                 // is absent nothing is inserted.
                 if (LinearMenu.Cast<CommandControl>().FirstOrDefault(cc => cc.InternalName == "Menu.Browserordner.Addbrowserordner") is not null)
                 {
                     _ = LinearMenu.AddButton(ManageFoldersButton, false, false, "Browserordner.Addbrowserordner", true);
+                    // Selected folders can be removed without any occurrence in the selection.
+                    if (selectedBrowserFolders.Count > 0)
+                        _ = LinearMenu.AddButton(RemoveFromFolderButton, false, false, ManageFoldersButton.InternalName, false);
                 }
             }
             else if (LinearMenu.Cast<CommandControl>().FirstOrDefault(cc => cc.InternalName == "Menu.Browserordner.Organizebrowser") is not null)
@@ -313,8 +316,9 @@ internal class BrowserFolderCommands
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Browserordner", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
