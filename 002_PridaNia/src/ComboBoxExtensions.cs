@@ -24,7 +24,7 @@ public static class ComboBoxExtensions
     {
 		// Starting from the current drop-down width means the list only ever widens and never
 		// shrinks.
-		var maxWith = comboBox.DropDownWidth;
+		var maxWith = comboBox.DropDownWidth - SystemInformation.VerticalScrollBarWidth;
 		// The item's text is stored, not the object itself.
 		var itemTextToAdd = itemToAdd.ToString();
 		comboBox.Items.Add(itemTextToAdd);
