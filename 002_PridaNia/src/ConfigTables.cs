@@ -126,7 +126,7 @@ internal static class ConfigTables
             {
                 // The schema is written with the rows so the string columns come back with their
                 // types.
-                activeTable.WriteXml(ConfigPaths.ItemsFilePath, XmlWriteMode.WriteSchema);
+                dataSet.WriteXml(ConfigPaths.ItemsFilePath, XmlWriteMode.WriteSchema);
             }
         }
     }
