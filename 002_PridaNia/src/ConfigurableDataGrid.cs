@@ -136,7 +136,7 @@ internal class ConfigurableDataGrid
         {
             // Values that are not among the cell's items are ignored, so the cell never shows a
             // value its list does not contain.
-            if (comboBoxCell.Items.Contains(value))
+            if (comboBoxCell.Items.Contains(value) || (comboBoxCell.DataSource is List<string> sourceItems && sourceItems.Contains(value)))
             {
                 comboBoxCell.Value = value;
             }
