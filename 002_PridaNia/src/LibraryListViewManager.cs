@@ -581,9 +581,9 @@ public class LibraryListViewManager : IDisposable
     // Entferne Einträge ≥ deletedIndex + 1 und verschiebe alles um eins nach unten
     private void UpdateAfterRowRemoval(int deletedIndex)
     {
-        // The list is copied before modifying the dictionary, and keys are processed in ascending
-        // order in practice so that key k-1 is free when k is moved down.
-        var indicesToShift = _previewImages.Where(kvp => kvp.Key > deletedIndex).ToList();
+        // The list is copied before modifying the dictionary, and keys are sorted in ascending
+        // order so that key k-1 is free when k is moved down.
+        var indicesToShift = _previewImages.Where(kvp => kvp.Key > deletedIndex).OrderBy(kvp => kvp.Key).ToList();
         foreach (var kvp in indicesToShift)
         {
             _previewImages.Remove(kvp.Key);
