@@ -162,6 +162,8 @@ internal class NumberingCommandHandler
                     // Any other result, such as Cancel, cancels the whole save and skips the
                     // remaining files.
                     HandlingCode = HandlingCodeEnum.kEventCanceled;
+                    _saveAsFlag = false;
+                    _ipropValueMappingList = null;
                     return;
                 }
                 finally
