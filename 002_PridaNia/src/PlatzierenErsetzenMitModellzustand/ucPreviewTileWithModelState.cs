@@ -238,7 +238,7 @@ namespace PlatzierenErsetzenMitModellzustand
         {
             SelectPreViewEventArgs args = new SelectPreViewEventArgs
             {
-                SelectedModelState = cbModellState.SelectedItem.ToString(),
+                SelectedModelState = cbModellState.SelectedIndex > -1 ? cbModellState.SelectedItem.ToString() : string.Empty,
                 SelectedAction = SelectedAction.Replace,
                 CreateIndependent = cbIndepended.Checked
             };
