@@ -238,6 +238,11 @@ public class FrmBarcodeEdit : Form
     #region  Form eingeblendet: Barcode auswählen
     private void FrmBarcodeEdit_Shown(object sender, EventArgs e)
     {
+        if (_invApp == null)
+        {
+            this.Close();
+            return;
+        }
         this.btnPick.Focus();
         Application.DoEvents();
         this.btnPick.PerformClick();
@@ -264,7 +269,9 @@ public class FrmBarcodeEdit : Form
             this.txtFormel.Text = s1Formel;
             this.txtBarcodeWert.Text = s1BarcodeText;
             this.chkWertAusFormel.Checked = (s1Formel.Length > 0);
-            this.cboBarcodeTyp.SelectedIndex = cboBarcodeTyp.FindStringExact(s1Typ);
+            int iTypIndex = cboBarcodeTyp.FindStringExact(s1Typ);
+            if (iTypIndex >= 0)
+                this.cboBarcodeTyp.SelectedIndex = iTypIndex;
             this.chkWertAlsText.Checked = bAlsText;
             string[] sPaced;
             sPaced = sImageSize.Split(new[] { StringTable.hvk(90235) }, StringSplitOptions.None);
@@ -542,7 +549,11 @@ public class FrmBarcodeEdit : Form
 
                     string[] sPaced;
                     sPaced = sImageSize.Split(new[] { StringTable.hvk(90235) }, StringSplitOptions.None);
-                    if (sPaced.Length != 2) continue;
+                    if (sPaced.Length != 2)
+                    {
+                        eTransactionOut.End();
+                        continue;
+                    }
                     #endregion
                     if (s1Formel.Length > 0)
                     {
@@ -564,6 +575,7 @@ public class FrmBarcodeEdit : Form
                         if (oBarcodeWert.Length == 0)
                         {
                             MessageBoxAdv.Show(System.Windows.Forms.Control.FromHandle(new IntPtr(invApp.MainFrameHWND)), string.Concat(invDoc.DisplayName, Environment.NewLine, IT2023Translate.Translator.Translate("Symbol: {0}", 10215, MySketchedSymbolDefinition.Name), Environment.NewLine, IT2023Translate.Translator.Translate("Der Inhal der Formel: {0}{1}{2}", 10211, s1Formel), Environment.NewLine, IT2023Translate.Translator.Translate("ergibt einen leeren String!", 10212)), IT2023Translate.Translator.Translate("Barcode Aktualizierung!", 10216), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            eTransactionOut.End();
                             return;
                         }
                         if (oBarcodeWert != s1BarcodeText)
@@ -619,8 +631,10 @@ public class FrmBarcodeEdit : Form
         Properties.Settings.Default.Barcode_Formel = this.txtFormel.Text;
         Properties.Settings.Default.Barcode_Wert = this.txtBarcodeWert.Text;
         Properties.Settings.Default.Barcode_Codierung = this.cboBarcodeTyp.SelectedItem.ToString();
-        Properties.Settings.Default.Barcode_Breite = Convert.ToInt32(this.txtBreite.Text.Trim());
-        Properties.Settings.Default.Barcode_Höhe = Convert.ToInt32(this.txtHoehe.Text.Trim());
+        if (int.TryParse(this.txtBreite.Text.Trim(), out int iBreite))
+            Properties.Settings.Default.Barcode_Breite = iBreite;
+        if (int.TryParse(this.txtHoehe.Text.Trim(), out int iHoehe))
+            Properties.Settings.Default.Barcode_Höhe = iHoehe;
         Properties.Settings.Default.Barcode_WertAlsText = this.chkWertAlsText.Checked;
         Properties.Settings.Default.Save();
         this.Close();
