@@ -321,8 +321,7 @@ namespace PridaNia.CommandForms.Batchplot
 				this.fileTreeGrid.Nodes.Clear();
 				// A name that ends in "_u" or "_l" in any case has four characters removed, not
 				// two, so the two characters before the suffix are dropped as well. A text shorter
-				// than four characters would throw, and the catch below would swallow the error
-				// silently.
+				// than four characters would throw, and the catch below would report the error.
 				if (this.fileNameBox.Text.ToUpper().EndsWith("_u".ToUpper()) || this.fileNameBox.Text.ToUpper().EndsWith("_l".ToUpper()))
 				{
 					this.fileNameBox.Text = this.fileNameBox.Text.Substring(0, this.fileNameBox.Text.Length - 4);
@@ -347,9 +346,8 @@ namespace PridaNia.CommandForms.Batchplot
 					}
 					this.progressBar.Minimum = 1;
 					// With no BOM view selected, the progress range is the count of all referenced
-					// documents. A document with no references gives a maximum of 0, below the
-					// minimum of 1.
-					this.progressBar.Maximum = this.InventorApp.ActiveDocument.AllReferencedDocuments.Count;
+					// documents plus one, since the value starts at the minimum of 1.
+					this.progressBar.Maximum = this.InventorApp.ActiveDocument.AllReferencedDocuments.Count + 1;
 					this.progressBar.Value = 1;
 					this.progressBar.Step = 1;
 					this.statusLabel.Text = Translator.Translate("MelleVo.Commands.Batchplot.FrmBatchPlot.cs:line 1063", 10447, "", "");
@@ -546,8 +544,9 @@ namespace PridaNia.CommandForms.Batchplot
 					this.PopulateFileTree();
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
