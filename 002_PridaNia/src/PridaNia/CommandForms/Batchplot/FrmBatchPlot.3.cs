@@ -230,7 +230,7 @@ namespace PridaNia.CommandForms.Batchplot
                 {
                     if (File.Exists(_fullFileName + ".dwg"))
                     {
-                        if (comboBoxFileType.SelectedItem.ToString() == IT2023Translate.Translator.Translate("KEIN_WERT", 10441, "", ""))
+                        if (comboBoxFileType.SelectedItem == null || comboBoxFileType.SelectedItem.ToString() == IT2023Translate.Translator.Translate("KEIN_WERT", 10441, "", ""))
                         {
                             // For DWG files the "no value" entry writes the fixed text into the
                             // value column instead of an empty string.
@@ -403,17 +403,17 @@ namespace PridaNia.CommandForms.Batchplot
                 foreach (string _FileName in _FileNames)
                 {
                     int pos = _FileName.LastIndexOf("\\");
-                    string _FileNameExt = _FileName.Substring(pos + 1);
+                    string _FileNameExt = Path.GetExtension(_FileName.Substring(pos + 1));
                     _FileNameExt = _FileNameExt.ToUpper();
 
 
-                    // The switch tests the upper-cased name after the last backslash. Names that
-                    // match none of the cases are ignored.
+                    // The switch tests the upper-cased extension of the name after the last
+                    // backslash. Names that match none of the cases are ignored.
                     switch (_FileNameExt)
                     {
                         case "*.*":
-                        case "*.IPT":
-                        case "*.IAM":
+                        case ".IPT":
+                        case ".IAM":
                             // Single quotes are doubled because the name sits inside a quoted
                             // DataTable expression. The full path is the duplicate key here.
                             if (this.FileTable.Select("[FullFileName] = '" + _FileName.Replace("'", "''") + "'").Length == 0)
