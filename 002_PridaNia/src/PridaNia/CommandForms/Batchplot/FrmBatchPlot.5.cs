@@ -271,7 +271,7 @@ namespace PridaNia.CommandForms.Batchplot
 					// The total counts one step per drawing plus one per sheet, repeated for each
 					// copy. For example, 2 drawings with 5 sheets and 3 copies give (2 + 5) * 3 =
 					// 21.
-					progressBar.Maximum = (DrawingList.Zeichnungen.Count + anzahlZusammenfassung) * anzahlKopien;
+					progressBar.Maximum = Math.Max(1, (DrawingList.Zeichnungen.Count + anzahlZusammenfassung) * anzahlKopien);
 					progressBar.Step = 1;
 					progressBar.Value = 1;
 					RunButton.Text = "Abbruch wird angefordert";
@@ -281,8 +281,13 @@ namespace PridaNia.CommandForms.Batchplot
 						// The text box holds only a time of day. If that time has already passed
 						// today, the start moves to tomorrow, e.g. 07:00 entered at 08:00 starts
 						// at 07:00 the next day.
-						ScheduledStart = DateTime.ParseExact(startTimeBox.Text, DateTimeFormatInfo.CurrentInfo.ShortTimePattern,
-							System.Globalization.CultureInfo.InvariantCulture);
+						if (!DateTime.TryParseExact(startTimeBox.Text, DateTimeFormatInfo.CurrentInfo.ShortTimePattern,
+							System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime geplanterStart))
+						{
+							RunButton.Text = Translator.Translate("Auftrag jetzt ausführen", 10401, "", "");
+							return;
+						}
+						ScheduledStart = geplanterStart;
 						TimeUntilStart = ScheduledStart - DateTime.Now;
 						if (TimeUntilStart.Ticks < 0)
 						{
@@ -342,6 +347,7 @@ namespace PridaNia.CommandForms.Batchplot
 						return;
 					}
 
+					DrawingDocument offeneZeichnung = null;
 					try
 					{
 						var filename = zeichnung.Dateiname;
@@ -396,6 +402,9 @@ namespace PridaNia.CommandForms.Batchplot
 									if (installedPrinters.Contains(drucker))
 									{
 										printDialog.Document.PrinterSettings.PrinterName = drucker;
+										printDialog.Document.PrinterSettings.PrintRange = System.Drawing.Printing.PrintRange.SomePages;
+										printDialog.Document.PrinterSettings.FromPage = zeichnungBlatt.Blattnummer;
+										printDialog.Document.PrinterSettings.ToPage = zeichnungBlatt.Blattnummer;
 										printDialog.Document.Print();
 										found = true;
 									}
@@ -452,6 +461,7 @@ namespace PridaNia.CommandForms.Batchplot
 								continue;
 							}
 							var drawingDocument = (DrawingDocument)doc;
+							offeneZeichnung = drawingDocument;
 
 							if (mehrereZeichnungsBlätter)
 							{
@@ -550,11 +560,21 @@ namespace PridaNia.CommandForms.Batchplot
 							}
 							// Closes the document with skip-save set to true, discarding changes
 							// such as plot marks.
+							offeneZeichnung = null;
 							drawingDocument.Close(true);
 						}
 					}
 					catch
 					{ /* ignore */ }
+					finally
+					{
+						try
+						{
+							offeneZeichnung?.Close(true);
+						}
+						catch
+						{ /* ignore */ }
+					}
 				}
 			}
 		}
