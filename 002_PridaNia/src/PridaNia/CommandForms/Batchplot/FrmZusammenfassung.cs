@@ -50,7 +50,7 @@ namespace PridaNia.CommandForms.Batchplot
 
         /// <summary>
         /// Runs on Shown, so it sees the items the caller added after construction. Every item must
-        /// have at least four subitems, or the index access throws.
+        /// have at least three subitems, or the index access throws.
         /// </summary>
         private void FrmZussamenfassungsansicht_Shown(object sender, EventArgs e)
         {
@@ -58,12 +58,12 @@ namespace PridaNia.CommandForms.Batchplot
             {
 
                 // A row blocks continuing only when subitem 1 parses as an integer greater than
-                // zero and subitem 3 contains ".dwf". Non-numeric text is skipped.
+                // zero and subitem 2 contains ".dwf". Non-numeric text is skipped.
                 if (int.TryParse(item.SubItems[1].Text, out int result))
                 {
                     if (result > 0)
                     {
-                        if (item.SubItems[3].Text.Contains(".dwf"))
+                        if (item.SubItems[2].Text.Contains(".dwf"))
                         {
                             // One matching row is enough to disable the button, so the loop stops.
                             // Cancel, including Escape through CancelButton, stays available.
