@@ -373,7 +373,7 @@ public class FrmBemFav : Form
 		// skipped.
 		if (!string.IsNullOrEmpty(PridaNia.Properties.Settings.Default.BemFav_Spaltenbreiten))
 		{
-			string[] array = PridaNia.Properties.Settings.Default.BemFav_Spaltenbreiten.Split(';');
+			string[] array = PridaNia.Properties.Settings.Default.BemFav_Spaltenbreiten.Split(new[] { "||" }, StringSplitOptions.None);
 			for (int i = 0; i < array.Length; i++)
 			{
 				string text = array[i];
@@ -506,9 +506,9 @@ public class FrmBemFav : Form
 
 								int num2 = drawingDimension.Text.FormattedText.IndexOf("<font size=\"+1\">");
 								// If no closing font tag exists, IndexOf gives -1 and num3 becomes
-								// 14; the check below treats 14 as "no symbol prefix" and takes
+								// 5; the check below treats 5 as "no symbol prefix" and takes
 								// the text from the start.
-								int num3 = drawingDimension.Text.FormattedText.IndexOf("</font>") + 15;
+								int num3 = drawingDimension.Text.FormattedText.IndexOf("</font>") + 6;
 								if (cmbSymbol.SelectedItem != null)
 								{
 									string text2 = cmbSymbol.SelectedItem.ToString();
@@ -538,7 +538,7 @@ public class FrmBemFav : Form
 									// symbol block and the marker.
 									if (!chkTransferEmpty.Checked && num > -1)
 									{
-										text3 = ((num3 == 14) ? drawingDimension.Text.FormattedText.Substring(0, num) : drawingDimension.Text.FormattedText.Substring(num3 + 1, num - num3 - 1));
+										text3 = ((num3 == 5) ? drawingDimension.Text.FormattedText.Substring(0, num) : drawingDimension.Text.FormattedText.Substring(num3 + 1, num - num3 - 1));
 									}
 								}
 								else
@@ -1658,11 +1658,11 @@ public class FrmBemFav : Form
 
 	/// <summary>
 	/// Maps a Windows colour to a host colour; the fourth argument is derived from the alpha
-	/// channel as 1 - A/256.
+	/// channel as A/255.
 	/// </summary>
 	private Inventor.Color ToInventorColor(Color winColor)
 	{
-		double red = 1.0 - (double)(int)winColor.A / 256.0;
+		double red = (double)(int)winColor.A / 255.0;
 		return inventorApp.TransientObjects.CreateColor(winColor.R, winColor.G, winColor.B, red);
 	}
 
@@ -1959,6 +1959,7 @@ public class FrmBemFav : Form
 		chkTransferEmpty.TabIndex = 17;
 		toolTip.SetToolTip(chkTransferEmpty, "Bereits vorhandene Text wird mit bzw. ohne den Text des Einstellungssatzes übertragen");
 		chkTransferEmpty.UseVisualStyleBackColor = true;
+		chkTransferEmpty.CheckedChanged += ChkTransferEmpty_CheckedChanged;
 		chkSelect.Appearance = Appearance.Button;
 		chkSelect.BackColor = SystemColors.Control;
 		chkSelect.BackgroundImageLayout = ImageLayout.Stretch;
