@@ -92,6 +92,21 @@ namespace PridaNia.CommandForms.BenutzeroberflAnpassen
         }
 
         /// <summary>
+        /// The native list box paints itself; the insertion marker is drawn after it.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            base.WndProc(ref m);
+            if (m.Msg == 0x000F) // WM_PAINT
+            {
+                using (Graphics g = this.CreateGraphics())
+                {
+                    OnPaint(new PaintEventArgs(g, this.ClientRectangle));
+                }
+            }
+        }
+
+        /// <summary>
         /// Passt die Item-Darstellung an
         /// </summary>
         protected override void OnDrawItem(DrawItemEventArgs e)
