@@ -297,7 +297,7 @@ namespace PridaNia.CommandForms.BenutzeroberflAnpassen
             this.sButtonTabUmbenennen.Size = new Size(96, 28);
             this.sButtonTabUmbenennen.TabIndex = 4;
             this.sButtonTabUmbenennen.Text = "Umbenennen";
-            this.sButtonTabUmbenennen.Click += new EventHandler(this.RegisterkarteLöschen);
+            this.sButtonTabUmbenennen.Click += new EventHandler(this.RegisterkarteUmbenennen);
             this.cancelButton.DialogResult = DialogResult.Cancel;
             this.cancelButton.Font = new Font("Segoe UI", 9f);
             this.cancelButton.Location = new Point(481, 296);
@@ -312,7 +312,7 @@ namespace PridaNia.CommandForms.BenutzeroberflAnpassen
             this.sButtonTabLöschen.Size = new Size(96, 28);
             this.sButtonTabLöschen.TabIndex = 5;
             this.sButtonTabLöschen.Text = "Löschen";
-            this.sButtonTabLöschen.Click += new EventHandler(this.RegisterkarteUmbenennen);
+            this.sButtonTabLöschen.Click += new EventHandler(this.RegisterkarteLöschen);
             this.label2.AutoSize = true;
             this.mainTableLayout.SetColumnSpan(this.label2, 2);
             this.label2.Location = new Point(277, 90);
