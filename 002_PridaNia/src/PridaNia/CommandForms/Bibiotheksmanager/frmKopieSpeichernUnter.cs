@@ -112,18 +112,18 @@ namespace PridaNia.CommandForms.Bibiotheksmanager
 
                     if (actRecord.RulenName != null)
                     {
-                        if (!filenameCopyMapping.ContainsKey(doc.FullDocumentName))
+                        if (!filenameCopyMapping.ContainsKey(doc.FullFileName))
                         {
                             filenameCopyMapping.Add(doc.FullFileName, true);
                         }
                         else
                         {
-                            filenameCopyMapping[doc.FullDocumentName] = true;
+                            filenameCopyMapping[doc.FullFileName] = true;
                         }
                     }
                     else
                     {
-                        if (!filenameCopyMapping.ContainsKey(doc.FullDocumentName))
+                        if (!filenameCopyMapping.ContainsKey(doc.FullFileName))
                         {
                             filenameCopyMapping.Add(doc.FullFileName, true);
                         }
@@ -131,7 +131,7 @@ namespace PridaNia.CommandForms.Bibiotheksmanager
                 }
                 else
                 {
-                    if (!filenameCopyMapping.ContainsKey(doc.FullDocumentName))
+                    if (!filenameCopyMapping.ContainsKey(doc.FullFileName))
                     {
                         filenameCopyMapping.Add(doc.FullFileName, true);
                     }
@@ -199,16 +199,16 @@ namespace PridaNia.CommandForms.Bibiotheksmanager
                     // dann auf true setzen.
                     // 
 
-                    if (!filenameCopyMapping.ContainsKey(usedInDoc.FullDocumentName))
+                    if (!filenameCopyMapping.ContainsKey(usedInDoc.FullFileName))
                     {
                         filenameCopyMapping.Add(usedInDoc.FullFileName, true);
                     }
                     else
                     {
-                        filenameCopyMapping[usedInDoc.FullDocumentName] = true;
+                        filenameCopyMapping[usedInDoc.FullFileName] = true;
                     }
                 }
-                else if (!filenameCopyMapping.ContainsKey(usedInDoc.FullDocumentName))
+                else if (!filenameCopyMapping.ContainsKey(usedInDoc.FullFileName))
                 {
                     filenameCopyMapping.Add(usedInDoc.FullFileName, true);
                 }
@@ -337,7 +337,10 @@ namespace PridaNia.CommandForms.Bibiotheksmanager
 
                     entry.Cells["Zielname"].Value = ZielnameErmitteln(prefix, suffix, actDoc, wert);
 
-                    entry.Cells["Zielname"].Value = ZielpfadDarstellen(entry, wert,chkZielpfadAusblenden.Checked);
+                    if (chkZielpfadAusblenden.Checked)
+                    {
+                        entry.Cells["Zielname"].Value = ZielpfadDarstellen(entry, wert,chkZielpfadAusblenden.Checked);
+                    }
 
                     //
                     // Die dieses Dokument nutzenden Dokumente werden ebenfalls aktiviert.
@@ -348,7 +351,7 @@ namespace PridaNia.CommandForms.Bibiotheksmanager
                         bool istGehakt = false;
                         foreach (DataGridViewRow eintragInGrid in dgvDateien.Rows)
                         {
-                            if ((string)eintragInGrid.Cells["Kopiert_von"].Value == referencingDoc.FullFileName)
+                            if (QuellpfadAusZeile(eintragInGrid) == referencingDoc.FullFileName)
                             {
                                 // The flag is set around this write, so the handler does not run
                                 // again for the referencing row. Only documents that directly
@@ -431,11 +434,11 @@ namespace PridaNia.CommandForms.Bibiotheksmanager
 
                 string suffixUmgebungsvariablenaufloesung = Umgebungsvariable.Auflösen(txtZielpfad.Text, _inventorApp, (Document)_inventorApp.ActiveEditDocument, "");
 
-                // The target folder is formed by replacing the unresolved source text with the
-                // resolved target folder, which keeps subfolders. Example: source text "C:\Q",
+                // The target folder is formed by replacing the resolved source folder with the
+                // resolved target folder, which keeps subfolders. Example: source folder "C:\Q",
                 // target "D:\Z", file "C:\Q\sub\Teil.ipt", prefix "A_", suffix "_v2" gives
                 // "D:\Z\sub\A_Teil_v2.ipt".
-                string pfadIntern = System.IO.Path.GetDirectoryName(doc.FullFileName.Replace(txtQuellpfad.Text, suffixUmgebungsvariablenaufloesung));
+                string pfadIntern = System.IO.Path.GetDirectoryName(doc.FullFileName.Replace(Umgebungsvariable.Auflösen(txtQuellpfad.Text, _inventorApp, (Document)_inventorApp.ActiveEditDocument, ""), suffixUmgebungsvariablenaufloesung));
 
                 kopiePfad = System.IO.Path.Combine(pfadIntern, ziel + System.IO.Path.GetExtension(doc.FullFileName));
                 // If that file exists, a counter starting at 1 is appended until a free name is
@@ -856,7 +859,10 @@ namespace PridaNia.CommandForms.Bibiotheksmanager
                         zeile.Cells["Zielname"].Value = ZielnameErmitteln(prefix, suffix, _inventorApp.Documents.ItemByName[kopiere_von], true);
                         // This reformats the name just computed according to the current target
                         // hide option, with copy fixed to true to match the Aktiv value set above.
-                        zeile.Cells["Zielname"].Value = ZielpfadDarstellen(zeile, true, chkZielpfadAusblenden.Checked);//Der Zielpfad muss immer auf true stehen, da in der vorherigen Zeile true gesetzt wird. 
+                        if (chkZielpfadAusblenden.Checked)
+                        {
+                            zeile.Cells["Zielname"].Value = ZielpfadDarstellen(zeile, true, chkZielpfadAusblenden.Checked);//Der Zielpfad muss immer auf true stehen, da in der vorherigen Zeile true gesetzt wird. 
+                        }
                     }
                 }
 
