@@ -129,7 +129,7 @@ namespace PridaNia.CommandForms.Bibiotheksmanager
                         bytes = attr.Value as byte[];
                         // The stored bytes are decoded as UTF-8 before the XML is parsed.
                         xml = System.Text.Encoding.UTF8.GetString(bytes);
-                        if (xml.Contains(@"<FormSpecification"))
+                        if (!xml.Contains(@"<FormSpecification"))
                             continue;
                         var spec = DeserializeFromString(xml);
                         list.Add(spec);
