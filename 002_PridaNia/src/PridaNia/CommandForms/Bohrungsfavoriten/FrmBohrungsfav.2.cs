@@ -383,6 +383,7 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
                 dr["Gewindebezeichnung"] = NICHTVORHANDEN;
                 dr["Gewindetyp"] = NICHTVORHANDEN;
                 dr[StringTable.hvk(77548)] = NICHTVORHANDEN;
+                dr[StringTable.hvk(77545)] = NICHTVORHANDEN;
                 dr[StringTable.hvk(75262)] = NICHTVORHANDEN;
                 dr[StringTable.hvk(75153)] = NICHTVORHANDEN;
                 dr[StringTable.hvk(75187)] = NICHTVORHANDEN;
