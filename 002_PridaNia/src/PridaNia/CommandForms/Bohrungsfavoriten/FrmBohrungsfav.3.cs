@@ -63,8 +63,12 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
                     }
                 }
 
-                // The new name combines the source name, the translated suffix and the counter. If
-                // that name already exists, setting the primary key below throws.
+                // The new name combines the source name, the translated suffix and the counter. The
+                // counter is raised until that name does not exist yet.
+                while (rohDataTable.Rows.OfType<System.Data.DataRow>().Any(r => (string)r[copyText] == (string)lastRow[copyText] + translation + num3.ToString()))
+                {
+                    num3++;
+                }
                 lastRow[copyText] = (string)lastRow[copyText] + translation + num3.ToString();
 
                 // Uniqueness and the primary key are restored only after the rename, because the
@@ -255,9 +259,8 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
             if (selector.buttonWeiterGeklickt)
             {
                 DataTable resultDataTable = ToDataTable(this.favoritesGrid);
-                // This assumes exactly one selected row. With only cells selected, SelectedRows is
-                // empty and this throws.
-                num = this.favoritesGrid.SelectedRows[0].Index;
+                // With only cells selected, the row of the first selected cell is used.
+                num = this.favoritesGrid.SelectedRows.Count > 0 ? this.favoritesGrid.SelectedRows[0].Index : this.favoritesGrid.SelectedCells[0].RowIndex;
                 System.Data.DataRow dataRow = resultDataTable.Rows[num];
 
                 // All holes change inside one transaction, so a critical error in any hole rolls

@@ -117,9 +117,8 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
             if (selector.buttonWeiterGeklickt)
             {
                 DataTable dt = ToDataTable(favoritesGrid);
-                // The grid is expected to have one selected row; with none, SelectedRows[0] throws
-                // before the transaction is started.
-                int Rowindex = favoritesGrid.SelectedRows[0].Index;
+                // With only cells selected, the row of the first selected cell is used.
+                int Rowindex = favoritesGrid.SelectedRows.Count > 0 ? favoritesGrid.SelectedRows[0].Index : favoritesGrid.SelectedCells[0].RowIndex;
                 DataRow row = dt.Rows[Rowindex];
 
                 // The hole and its favourite data form one undo step; CreateHoleFeature reports a
