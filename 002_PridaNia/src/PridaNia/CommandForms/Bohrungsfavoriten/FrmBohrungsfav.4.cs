@@ -481,14 +481,13 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
         /// <param name="oTolerance"></param>
         private void ApplyToleranceText(string toleranztext, Tolerance oTolerance)
         {
-            // The type letter is the first character after the opening parenthesis, which
-            // FormatTolerance always fills with "Art: ", so a text it produced yields 'A' and ends
-            // in the default branch unless the letter after the parenthesis is one of A to H.
+            // The type letter is derived from the kind label that FormatTolerance writes after
+            // "Art: "; an unknown label ends in the default branch.
             char strarttoltyp = 'X';
             if (toleranztext.Contains("(Art: "))
             {
-                string teiltoleranztext = toleranztext.Substring(toleranztext.IndexOf('(') + 1);
-                strarttoltyp = teiltoleranztext[0];
+                string teiltoleranztext = toleranztext.Substring(toleranztext.IndexOf("(Art: ") + 6).TrimEnd(')');
+                strarttoltyp = GetToleranceTypeLetter(teiltoleranztext);
             }
 
             // Everything from the first parenthesis on is cut off, and a text without the "(Art: "
@@ -507,9 +506,9 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
             switch (strarttoltyp)
             {
                 case 'A':
-                    // The first three characters are skipped, matching the "A -> ±" prefix that
+                    // The first six characters are skipped, matching the "A -> ±" prefix that
                     // FormatTolerance writes for symmetric tolerances.
-                    teiltoleranzeinheit = toleranztext.Substring(3);
+                    teiltoleranzeinheit = toleranztext.Substring(6);
                     oTolerance.SetToSymmetric(unitsOfMeasure.GetValueFromExpression(teiltoleranzeinheit, UnitsTypeEnum.kDefaultDisplayLengthUnits));
                     break;
                 case 'B':
@@ -544,6 +543,20 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
                     break;
             }
 
+        }
+
+        private static char GetToleranceTypeLetter(string label)
+        {
+            switch (label)
+            {
+                case "Achsmaß": return 'A';
+                case "Kreismaß": return 'B';
+                case "Toleranzmaß": return 'C';
+                case "Abmaßtoleranzen": return 'D';
+                case "Passungstoleranzen": return 'E';
+                case "Sonderpassung": return 'H';
+                default: return 'X';
+            }
         }
 
         /// <summary>
