@@ -266,11 +266,10 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
                             try
                             {
                                 // A cone face counts as the countersink only if one of its
-                                // circular edges has a diameter above a tenth of num, which leaves
-                                // out the small drill-point cone. Example: with num = 8, any edge
-                                // diameter above 0.8 qualifies. Edges whose geometry cannot be
-                                // read are skipped.
-                                if (edge.Geometry is Inventor.Circle circle && 2.0 * circle.Radius > num / 10.0)
+                                // circular edges has a diameter above a tenth of num and matches
+                                // the countersink diameter, which leaves out the drill-point cone.
+                                // Edges whose geometry cannot be read are skipped.
+                                if (edge.Geometry is Inventor.Circle circle && 2.0 * circle.Radius > num / 10.0 && DimensionsMatch(2.0 * circle.Radius, (double)oHole.CSinkDiameter.Value))
                                 {
                                     asset = CreateAppearance(app, document, IT2023Translate.Translator.Translate(StringTable.hvk(193002), 11010));
                                     ApplyFaceAppearance(face, asset);
