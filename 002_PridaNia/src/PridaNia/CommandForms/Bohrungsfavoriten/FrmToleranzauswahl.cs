@@ -400,6 +400,7 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
                 {
                     if (c.ForeColor == System.Drawing.Color.Red)
                     {
+                        DialogResult = DialogResult.None;
                         return;
                     }
                 }
