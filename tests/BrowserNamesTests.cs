@@ -50,8 +50,8 @@ public class BrowserNamesTests
         ComponentOccurrence added = asm.ComponentDefinition.Occurrences.Add(Path.Combine(folder, "Welle.ipt"), app.TransientGeometry.CreateMatrix());
         AssemblyConstraint constraint = asm.ComponentDefinition.Constraints.AddMateConstraint(first, added, 0);
 
-        // The counter goes on after the highest "Welle:<n>" of the twins (the new one is placed as Welle:2).
-        Assert.Equal("Welle" + S(123964) + "3", added.Name);
+        // The new one is placed as Welle:2: it already carries the file name and a number of its own, and keeps them.
+        Assert.Equal("Welle:2", added.Name);
         Assert.Equal("Welle:1" + S(70164) + added.Name + S(70368) + "1", constraint.Name);
     }
 }

@@ -1015,6 +1015,12 @@ namespace PridaNia.CommandForms.Browsernamen
                 if ((BrowserIAMKonfig.ExemplarnameLeeren == false))
                 {
                     //Exemplarzähler starten
+                    // An occurrence already named "<name>:<integer>" keeps its number.
+                    var ownDelimiterPos = oCompOcc.Name.LastIndexOf(':');
+                    if (-1 < ownDelimiterPos &&
+                        oCompOcc.Name.Substring(0, ownDelimiterPos) == name &&
+                        int.TryParse(oCompOcc.Name.Substring(ownDelimiterPos + 1), out int ownIndex))
+                        return;
                     var maxEarlierTwinViewIndex =
                         oCompOcc.Parent.Occurrences
                                 .AllReferencedOccurrences[compDoc]
@@ -1267,9 +1273,8 @@ namespace PridaNia.CommandForms.Browsernamen
                 else
                     tName = strInventorName1 + StringTable.hvk(70164) + strInventorName2 + StringTable.hvk(70368);
 
-                // Numbering starts at 1 and rises only when setting the name throws, which is
-                // taken to mean the name is already in use. If the setter keeps throwing for any
-                // other reason this loop never ends.
+                // Numbering starts at 1 and rises only when setting the name throws while the
+                // name is already in use. A failure for any other reason ends the loop.
                 int m2 = 1;
                 bool success1 = false;
                 while (!success1)
@@ -1291,6 +1296,8 @@ namespace PridaNia.CommandForms.Browsernamen
                     }
                     catch
                     {
+                        if (!IsRelationshipNameInUse(constraint.Parent as AssemblyComponentDefinition, newConstraintName))
+                            break;
                         m2++;
                     }
                 }
@@ -1350,11 +1357,24 @@ namespace PridaNia.CommandForms.Browsernamen
                     }
                     catch
                     {
+                        if (!IsRelationshipNameInUse(joint.Parent as AssemblyComponentDefinition, newJointName))
+                            break;
                         m2++;
                     }
                 }
             }
             catch { }
+        }
+
+        private static bool IsRelationshipNameInUse(AssemblyComponentDefinition compDef, string name)
+        {
+            foreach (AssemblyConstraint c in compDef.Constraints)
+                if (c.Name == name)
+                    return true;
+            foreach (AssemblyJoint j in compDef.Joints)
+                if (j.Name == name)
+                    return true;
+            return false;
         }
 
         #endregion
