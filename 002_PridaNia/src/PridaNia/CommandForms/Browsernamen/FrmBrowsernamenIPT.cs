@@ -682,8 +682,8 @@ namespace PridaNia.CommandForms.Browsernamen
                 string text6;
                 // Tries "Name 1", "Name 2", and so on until a set succeeds and reads back
                 // unchanged. A name that is already taken makes the setter throw, which moves the
-                // counter on. If the setter keeps throwing for some other reason, this loop never
-                // ends.
+                // counter on. If the setter also refuses the current name, the loop stops and the
+                // message below is shown.
                 do
                 {
                     text6 = text3 + " " + num2.ToString() + text;
@@ -694,6 +694,7 @@ namespace PridaNia.CommandForms.Browsernamen
                     catch
                     {
                         num2++;
+                        oWP.Name = oWP.Name;
                     }
                 }
                 while (oWP.Name != text6);
@@ -778,6 +779,7 @@ namespace PridaNia.CommandForms.Browsernamen
                     catch
                     {
                         num3++;
+                        oFillet.Name = oFillet.Name;
                     }
                 }
                 while (!flag);
@@ -830,6 +832,7 @@ namespace PridaNia.CommandForms.Browsernamen
                         catch
                         {
                             num2++;
+                            oChamfer.Name = oChamfer.Name;
                         }
                     }
                     while (!flag);
@@ -849,6 +852,7 @@ namespace PridaNia.CommandForms.Browsernamen
                         catch
                         {
                             num2++;
+                            oChamfer.Name = oChamfer.Name;
                         }
                     }
                     while (!flag);
@@ -870,6 +874,7 @@ namespace PridaNia.CommandForms.Browsernamen
                     catch
                     {
                         num2++;
+                        oChamfer.Name = oChamfer.Name;
                     }
                 }
                 while (!flag);
@@ -1146,6 +1151,7 @@ namespace PridaNia.CommandForms.Browsernamen
                     catch
                     {
                         num2++;
+                        ohole.Name = ohole.Name;
                     }
                 }
                 while (ohole.Name != text30);
@@ -1244,6 +1250,7 @@ namespace PridaNia.CommandForms.Browsernamen
                     catch
                     {
                         num2++;
+                        oThread.Name = oThread.Name;
                     }
                 }
                 while (oThread.Name != text3);
