@@ -124,9 +124,9 @@ public class FrmSelectBrowserFolder : SfForm
                 }
             }
             // Shifts the dialog left so it does not run under a right-docked taskbar.
-            if (point.X + base.Width + num > workingArea.Width)
+            if (point.X + base.Width + num > workingArea.Right)
             {
-                point.X = workingArea.Width - base.Width - num;
+                point.X = workingArea.Right - base.Width - num;
             }
             // Same check for a taskbar docked at the bottom; num2 is its height.
             int num2 = 0;
@@ -150,10 +150,10 @@ public class FrmSelectBrowserFolder : SfForm
                     }
                 }
             }
-            if (screen4 != null && point.Y + base.Height + num2 > workingArea.Height)
+            if (screen4 != null && point.Y + base.Height + num2 > workingArea.Bottom)
             {
                 bounds = screen4.Bounds;
-                point.Y = bounds.Height - base.Height - num2;
+                point.Y = bounds.Bottom - base.Height - num2;
             }
         }
         base.Location = point;
@@ -218,7 +218,14 @@ public class FrmSelectBrowserFolder : SfForm
             FileName = browserFolderFilePath,
             UseShellExecute = true
         };
-        System.Diagnostics.Process.Start(startInfo);
+        try
+        {
+            System.Diagnostics.Process.Start(startInfo);
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(Control.FromHandle(new IntPtr(inventorApp.MainFrameHWND)), ex.ToString(), "Error in FrmSelectBrowserFolder:ButtonEdit_Click", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+        }
     }
 
     private void ButtonApply_Click(object sender, EventArgs e)
