@@ -238,6 +238,7 @@ public class FrmSelectBrowserFolderStruktur : SfForm
         treeView.Nodes.Add(topNodeName);
 
         TreeNode selectedNode = null;
+        var lastNodes = new Dictionary<int, TreeNode>();
 
         // Iterate through each row and column in the DataTable
         foreach (DataRow row in dataTable.Rows)
@@ -251,7 +252,7 @@ public class FrmSelectBrowserFolderStruktur : SfForm
                     // Column ordinal is the tree depth: column 0 hangs under the top node, column
                     // n under the most recent node n levels deep. Example: a row "A | B | C" gives
                     // top\A\B\C; a next row with only column 2 set, "| | D", gives top\A\B\D.
-                    var rootNode = GetRootNode(treeView, col.Ordinal);
+                    var rootNode = lastNodes.TryGetValue(col.Ordinal - 1, out var rowParent) ? rowParent : GetRootNode(treeView, col.Ordinal);
                     var nodechildren = rootNode is null ? treeView.Nodes : rootNode.Nodes;
                     // Reuses an existing child with the same text, so repeated cells in a column
                     // merge into one node instead of adding duplicates. This match is
@@ -262,6 +263,7 @@ public class FrmSelectBrowserFolderStruktur : SfForm
                         selectedNode = new TreeNode(columnText);
                         nodechildren.Add(selectedNode);
                     }
+                    lastNodes[col.Ordinal] = selectedNode;
                 }
             }
         }
