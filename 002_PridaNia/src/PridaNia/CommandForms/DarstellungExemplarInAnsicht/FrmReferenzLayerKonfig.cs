@@ -382,17 +382,21 @@ namespace PridaNia.CommandForms.DarstellungExemplarInAnsicht
 
             Inventor.ObjectCollection drawingCurveSegments = _inventorapp.TransientObjects.CreateObjectCollection(Type.Missing); // eine Objektsammlung erstellen
 
-            // 2. Proxy-Pfad über das direkt übergeordnete Element bilden
+            // 2. Proxy-Pfad über alle übergeordneten Elemente bis zur Ansicht bilden
             proxyPfad = selectedNode.NativeObject;
-            // Unlike Layersettings_Ändern, only the direct parent is used to build the proxy.
-            // Parts nested deeper than one assembly level get a proxy relative to their parent
-            // only.
+            // As in Layersettings_Ändern, every component occurrence up to the drawing view wraps
+            // the proxy built so far, so nested parts get a proxy relative to the view.
             Inventor.BrowserNode? parent = selectedNode.Parent as Inventor.BrowserNode;
-            if (parent is not null)
+            while (parent is not null && !(parent.NativeObject is Inventor.DrawingView))
             {
                 Inventor.ComponentOccurrence pco = parent.NativeObject as Inventor.ComponentOccurrence;
                 if (!(pco is null))
-                    { pco.CreateGeometryProxy(selectedNode.NativeObject, out proxyPfad); }
+                {
+                    object tempProxy;
+                    pco.CreateGeometryProxy(proxyPfad, out tempProxy);
+                    proxyPfad = tempProxy;
+                }
+                parent = parent.Parent as Inventor.BrowserNode;
             }
 
             // 3. Suche mit dem Proxy-Pfad alle Segmente
