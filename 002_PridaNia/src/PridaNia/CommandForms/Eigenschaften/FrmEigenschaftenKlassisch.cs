@@ -22,6 +22,7 @@ namespace PridaNia.CommandForms.Eigenschaften
 
         private readonly Inventor.Application mApp;
         private readonly string mFullFileNameNeu;
+        private readonly Inventor.Document mDocVerwenden;
         private Inventor.Document mDoc;
         private Inventor.ComponentOccurrence mOcc;
         private bool mAuswahlGesperrt = true;
@@ -79,6 +80,7 @@ namespace PridaNia.CommandForms.Eigenschaften
             Text = Text + StringTable.hvk(99258) + Translator.Translate(StringTable.hvk(99140), 5000, ProjectManager.ActiveProject, "");
 
             mApp = oApp;
+            mDocVerwenden = docVerwenden;
             mDoc = docVerwenden;
             mOcc = exemplarVerwenden;
             mFullFileNameNeu = fullFileNameNEU;
@@ -196,12 +198,12 @@ namespace PridaNia.CommandForms.Eigenschaften
             {
                 // An occurrence edits the document behind its definition, not the passed-in
                 // document.
+                mDoc = mDocVerwenden;
                 if (mOcc != null)
                 {
                     mDoc = (Inventor.Document)mOcc.Definition.Document;
                 }
 
-                mIstSchreibgeschuetzt = IstSchreibgeschuetzt(mDoc);
                 panel1.Enabled = true;
                 // For a drawing, the model behind the base view is used unless "drawing" is
                 // chosen. Without a referenced model the choice is locked to the drawing.
@@ -212,6 +214,7 @@ namespace PridaNia.CommandForms.Eigenschaften
                     {
                         if (mDoc == null)
                         {
+                            mDoc = drawingDoc;
                             radioButtonDrawing.Checked = true;
                             panel1.Enabled = false;
                         }
@@ -239,6 +242,8 @@ namespace PridaNia.CommandForms.Eigenschaften
                 {
                     panel1.Visible = false;
                 }
+
+                mIstSchreibgeschuetzt = IstSchreibgeschuetzt(mDoc);
 
                 // The model state label is shown only when the document reports a model state
                 // name.
@@ -318,6 +323,8 @@ namespace PridaNia.CommandForms.Eigenschaften
                         var docAppearances = partDoc.AppearanceAssets;
 
                         var maxWidth = 0;
+                        mAuswahlGesperrt = true;
+                        comboBoxMaterial.Items.Clear();
                         comboBoxMaterial.Sorted = false;
                         var names = new List<string>();
                         // Document materials come first, then library materials, each group sorted
@@ -349,6 +356,7 @@ namespace PridaNia.CommandForms.Eigenschaften
                         comboBoxMaterial.Enabled = true;
 
                         maxWidth = 0;
+                        comboBoxAppearance.Items.Clear();
                         comboBoxAppearance.Sorted = false;
                         names.Clear();
                         // The "as material" entry is offered only while the appearance is
@@ -1192,8 +1200,10 @@ namespace PridaNia.CommandForms.Eigenschaften
             if (comboBoxAppearance.Text == asMaterialText)
             {
                 partDoc.AppearanceSourceType = Inventor.AppearanceSourceTypeEnum.kMaterialAppearance;
+                mAuswahlGesperrt = true;
                 comboBoxAppearance.Items.RemoveAt(0);
                 comboBoxAppearance.SelectedItem = partDoc.ActiveAppearance.DisplayName;
+                mAuswahlGesperrt = false;
                 return;
             }
 
