@@ -137,6 +137,7 @@ public partial class FrmEigenschaftenXlsx : Form
                     if (InventorDocument is null)
                     {
                         inIdwRadioButton.Checked = true; panelOptions.Enabled = false;
+                        InventorDocument = InventorApp.ActiveDocument;
                     }
                 }
                 else
@@ -347,8 +348,6 @@ public partial class FrmEigenschaftenXlsx : Form
                 }
             }
             textBoxPrimary.ReadOnly = true;
-
-            textBoxSecondary.Text = (string)InventorDocument.PropertySets[3][StringTable.hvk(128117)].Value;
 
             // Sortierreihenfolge
             Sortierreihenfolge tmpSortR = Sortierreihenfolge.Standard;
