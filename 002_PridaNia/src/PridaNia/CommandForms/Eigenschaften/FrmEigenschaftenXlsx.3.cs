@@ -405,7 +405,7 @@ namespace PridaNia.CommandForms.Eigenschaften
                     wert = double.Parse(wert.ToString());
                 }
                 // Adds to InventorDocument, not to oDoc as passed in.
-                ret = InventorDocument.PropertySets["Design Tracking Properties"].Add(wert, name, null);
+                ret = InventorDocument.PropertySets["Inventor User Defined Properties"].Add(wert, name, null);
                 if (formel.Length != 0)
                 {
                     ret.Expression = formel;
