@@ -152,7 +152,7 @@ namespace PridaNia.CommandForms.Eigenschaften
                     // concatenation of "TRUE" and two translated yes-words. For example, "true"
                     // and "TRUE" both match. The test is a substring match, so a fragment of one
                     // of those words matches too.
-                    checkBox.Checked = (true.ToString().ToUpper() + Translator.Translate("344937", 11156, "", "").ToUpper() + Translator.Translate("344902", 1344, "", "").ToUpper()).Contains(minValue.ToUpper());
+                    checkBox.Checked = minValue.Length > 0 && (true.ToString().ToUpper() + Translator.Translate("344937", 11156, "", "").ToUpper() + Translator.Translate("344902", 1344, "", "").ToUpper()).Contains(minValue.ToUpper());
 
                     formControls.RemoveAt(i);
                     formControls.Add(checkBox);
@@ -227,6 +227,7 @@ namespace PridaNia.CommandForms.Eigenschaften
                         // right.
                         textBox.Width -= pictureBox.Width + 3;
                         pictureBox.Location = new Point(control.Right + 3, control.Top);
+                        formControls.Add(pictureBox);
                     }
 
                     if (maxValue.Length <= 0)
