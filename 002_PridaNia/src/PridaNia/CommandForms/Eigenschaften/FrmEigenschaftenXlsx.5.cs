@@ -167,7 +167,7 @@ namespace PridaNia.CommandForms.Eigenschaften
 							}
 							// Any character dropped by the filter makes the lengths differ, and
 							// the entry is rejected rather than silently shortened.
-							if (amountText.Length == characters.Length)
+							if (amountText.Length == characters.Length || characters.Length == 0)
 							{
 								decimal amount;
 								if (decimal.TryParse(amountText, out amount))
