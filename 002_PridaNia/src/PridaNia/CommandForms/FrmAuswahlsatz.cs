@@ -302,7 +302,7 @@ namespace PridaNia.CommandForms
 			}
 			else if (text2 == Translator.Translate("Adaptiv", 10019, "", ""))
 			{
-				treffer = !oCompOcc.Adaptive;
+				treffer = oCompOcc.Adaptive;
 			}
 			else if (text2 == Translator.Translate("Unterdrückt", 10020, "", ""))
 			{
@@ -328,7 +328,7 @@ namespace PridaNia.CommandForms
 		/// Compares a pattern with a tree name, ignoring case and any part from the last ':' on, so
 		/// "Bolt:3" is compared as "Bolt". A leading quote means ends-with, a quote on both ends
 		/// means contains, a trailing quote means starts-with, and no quote means equality. A
-		/// pattern that is only one quote has both flags set, and Substring(1, -1) then throws.
+		/// pattern that is only one quote is compared for equality.
 		/// </summary>
 		private static bool SuchmusterPasst(string suchmuster, string browsername)
 		{
@@ -343,7 +343,7 @@ namespace PridaNia.CommandForms
 			{
 				return text.ToUpper().EndsWith(suchmuster.Substring(1).ToUpper());
 			}
-			if (startsWith && endsWith)
+			if (startsWith && endsWith && suchmuster.Length > 1)
 			{
 				return text.ToUpper().Contains(suchmuster.Substring(1, suchmuster.Length - 2).ToUpper());
 			}
