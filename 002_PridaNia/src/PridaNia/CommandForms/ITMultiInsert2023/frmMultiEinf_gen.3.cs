@@ -82,16 +82,16 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
                     // Measured distances come in Inventor database units (centimetres).
                     // Multiplying by 10 turns them into the millimetres shown in the fields,
                     // rounded to two places; for example 1.2345 cm becomes 12.35. Setting a value
-                    // outside the control's Minimum or Maximum throws.
-                    countInput.Value = (decimal)Math.Round(dAbstand.Value * 10.0, 2);
+                    // outside the control's Minimum or Maximum throws, so it is clamped to them.
+                    countInput.Value = Math.Min(countInput.Maximum, Math.Max(countInput.Minimum, (decimal)Math.Round(dAbstand.Value * 10.0, 2)));
                 }
                 else if (tabControl.SelectedTab == constraintTab)
                 {
-                    offsetInput.Value = (decimal)Math.Round(dAbstand.Value * 10.0, 2);
+                    offsetInput.Value = Math.Min(offsetInput.Maximum, Math.Max(offsetInput.Minimum, (decimal)Math.Round(dAbstand.Value * 10.0, 2)));
                 }
                 else if (tabControl.SelectedTab == tabCorner)
                 {
-                    cornerInput.Value = (decimal)Math.Round(dAbstand.Value * 10.0, 2);
+                    cornerInput.Value = Math.Min(cornerInput.Maximum, Math.Max(cornerInput.Minimum, (decimal)Math.Round(dAbstand.Value * 10.0, 2)));
                 }
             }
         }
@@ -267,17 +267,22 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
         private void PickObjectsLoop(object sender, System.EventArgs e)
         {
             ObjectsEnumerator oSelectSetObjects = null;
+            object pickedObject = null;
 
             do
             {
                 // Reset Windows keyboard focus to Inventor application
                 SetFocus(inventorApp.ActiveView.HWND);
 
-                inventorApp.CommandManager.Pick(SelectionFilterEnum.kPartEdgeFilter, "Teile für Multieinfügen selektieren");
+                pickedObject = inventorApp.CommandManager.Pick(SelectionFilterEnum.kPartEdgeFilter, "Teile für Multieinfügen selektieren");
+                if (pickedObject == null)
+                {
+                    break;
+                }
 
                 InsertComponentOccurrence(out ComponentOccurrence occurrence);
             }
-            while (oSelectSetObjects != null && oSelectSetObjects.Count > 0);
+            while (pickedObject != null);
         }
 
         /// <summary>
@@ -468,6 +473,9 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
                     // The offset field is in millimetres and is converted back to centimetres for
                     // the API.
                     double D1 = (double)offsetInput.Value / 10.0;
+                    bool oldAxesOpposed = insertConstraint.AxesOpposed;
+                    object oldDistance = insertConstraint.Distance.Value;
+                    bool deleted = false;
 
                     try
                     {
@@ -475,16 +483,32 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
                         // it is deleted and recreated from the same two edges. The list slot is
                         // overwritten so that later calls find the live constraint.
                         insertConstraint.Delete();
+                        deleted = true;
 
                         InsertConstraint newConstraint = ActiveEditAsmCompDef.Constraints.AddInsertConstraint(eProx1, eProx2, !flipCheckBox.Checked, D1, point, point2);
-                        AssignUniqueName(newConstraint, StringTable.hvk(104574));
                         insertConstraints[i] = newConstraint;
+                        AssignUniqueName(newConstraint, StringTable.hvk(104574));
 
                         InterferenceHighlighter.HighlightInterferences(edgeProxies);
                         inventorApp.ActiveView.Update();
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        if (deleted && insertConstraints[i] == insertConstraint)
+                        {
+                            // Restore the previous constraint settings
+                            try
+                            {
+                                InsertConstraint restored = ActiveEditAsmCompDef.Constraints.AddInsertConstraint(eProx1, eProx2, oldAxesOpposed, oldDistance, point, point2);
+                                insertConstraints[i] = restored;
+                                AssignUniqueName(restored, StringTable.hvk(104574));
+                            }
+                            catch
+                            {
+                            }
+                        }
+
+                        MessageBox.Show(ex.Message);
                     }
                 }
 
