@@ -200,7 +200,7 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
             var item = IT2023Translate.Translator.Translate(Constants.STR_all, 12636, "", "");
             // The timer keeps blinking while the "all" entry is selected, prompting the user to
             // pick one diameter.
-            if (maxCombo.SelectedItem.ToString() == item) return;
+            if (maxCombo.SelectedItem == null || maxCombo.SelectedItem.ToString() == item) return;
             blinkTimer.Stop();
             // Substring(2) skips the two-character "⚪⚪" prefix that was added when the combo items
             // were built, leaving the diameter text that serves as the dictionary key.
