@@ -468,9 +468,9 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
             if (objectCollection.Count > 0)
             {
                 newOccurrenceCount = c - num;
-                // Every new occurrence is added a second time here, so the collection holds each
-                // one twice. newOccurrenceCount is still the true count c - num.
-                for (int j = num + 1; j <= c; j++)
+                // The new occurrences after the marked copy, which the search above did not reach,
+                // are added here, so the collection holds each one once. newOccurrenceCount is still the true count c - num.
+                for (int j = (num2 > 0 ? num2 : c) + 1; j <= c; j++)
                 {
                     objectCollection.Add(ActiveEditAsmCompDef.Occurrences[j]);
                 }
