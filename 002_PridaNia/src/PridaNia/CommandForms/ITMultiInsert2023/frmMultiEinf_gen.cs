@@ -349,14 +349,21 @@ public partial class frmMultiEinfügen : Form
                 ComponentOccurrence componentOccurrence = (componentOccurrenceProxy != null) ? componentOccurrenceProxy.NativeObject : value;
                 if (componentOccurrence.OccurrencePropertySets != null)
                 {
-                    // The property may not exist yet on this occurrence; the exception is
-                    // swallowed so selection still succeeds.
+                    // The property may not exist yet on this occurrence; it is then added with the
+                    // new value. A failure is swallowed so selection still succeeds.
                     try
                     {
                         componentOccurrence.OccurrencePropertySets[StringTable.hvk(18607)].get_Item(StringTable.hvk(16623)).Value = matchPropertyValue;
                     }
                     catch
                     {
+                        try
+                        {
+                            componentOccurrence.OccurrencePropertySets[StringTable.hvk(18607)].Add(matchPropertyValue, StringTable.hvk(16623), Type.Missing);
+                        }
+                        catch
+                        {
+                        }
                     }
                 }
                 // This branch only runs when the property sets were null above, so it creates the
