@@ -98,7 +98,7 @@ public partial class FrmKomponentenErsetzenMehrere : Form
         }
         catch{
             // SilentOperation is switched on only when the drawing is not already open, and reset
-            // afterwards; if both open calls throw, it stays true because the reset is skipped.
+            // afterwards; if both open calls throw, it is reset before the exception propagates.
             inventorApp.SilentOperation = true;
             try{
                 NameValueMap val = inventorApp.TransientObjects.CreateNameValueMap();
@@ -108,7 +108,13 @@ public partial class FrmKomponentenErsetzenMehrere : Form
                 result = (DrawingDocument)inventorApp.Documents.OpenWithOptions(fullfilename, val, false);
             }
             catch{
-                result = (DrawingDocument)inventorApp.Documents.Open(fullfilename, false);
+                try{
+                    result = (DrawingDocument)inventorApp.Documents.Open(fullfilename, false);
+                }
+                catch{
+                    inventorApp.SilentOperation = false;
+                    throw;
+                }
             }
 
             inventorApp.SilentOperation = false;
@@ -142,10 +148,12 @@ public partial class FrmKomponentenErsetzenMehrere : Form
         treeGridNode.Cells[2].Tag = treeGridNode.Cells[2].Value;
         treeGridNode.Cells[3].Tag = treeGridNode.Cells[3].Value;
         DrawingDocument drawingDocument;
+        bool wasAlreadyOpen = true;
         try{
             drawingDocument = (DrawingDocument)inventorApp.Documents.ItemByName[drw];
         }
         catch{
+            wasAlreadyOpen = false;
             inventorApp.SilentOperation = true;
             try{
                 NameValueMap val = inventorApp.TransientObjects.CreateNameValueMap();
@@ -153,7 +161,13 @@ public partial class FrmKomponentenErsetzenMehrere : Form
                 drawingDocument = (DrawingDocument)inventorApp.Documents.OpenWithOptions(drw, val, false);
             }
             catch{
-                drawingDocument = (DrawingDocument)inventorApp.Documents.Open(drw, false);
+                try{
+                    drawingDocument = (DrawingDocument)inventorApp.Documents.Open(drw, false);
+                }
+                catch{
+                    inventorApp.SilentOperation = false;
+                    throw;
+                }
             }
 
             inventorApp.SilentOperation = false;
@@ -216,8 +230,10 @@ public partial class FrmKomponentenErsetzenMehrere : Form
             StringTable.Get(114553),
             fullFileName);
         // Closing with skip-save true discards any changes the scan made; the drawing is opened
-        // only to read its references, so an earlier open copy is closed here too.
-        drawingDocument.Close(true);
+        // only to read its references, so a copy that was already open is left open.
+        if (!wasAlreadyOpen){
+            drawingDocument.Close(true);
+        }
     }
 
     private void StyleTreeColumn(TreeGridColumn tgc)
