@@ -128,7 +128,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
             if (!dataGridViewCell.OwningRow.IsNewRow && componentTree.IsCurrentRowDirty)
             {
                 var text = e.FormattedValue as string;
-                if (text != null && string.IsNullOrWhiteSpace(text) && e.ColumnIndex == 2 && !IsValidFileName(text))
+                if (text != null && !string.IsNullOrWhiteSpace(text) && e.ColumnIndex == 2 && !IsValidFileName(text))
                 {
                     dataGridViewCell.OwningRow.ErrorText = Translator.Translate(StringTable.hvk(68046), 11529, "", "");
                     e.Cancel = true;
@@ -220,7 +220,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
                     string text4 = (string)dataGridViewCell.Value;
                     if (componentTree.Nodes.Last().Nodes.Count > 0)
                     {
-                        for (int i = componentTree.Nodes[1].Nodes[0].RowIndex; i < componentTree.Rows.Count; i++)
+                        for (int i = componentTree.Nodes.Last().Nodes[0].RowIndex; i < componentTree.Rows.Count; i++)
                         {
                             DataGridViewRow dataGridViewRow = componentTree.Rows[i];
                             TreeGridNode nodeForRow2 = componentTree.GetNodeForRow(dataGridViewRow);
