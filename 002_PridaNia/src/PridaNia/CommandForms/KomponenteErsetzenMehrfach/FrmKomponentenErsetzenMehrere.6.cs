@@ -65,7 +65,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
                 // componentTree.Rows, so collapsed children are included.
                 System.Windows.Forms.Application.DoEvents();
                 // Set for the whole update so that change handlers can tell programmatic edits
-                // apart; it is only reset on the normal path at the end, not on the early return
+                // apart; it is reset on the normal path at the end and on the early return
                 // after counter initialisation.
                 isUpdating = true;
 
@@ -81,6 +81,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
                 if (!PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.Zähler.ZählerInitialisieren(dtRegelwerk, this))
                 {
                     // Abbruch im Falle eines Konflikts des Sicherungsverzeichnis mit einem bereits vorhandenen Verzeichnis!
+                    isUpdating = false;
                     return;
                 }
 
@@ -381,7 +382,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
 
                             // The result is overwritten for every article number, so only a match
                             // stops the loop; the final value reflects the last name checked.
-                            eigenschaftVorhandern = parameters.Cast<Parameter>().FirstOrDefault(p => p.Name == gesuchterName) != null;
+                            eigenschaftVorhandern = parameters.Cast<Parameter>().FirstOrDefault(p => p.Name.ToUpper() == gesuchterName) != null;
 
                             if (eigenschaftVorhandern) break;
                         }
