@@ -172,10 +172,10 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
                                             List<ComponentOccurrence> list = occurrences.FindAll(fileMatcher.MatchesFileName).ToList();
                                             foreach (ComponentOccurrence occ in list)
                                             {
-                                                // Every pass asks about list[0], the first match. A
+                                                // Every pass asks about the current match. A
                                                 // Yes stops the loop, because that answer already
                                                 // covered all instances.
-                                                result = ConfirmOccurrenceReplace(defParent, list[0], strNeu);
+                                                result = ConfirmOccurrenceReplace(defParent, occ, strNeu);
                                                 if (result == DialogResult.Abort)
                                                 {
                                                     return;
