@@ -76,10 +76,10 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
             {
                 if (alt.ToUpper() != neu.ToUpper())
                 {
-                    // isPreviewShown is reloaded from the checkbox on every call and then acts as
-                    // the overwrite flag. If the box is checked, existing files are overwritten
-                    // without a prompt.
-                    isPreviewShown = OverwriteUnaskedCheck.Checked;
+                    // isPreviewShown is reloaded from the checkbox on every call, keeping a
+                    // remembered overwrite decision, and then acts as the overwrite flag. If the
+                    // box is checked, existing files are overwritten without a prompt.
+                    isPreviewShown = OverwriteUnaskedCheck.Checked || (decisionRemembered && isPreviewShown);
 
                     switch (File.Exists(neu))
                     {
