@@ -158,7 +158,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor
                             if (Zähler.ZählerListe.Find(delegate (Zähler z)
                             {
                                 return z.ID == zähler.ID;
-                            }) == null)
+                            }) == null && (zähler.format != null || zähler.istAuftragsnummer))
                             {
                                 Zähler.ZählerListe.Add(zähler);
                             }
@@ -173,7 +173,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor
                                 if (Zähler.ZählerListe.Find(delegate (Zähler z)
                                 {
                                     return z.ID == zähler.ID;
-                                }) == null)
+                                }) == null && (zähler.format != null || zähler.istAuftragsnummer))
                                 {
                                     Zähler.ZählerListe.Add(zähler);
                                     dataRow["Kommentar"] = "Zähler vorhanden";
@@ -211,7 +211,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor
 
         /// <summary>
         /// Succeeds only when the closing tag comes after the opening tag. The text passed on runs
-        /// from the opening tag to the first character of the closing tag.
+        /// from the opening tag up to the closing tag.
         /// </summary>
         public static bool ZählerAusRegel(string txt, out Zähler zähler)
         {
@@ -226,7 +226,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor
                     {
                         if (startIndex > -1)
                         {
-                            string text = txt.Substring(startIndex, num - startIndex + 1);
+                            string text = txt.Substring(startIndex, num - startIndex);
                             zähler = new Zähler(text, Zähler.anwendung);
                             return true;
                         }
@@ -251,7 +251,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor
                 while (enumerator.MoveNext())
                 {
                     Zähler zähler = enumerator.Current;
-                    if (ztxt.Substring(2).ToUpper().StartsWith(zähler.ID))
+                    if (ztxt.Substring(2).ToUpper().StartsWith(zähler.ID.ToUpper()))
                     {
                         result = zähler;
                         return result;
