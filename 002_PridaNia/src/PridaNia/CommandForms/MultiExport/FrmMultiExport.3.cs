@@ -478,10 +478,10 @@ namespace PridaNia.CommandForms.MultiExport
                                                             .Name + @" STARTED");
             Trace.TraceInformation(@"Zeichnungspfad: " + zeichnungsPfad);
             {
-                // Only the file name is kept, so the existence checks and vault downloads below
-                // run against paths relative to the current working directory. The folder is added
-                // afterwards.
-                var withBlock = Path.GetFileNameWithoutExtension(zeichnungsPfad);
+                // The file name is kept in the drawing's folder, so the existence checks and vault
+                // downloads below run against paths in that folder.
+                var withBlock = Path.Combine(Path.GetDirectoryName(zeichnungsPfad),
+                    Path.GetFileNameWithoutExtension(zeichnungsPfad));
                 speicherPfad = withBlock + @".dxf";
                 pdfPath = withBlock + @".pdf";
             }
@@ -509,8 +509,8 @@ namespace PridaNia.CommandForms.MultiExport
 
             // Rebuilds full paths in the drawing's folder. GetDirectoryName returns null for a
             // bare file name, and Path.Combine then throws.
-            speicherPfad = Path.Combine(Path.GetDirectoryName(zeichnungsPfad), speicherPfad);
-            pdfPath = Path.Combine(Path.GetDirectoryName(zeichnungsPfad), pdfPath);
+            speicherPfad = Path.Combine(Path.GetDirectoryName(zeichnungsPfad), Path.GetFileName(speicherPfad));
+            pdfPath = Path.Combine(Path.GetDirectoryName(zeichnungsPfad), Path.GetFileName(pdfPath));
             Trace.TraceInformation(@"DXF-Datei Autodesk-MFG");
             Trace.TraceInformation(@"DXF-Datei aus Zeichnungspfad: " + speicherPfad);
             Trace.TraceInformation(@"PDF-Datei aus Zeichnungspfad: " + pdfPath);
