@@ -688,8 +688,8 @@ namespace PridaNia.CommandForms.Nummerngenerator
             #endregion
             #region Letzte Selektion wiederherstellen
             // Saved format: "<scheme>;<name>;<value>;<name>;<value>;...". RemoveEmptyEntries drops
-            // empty pieces, which can shift the name/value pairs. An odd count makes moin[i + 1]
-            // throw, and that error is swallowed by the catch.
+            // empty pieces, which can shift the name/value pairs. A trailing name without a value
+            // is skipped.
             var moin = Properties.Settings.Default.Nummerngenerator_LetzteAuswahl.Split(";".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
 
             // Blocks the mask handlers so restoring values does not rebuild the name and refill
@@ -699,7 +699,7 @@ namespace PridaNia.CommandForms.Nummerngenerator
             {
                 if (moin[0] == comboBoxNummerierung.SelectedItem.ToString())
                 {
-                    for (int i = 1; i < moin.Length; i += 2)
+                    for (int i = 1; i + 1 < moin.Length; i += 2)
                     {
                         // Counter entries are skipped because the stored placeholder must not
                         // overwrite the freshly fetched number.
