@@ -217,7 +217,7 @@ namespace PridaNia.CommandForms.QuickConnect
                     // The button colour changes only when the dialog is confirmed.
                     if (DialogResult.OK == conDlgColor.ShowDialog())
                     {
-                        btnFarbe.BackColor = conDlgColor.Color;
+                        btnFarbe.BackColor = Color.FromArgb(btnFarbe.BackColor.A, conDlgColor.Color);
                     }
                 }
             }
@@ -236,7 +236,7 @@ namespace PridaNia.CommandForms.QuickConnect
                 // "nudTransparenzFarbe3" yields '3'. This only works while the group suffix is a
                 // single character. If no control with the built name exists in tblMain, nothing
                 // changes.
-                var bttTarget = $"btnColor{nudTransparenz.Name.Last()}";
+                var bttTarget = $"btnFarbe{nudTransparenz.Name.Last()}";
 
                 if (tblMain.Controls.ContainsKey(bttTarget))
                 {
