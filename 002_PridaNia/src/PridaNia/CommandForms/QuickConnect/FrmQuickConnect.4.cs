@@ -48,9 +48,9 @@ namespace PridaNia.CommandForms.QuickConnect
 
                 if (firstTag is AssemblyComponentDefinition)
                 {
-                    // The definition must be the occurrence holding entity two, and the other
+                    // One entity must lie in the definition itself (no occurrence), and the other
                     // tree's name must match either occurrence of the constraint.
-                    if (firstTag == ((dynamic)assemblyConstraint.EntityTwo).ContainingOccurrence
+                    if ((firstOccurrence == null || secondOccurrence == null)
                         && (firstOccurrence != null && secondName == firstOccurrence.Name
                             || secondOccurrence != null && secondName == secondOccurrence.Name))
                     {
@@ -59,7 +59,7 @@ namespace PridaNia.CommandForms.QuickConnect
                 }
                 else if (secondTag is AssemblyComponentDefinition)
                 {
-                    if (secondTag == ((dynamic)assemblyConstraint.EntityTwo).ContainingOccurrence
+                    if ((firstOccurrence == null || secondOccurrence == null)
                         && (firstOccurrence != null && firstName == firstOccurrence.Name
                             || secondOccurrence != null && firstName == secondOccurrence.Name))
                     {
