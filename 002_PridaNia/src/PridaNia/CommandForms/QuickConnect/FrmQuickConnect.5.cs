@@ -376,6 +376,11 @@ namespace PridaNia.CommandForms.QuickConnect
             }
             catch
             {
+                selectedConstraint2 = null;
+                selectedConstraints.Clear();
+                selectedJoint = null;
+                selectedJoints.Clear();
+                selectedTreeNode = null;
             }
         }
 
@@ -449,6 +454,11 @@ namespace PridaNia.CommandForms.QuickConnect
             }
             catch
             {
+                selectedConstraint2 = null;
+                selectedConstraints.Clear();
+                selectedJoint = null;
+                selectedJoints.Clear();
+                selectedTreeNode = null;
             }
         }
 
