@@ -382,13 +382,13 @@ namespace PridaNia.CommandForms.QuickConnect
 
                         selectedJoints.Clear();
                     }
+                    transaction.End();
                 }
                 catch
                 {
-                    // On failure the transaction is aborted before End is called.
+                    // On failure the transaction is aborted instead of ended.
                     transaction.Abort();
                 }
-                transaction.End();
                 RefreshConstraintTrees();
             }
         }
@@ -456,8 +456,7 @@ namespace PridaNia.CommandForms.QuickConnect
                             try
                             {
                                 // The flag is held set while the three constraints are added and
-                                // cleared after they succeed. If adding a constraint throws, the
-                                // flag stays set.
+                                // cleared afterwards, also when adding a constraint throws.
                                 isInitialized = true;
 
                                 assemblyComponentDefinition.Constraints.AddFlushConstraint(
@@ -476,13 +475,15 @@ namespace PridaNia.CommandForms.QuickConnect
                                 0, Missing.Value, Missing.Value);
 
                                 isInitialized = false;
+                                transaction.End();
                                 RefreshConstraintTrees();
                             }
                             catch
                             {
                                 transaction.Abort();
+                                isInitialized = false;
+                                RefreshConstraintTrees();
                             }
-                            transaction.End();
                             return;
                         }
                     }
