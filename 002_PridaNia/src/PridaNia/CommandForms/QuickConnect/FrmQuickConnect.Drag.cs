@@ -104,7 +104,7 @@ namespace PridaNia.CommandForms.QuickConnect
                             {
                                 if (constraint.OccurrenceOne.ReferencedFileDescriptor.DocumentFound == true && constraint.OccurrenceTwo.ReferencedFileDescriptor.DocumentFound == true)
                                 {
-                                    var ComparrissonOne = (constraint.EntityOne is Inventor.WorkPlane || constraint.EntityOne is Inventor.WorkAxes || constraint.EntityOne is Inventor.WorkPoint) && ((dynamic)constraint.EntityOne).Name == workFeature.Name;
+                                    var ComparrissonOne = (constraint.EntityOne is Inventor.WorkPlane || constraint.EntityOne is Inventor.WorkAxis || constraint.EntityOne is Inventor.WorkPoint) && ((dynamic)constraint.EntityOne).Name == workFeature.Name;
 
                                     // Entity one is tested first and entity two only if that
                                     // fails, so a constraint is added at most once even when both
@@ -115,7 +115,7 @@ namespace PridaNia.CommandForms.QuickConnect
                                     }
                                     else
                                     {
-                                        var ComparrissonTwo = (constraint.EntityTwo is Inventor.WorkPlane || constraint.EntityTwo is Inventor.WorkAxes || constraint.EntityTwo is Inventor.WorkPoint) && ((dynamic)constraint.EntityTwo).Name == workFeature.Name;
+                                        var ComparrissonTwo = (constraint.EntityTwo is Inventor.WorkPlane || constraint.EntityTwo is Inventor.WorkAxis || constraint.EntityTwo is Inventor.WorkPoint) && ((dynamic)constraint.EntityTwo).Name == workFeature.Name;
 
                                         if (ComparrissonTwo && constraint.AffectedOccurrenceTwo.Name == occP.Name)
                                         {
