@@ -292,7 +292,7 @@ namespace PridaNia.CommandForms.QuickConnect
                         IT2023Translate.Translator.Translate(StringTable.hvk(8396), 12007, "", ""));
                 }
             }
-            else if (firstTreeView.Tag != definitionRadio.Tag)
+            else if (firstTreeView.Tag != leftRadioButton.Tag)
             {
                 firstTreeView.Tag = leftRadioButton.Tag;
                 leftRadioButton.Checked = false;
