@@ -552,7 +552,6 @@ public partial class FrmStücklisteXT : Syncfusion.WinForms.Controls.SfForm
 
         StartRowInput.Value = PridaNia.Properties.Settings.Default.StuecklXT_Startzeile;
         EmptyRowsInput.Value = PridaNia.Properties.Settings.Default.StuecklXT_AnzahlLeerzeilen;
-        StartRowInput.Value = 100;
 
         TextFormatRadio.Checked = PridaNia.Properties.Settings.Default.StuecklXT_SpalteAlsTypText;
         StringFormatRadio.Checked = !TextFormatRadio.Checked;
