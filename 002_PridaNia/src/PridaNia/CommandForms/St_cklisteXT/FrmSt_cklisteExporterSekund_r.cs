@@ -265,6 +265,7 @@ namespace PridaNia.CommandForms.StücklisteXT
             {
                 string tableName = SettingsTableStore.TablePrefix + StringTable.hvk(97685) + ColumnTableCombo.SelectedItem;
                 sourceGrid.DataSource = null;
+                sourceGrid.Columns.Clear();
                 DataTable datatable = SettingsTableStore.GetOrCreateTable(tableName);
                 if (!datatable.Columns.Contains(StringTable.hvk(97708)))
                 {
@@ -331,8 +332,14 @@ namespace PridaNia.CommandForms.StücklisteXT
                     nameColumn.Width = TextRenderer.MeasureText(nameColumn.HeaderText, nameColumn.DefaultCellStyle.Font).Width + SystemInformation.VerticalScrollBarWidth;
                 }
                 valueColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-                // A new button column is added on every selection change, so repeated selection
-                // accumulates button columns.
+                // The button column from an earlier selection is replaced by a new one.
+                for (int i = FilterGrid.Columns.Count - 1; i >= 0; i--)
+                {
+                    if (FilterGrid.Columns[i] is DataGridViewButtonColumn)
+                    {
+                        FilterGrid.Columns.RemoveAt(i);
+                    }
+                }
                 DataGridViewButtonColumn buttonColumn = new DataGridViewButtonColumn();
                 buttonColumn.Width = 28;
                 buttonColumn.Text = "";
