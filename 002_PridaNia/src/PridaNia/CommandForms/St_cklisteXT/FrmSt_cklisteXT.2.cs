@@ -32,6 +32,7 @@ public partial class FrmStücklisteXT:Syncfusion.WinForms.Controls.SfForm
             }
         }
 
+        if (!this.BomGrid.Columns.Contains(displayNameObjektSpalte)) return;
         foreach (System.Windows.Forms.DataGridViewRow row in this.BomGrid.Rows)
         {
             identicalValuesFound = false;
@@ -73,7 +74,7 @@ public partial class FrmStücklisteXT:Syncfusion.WinForms.Controls.SfForm
             int index = ((System.Windows.Forms.DataGridViewColumn)this.BomGrid.Columns[StringTable.hvk(116495)]).Index;
             foreach (System.Windows.Forms.DataGridViewRow row in (System.Collections.IEnumerable)this.BomGrid.Rows)
             {
-                using (MemoryStream memoryStream = new MemoryStream(System.Convert.FromBase64String((string)row.Cells[StringTable.hvk(116646)].Value)))
+                MemoryStream memoryStream = new MemoryStream(System.Convert.FromBase64String((string)row.Cells[StringTable.hvk(116646)].Value));
                 {
                     System.Drawing.Image image = System.Drawing.Image.FromStream((Stream)memoryStream);
                     ((System.Windows.Forms.DataGridViewCell)(System.Windows.Forms.DataGridViewImageCell)row.Cells[index]).Value = (object)image;
@@ -262,9 +263,10 @@ public partial class FrmStücklisteXT:Syncfusion.WinForms.Controls.SfForm
         {
             Inventor.BOMRow bomRow = (Inventor.BOMRow)BomGrid.Rows[e.RowIndex].Cells[StringTable.hvk(125200)].Value;
             string interneNummerierung = (string)BomGrid.Rows[e.RowIndex].Cells[StringTable.hvk(125638)].Value;
-            // FirstOrDefault can return null when no active config row matches the column. The
-            // next line reads dataRow without a check.
+            // FirstOrDefault can return null when no active config row matches the column. In
+            // that case nothing is written.
             System.Data.DataRow dataRow = ((System.Data.DataTable)this.sourceGrid.DataSource).Rows.Cast<System.Data.DataRow>().FirstOrDefault<System.Data.DataRow>((System.Func<System.Data.DataRow, bool>)(iBericht => (string)iBericht[StringTable.hvk(124167)] == cell.OwningColumn.Name && (bool)iBericht[StringTable.hvk(124226)]));
+            if (dataRow == null) return;
             string formel = (string)dataRow[StringTable.hvk(125659)];
             if (formel.StartsWith('['))
             {
