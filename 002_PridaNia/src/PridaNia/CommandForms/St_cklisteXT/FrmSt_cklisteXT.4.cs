@@ -281,6 +281,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 						else
 						{
 							errorTextList.Add(StringTable.Get(177747));
+							e.Cancel = true;
 							break;
 						}
 					}
