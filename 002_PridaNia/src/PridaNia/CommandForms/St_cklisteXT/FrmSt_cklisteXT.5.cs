@@ -351,7 +351,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 												propOs = ((Document)d.Document).PropertySets;
 											}
 											if (s1 == "Bezeichnung" || s1 == "Description")
-												s1 = "Surface";
+												s1 = "Description";
 											o = CommonTools.PropertiesIO.GetIpropertyValue(propOs, string.Concat("SYSTEM:", s1), out t, out s);
 											if (o != null)
 											{
@@ -384,10 +384,10 @@ namespace PridaNia.CommandForms.StücklisteXT
 																o = Math.Round(valueBasic, cf.DecimalPlaces);
 															}
 															else if (cf.Units.Equals("dekaliter", StringComparison.OrdinalIgnoreCase)) {
-																o = Math.Round(valueBasic / 1000, cf.DecimalPlaces);
+																o = Math.Round(valueBasic / 10, cf.DecimalPlaces);
 															}
 															else if (cf.Units.Equals("hektoliter", StringComparison.OrdinalIgnoreCase)) {
-																o = Math.Round(valueBasic / 1000 / 1000, cf.DecimalPlaces);
+																o = Math.Round(valueBasic / 100, cf.DecimalPlaces);
 															}
 														}
 														else if (s1 == "Surface")
