@@ -557,7 +557,7 @@ namespace PridaNia.CommandForms.StücklisteXT
                         }
 
                         // Zeile mit Eigenschaftswerten oder Variablen der Baugruppe vor den Kopf einschieben
-                        if (CsvFirstRowCheck.Checked)   // Eigenschaften der Auftragsnummer hinzufügen
+                        if (CsvFirstRowCheck.Checked && InventorApp.ActiveDocument is AssemblyDocument)   // Eigenschaften der Auftragsnummer hinzufügen
                         {
                             // The property row needs an assembly as the active document.
                             AssemblyDocument acd = (InventorApp.ActiveDocument is AssemblyDocument) ? (AssemblyDocument)InventorApp.ActiveDocument : null;
@@ -570,6 +570,7 @@ namespace PridaNia.CommandForms.StücklisteXT
                                 if (sg.Length == 1)
                                 {
                                     string zlc = (string)sg[0][StringTable.hvk(76073)];
+                                    if (string.IsNullOrEmpty(zlc)) continue;
                                     object gao = null;
                                     // Umgebungsvariable
                                     if (zlc.First() == '{' && zlc.Last() == '}')
@@ -608,8 +609,9 @@ namespace PridaNia.CommandForms.StücklisteXT
                             }
                         }
                     }
-                    catch (Exception)
+                    catch (Exception f)
                     {
+                        MessageBoxAdv.Show(f.Message);
                     }
                 }
             }
