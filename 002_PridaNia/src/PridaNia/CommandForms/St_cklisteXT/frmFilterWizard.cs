@@ -390,6 +390,7 @@ public partial class frmFilterWizard : SfForm
         var selectedComp = cboComp.SelectedItem as string;
         if (selectedComp == StringTable.hvk(106487))
         {
+            if (cboOp.SelectedItem == null) return string.Empty;
             if (StringTable.hvk(106381).Contains(cboOp.SelectedItem.ToString()))
             {
                 if (value.Contains('*') || value.Contains('%'))
@@ -517,7 +518,11 @@ public partial class frmFilterWizard : SfForm
         if (endIndex > 0)
             attribute = line.Substring(1, endIndex - 1);
         else
-            attribute = line.Substring(0, line.IndexOf(' '));
+        {
+            var spaceIndex = line.IndexOf(' ');
+            if (spaceIndex < 0) return;
+            attribute = line.Substring(0, spaceIndex);
+        }
 
         // An attribute not yet listed is added, so that any parsed line can be selected.
         if (cboAttribut.FindStringExact(attribute) == -1)
