@@ -11,6 +11,7 @@ using Syncfusion.Windows.Forms;
 using Syncfusion.WinForms.Controls;
 using System;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 #endregion Usings
@@ -337,7 +338,7 @@ namespace PridaNia.CommandForms.ZustandSchalten
 
                 // Anything that is not an occurrence or an occurrence proxy is dropped from the
                 // selection so the matching loops can treat each item as an occurrence.
-                foreach (var item in invSelectSet)
+                foreach (var item in invSelectSet.Cast<object>().ToList())
                 {
                     if (IsType(item, ObjectTypeEnum.kComponentOccurrenceObject)
                         || IsType(item, ObjectTypeEnum.kComponentOccurrenceProxyObject))
@@ -565,10 +566,9 @@ namespace PridaNia.CommandForms.ZustandSchalten
                             {
                                 var matchProx = (ComponentOccurrenceProxy)(ausgewaehlt);
                                 // A selected proxy matches when its native object is this
-                                // occurrence; the proxy built here is stored, which is null when
-                                // there is no active occurrence.
+                                // occurrence; the selected proxy itself is stored.
                                 if (!invOcc.Equals(matchProx.NativeObject)) continue;
-                                ausgewählte.Add(proxy);
+                                ausgewählte.Add(matchProx);
                                 isAusgewaehlt = true;
                                 break;
                             }
@@ -1235,6 +1235,8 @@ namespace PridaNia.CommandForms.ZustandSchalten
 
             // Clean-up runs on the UI thread after the worker, and also after a cancel, still
             // inside the transaction started in CheckPreconditions.
+            try
+            {
             if (cbxAbhängigkeitenLöschenInkonsitente.Checked)
             {
                 foreach (object item in invNichtAusgewählteObjekte)
@@ -1316,10 +1318,14 @@ namespace PridaNia.CommandForms.ZustandSchalten
                 }
             }
 
-            // The transaction is ended last so that the state change and the constraint clean-up
-            // form one undo step.
-            btnAbbrechen.Enabled = false;
-            invTransZustandsEdit.End();
+            }
+            finally
+            {
+                // The transaction is ended last so that the state change and the constraint clean-up
+                // form one undo step.
+                btnAbbrechen.Enabled = false;
+                invTransZustandsEdit.End();
+            }
         }
 
         private void btnAbbrechen_Click(object sender, EventArgs e)
