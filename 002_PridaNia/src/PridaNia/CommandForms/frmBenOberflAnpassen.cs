@@ -666,8 +666,8 @@ namespace PridaNia.CommandForms
                 PridaNia.Commands.Environment env = EnvironmentNames.FromDisplayName(cboEnvironment.SelectedItem.ToString());
                 Inventor.RibbonTab ribbonTab = RibbonTabLookup.FindTabByDisplayName(inventorApp, env, cboTab.SelectedItem.ToString());
 
-                // A hidden tab cannot be activated, so live mode is switched off instead.
-                if (ribbonTab.Visible == false)
+                // A missing or hidden tab cannot be activated, so live mode is switched off instead.
+                if (ribbonTab == null || ribbonTab.Visible == false)
                 {
                     Syncfusion.Windows.Forms.MessageBoxAdv.Show(this, StringTable.hvk(30579) + cboTab.SelectedItem + StringTable.hvk(30479), this.Text);
                     chkApplyLive.Checked = false;
@@ -970,6 +970,7 @@ namespace PridaNia.CommandForms
         private void dgvCommands_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             if (dgvCommands.IsCurrentCellDirty == false) return;
+            hasChanges = true;
             if (chkApplyLive.Checked == false) return;
             // Committing at once pushes the checkbox value into the DataRow. Otherwise it would
             // arrive only when the cell is left.
@@ -1009,8 +1010,8 @@ namespace PridaNia.CommandForms
         private void dgvRibbon_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             if (dgvRibbon.IsCurrentCellDirty == false) return;
-            if (chkApplyLive.Checked == false) return;
             hasChanges = true;
+            if (chkApplyLive.Checked == false) return;
             dgvRibbon.CommitEdit(DataGridViewDataErrorContexts.Commit);
             // Any exception while mirroring the edit onto the ribbon is swallowed. The edited
             // value remains in the table either way.
@@ -1205,12 +1206,12 @@ namespace PridaNia.CommandForms
                                         AddRibbonButton(null, newRow, 0);
                                     }
                                 }
-                                // The row goes in at the selected row's index, or at 0 when
-                                // nothing is selected.
+                                // The row goes in at the selected row's table position, or at 0
+                                // when nothing is selected.
                                 int insertIndex = 0;
                                 if (dgvRibbon.SelectedRows.Count > 0)
                                 {
-                                    insertIndex = dgvRibbon.SelectedRows[0].Index;
+                                    insertIndex = ribbonTable.Rows.IndexOf(((DataRowView)dgvRibbon.SelectedRows[0].DataBoundItem).Row);
                                 }
                                 ribbonTable.Rows.InsertAt(newRow, insertIndex);
                                 hasChanges = true;
@@ -1478,7 +1479,7 @@ namespace PridaNia.CommandForms
                 if (result == DialogResult.Yes)
                 {
                     btnSave.PerformClick();
-                    e.Cancel = false;
+                    e.Cancel = hasChanges;
                 }
                 else if (result == DialogResult.No)
                 {
