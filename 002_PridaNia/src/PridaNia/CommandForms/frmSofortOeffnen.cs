@@ -256,9 +256,13 @@ namespace PridaNia.CommandForms
 			string sDateinameModellzustand;
 			if (bAbfrage)
 			{
+				if (File.Exists(sDateinameVoll) == false)
+				{
+					MessageBoxAdv.Show(IT2023Translate.Translator.Translate("Die Datei {0} konnte nicht geöffnet werden.", 2228, sDateinameVoll), "Datei öffnen");
+					return;
+				}
 				FileManager vFMan = m_oApp.FileManager;
-				// These FileManager calls run before any existence check. A missing part can
-				// therefore throw outside the try below.
+				// These FileManager calls run only after the existence check above.
 				string[] names = vFMan.GetModelStates(sDateinameVoll); //holt alle vorhandenen Modellzustaende der Datei dateiname
 				string letzterAktiverZustand = vFMan.GetLastActiveModelState(sDateinameVoll);
 
