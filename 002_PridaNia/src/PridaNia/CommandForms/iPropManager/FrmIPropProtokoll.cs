@@ -224,17 +224,21 @@ public class FrmIPropProtokoll : SfForm
 		}
 		else
 		{
-			// Rows are matched to the sheet by position, not by path. The sheet must have at least
-			// as many rows as the list, or indexing throws; extra rows are ignored. A cell that is
-			// not a string makes the cast throw.
-			for (int i = 0; i < fpg.Items.Count; i++)
+			// Rows are matched to the sheet by position, not by path. List rows beyond the sheet
+			// keep their values; extra sheet rows are ignored. A cell that is not a string makes
+			// the cast throw.
+			for (int i = 0; i < fpg.Items.Count && i < dataTable.Rows.Count; i++)
 			{
 				ListViewItem listViewItem = fpg.Items[i];
-				// These three sub-items exist only in Ersetzen mode. In view-only mode the third
-				// cell is missing and this assignment throws.
-				listViewItem.SubItems[0].Text = (string)dataTable.Rows[i][0];
-				listViewItem.SubItems[1].Text = (string)dataTable.Rows[i][1];
-				listViewItem.SubItems[2].Text = (string)dataTable.Rows[i][2];
+				// These three sub-items exist only in Ersetzen mode. Missing cells, such as the
+				// third one in view-only mode, are skipped.
+				for (int j = 0; j < 3; j++)
+				{
+					if (listViewItem.SubItems.Count > j)
+					{
+						listViewItem.SubItems[j].Text = (string)dataTable.Rows[i][j];
+					}
+				}
 			}
 		}
 	}
@@ -259,7 +263,7 @@ public class FrmIPropProtokoll : SfForm
 				// The rebuilt entry keeps a trailing ';', so it splits into four fields with an
 				// empty last one. Its position matches the same index in Ersetzungsliste and
 				// follows the current sort order of the list.
-				Ersetzungszeilen.Add(item.SubItems[0].Text + ";" + item.SubItems[1].Text + ";" + item.SubItems[2].Text + ";");
+				Ersetzungszeilen.Add(item.SubItems[0].Text + ";" + (item.SubItems.Count > 1 ? item.SubItems[1].Text : "") + ";" + (item.SubItems.Count > 2 ? item.SubItems[2].Text : "") + ";");
 			}
 		}
 		base.DialogResult = DialogResult.OK;
@@ -273,8 +277,12 @@ public class FrmIPropProtokoll : SfForm
 	private void fqe(object sender, CancelEventArgs e)
 	{
 		// The highlight entry stays only if three things hold: version major above 14, a project
-		// of the Vault-lite type, and a first selected row that is salmon. The item is removed
-		// from the menu itself, so it does not come back on later openings.
+		// of the Vault-lite type, and a first selected row that is salmon. The item is put back
+		// first on every opening and removed again when a condition fails.
+		if (!((ToolStrip)fpo).Items.Contains(fpu))
+		{
+			((ToolStrip)fpo).Items.Add(fpu);
+		}
 		if (fpb.SoftwareVersion.Major > 14)
 		{
 			if (fpb.DesignProjectManager.ActiveDesignProject.ProjectType != Inventor.DesignProjectTypeEnum.kVCPLiteProjectType)
