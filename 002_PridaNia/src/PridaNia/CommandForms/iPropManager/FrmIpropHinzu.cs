@@ -132,7 +132,7 @@ namespace PridaNia.CommandForms.iPropManager
             }
             // The control is reparented only after the new editor is placed, so the cell is never
             // left holding two controls.
-            if (controlFromPosition != null)
+            if (controlFromPosition != null && controlFromPosition.Parent != tableLayoutPanel1)
             {
                 panel1.Controls.Add(controlFromPosition);
             }
@@ -181,14 +181,14 @@ namespace PridaNia.CommandForms.iPropManager
             }
             else if (cmbeigenschaftstyp.SelectedItem.ToString() == Translator.Translate("CFXYYY76-066", 1341, "", ""))
             {
-                // The number type is validated as an int, but the text string, not the parsed int,
-                // is what gets written.
-                if (!int.TryParse(textBoxExt2.Text, out _))
+                // The number type is validated as an int, and the parsed int is what gets
+                // written.
+                if (!int.TryParse(textBoxExt2.Text, out int zahl))
                 {
                     Syncfusion.Windows.Forms.MessageBoxAdv.Show(this, Translator.Translate("CFXYYY76-067", 11256, textBoxExt2.Text, ""), Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                value = textBoxExt2.Text;
+                value = zahl;
             }
             else if (cmbeigenschaftstyp.SelectedItem.ToString() == Translator.Translate("CFXYYY76-068", 1343, "", ""))
             {
@@ -205,8 +205,8 @@ namespace PridaNia.CommandForms.iPropManager
             lblAufgabe.Text = Translator.Translate("CFXYYY76-069", 11257, textBoxExt1.Text, "");
             lblAufgabe.Visible = true;
             // Minimum is 1 and every document increments Value, so with N documents Value ends at
-            // N+1 in the loop. For example, 3 documents run 1→2→3→4 against a maximum of 3.
-            progressBarAdv.Maximum = coboDateiauswahl.Items.Count;
+            // N+1 in the loop. For example, 3 documents run 1→2→3→4 against a maximum of 4.
+            progressBarAdv.Maximum = coboDateiauswahl.Items.Count + 1;
             progressBarAdv.Minimum = 1;
             progressBarAdv.Step = 1;
             progressBarAdv.Value = 1;
