@@ -61,12 +61,12 @@ namespace PridaNia.CommandForms.iPropManager
             this.lblAufgabe.Text = IT2023Translate.Translator.Translate(
                 "EINE iProperty löschen...", 11274, this.tbxIPname.Text, "");
             this.lblAufgabe.Visible = true;
-            // The bar runs from 1 to the item count and is stepped once per file in the all-files
+            // The bar runs from 0 to the item count and is stepped once per file in the all-files
             // loop.
             this.progressBarAdv.Maximum = this.coboDateiname.Items.Count;
-            this.progressBarAdv.Minimum = 1;
+            this.progressBarAdv.Minimum = 0;
             this.progressBarAdv.Step = 1;
-            this.progressBarAdv.Value = 1;
+            this.progressBarAdv.Value = 0;
             this.progressBarAdv.Visible = true;
 
             int j;
@@ -160,12 +160,12 @@ namespace PridaNia.CommandForms.iPropManager
 
         /// <summary>
         /// Deletes every property in this set whose name matches the text box. Returns 1 if at
-        /// least one was deleted, 0 if none matched, and -1 if a delete threw. It also returns -1
+        /// least one was deleted, 0 if none matched, and -1 if a delete threw. It also returns 0
         /// when the set is empty, because the loop never runs and the initial value stays.
         /// </summary>
         private int LoeschSingleIpr(string dateiname)
         {
-            int result = -1;
+            int result = 0;
             // The lookup uses the name exactly as listed in the combo box, so each entry must
             // match an open document's name.
             Document @object = (Document)this.invApp.Documents.get_ItemByName(dateiname);
