@@ -435,14 +435,14 @@ public partial class frmIpropManager : Form
     }
 
     /// <summary>
-    /// Walks the reference tree depth-first. Every visited reference advances the progress bar and
-    /// pumps messages so the UI stays responsive during long loads.
+    /// Walks the reference tree depth-first. Every visited reference advances the progress bar, up
+    /// to its maximum, and pumps messages so the UI stays responsive during long loads.
     /// </summary>
     private void fillDocumentList(Inventor.Document parentDoc, ref bool einDocHatModelStates)
     {
         foreach (Inventor.Document refDoc in parentDoc.ReferencedDocuments)
         {
-            progressBar.Value += 1;
+            if (progressBar.Value < progressBar.Maximum) progressBar.Value += 1;
             System.Windows.Forms.Application.DoEvents();
             try
             {
