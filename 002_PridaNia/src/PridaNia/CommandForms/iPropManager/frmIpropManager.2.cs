@@ -75,7 +75,8 @@ namespace PridaNia.CommandForms.iPropManager
 
                 string dknam = (string)documentCombo.SelectedItem;
 
-                dokumente[0] = FindDocumentByName(dknam);
+                if (dknam != null)
+                    dokumente[0] = FindDocumentByName(dknam);
                 // Use "Document" instead of "Part Document" so that
                 // the function will catch either a "Part",
                 // "Assembly", or "Drawing."
@@ -97,15 +98,15 @@ namespace PridaNia.CommandForms.iPropManager
                         {
 
                             // When checkBoxOption is checked the combo holds bare file names.
-                            // Otherwise it holds full paths, which are cut down to the file name
-                            // because FindDocumentByName matches on the end of the document name.
+                            // Otherwise it holds full paths, which are matched exactly against
+                            // each document's full file name or full document name.
                             if (checkBoxOption.Checked == true)
                             {
                                 dokumente[num] = FindDocumentByName(text2);
                             }
                             else
                             {
-                                dokumente[num] = FindDocumentByName(System.IO.Path.GetFileName(text2));
+                                dokumente[num] = FindDocumentByPath(text2);
                             }
 
                             num++;
@@ -286,6 +287,21 @@ namespace PridaNia.CommandForms.iPropManager
                 }
             }
 
+            return null;
+        }
+
+        /// <summary>
+        /// Returns the open document whose full file name or full document name is the given path,
+        /// or null if none is.
+        /// </summary>
+        private Document FindDocumentByPath(string pfad)
+        {
+            foreach (Document document in inventorApp.Documents)
+            {
+                if (string.Equals(document.FullFileName, pfad, StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(document.FullDocumentName, pfad, StringComparison.OrdinalIgnoreCase))
+                    return document;
+            }
             return null;
         }
 
