@@ -220,11 +220,11 @@ public partial class frmIpropManager : Form
                         {
                             if (currentValue != searchValue && ersetzen)
                             {
-                                text = item.Name + "#&" + choiceCombo.SelectedItem + "#&" + SourceDocumentCombo.SelectedItem + "#&";
+                                text = item.Name + "#&" + item.Expression + "#&" + SourceDocumentCombo.SelectedItem + "#&";
                             }
                             else if (currentValue != searchValue && !ersetzen)
                             {
-                                text = item.Name + "#&" + choiceCombo.SelectedItem + "#&";
+                                text = item.Name + "#&" + item.Expression + "#&";
                             }
                         }
                         else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
@@ -253,18 +253,17 @@ public partial class frmIpropManager : Form
                     {
                         text = "";
                         DateTime currentDate = (DateTime)item.Value;
-                        // DateTime equality includes the time of day, so "is" only matches when
-                        // the picker's time equals the stored one exactly.
+                        // "is" compares only the calendar date, so the time of day is ignored.
                         DateTime searchDate = ((DateTimePicker)datePicker).Value;
                         if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist", 11234, "", ""))
                         {
-                            if (currentDate == searchDate && ersetzen)
+                            if (currentDate.Date == searchDate.Date && ersetzen)
                             {
                                 // The new date comes from EffectiveDatePicker, while the search
                                 // date comes from datePicker. Both are written as dd.MM.yyyy.
                                 text = item.Name + "#&" + currentDate.ToString("dd.MM.yyyy") + "#&" + value.ToString("dd.MM.yyyy") + "#&";
                             }
-                            else if (currentDate == searchDate && !ersetzen)
+                            else if (currentDate.Date == searchDate.Date && !ersetzen)
                             {
                                 text = item.Name + "#&" + currentDate.ToString("dd.MM.yyyy") + "#&";
                             }
