@@ -44,9 +44,9 @@ namespace PridaNia.CommandForms.iPropManager
 				htlis = "";
 				progressBar.Value = 0;
 				progressBar.Step = 1;
-				// The maximum is Count - 1. The bar only steps for items that matched a loaded
+				// The maximum is Count. The bar only steps for items that matched a loaded
 				// document.
-				progressBar.Maximum = htgrp.Items.Count - 1;
+				progressBar.Maximum = htgrp.Items.Count;
 				progressBar.Minimum = 0;
 				statusLabel.Text = IT2023Translate.Translator.Translate("IPROP0011", 11240);
 				progressBar.Visible = true;
@@ -393,7 +393,7 @@ namespace PridaNia.CommandForms.iPropManager
 				htzei = htht.Items;
 				progressBar.Value = 0;
 				progressBar.Step = 1;
-				progressBar.Maximum = htzei.Count - 1;
+				progressBar.Maximum = htzei.Count;
 				progressBar.Minimum = 0;
 				statusLabel.Text = IT2023Translate.Translator.Translate("IPROP0016", 11249);
 				progressBar.Visible = true;
