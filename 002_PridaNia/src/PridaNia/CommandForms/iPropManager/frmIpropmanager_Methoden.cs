@@ -70,7 +70,7 @@ public partial class frmIpropManager : Form
             }
 
             // add detected type to column
-            oTab.Columns.Add(o.Label, propertyType);
+            oTab.Columns.Add(o.Label, propertyType ?? typeof(string));
         }
 
         // Each item of each group becomes its own row, so a row fills only the column of its own
@@ -353,8 +353,8 @@ public partial class frmIpropManager : Form
                         }
                         else
                         {
-                            chk.Checked = true;
                             dtp.Value = (DateTime)value;
+                            chk.Checked = true;
                         }
 
                         ctrl = dtp;
