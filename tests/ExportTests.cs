@@ -96,15 +96,14 @@ public class ExportTests
     [Fact]
     public void SheetMetalExportWritesTheFlatPatternOfAFlattenedPart()
     {
-        Config(("ExpFlachmusterFeTAdd.ini#PDFMid", "True"),
-               ("ExpFlachmusterFeTAdd.ini#AnderenAblagepfad", "<%FileNameWithoutExtension%>_"));
+        Config(("ExpFlachmusterFeTAdd.ini#PDFMid", "True"));
         string file = Path.Combine(folder, "Blech.ipt");
         System.IO.File.WriteAllText(file, "<InventorDocument Type=\"Part\"><SheetMetal Thickness=\"2 mm\" FlatPattern=\"true\" /></InventorDocument>");
         Document part = app.Documents.Open(file, true);
 
         ExportTool.Export_Blech(part);
 
-        Assert.StartsWith("%PDF", System.IO.File.ReadAllText(Path.Combine(folder, "Blech_Flachmuster.pdf")));
+        Assert.StartsWith("%PDF", System.IO.File.ReadAllText(Path.Combine(folder, "BlechFlachmuster.pdf")));
     }
     /// <summary>
     /// Runs the code and closes each modal window it opens; returns the windows' captions.

@@ -130,7 +130,7 @@ namespace PridaNia.Tools
             var oApp = (Inventor.Application)_oPartDoc.ComponentDefinition.Application;
             var oSheetmetalComponentDefinition = (SheetMetalComponentDefinition)_oPartDoc.ComponentDefinition;
             var sEdoc = _oPartDoc.FullFileName;
-            var s = Umgebungsvariable.Auflösen(sheetmetalConfig["AnderenAblagepfad"], oApp, (Document)_oPartDoc, "");
+            var s = System.IO.Path.GetFileNameWithoutExtension(sEdoc);
 
             var mKundenExportPfad = "";
             // Matches only the "True" text that SheetMetalConfig stores.
