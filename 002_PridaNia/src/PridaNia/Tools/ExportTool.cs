@@ -313,15 +313,15 @@ namespace PridaNia.Tools
 
                                 string e1 = PDFAddInExport(invApp, oDrawDoc, neuerName, allesSchwarz, linienstärkenEntfernen, auflösung, alleBlätterDrucken, pdfJeBlattEineDatei);
                                 
-                                ergebnisdateien += e1 + "-";
+                                if (!string.IsNullOrEmpty(e1)) ergebnisdateien += e1 + "-";
                             }
                             catch (Exception ex)
                             {
                                 ergebnis = $"{oDrawDoc.FullFileName} {ex.Message}";
                             }
 
-                            // If the add-in export threw, ergebnisdateien is still empty and the
-                            // drawing is tried once more with SaveAs.
+                            // If the add-in export threw or wrote nothing, ergebnisdateien is still
+                            // empty and the drawing is tried once more with SaveAs.
                             if (ergebnisdateien.Length == 0)
                             {
                                 try
@@ -453,10 +453,10 @@ namespace PridaNia.Tools
 
                             string e = PDFAddInExport(invApp, oDrawDoc, neuerName, allesSchwarz, linienstärkenEntfernen, auflösung, alleBlätterDrucken, pdfJeBlattEineDatei);
                             
-                            ergebnisdateien += e + "-";
-                            // Despite its name, abgebrochen is true when the PDF add-in returned,
-                            // which skips the SaveAs fallback below.
-                            abgebrochen = true;
+                            if (!string.IsNullOrEmpty(e)) ergebnisdateien += e + "-";
+                            // Despite its name, abgebrochen is true when the PDF add-in returned a
+                            // file, which skips the SaveAs fallback below.
+                            abgebrochen = !string.IsNullOrEmpty(e);
                         }
                         catch (Exception ex)
                         {
@@ -499,10 +499,9 @@ namespace PridaNia.Tools
                                 LöscheVorhandeneExportDatei(oDoc.FullFileName, exportPfad, dateityp, überschreibeExistierende);
                             }
 
-                            // Without a white sheet colour the view is saved as it is; this path
-                            // adds nothing to the result string, so the post-export scripts only
-                            // run if another branch produced output.
+                            // Without a white sheet colour the view is saved as it is.
                             invApp.ActiveView.SaveAsBitmap(neuerName, userBildWidth, userBildHeight);
+                            ergebnisdateien += neuerName + "-";
                         }
                         catch (Exception ex)
                         {
@@ -530,15 +529,23 @@ namespace PridaNia.Tools
                         {
 
                             Inventor.Document bmp = null;
+                            int ansichtenVorher = oDoc.Views.Count;
                             // SaveAsBitmap renders the active view, so a document that is not
-                            // active is opened visibly first and closed again afterwards.
+                            // active is opened visibly first; a view created for it is closed
+                            // again afterwards.
                             if (invApp.ActiveDocument != oDoc)
                             {
                                 bmp = invApp.Documents.Open(oDoc.FullFileName, true);
                             }
 
-                            invApp.ActiveView.SaveAsBitmap(neuerName, userBildWidth, userBildHeight);
-                            bmp?.Close();
+                            try
+                            {
+                                invApp.ActiveView.SaveAsBitmap(neuerName, userBildWidth, userBildHeight);
+                            }
+                            finally
+                            {
+                                if (bmp != null && ansichtenVorher == 0 && bmp.Views.Count > 0) bmp.Views[1].Close();
+                            }
 
                         }
                         ergebnisdateien += neuerName + "-";
