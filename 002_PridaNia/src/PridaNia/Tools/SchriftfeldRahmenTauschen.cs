@@ -392,6 +392,8 @@ namespace PridaNia.Tools
 					return;
 				}
 				definitionDoc.Close(false);
+				string oldTitleBlockName = titleBlock.Name;
+				TitleBlockDefinition oldDefinition = titleBlock.Definition;
 				try
 				{
 					// The sheet is activated before deleting and re-adding, so the new title block
@@ -408,18 +410,18 @@ namespace PridaNia.Tools
 					}
 					// The old definition is remembered only after a successful swap, so the
 					// cleanup below only considers definitions this run actually replaced.
-					if (!replacedDefinitions.Contains(titleBlock.Definition))
+					if (!replacedDefinitions.Contains(oldDefinition))
 					{
-						replacedDefinitions.Add(titleBlock.Definition);
+						replacedDefinitions.Add(oldDefinition);
 					}
 					if (!suppressPrompt)
 					{
-						MessageBoxAdv.Show(Control.FromHandle((IntPtr)inventorApp.MainFrameHWND), sheet.Name + StringTable.hvk(8876) + IT2023Translate.Translator.Translate(StringTable.hvk(108589), 12417, titleBlock.Name, targetName), IT2023Translate.Translator.Translate(StringTable.hvk(22530), 12413, "", ""), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+						MessageBoxAdv.Show(Control.FromHandle((IntPtr)inventorApp.MainFrameHWND), sheet.Name + StringTable.hvk(8876) + IT2023Translate.Translator.Translate(StringTable.hvk(108589), 12417, oldTitleBlockName, targetName), IT2023Translate.Translator.Translate(StringTable.hvk(22530), 12413, "", ""), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					}
 				}
 				catch
 				{
-					MessageBoxAdv.Show(Control.FromHandle((IntPtr)inventorApp.MainFrameHWND), sheet.Name + StringTable.hvk(8876) + sheet.Name + StringTable.hvk(8876) + IT2023Translate.Translator.Translate(StringTable.hvk(108931), 12418, titleBlock.Name, targetName), IT2023Translate.Translator.Translate(StringTable.hvk(22530), 12413, "", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBoxAdv.Show(Control.FromHandle((IntPtr)inventorApp.MainFrameHWND), sheet.Name + StringTable.hvk(8876) + sheet.Name + StringTable.hvk(8876) + IT2023Translate.Translator.Translate(StringTable.hvk(108931), 12418, oldTitleBlockName, targetName), IT2023Translate.Translator.Translate(StringTable.hvk(22530), 12413, "", ""), MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					// Any failure during the swap stops processing of the remaining sheets. Sheets
 					// already swapped keep their new title block.
 					break;
