@@ -269,7 +269,7 @@ namespace PridaNia.Tools
                                 {
                                     if ((string)Zeile["iPropertyTyp"] == "Datum")
                                     {
-                                        document.PropertySets[_Constants.NameDesignTrackingProperties].Add(x1, property);
+                                        document.PropertySets["Inventor User Defined Properties"].Add(x1, property);
                                         continue;
                                     }
                                 }
@@ -278,7 +278,7 @@ namespace PridaNia.Tools
                                 {
                                     if ((string)Zeile["iPropertyTyp"] == "Zahl")
                                     {
-                                        document.PropertySets[_Constants.NameDesignTrackingProperties].Add(x, property);
+                                        document.PropertySets["Inventor User Defined Properties"].Add(x, property);
                                         continue;
                                     }
                                 }
@@ -292,22 +292,22 @@ namespace PridaNia.Tools
                                     // error.
                                     if (newValue.Length == 0)
                                     {
-                                        document.PropertySets[_Constants.NameDesignTrackingProperties].Add(false, property);
+                                        document.PropertySets["Inventor User Defined Properties"].Add(false, property);
                                     }
                                     else if (_Constants._TRUESTRINGS.Contains(newValue.ToUpper()))
                                     {
-                                        document.PropertySets[_Constants.NameDesignTrackingProperties].Add(true, property);
+                                        document.PropertySets["Inventor User Defined Properties"].Add(true, property);
                                     }
                                     else if (_Constants._FALSESTRINGS.Contains(newValue.ToUpper()))
                                     {
-                                        document.PropertySets[_Constants.NameDesignTrackingProperties].Add(false, property);
+                                        document.PropertySets["Inventor User Defined Properties"].Add(false, property);
                                     }
                                 }
                                 else if ((string)Zeile["iPropertyTyp"] == "Text")
                                 {
                                     // Rows whose type is none of the handled labels create
                                     // nothing.
-                                    document.PropertySets[_Constants.NameDesignTrackingProperties].Add(newValue, property);
+                                    document.PropertySets["Inventor User Defined Properties"].Add(newValue, property);
                                 }
                             }
                         }

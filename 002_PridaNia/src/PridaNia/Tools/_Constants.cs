@@ -6,7 +6,7 @@ namespace PridaNia.Tools
     internal static class _Constants
     {
         /// <summary>
-        /// The property set new properties of an Excel import are added to.
+        /// Name of the built-in design tracking property set.
         /// </summary>
         public const string NameDesignTrackingProperties = "Design Tracking Properties";
 
