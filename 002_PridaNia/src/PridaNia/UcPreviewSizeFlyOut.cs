@@ -12,8 +12,8 @@ namespace PridaNia
     public class UcPreviewSizeFlyOut : UserControl
     {
         /// <summary>
-        /// Set by a click or any slider value change. The shown code never clears it, and mouse-up
-        /// on the slider raises Clicked only while it is still false.
+        /// Set by a click or any slider value change. Mouse-up on the slider raises Clicked only
+        /// while it is set, then clears it.
         /// </summary>
         private bool trackBarValueChanged;
         private UcPreviewSizeFlyOutEventHandler? clicked;
@@ -122,11 +122,12 @@ namespace PridaNia
         }
         private void TrackBar_MouseUp(object? sender, MouseEventArgs e)
         {
-            if(!trackBarValueChanged)
+            if(trackBarValueChanged)
             {
                 // Maps slider position to size code. For example, Value 1 gives 6 - 1 = 5 (List),
                 // and Value 5 gives 1 (ExtraLarge).
                 RaiseClicked(6 - trackBarSize!.Value);
+                trackBarValueChanged = false;
             }
         }
         private void RaiseClicked(int val)
