@@ -171,6 +171,11 @@ internal class RibbonButtonManager
     public static string LogText;
 
     /// <summary>
+    /// Length of LogText when the current command started; only text after it is that command's.
+    /// </summary>
+    private static int logTextStart;
+
+    /// <summary>
     /// The ribbons the add-in's commands are placed on (ModelRibbons: part and assembly,
     /// DocumentRibbons: with drawing, AllRibbons: also without document).
     /// </summary>
@@ -216,6 +221,7 @@ internal class RibbonButtonManager
 
         Commands.Add(cmdm);
 
+        logTextStart = LogText.Length;
         var empty = string.Empty;
 
         try
@@ -248,9 +254,8 @@ internal class RibbonButtonManager
             // customisable table instead of the command's own locations.
             if (!isInitialized) ApplyLocations(cmdm);
 
-            // Since LogText is never cleared here, every command created after the first error is
-            // also logged.
-            if (LogText.Length > 0)
+            // Only messages added since this command started are counted here.
+            if (LogText.Length > logTextStart)
             {
                 MLogManager.Initialize().NewLine(StringTable.hvk(61695) + cmdm.InternalName, true);
             }
@@ -360,7 +365,11 @@ internal class RibbonButtonManager
         {
             if (list.Contains(item2.InternalName)) continue;
 
-            if (item2.Environments.Count((CommandOptions bl) => bl.IsVisible) > 0) ApplyLocations(item2);
+            if (item2.Environments.Count((CommandOptions bl) => bl.IsVisible) > 0)
+            {
+                logTextStart = LogText.Length;
+                ApplyLocations(item2);
+            }
         }
     }
 
@@ -384,10 +393,9 @@ internal class RibbonButtonManager
                 LogText = LogText + StringTable.hvk(1331) + i + StringTable.hvk(6386) + btnDef.InternalName + StringTable.hvk(11336) + System.Environment.NewLine;
         }
 
-        // LogText is static and accumulates across all buttons, including icon and metadata
-        // messages from CreateButton, so any earlier error makes every later call show the dialog
-        // and place nothing.
-        if (LogText.Length > 0)
+        // LogText collects the messages of all buttons; only those of the current button, including
+        // icon and metadata messages from CreateButton, show the dialog and place nothing.
+        if (LogText.Length > logTextStart)
         {
             MessageBox.Show(StringTable.hvk(11361), StringTable.hvk(11322), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return false;
