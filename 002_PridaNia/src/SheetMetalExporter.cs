@@ -114,8 +114,17 @@ internal class SheetMetalExporter
         var gravurenAnzahl = new Dictionary<string, int>();
         int imgM = 2;
 
+        if (partDoc.ComponentDefinition is not Inventor.SheetMetalComponentDefinition)
+        {
+            return;
+        }
+
         var stkBlech = (Inventor.SheetMetalComponentDefinition)partDoc.ComponentDefinition;
         var oFlatPattern = stkBlech.FlatPattern;
+        if (oFlatPattern is null)
+        {
+            return;
+        }
         var oldStanzung = oFlatPattern.PunchRepresentationType;
         // Punches are shown as centre marks only while the contours are measured, so punch
         // geometry does not create inner edge loops. The original setting is restored after the
@@ -124,6 +133,10 @@ internal class SheetMetalExporter
 
         //Alle Prägungen unterdrücken, für korrekte Zählung der Laserkonturen innnerhalb unabhänig von Settingeinstellungen
         var gravurenUnterdrueckt = new List<Inventor.EmbossFeature>();
+        double imgd;
+        int anzahlBiegungen, anzahlBiegungenUp, anzahlBiegungenDown;
+        try
+        {
         // Suppressed features are recorded only when this loop suppressed them, so the restore
         // step turns back on just those and leaves ones that were already off.
         foreach (Inventor.EmbossFeature embossFeature in stkBlech.Features.EmbossFeatures)
@@ -141,9 +154,9 @@ internal class SheetMetalExporter
 
         // Must run after emboss suppression, otherwise raised embosses would add face heights and
         // trigger the -1 result.
-        double imgd = pruefeExplizierteHoehe(imgM, stkBlech, oFlatPattern);
+        imgd = pruefeExplizierteHoehe(imgM, stkBlech, oFlatPattern);
 
-        biegungenZaehlen(oFlatPattern, out int anzahlBiegungen, out int anzahlBiegungenUp, out int anzahlBiegungenDown);
+        biegungenZaehlen(oFlatPattern, out anzahlBiegungen, out anzahlBiegungenUp, out anzahlBiegungenDown);
 
         var stan = stanzungenZaehlen(stkBlech);
 
@@ -165,9 +178,9 @@ internal class SheetMetalExporter
                             if (tapInfo.MinorDiameterMin != null)
                             {
                                 // Tapped holes subtract the minor diameter's circumference because
-                                // the laser cuts the core hole. Unlike the plain-hole branch this
-                                // value is not multiplied by 10.
-                                var circumferenceHole = loch.HoleCenterPoints.Count * feature.Value * (double)tapInfo.MinorDiameterMin * Math.PI;
+                                // the laser cuts the core hole. As in the plain-hole branch this
+                                // value is multiplied by 10.
+                                var circumferenceHole = loch.HoleCenterPoints.Count * feature.Value * (double)tapInfo.MinorDiameterMin * Math.PI * 10;
                                 lasermassInnerhalb -= circumferenceHole;
                             }
                         }
@@ -236,13 +249,16 @@ internal class SheetMetalExporter
         // Inner contours that are not holes. Tapped holes are not added to stanzungen, so their
         // loops stay in this figure.
         stanzungenInnerhalb = konturenInnerhalb - stanzungen;
-
-        //wiederherstellen der gelöschten Settings
-        oFlatPattern.PunchRepresentationType = oldStanzung;
-        //Alle Prägungen wieder aktivieren
-        foreach (Inventor.EmbossFeature feature in gravurenUnterdrueckt)
+        }
+        finally
         {
-            feature.Suppressed = false;
+            //wiederherstellen der gelöschten Settings
+            oFlatPattern.PunchRepresentationType = oldStanzung;
+            //Alle Prägungen wieder aktivieren
+            foreach (Inventor.EmbossFeature feature in gravurenUnterdrueckt)
+            {
+                feature.Suppressed = false;
+            }
         }
 
         if (rundeAufXStellen)
