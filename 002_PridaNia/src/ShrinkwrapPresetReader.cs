@@ -506,12 +506,12 @@ public class ShrinkwrapPresetReader
         public bool AllOccurrences { get; set; } = false;
 
         // Dimension properties
-        public double MaximumDiagonalMm { get; set; } = 200.0;
-        public double MaxRadiusMm { get; set; } = 5.0;
-        public double MaxDiameterMm { get; set; } = 10.0;
-        public double MaxDistanceMm { get; set; } = 5.0;
-        public double MaxLoopMm { get; set; } = 10.0;
-        public double MaxHeightMm { get; set; } = 1.0;
+        public double MaximumDiagonalMm { get; set; } = 200.0 / 10;
+        public double MaxRadiusMm { get; set; } = 5.0 / 10;
+        public double MaxDiameterMm { get; set; } = 10.0 / 10;
+        public double MaxDistanceMm { get; set; } = 5.0 / 10;
+        public double MaxLoopMm { get; set; } = 10.0 / 10;
+        public double MaxHeightMm { get; set; } = 1.0 / 10;
 
         // Additional properties (for completeness)
         public string ExcludeSelectionFilterSelector { get; set; } = "None";
