@@ -114,6 +114,21 @@ public class StartJobsTests
     }
 
     [Fact]
+    public void RelatedDrawingIsFoundByTheConfiguredNamePattern()
+    {
+        Inventor.Application app = UiAddIn.Start();
+        app.Documents.Open(Write("Welle-01.ipt", "<InventorDocument Type=\"Part\" />"));
+        string idw = Write("Welle.idw", "<InventorDocument Type=\"Drawing\" />");
+        // The folder is a literal part; the name is the model name cut from position 1, 5 long.
+        Configuration.WriteLine("KonfigurationIDW_Pfad", "mitProjektpfad", "True", false);
+        Configuration.WriteLine("KonfigurationIDW_Pfad", "Pfad", "<" + dir, false);
+        Configuration.WriteLine("KonfigurationIDW_Dateiname", "mitProjektpfad", "True", false);
+        Configuration.WriteLine("KonfigurationIDW_Dateiname", "Anfang", "#1,5", true);
+        Button(app, "RelatedDrawingCommand").Execute();
+        Assert.Equal(idw, app.ActiveDocument.FullFileName.Replace('\\', '/'));
+    }
+
+    [Fact]
     public void MiniToolbarSwitchesTheSelectedOccurrencesToThePickedModelState()
     {
         Inventor.Application app = UiAddIn.Start();
