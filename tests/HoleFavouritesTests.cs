@@ -89,6 +89,28 @@ public class HoleFavouritesTests
         Assert.Equal(AppearanceSourceTypeEnum.kBodyAppearance, fit.AppearanceSourceType);
     }
 
+    [Fact]
+    public void ColourAssignmentsStayWhenOkFindsANameTwice()
+    {
+        Setup();
+        using (var frm = new FrmBohrungsFavFarbenVerwalten())
+        using (var timer = new Timer { Interval = 200 })
+        {
+            var grid = (DataGridView)Find(frm, c => c is DataGridView);
+            // Mono's grid cannot size all cells while Load adds the columns to it.
+            grid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+            frm.Show();
+            grid.Rows.Add("H7", "Passung H7 neu", " ");
+            // OK reports the name given twice in a message box, which is answered.
+            timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+            timer.Start();
+            ((Button)Find(frm, c => c.Name == "buttonOk")).PerformClick();
+            Assert.Equal(DialogResult.None, frm.DialogResult);
+            Assert.Equal("Passung H7", frm.dtFarbzuweisungen.Select("completename = 'H7'").Single()["display"]);
+            frm.Close();
+        }
+    }
+
     static Control Find(Control parent, Func<Control, bool> match)
     {
         foreach (Control c in parent.Controls)
