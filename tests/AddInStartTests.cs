@@ -110,6 +110,35 @@ public class AddInStartTests
     /// default icon (for commands without an icon name) is written where the add-in looks for it:
     /// beside its install folder, named by its hidden strings, for both themes.
     /// </summary>
+    [Fact]
+    public void StartCopiesTheCentralConfigurationNamedInTheRedirectFile()
+    {
+        string central = Path.Combine(Path.GetTempPath(), "AddInStartTests-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(central);
+        File.WriteAllText(Path.Combine(central, "Zentral.txt"), "P1");
+        string local = FendaDor.Configuration.ConfigurationPathBase;
+        Directory.CreateDirectory(local);
+        // The redirect file holds the central folder as a line, ending with a line break.
+        File.WriteAllLines(Path.Combine(local, "_umleitung.txt"), new[] { central });
+        try
+        {
+            // A box saying the folder does not exist is answered.
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.OK);
+                timer.Start();
+                UiAddIn.Start();
+            }
+            Assert.True(File.Exists(Path.Combine(local, "Zentral.txt")));
+        }
+        finally
+        {
+            File.Delete(Path.Combine(local, "_umleitung.txt"));
+            File.Delete(Path.Combine(local, "Zentral.txt"));
+            FendaDor.ZentraleKonfig.UmleitungAktiv = false;
+        }
+    }
+
     static void InstallDefaultIcon()
     {
         string folder = Path.GetDirectoryName(new Uri(typeof(PridaNia.InventorToolsAddInServer).Assembly.Location).LocalPath) + S(62031) + S(15208) + S(15210);
