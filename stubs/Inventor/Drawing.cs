@@ -167,13 +167,15 @@ public class TitleBlock
     readonly Sheet sheet;
     internal TitleBlock(Sheet sheet) { this.sheet = sheet; }
     internal string[] Prompts;
-    public TitleBlockDefinition Definition { get; internal set; }
+    TitleBlockDefinition definition; bool deleted;
+    // Like the host, a deleted title block throws on use.
+    public TitleBlockDefinition Definition { get => deleted ? throw new InvalidOperationException("The title block was deleted.") : definition; internal set => definition = value; }
     public string Name => Definition?.Name;
     public Sheet Parent => sheet;
     public Point2d Position { get; set; } = new Point2d();
     public string GetResultText(TextBox DefinitionTextBox) { var i = Definition.Sketch.TextBoxes.List.IndexOf(DefinitionTextBox); return Prompts != null && i >= 0 && i < Prompts.Length ? Prompts[i] : DefinitionTextBox.Text; }
     public void SetPromptResultText(TextBox DefinitionTextBox, string Text) { var i = Definition.Sketch.TextBoxes.List.IndexOf(DefinitionTextBox); if (i < 0) return; var p = (Prompts ?? new string[0]).ToList(); while (p.Count <= i) p.Add(""); p[i] = Text; Prompts = p.ToArray(); }
-    public void Delete() { sheet.TitleBlock = null; sheet.Doc.Dirty = true; }
+    public void Delete() { sheet.TitleBlock = null; sheet.Doc.Dirty = true; deleted = true; }
 }
 public class BorderDefinition
 {
