@@ -62,6 +62,20 @@ public class ExportTests
         Assert.EndsWith("Welle-A.jpg-", result);
     }
     [Fact]
+    public void ImageExportOfAnOpenPartThatIsNotActiveLeavesThePartOpen()
+    {
+        string target = Path.Combine(folder, "out");
+        Config(("Export.ini#exportierenPNG", "True"), ("Export.ini#ExportPfadPNG", target),
+               ("Export.ini#TeileName", "<%FileNameWithoutExtension%>-B"));
+        Document part = Saved(DocumentTypeEnum.kPartDocumentObject, "Welle.ipt");
+        Saved(DocumentTypeEnum.kAssemblyDocumentObject, "Gruppe.iam");
+
+        string result = ExportTool.Export(part, ExportTool.Exportformats.PNG, "");
+
+        Assert.True(System.IO.File.Exists(Path.Combine(target, "Welle-B.png")), result);
+        Assert.True(part.Open);
+    }
+    [Fact]
     public void PrintBySheetSizeSubmitsTheActiveDrawingToTheFormatsPrinter()
     {
         string formate = ToolDrucken.ProgrammPfadAktuell + "\\Formate\\";
