@@ -111,6 +111,34 @@ public class BomTests
             Assert.Equal(new[] { "", "Welle:1", "Welle:2", "Flansch:1" }, table.Rows.Cast<DataRow>().Select(r => r["PartName"].ToString()));
             Assert.Equal("W-100", table.Rows[2]["Part Number"]);
             Assert.Equal("ACME", table.Rows[1]["Lieferant"]);
+            Assert.Equal("[Primary]", table.Rows[0]["ModelState"]);
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
+    public void SavingARowFilterConfigurationKeepsTheOtherConfigurationsInTheFile()
+    {
+        string dir = NewDir();
+        try
+        {
+            Assembly addIn = typeof(FrmStücklisteXT).Assembly;
+            addIn.GetType("ConfigPaths").GetMethod("InitializePaths").Invoke(null, new object[] { dir });
+            Type tables = addIn.GetType("ConfigTables");
+            tables.GetField("dataSet").SetValue(null, null);
+            // As the dialog does: pick a configuration, fill its rows, save; then the next one.
+            foreach (string config in new[] { "Blech", "Guss" })
+            {
+                var table = (DataTable)tables.GetMethod("SelectTable").Invoke(null, new object[] { config });
+                table.Rows.Add("1", "[Menge] > 1");
+                tables.GetMethod("SaveTable").Invoke(null, new object[] { config });
+            }
+
+            var stored = (DataSet)tables.GetMethod("LoadDataSet").Invoke(null, null);
+            Assert.Equal(2, stored.Tables.Count);
         }
         finally
         {
