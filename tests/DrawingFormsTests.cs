@@ -49,15 +49,7 @@ public class DrawingFormsTests
     {
         Inventor.Application app = HoleFavouritesTests.Setup();
         string S(int key) => UiAddIn.S(key);
-        // The favourites list the dialog keeps (its file name comes from the translation table).
-        var favourites = new System.Data.DataTable("Favoriten");
-        foreach (string column in new[] { S(133811), "Text", S(178113), S(177931), S(182816), "Textausrichtung", S(183059) })
-            favourites.Columns.Add(column, typeof(string));
-        favourites.Rows.Add("", "Passung", "", "", "", "", "Fav");
-        favourites.WriteXml(FendaDor.Configuration.ConfigurationPathLocalized + "\\" + IT2023Translate.Translator.Translate("\u2311\u00fc\u255a\u2554", 10700) + "_Table.xml", System.Data.XmlWriteMode.WriteSchema);
-        string file = Path.Combine(Path.GetTempPath(), "DrawingFormsTests-" + Guid.NewGuid().ToString("N") + ".idw");
-        System.IO.File.WriteAllText(file, "<InventorDocument Type=\"Drawing\"><Sheet Active=\"true\"><Dimension ModelValue=\"2\" /><Dimension ModelValue=\"3\" /></Sheet></InventorDocument>");
-        var drawing = (DrawingDocument)app.Documents.Open(file);
+        var drawing = FavouriteAndDrawing(app, "Passung", "<Dimension ModelValue=\"2\" /><Dimension ModelValue=\"3\" />");
         DrawingDimension picked = drawing.ActiveSheet.DrawingDimensions[2];
         app.CommandManager.PendingPicks.Enqueue(picked);
 
@@ -73,5 +65,44 @@ public class DrawingFormsTests
         Assert.Equal("Passung" + S(84081), picked.Text.FormattedText);
         Assert.Equal("<DimensionValue/>", drawing.ActiveSheet.DrawingDimensions[1].Text.FormattedText);
         Assert.True(frm.IsDisposed || !frm.Visible);
+    }
+
+    [Fact]
+    public void AFavouriteWithEmptySymbolAndTextKeepsTheDimensionsSymbolAndText()
+    {
+        Inventor.Application app = HoleFavouritesTests.Setup();
+        string S(int key) => UiAddIn.S(key);
+        var drawing = FavouriteAndDrawing(app, "", "<Dimension ModelValue=\"2\" />");
+        DrawingDimension picked = drawing.ActiveSheet.DrawingDimensions[1];
+        picked.Text.FormattedText = "<font size=\"+1\">n</font>ABC" + S(84081);
+        app.CommandManager.PendingPicks.Enqueue(picked);
+
+        var frm = new PridaNia.CommandForms.BemFavoriten.FrmBemFav(app);
+        frm.Load += (s, e) =>
+        {
+            Find<ListView>(frm, "LViewProperties").Items[0].Selected = true;
+            Find<CheckBox>(frm, "CheckBoxMitText").Checked = false;
+            Find<Control>(frm, S(133568)).Text = "X";
+        };
+        frm.Show();
+
+        Assert.Equal("<font size=\"+1\">n</font>ABC" + S(84081) + "X", picked.Text.FormattedText);
+    }
+
+    /// <summary>
+    /// Writes the favourites list the dialog keeps (its file name comes from the translation table)
+    /// with one favourite "Fav" of the given text, and opens a drawing of the given dimensions.
+    /// </summary>
+    static DrawingDocument FavouriteAndDrawing(Inventor.Application app, string text, string dimensions)
+    {
+        string S(int key) => UiAddIn.S(key);
+        var favourites = new System.Data.DataTable("Favoriten");
+        foreach (string column in new[] { S(133811), "Text", S(178113), S(177931), S(182816), "Textausrichtung", S(183059) })
+            favourites.Columns.Add(column, typeof(string));
+        favourites.Rows.Add("", text, "", "", "", "", "Fav");
+        favourites.WriteXml(FendaDor.Configuration.ConfigurationPathLocalized + "\\" + IT2023Translate.Translator.Translate("\u2311\u00fc\u255a\u2554", 10700) + "_Table.xml", System.Data.XmlWriteMode.WriteSchema);
+        string file = Path.Combine(Path.GetTempPath(), "DrawingFormsTests-" + Guid.NewGuid().ToString("N") + ".idw");
+        System.IO.File.WriteAllText(file, "<InventorDocument Type=\"Drawing\"><Sheet Active=\"true\">" + dimensions + "</Sheet></InventorDocument>");
+        return (DrawingDocument)app.Documents.Open(file);
     }
 }
