@@ -111,6 +111,34 @@ public class HoleFavouritesTests
         }
     }
 
+    [Fact]
+    public void AFavouritesToleranceTextGivesTheHoleTheSameTolerance()
+    {
+        Inventor.Application app = Setup();
+        PartDocument plate = OpenPlate(app);
+        Tolerance source = plate.ComponentDefinition.Features.HoleFeatures[1].HoleDiameter.Tolerance;
+        Tolerance target = plate.ComponentDefinition.Features.HoleFeatures[2].HoleDiameter.Tolerance;
+        using (var frm = new FrmBohrungsfav(app))
+        {
+            frm.Show();
+            // The text that adding a hole writes into the favourite, read back as assigning the favourite does.
+            source.SetToDeviation(0.002, -0.001);
+            Call(frm, "ApplyToleranceText", Call(frm, "FormatTolerance", source), target);
+            Assert.Equal(ToleranceTypeEnum.kDeviationTolerance, target.ToleranceType);
+            Assert.Equal(0.002, (double)target.Upper, 6);
+            Assert.Equal(-0.001, (double)target.Lower, 6);
+
+            source.SetToSymmetric(0.003);
+            Call(frm, "ApplyToleranceText", Call(frm, "FormatTolerance", source), target);
+            Assert.Equal(ToleranceTypeEnum.kSymmetricTolerance, target.ToleranceType);
+            Assert.Equal(0.003, (double)target.Upper, 6);
+            frm.Close();
+        }
+    }
+
+    static object Call(object o, string name, params object[] args) =>
+        o.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(o, args);
+
     static Control Find(Control parent, Func<Control, bool> match)
     {
         foreach (Control c in parent.Controls)
