@@ -138,6 +138,20 @@ public class ReplaceTests : IDisposable
     }
 
     [Fact]
+    public void SelectionSet_AdaptiveModeSelectsTheAdaptiveOccurrences()
+    {
+        var asm = Assembly("Baugruppe", Part("Welle"), Part("Mutter"), Part("Feder"));
+        asm.ComponentDefinition.Occurrences[3].Adaptive = true;
+        var frm = new PridaNia.CommandForms.FrmAuswahlsatz(app);
+        var mode = Field<ComboBox>(frm, "comboBox1");
+        mode.SelectedIndex = mode.FindStringExact(IT2023Translate.Translator.Translate("Adaptiv", 10019, "", ""));
+
+        Call(frm, "btnSuchen_Click", frm, EventArgs.Empty);
+
+        Assert.Equal(new[] { "Feder:1" }, asm.SelectSet.Cast<ComponentOccurrence>().Select(o => o.Name));
+    }
+
+    [Fact]
     public void SwitchStates_GroundsTheSubassembliesNotSelected()
     {
         var unter1 = Assembly("Unter1", Part("Welle"));
