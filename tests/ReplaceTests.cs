@@ -93,6 +93,27 @@ public class ReplaceTests : IDisposable
     }
 
     [Fact]
+    public void RuleSet_CounterGivesTheNextValuePaddedToItsFormat()
+    {
+        var welle = Part("Welle");
+        var mutter = Part("Mutter");
+        var rules = PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor.NeueRegeltabelle();
+        rules.Rows.Add("<ZählerxxNr;5;2;000</Zähler>", "", "", "", "", "");
+        rules.Rows.Add("*_<Zähler;xxNr</Zähler>", Path.Combine(dir, "neu"), "", "", "", "");
+        string file = Path.Combine(dir, "regeln.xlsx");
+        CommonLib.XlsxIO.ExportDataTable(rules, file, false, 1, 1);
+
+        var editor = typeof(PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor);
+        editor.GetField("InvApplication").SetValue(null, app);
+        var read = (DataTable)editor.GetMethod("ErsetzungsregelnImportieren").Invoke(null, new object[] { file });
+        Assert.True(PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.Zähler.ZählerInitialisieren(read, null));
+        string Neu(string alt) => (string)editor.GetMethod("AusAltMachNeu").Invoke(null, new object[] { read, alt });
+
+        Assert.Equal(Path.Combine(dir, "neu", "Welle_005.ipt"), Neu(welle.FullFileName));
+        Assert.Equal(Path.Combine(dir, "neu", "Mutter_007.ipt"), Neu(mutter.FullFileName));
+    }
+
+    [Fact]
     public void AutoRename_NamesOccurrencesAfterPartNumber()
     {
         var welle = Part("Welle", "W-100");
