@@ -175,12 +175,38 @@ public class ReplaceTests : IDisposable
     [Fact]
     public void SwitchStates_GroundsTheSubassembliesNotSelected()
     {
-        var unter1 = Assembly("Unter1", Part("Welle"));
-        var unter2 = Assembly("Unter2", Part("Mutter"));
-        var asm = Assembly("Baugruppe", unter1, unter2);
+        var occs = SwitchStates(asm => asm.SelectSet.Select(asm.ComponentDefinition.Occurrences[1]));
+
+        Assert.False(occs[1].Grounded);
+        Assert.True(occs[2].Grounded);
+    }
+
+    [Fact]
+    public void SwitchStates_SkipsSelectedConstraintsAndGroundsTheOthers()
+    {
+        var occs = SwitchStates(asm =>
+        {
+            var occurrences = asm.ComponentDefinition.Occurrences;
+            var constraints = asm.ComponentDefinition.Constraints;
+            // Two constraints are picked along with the occurrence; they are no occurrences.
+            asm.SelectSet.Select(constraints.AddMateConstraint(occurrences[1], occurrences[2], 0));
+            asm.SelectSet.Select(constraints.AddFlushConstraint(occurrences[1], occurrences[2], 0));
+            asm.SelectSet.Select(occurrences[1]);
+        });
+
+        Assert.False(occs[1].Grounded);
+        Assert.True(occs[2].Grounded);
+    }
+
+    /// <summary>
+    /// Opens an assembly of two subassemblies, selects in it, runs the state switch ("ground the
+    /// others") and waits for its worker; returns the assembly's occurrences.
+    /// </summary>
+    ComponentOccurrences SwitchStates(Action<AssemblyDocument> select)
+    {
+        var asm = Assembly("Baugruppe", Assembly("Unter1", Part("Welle")), Assembly("Unter2", Part("Mutter")));
         app.Documents.Open(asm.FullFileName);
-        var occs = asm.ComponentDefinition.Occurrences;
-        asm.SelectSet.Select(occs[1]);
+        select(asm);
         var frm = new PridaNia.CommandForms.ZustandSchalten.FrmZustandSchalten(app);
         frm.CreateControl();
         var worker = Field<System.ComponentModel.BackgroundWorker>(frm, "bwkVorgang");
@@ -191,8 +217,7 @@ public class ReplaceTests : IDisposable
         for (int i = 0; i < 500 && !done; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
 
         Assert.True(done);
-        Assert.False(occs[1].Grounded);
-        Assert.True(occs[2].Grounded);
+        return asm.ComponentDefinition.Occurrences;
     }
 
     [Fact]
