@@ -53,6 +53,34 @@ public class PropertiesTests
     }
 
     [Fact]
+    public void PropertyManager_ListsAPartThatTwoSubassembliesShare()
+    {
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PropertiesTests_" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        try
+        {
+            // Welle is reached through both subassemblies, so the load visits more references than
+            // there are open documents.
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Welle.ipt"), "<InventorDocument Type=\"Part\" />");
+            foreach (var name in new[] { "Unter1", "Unter2" })
+                System.IO.File.WriteAllText(System.IO.Path.Combine(dir, name + ".iam"), "<InventorDocument Type=\"Assembly\"><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /></InventorDocument>");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Baugruppe.iam"), "<InventorDocument Type=\"Assembly\"><Occurrence Name=\"Unter1:1\" File=\"Unter1.iam\" /><Occurrence Name=\"Unter2:1\" File=\"Unter2.iam\" /></InventorDocument>");
+            var app = new Inventor.Application();
+            app.Documents.Open(System.IO.Path.Combine(dir, "Baugruppe.iam"));
+
+            using var form = new frmIpropManager(app);
+            typeof(frmIpropManager).GetMethod("onFormLoad", Any).Invoke(form, new object[] { form, EventArgs.Empty });
+
+            var listed = ((System.Windows.Forms.ComboBox)Get(form, "documentCombo")).Items.Cast<string>().Select(System.IO.Path.GetFileName);
+            Assert.Equal(new[] { "Baugruppe.iam", "Unter1.iam", "Unter2.iam", "Welle.ipt" }, listed.OrderBy(n => n));
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
     public void ContainsFilterReplacesThePartNumbersOfBothPartsAndLeavesTheAssemblys()
     {
         Inventor.Application app = UiAddIn.Start();
