@@ -261,6 +261,26 @@ public class ReplaceTests : IDisposable
     }
 
     [Fact]
+    public void QuickConnect_ListsTheConstraintBetweenTheComponentAndTheAssemblyItself()
+    {
+        string file = Path.Combine(dir, "Platte.ipt");
+        System.IO.File.WriteAllText(file, "<InventorDocument Type=\"Part\" />");
+        var asm = (AssemblyDocument)app.Documents.Add(DocumentTypeEnum.kAssemblyDocumentObject);
+        var definition = asm.ComponentDefinition;
+        var occ = definition.Occurrences.Add(file, app.TransientGeometry.CreateMatrix());
+        occ.CreateGeometryProxy(((PartComponentDefinition)occ.Definition).WorkPlanes[3], out object plane);
+        definition.Constraints.AddFlushConstraint(plane, definition.WorkPlanes[3], 0);
+        // One selected component is shown beside the assembly's own definition.
+        asm.SelectSet.Select(occ);
+        var frm = new PridaNia.CommandForms.QuickConnect.FrmQuickConnect(app, null);
+        frm.Show();
+        var texts = Nodes(Field<TreeView>(frm, "definitionTree").Nodes).Select(n => n.Text).ToList();
+        frm.Close();
+
+        Assert.Contains("Flush:1", texts);
+    }
+
+    [Fact]
     public void ReplaceSeveral_RulesRenameAndTheCopyReplacesTheComponent()
     {
         var welle = Part("Welle", "W-100");

@@ -21,7 +21,7 @@ public enum EnvelopesReplaceStyleEnum { kEnvelopesEditInContextMenu, kEnvelopesE
 public enum EventTimingEnum { kBefore, kAfter, kAbort }
 public enum ExitTypeEnum { kExitToParent }
 public enum HandlingCodeEnum { kEventNotHandled, kEventHandled, kEventCanceled }
-public enum HealthStatusEnum { kCannotComputeHealth, kDriverLostHealth, kInErrorHealth, kInconsistentHealth, kNewlyAddedHealth, kRedundantHealth, kUpToDateHealth }
+public enum HealthStatusEnum { kCannotComputeHealth = 11786, kDriverLostHealth = 11784, kInErrorHealth = 11787, kInconsistentHealth = 11781, kNewlyAddedHealth = 11782, kRedundantHealth = 11780, kUpToDateHealth = 11778 }
 public enum HorizontalTextAlignmentEnum { kAlignTextLeft, kAlignTextRight }
 public enum IOMechanismEnum { kFileBrowseIOMechanism }
 public enum LineTypeEnum { kDefaultLineType }
