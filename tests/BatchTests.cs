@@ -133,11 +133,13 @@ public class BatchTests
         }
         System.IO.File.WriteAllLines(zähler, new[] { "Project_00000;100;1" });
 
+        // A remembered selection whose last name lost its value (empty values are dropped).
+        PridaNia.Properties.Settings.Default.Nummerngenerator_LetzteAuswahl = "Teile;Präfix";
         var names = new List<string>();
         for (int i = 0; i < 2; i++)
             using (var form = new PridaNia.CommandForms.Nummerngenerator.FrmNummerngenerator(app, schema, zähler, "Bauteil" + i, true, 1))
             {
-                form.NummerSchemaGenerieren();
+                Assert.StartsWith("TN-", form.NummerSchemaGenerieren());
                 Call(form, "btnÜbernehmen_Click", null, EventArgs.Empty);
                 names.Add(form.NeuerDateiname);
             }
