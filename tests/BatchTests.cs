@@ -76,12 +76,12 @@ public class BatchTests
         using (var form = new PridaNia.CommandForms.Batchplot.FrmBatchPlot("", app))
         {
             form.Show();
-            Field<RadioButton>(form, "radioButtonFit").Checked = true;
+            Field<RadioButton>(form, "radioButtonScanFolder").Checked = true;
             Field<Control>(form, "scanPathBox").Text = Path.Combine(folder, "Zeichnungen");
-            Field<Syncfusion.Windows.Forms.Tools.CheckBoxAdv>(form, "checkBoxOptionB").Checked = true;
-            Field<ComboBox>(form, "comboBoxConfig").SelectedIndex = 1;
+            Field<Syncfusion.Windows.Forms.Tools.CheckBoxAdv>(form, "checkBoxZip").Checked = true;
+            Field<ComboBox>(form, "comboBoxZipConfig").SelectedIndex = 1;
 
-            Confirming(() => Call(form, "RunBatchPlot", null, EventArgs.Empty));
+            Confirming(() => Call(form, "CollectDrawings", null, EventArgs.Empty));
             var tree = Field<CommonTools.CustomControls.AdvancedDataGridView.TreeGridView>(form, "fileTreeGrid");
             var drawings = tree.Nodes[0].Nodes.ToDictionary(n => (string)n.Cells[0].Value);
             Assert.Equal(new[] { "Bolzen.idw", "Welle.idw" }, drawings.Keys.OrderBy(k => k));

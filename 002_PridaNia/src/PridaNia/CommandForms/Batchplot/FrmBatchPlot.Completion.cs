@@ -149,10 +149,10 @@ namespace PridaNia.CommandForms.Batchplot
             statusLabel.Text = "";
             // Zipping needs at least one exported file, the zip option, and a target: either
             // manual choice or a catalog entry past index 0.
-            if (ExportedFiles.Count > 0 && checkBoxOptionB.Checked && (comboBoxConfig.SelectedIndex > 0 || checkBoxOptionA.Checked))
+            if (ExportedFiles.Count > 0 && checkBoxZip.Checked && (comboBoxZipConfig.SelectedIndex > 0 || checkBoxZipManual.Checked))
             {
                 var text = string.Empty;
-                if (checkBoxOptionA.Checked)
+                if (checkBoxZipManual.Checked)
                 {
                     using var saveFileDialog2 = new SaveFileDialog();
                     saveFileDialog2.Filter = "Zip (*.zip)|*.zip";
@@ -173,7 +173,7 @@ namespace PridaNia.CommandForms.Batchplot
                     DataTable value = ConfigurationConverters.Xml2DataTable("pfade", str);
                     // A single quote in the catalog name is doubled so the DataTable.Select filter
                     // still parses; for example O'Neil becomes 'O''Neil'.
-                    var expression = "Katalog='" + comboBoxConfig.SelectedItem?.ToString().Replace("'", "''") + "'";
+                    var expression = "Katalog='" + comboBoxZipConfig.SelectedItem?.ToString().Replace("'", "''") + "'";
                     var array = value.Select(expression);
                     if (array.Length != 0)
                     {
@@ -240,11 +240,11 @@ namespace PridaNia.CommandForms.Batchplot
             InventorApp.SilentOperation = false;
             // SelectedItem.ToString() throws if any of these combos has nothing selected; the
             // later filter and BOM values are guarded, these are not.
-            PridaNia.Properties.Settings.Default.BatchPlot_A0 = comboBoxOrientation.SelectedItem.ToString();
-            PridaNia.Properties.Settings.Default.BatchPlot_A1 = comboBoxPaperSize.SelectedItem.ToString();
-            PridaNia.Properties.Settings.Default.BatchPlot_A2 = comboBoxMargin.SelectedItem.ToString();
-            PridaNia.Properties.Settings.Default.BatchPlot_A3 = comboBoxScale.SelectedItem.ToString();
-            PridaNia.Properties.Settings.Default.BatchPlot_A4 = comboBoxColor.SelectedItem.ToString();
+            PridaNia.Properties.Settings.Default.BatchPlot_A0 = comboBoxFormatA0.SelectedItem.ToString();
+            PridaNia.Properties.Settings.Default.BatchPlot_A1 = comboBoxFormatA1.SelectedItem.ToString();
+            PridaNia.Properties.Settings.Default.BatchPlot_A2 = comboBoxFormatA2.SelectedItem.ToString();
+            PridaNia.Properties.Settings.Default.BatchPlot_A3 = comboBoxFormatA3.SelectedItem.ToString();
+            PridaNia.Properties.Settings.Default.BatchPlot_A4 = comboBoxFormatA4.SelectedItem.ToString();
             PridaNia.Properties.Settings.Default.BatchPlot_PfadZumScannen = scanPathBox.Text;
             PridaNia.Properties.Settings.Default.BatchPlot_StartzeitVerwenden = ScheduleCheckBox.Checked;
             s = "";
@@ -274,7 +274,7 @@ namespace PridaNia.CommandForms.Batchplot
             }
             PridaNia.Properties.Settings.Default.BatchPlot_LetztePos = base.Location;
             PridaNia.Properties.Settings.Default.BatchPlot_LetzteSize = Size;
-            PridaNia.Properties.Settings.Default.LetzteZipKonfig = comboBoxConfig.SelectedItem.ToString();
+            PridaNia.Properties.Settings.Default.LetzteZipKonfig = comboBoxZipConfig.SelectedItem.ToString();
             PridaNia.Properties.Settings.Default.Save();
         }
         private void HandleFormClosed(object sender, FormClosedEventArgs e)
@@ -410,13 +410,13 @@ namespace PridaNia.CommandForms.Batchplot
         private void HandleZipEnabledChanged(object sender, EventArgs e)
         {
             // The catalog combo and manual checkbox are only usable while zipping is on.
-            comboBoxConfig.Enabled = checkBoxOptionB.Checked;
-            checkBoxOptionA.Enabled = checkBoxOptionB.Checked;
+            comboBoxZipConfig.Enabled = checkBoxZip.Checked;
+            checkBoxZipManual.Enabled = checkBoxZip.Checked;
         }
         private void HandleZipManualChanged(object sender, EventArgs e)
         {
             // Manual zip selection replaces the catalog choice, so the two are exclusive.
-            comboBoxConfig.Enabled = !checkBoxOptionA.Checked;
+            comboBoxZipConfig.Enabled = !checkBoxZipManual.Checked;
         }
         private void HandleZipHelpClick(object sender, EventArgs e)
         {

@@ -50,7 +50,7 @@ namespace PridaNia.CommandForms.Batchplot
             this.textBoxPath = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
             this.labelHeader = new System.Windows.Forms.Label();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
-            this.comboBoxConfig = new System.Windows.Forms.ComboBox();
+            this.comboBoxZipConfig = new System.Windows.Forms.ComboBox();
             this.radioButtonPlotSelected = new System.Windows.Forms.RadioButton();
             this.ascendingRadio = new System.Windows.Forms.RadioButton();
             this.buttonInfo = new Syncfusion.WinForms.Controls.SfButton();
@@ -61,7 +61,7 @@ namespace PridaNia.CommandForms.Batchplot
             this.comboBoxFileType = new System.Windows.Forms.ComboBox();
             this.groupBoxSettings = new System.Windows.Forms.GroupBox();
             this.scanPathBox = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
-            this.radioButtonFit = new Syncfusion.Windows.Forms.Tools.RadioButtonAdv();
+            this.radioButtonScanFolder = new Syncfusion.Windows.Forms.Tools.RadioButtonAdv();
             this.radioButtonCenter = new Syncfusion.Windows.Forms.Tools.RadioButtonAdv();
             this.checkBoxExtra = new Syncfusion.Windows.Forms.Tools.CheckBoxAdv();
             this.checkBoxAlternate = new Syncfusion.Windows.Forms.Tools.CheckBoxAdv();
@@ -71,7 +71,7 @@ namespace PridaNia.CommandForms.Batchplot
             this.groupBoxOutput = new System.Windows.Forms.GroupBox();
             this.OpenHiddenCheckBox = new Syncfusion.Windows.Forms.Tools.CheckBoxAdv();
             this.flowPanelLeft = new System.Windows.Forms.FlowLayoutPanel();
-            this.buttonChangeConfig = new Syncfusion.WinForms.Controls.SfButton();
+            this.collectButton = new Syncfusion.WinForms.Controls.SfButton();
             this.bomStructureComboBox = new System.Windows.Forms.ComboBox();
             this.labelOutputHint = new System.Windows.Forms.Label();
             this.groupBoxFormat = new System.Windows.Forms.GroupBox();
@@ -95,22 +95,22 @@ namespace PridaNia.CommandForms.Batchplot
             this.labelScaleUnit = new System.Windows.Forms.Label();
             this.TestRunCheckBox = new Syncfusion.Windows.Forms.Tools.CheckBoxAdv();
             this.groupBoxFiles = new System.Windows.Forms.GroupBox();
-            this.checkBoxOptionB = new Syncfusion.Windows.Forms.Tools.CheckBoxAdv();
-            this.checkBoxOptionA = new Syncfusion.Windows.Forms.Tools.CheckBoxAdv();
+            this.checkBoxZip = new Syncfusion.Windows.Forms.Tools.CheckBoxAdv();
+            this.checkBoxZipManual = new Syncfusion.Windows.Forms.Tools.CheckBoxAdv();
             this.FormatGroup = new System.Windows.Forms.GroupBox();
             this.buttonReset = new Syncfusion.WinForms.Controls.SfButton();
             this.labelWidth = new System.Windows.Forms.Label();
             this.labelHeight = new System.Windows.Forms.Label();
             this.labelOrientation = new System.Windows.Forms.Label();
-            this.comboBoxOrientation = new System.Windows.Forms.ComboBox();
+            this.comboBoxFormatA0 = new System.Windows.Forms.ComboBox();
             this.labelPaperSize = new System.Windows.Forms.Label();
-            this.comboBoxPaperSize = new System.Windows.Forms.ComboBox();
+            this.comboBoxFormatA1 = new System.Windows.Forms.ComboBox();
             this.labelMargin = new System.Windows.Forms.Label();
-            this.comboBoxMargin = new System.Windows.Forms.ComboBox();
+            this.comboBoxFormatA2 = new System.Windows.Forms.ComboBox();
             this.labelScale = new System.Windows.Forms.Label();
-            this.comboBoxScale = new System.Windows.Forms.ComboBox();
+            this.comboBoxFormatA3 = new System.Windows.Forms.ComboBox();
             this.labelColor = new System.Windows.Forms.Label();
-            this.comboBoxColor = new System.Windows.Forms.ComboBox();
+            this.comboBoxFormatA4 = new System.Windows.Forms.ComboBox();
             this.panelFooter = new System.Windows.Forms.Panel();
             this.flowPanelRight = new System.Windows.Forms.FlowLayoutPanel();
             this.buttonAddFiles = new Syncfusion.WinForms.Controls.SfButton();
@@ -125,7 +125,7 @@ namespace PridaNia.CommandForms.Batchplot
             ((System.ComponentModel.ISupportInitialize)(this.pictureBoxHelpIcon)).BeginInit();
             this.groupBoxSettings.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.scanPathBox)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radioButtonFit)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radioButtonScanFolder)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.radioButtonCenter)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkBoxExtra)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkBoxAlternate)).BeginInit();
@@ -147,8 +147,8 @@ namespace PridaNia.CommandForms.Batchplot
             ((System.ComponentModel.ISupportInitialize)(this.checkBoxRotate)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.TestRunCheckBox)).BeginInit();
             this.groupBoxFiles.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.checkBoxOptionB)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkBoxOptionA)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkBoxZip)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkBoxZipManual)).BeginInit();
             this.FormatGroup.SuspendLayout();
             this.panelFooter.SuspendLayout();
             this.flowPanelRight.SuspendLayout();
@@ -358,15 +358,15 @@ namespace PridaNia.CommandForms.Batchplot
             this.labelHeader.Text = "Dateiname:";
             this.labelHeader.Visible = false;
             // 
-            // comboBoxConfig
+            // comboBoxZipConfig
             // 
-            this.comboBoxConfig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxConfig.FormattingEnabled = true;
-            this.comboBoxConfig.Location = new System.Drawing.Point(35, 49);
-            this.comboBoxConfig.Name = "cboSelectionArt";
-            this.comboBoxConfig.Size = new System.Drawing.Size(209, 21);
-            this.comboBoxConfig.TabIndex = 28;
-            this.toolTip.SetToolTip(this.comboBoxConfig, "Hier können sie eine Verzeichnis der Sortierung wählen.");
+            this.comboBoxZipConfig.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxZipConfig.FormattingEnabled = true;
+            this.comboBoxZipConfig.Location = new System.Drawing.Point(35, 49);
+            this.comboBoxZipConfig.Name = "cboSelectionArt";
+            this.comboBoxZipConfig.Size = new System.Drawing.Size(209, 21);
+            this.comboBoxZipConfig.TabIndex = 28;
+            this.toolTip.SetToolTip(this.comboBoxZipConfig, "Hier können sie eine Verzeichnis der Sortierung wählen.");
             // 
             // radioButtonPlotSelected
             // 
@@ -476,7 +476,7 @@ namespace PridaNia.CommandForms.Batchplot
             // 
             this.groupBoxSettings.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.groupBoxSettings.Controls.Add(this.scanPathBox);
-            this.groupBoxSettings.Controls.Add(this.radioButtonFit);
+            this.groupBoxSettings.Controls.Add(this.radioButtonScanFolder);
             this.groupBoxSettings.Controls.Add(this.radioButtonCenter);
             this.groupBoxSettings.Controls.Add(this.checkBoxExtra);
             this.groupBoxSettings.Controls.Add(this.checkBoxAlternate);
@@ -500,18 +500,18 @@ namespace PridaNia.CommandForms.Batchplot
             this.scanPathBox.Size = new System.Drawing.Size(264, 22);
             this.scanPathBox.TabIndex = 24;
             // 
-            // radioButtonFit
+            // radioButtonScanFolder
             // 
-            this.radioButtonFit.AccessibilityEnabled = true;
-            this.radioButtonFit.AutoSize = true;
-            this.radioButtonFit.BeforeTouchSize = new System.Drawing.Size(240, 19);
-            this.radioButtonFit.Location = new System.Drawing.Point(6, 144);
-            this.radioButtonFit.MetroColor = System.Drawing.Color.FromArgb(((int)(((byte)(88)))), ((int)(((byte)(89)))), ((int)(((byte)(91)))));
-            this.radioButtonFit.Name = "radioButtonFit";
-            this.radioButtonFit.Size = new System.Drawing.Size(240, 19);
-            this.radioButtonFit.TabIndex = 23;
-            this.radioButtonFit.TabStop = false;
-            this.radioButtonFit.Text = "Einpassen";
+            this.radioButtonScanFolder.AccessibilityEnabled = true;
+            this.radioButtonScanFolder.AutoSize = true;
+            this.radioButtonScanFolder.BeforeTouchSize = new System.Drawing.Size(240, 19);
+            this.radioButtonScanFolder.Location = new System.Drawing.Point(6, 144);
+            this.radioButtonScanFolder.MetroColor = System.Drawing.Color.FromArgb(((int)(((byte)(88)))), ((int)(((byte)(89)))), ((int)(((byte)(91)))));
+            this.radioButtonScanFolder.Name = "radioButtonScanFolder";
+            this.radioButtonScanFolder.Size = new System.Drawing.Size(240, 19);
+            this.radioButtonScanFolder.TabIndex = 23;
+            this.radioButtonScanFolder.TabStop = false;
+            this.radioButtonScanFolder.Text = "Einpassen";
             // 
             // radioButtonCenter
             // 
@@ -623,18 +623,18 @@ namespace PridaNia.CommandForms.Batchplot
             this.flowPanelLeft.Size = new System.Drawing.Size(259, 31);
             this.flowPanelLeft.TabIndex = 7;
             // 
-            // buttonChangeConfig
+            // collectButton
             // 
-            this.buttonChangeConfig.AccessibleName = "Button";
-            this.buttonChangeConfig.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.buttonChangeConfig.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
-            this.buttonChangeConfig.Location = new System.Drawing.Point(10, 111);
-            this.buttonChangeConfig.Name = "buttonChangeConfig";
-            this.buttonChangeConfig.Size = new System.Drawing.Size(320, 28);
-            this.buttonChangeConfig.TabIndex = 0;
-            this.buttonChangeConfig.Text = "Konfiguration ändern";
-            this.buttonChangeConfig.UseVisualStyleBackColor = true;
-            this.buttonChangeConfig.Click += new System.EventHandler(this.RunBatchPlot);
+            this.collectButton.AccessibleName = "Button";
+            this.collectButton.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.collectButton.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
+            this.collectButton.Location = new System.Drawing.Point(10, 111);
+            this.collectButton.Name = "collectButton";
+            this.collectButton.Size = new System.Drawing.Size(320, 28);
+            this.collectButton.TabIndex = 0;
+            this.collectButton.Text = "Konfiguration ändern";
+            this.collectButton.UseVisualStyleBackColor = true;
+            this.collectButton.Click += new System.EventHandler(this.CollectDrawings);
             // 
             // bomStructureComboBox
             // 
@@ -670,7 +670,7 @@ namespace PridaNia.CommandForms.Batchplot
             this.groupBoxFormat.Controls.Add(this.buttonInfo);
             this.groupBoxFormat.Controls.Add(this.buttonSettings);
             this.groupBoxFormat.Controls.Add(this.labelFileType);
-            this.groupBoxFormat.Controls.Add(this.buttonChangeConfig);
+            this.groupBoxFormat.Controls.Add(this.collectButton);
             this.groupBoxFormat.Controls.Add(this.comboBoxFileType);
             this.groupBoxFormat.Location = new System.Drawing.Point(472, 3);
             this.groupBoxFormat.Name = "gbOptions";
@@ -934,9 +934,9 @@ namespace PridaNia.CommandForms.Batchplot
             // groupBoxFiles
             // 
             this.groupBoxFiles.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            this.groupBoxFiles.Controls.Add(this.checkBoxOptionB);
-            this.groupBoxFiles.Controls.Add(this.checkBoxOptionA);
-            this.groupBoxFiles.Controls.Add(this.comboBoxConfig);
+            this.groupBoxFiles.Controls.Add(this.checkBoxZip);
+            this.groupBoxFiles.Controls.Add(this.checkBoxZipManual);
+            this.groupBoxFiles.Controls.Add(this.comboBoxZipConfig);
             this.groupBoxFiles.Controls.Add(this.pictureBoxHelpIcon);
             this.groupBoxFiles.Location = new System.Drawing.Point(472, 566);
             this.groupBoxFiles.Name = "grbOther";
@@ -945,29 +945,29 @@ namespace PridaNia.CommandForms.Batchplot
             this.groupBoxFiles.TabStop = false;
             this.groupBoxFiles.Text = "Computereinstellungen";
             // 
-            // checkBoxOptionB
+            // checkBoxZip
             // 
-            this.checkBoxOptionB.AccessibilityEnabled = true;
-            this.checkBoxOptionB.AutoSize = true;
-            this.checkBoxOptionB.BeforeTouchSize = new System.Drawing.Size(155, 19);
-            this.checkBoxOptionB.Location = new System.Drawing.Point(35, 24);
-            this.checkBoxOptionB.Name = "caSelected";
-            this.checkBoxOptionB.Size = new System.Drawing.Size(155, 19);
-            this.checkBoxOptionB.TabIndex = 31;
-            this.checkBoxOptionB.Text = "Makierung invertieren";
-            this.checkBoxOptionB.CheckedChanged += new System.EventHandler(this.HandleZipEnabledChanged);
+            this.checkBoxZip.AccessibilityEnabled = true;
+            this.checkBoxZip.AutoSize = true;
+            this.checkBoxZip.BeforeTouchSize = new System.Drawing.Size(155, 19);
+            this.checkBoxZip.Location = new System.Drawing.Point(35, 24);
+            this.checkBoxZip.Name = "caSelected";
+            this.checkBoxZip.Size = new System.Drawing.Size(155, 19);
+            this.checkBoxZip.TabIndex = 31;
+            this.checkBoxZip.Text = "Makierung invertieren";
+            this.checkBoxZip.CheckedChanged += new System.EventHandler(this.HandleZipEnabledChanged);
             // 
-            // checkBoxOptionA
+            // checkBoxZipManual
             // 
-            this.checkBoxOptionA.AccessibilityEnabled = true;
-            this.checkBoxOptionA.AutoSize = true;
-            this.checkBoxOptionA.BeforeTouchSize = new System.Drawing.Size(204, 19);
-            this.checkBoxOptionA.Location = new System.Drawing.Point(34, 81);
-            this.checkBoxOptionA.Name = "caSelected_0";
-            this.checkBoxOptionA.Size = new System.Drawing.Size(204, 19);
-            this.checkBoxOptionA.TabIndex = 30;
-            this.checkBoxOptionA.Text = "Alle Dateien wieder sichtbar machen";
-            this.checkBoxOptionA.CheckedChanged += new System.EventHandler(this.HandleZipManualChanged);
+            this.checkBoxZipManual.AccessibilityEnabled = true;
+            this.checkBoxZipManual.AutoSize = true;
+            this.checkBoxZipManual.BeforeTouchSize = new System.Drawing.Size(204, 19);
+            this.checkBoxZipManual.Location = new System.Drawing.Point(34, 81);
+            this.checkBoxZipManual.Name = "caSelected_0";
+            this.checkBoxZipManual.Size = new System.Drawing.Size(204, 19);
+            this.checkBoxZipManual.TabIndex = 30;
+            this.checkBoxZipManual.Text = "Alle Dateien wieder sichtbar machen";
+            this.checkBoxZipManual.CheckedChanged += new System.EventHandler(this.HandleZipManualChanged);
             // 
             // FormatGroup
             // 
@@ -977,15 +977,15 @@ namespace PridaNia.CommandForms.Batchplot
             this.FormatGroup.Controls.Add(this.labelWidth);
             this.FormatGroup.Controls.Add(this.labelHeight);
             this.FormatGroup.Controls.Add(this.labelOrientation);
-            this.FormatGroup.Controls.Add(this.comboBoxOrientation);
+            this.FormatGroup.Controls.Add(this.comboBoxFormatA0);
             this.FormatGroup.Controls.Add(this.labelPaperSize);
-            this.FormatGroup.Controls.Add(this.comboBoxPaperSize);
+            this.FormatGroup.Controls.Add(this.comboBoxFormatA1);
             this.FormatGroup.Controls.Add(this.labelMargin);
-            this.FormatGroup.Controls.Add(this.comboBoxMargin);
+            this.FormatGroup.Controls.Add(this.comboBoxFormatA2);
             this.FormatGroup.Controls.Add(this.labelScale);
-            this.FormatGroup.Controls.Add(this.comboBoxScale);
+            this.FormatGroup.Controls.Add(this.comboBoxFormatA3);
             this.FormatGroup.Controls.Add(this.labelColor);
-            this.FormatGroup.Controls.Add(this.comboBoxColor);
+            this.FormatGroup.Controls.Add(this.comboBoxFormatA4);
             this.FormatGroup.Location = new System.Drawing.Point(756, 200);
             this.FormatGroup.Name = "FormatGroup";
             this.tableLayoutMain.SetRowSpan(this.FormatGroup, 2);
@@ -1033,21 +1033,21 @@ namespace PridaNia.CommandForms.Batchplot
             this.labelOrientation.TabIndex = 10;
             this.labelOrientation.Text = "Ausrichtung:";
             // 
-            // comboBoxOrientation
+            // comboBoxFormatA0
             // 
-            this.comboBoxOrientation.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxOrientation.FormattingEnabled = true;
-            this.comboBoxOrientation.Items.AddRange(new object[] {
+            this.comboBoxFormatA0.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxFormatA0.FormattingEnabled = true;
+            this.comboBoxFormatA0.Items.AddRange(new object[] {
             "A3",
             "A2",
             "A1",
             "A0",
             "A4",
             "Auto"});
-            this.comboBoxOrientation.Location = new System.Drawing.Point(57, 156);
-            this.comboBoxOrientation.Name = "cbOtherDruckbereich";
-            this.comboBoxOrientation.Size = new System.Drawing.Size(178, 21);
-            this.comboBoxOrientation.TabIndex = 11;
+            this.comboBoxFormatA0.Location = new System.Drawing.Point(57, 156);
+            this.comboBoxFormatA0.Name = "cbOtherDruckbereich";
+            this.comboBoxFormatA0.Size = new System.Drawing.Size(178, 21);
+            this.comboBoxFormatA0.TabIndex = 11;
             // 
             // labelPaperSize
             // 
@@ -1058,21 +1058,21 @@ namespace PridaNia.CommandForms.Batchplot
             this.labelPaperSize.TabIndex = 8;
             this.labelPaperSize.Text = "Format:";
             // 
-            // comboBoxPaperSize
+            // comboBoxFormatA1
             // 
-            this.comboBoxPaperSize.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxPaperSize.FormattingEnabled = true;
-            this.comboBoxPaperSize.Items.AddRange(new object[] {
+            this.comboBoxFormatA1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxFormatA1.FormattingEnabled = true;
+            this.comboBoxFormatA1.Items.AddRange(new object[] {
             "A3",
             "A2",
             "A1",
             "A0",
             "A4",
             "Auto"});
-            this.comboBoxPaperSize.Location = new System.Drawing.Point(57, 129);
-            this.comboBoxPaperSize.Name = "cbOtherFormat";
-            this.comboBoxPaperSize.Size = new System.Drawing.Size(178, 21);
-            this.comboBoxPaperSize.TabIndex = 9;
+            this.comboBoxFormatA1.Location = new System.Drawing.Point(57, 129);
+            this.comboBoxFormatA1.Name = "cbOtherFormat";
+            this.comboBoxFormatA1.Size = new System.Drawing.Size(178, 21);
+            this.comboBoxFormatA1.TabIndex = 9;
             // 
             // labelMargin
             // 
@@ -1083,21 +1083,21 @@ namespace PridaNia.CommandForms.Batchplot
             this.labelMargin.TabIndex = 6;
             this.labelMargin.Text = "Drucker:";
             // 
-            // comboBoxMargin
+            // comboBoxFormatA2
             // 
-            this.comboBoxMargin.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxMargin.FormattingEnabled = true;
-            this.comboBoxMargin.Items.AddRange(new object[] {
+            this.comboBoxFormatA2.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxFormatA2.FormattingEnabled = true;
+            this.comboBoxFormatA2.Items.AddRange(new object[] {
             "A3",
             "A2",
             "A1",
             "A0",
             "A4",
             "Auto"});
-            this.comboBoxMargin.Location = new System.Drawing.Point(57, 102);
-            this.comboBoxMargin.Name = "cbOtherMassstab";
-            this.comboBoxMargin.Size = new System.Drawing.Size(178, 21);
-            this.comboBoxMargin.TabIndex = 7;
+            this.comboBoxFormatA2.Location = new System.Drawing.Point(57, 102);
+            this.comboBoxFormatA2.Name = "cbOtherMassstab";
+            this.comboBoxFormatA2.Size = new System.Drawing.Size(178, 21);
+            this.comboBoxFormatA2.TabIndex = 7;
             // 
             // labelScale
             // 
@@ -1108,21 +1108,21 @@ namespace PridaNia.CommandForms.Batchplot
             this.labelScale.TabIndex = 4;
             this.labelScale.Text = "Signatur:";
             // 
-            // comboBoxScale
+            // comboBoxFormatA3
             // 
-            this.comboBoxScale.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxScale.FormattingEnabled = true;
-            this.comboBoxScale.Items.AddRange(new object[] {
+            this.comboBoxFormatA3.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxFormatA3.FormattingEnabled = true;
+            this.comboBoxFormatA3.Items.AddRange(new object[] {
             "A3",
             "A2",
             "A1",
             "A0",
             "A4",
             "Auto"});
-            this.comboBoxScale.Location = new System.Drawing.Point(57, 75);
-            this.comboBoxScale.Name = "cbOtherDrucker";
-            this.comboBoxScale.Size = new System.Drawing.Size(178, 21);
-            this.comboBoxScale.TabIndex = 5;
+            this.comboBoxFormatA3.Location = new System.Drawing.Point(57, 75);
+            this.comboBoxFormatA3.Name = "cbOtherDrucker";
+            this.comboBoxFormatA3.Size = new System.Drawing.Size(178, 21);
+            this.comboBoxFormatA3.TabIndex = 5;
             // 
             // labelColor
             // 
@@ -1133,21 +1133,21 @@ namespace PridaNia.CommandForms.Batchplot
             this.labelColor.TabIndex = 2;
             this.labelColor.Text = "Position:";
             // 
-            // comboBoxColor
+            // comboBoxFormatA4
             // 
-            this.comboBoxColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.comboBoxColor.FormattingEnabled = true;
-            this.comboBoxColor.Items.AddRange(new object[] {
+            this.comboBoxFormatA4.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.comboBoxFormatA4.FormattingEnabled = true;
+            this.comboBoxFormatA4.Items.AddRange(new object[] {
             "A3",
             "A2",
             "A1",
             "A0",
             "A4",
             "Auto"});
-            this.comboBoxColor.Location = new System.Drawing.Point(57, 48);
-            this.comboBoxColor.Name = "cbOtherIP";
-            this.comboBoxColor.Size = new System.Drawing.Size(178, 21);
-            this.comboBoxColor.TabIndex = 3;
+            this.comboBoxFormatA4.Location = new System.Drawing.Point(57, 48);
+            this.comboBoxFormatA4.Name = "cbOtherIP";
+            this.comboBoxFormatA4.Size = new System.Drawing.Size(178, 21);
+            this.comboBoxFormatA4.TabIndex = 3;
             // 
             // panelFooter
             // 
@@ -1233,7 +1233,7 @@ namespace PridaNia.CommandForms.Batchplot
             this.groupBoxSettings.ResumeLayout(false);
             this.groupBoxSettings.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.scanPathBox)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.radioButtonFit)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.radioButtonScanFolder)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.radioButtonCenter)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkBoxExtra)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.checkBoxAlternate)).EndInit();
@@ -1261,8 +1261,8 @@ namespace PridaNia.CommandForms.Batchplot
             ((System.ComponentModel.ISupportInitialize)(this.TestRunCheckBox)).EndInit();
             this.groupBoxFiles.ResumeLayout(false);
             this.groupBoxFiles.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.checkBoxOptionB)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.checkBoxOptionA)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkBoxZip)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.checkBoxZipManual)).EndInit();
             this.FormatGroup.ResumeLayout(false);
             this.FormatGroup.PerformLayout();
             this.panelFooter.ResumeLayout(false);
@@ -1293,7 +1293,7 @@ namespace PridaNia.CommandForms.Batchplot
         private Syncfusion.Windows.Forms.Tools.TextBoxExt textBoxPath;
         private System.Windows.Forms.Label labelHeader;
         private System.Windows.Forms.ToolTip toolTip;
-        private System.Windows.Forms.ComboBox comboBoxConfig;
+        private System.Windows.Forms.ComboBox comboBoxZipConfig;
         private System.Windows.Forms.RadioButton radioButtonPlotSelected;
         private System.Windows.Forms.RadioButton ascendingRadio;
         private Syncfusion.WinForms.Controls.SfButton buttonInfo;
@@ -1304,7 +1304,7 @@ namespace PridaNia.CommandForms.Batchplot
         private System.Windows.Forms.ComboBox comboBoxFileType;
         private System.Windows.Forms.GroupBox groupBoxSettings;
         private Syncfusion.Windows.Forms.Tools.TextBoxExt scanPathBox;
-        private Syncfusion.Windows.Forms.Tools.RadioButtonAdv radioButtonFit;
+        private Syncfusion.Windows.Forms.Tools.RadioButtonAdv radioButtonScanFolder;
         private Syncfusion.Windows.Forms.Tools.RadioButtonAdv radioButtonCenter;
         private Syncfusion.Windows.Forms.Tools.CheckBoxAdv checkBoxExtra;
         private Syncfusion.Windows.Forms.Tools.CheckBoxAdv checkBoxAlternate;
@@ -1314,7 +1314,7 @@ namespace PridaNia.CommandForms.Batchplot
         private System.Windows.Forms.GroupBox groupBoxOutput;
         private Syncfusion.Windows.Forms.Tools.CheckBoxAdv OpenHiddenCheckBox;
         private System.Windows.Forms.FlowLayoutPanel flowPanelLeft;
-        private Syncfusion.WinForms.Controls.SfButton buttonChangeConfig;
+        private Syncfusion.WinForms.Controls.SfButton collectButton;
         private System.Windows.Forms.ComboBox bomStructureComboBox;
         private System.Windows.Forms.Label labelOutputHint;
         private System.Windows.Forms.GroupBox groupBoxFormat;
@@ -1338,22 +1338,22 @@ namespace PridaNia.CommandForms.Batchplot
         private System.Windows.Forms.Label labelScaleUnit;
         private Syncfusion.Windows.Forms.Tools.CheckBoxAdv TestRunCheckBox;
         private System.Windows.Forms.GroupBox groupBoxFiles;
-        private Syncfusion.Windows.Forms.Tools.CheckBoxAdv checkBoxOptionB;
-        private Syncfusion.Windows.Forms.Tools.CheckBoxAdv checkBoxOptionA;
+        private Syncfusion.Windows.Forms.Tools.CheckBoxAdv checkBoxZip;
+        private Syncfusion.Windows.Forms.Tools.CheckBoxAdv checkBoxZipManual;
         private System.Windows.Forms.GroupBox FormatGroup;
         private Syncfusion.WinForms.Controls.SfButton buttonReset;
         private System.Windows.Forms.Label labelWidth;
         private System.Windows.Forms.Label labelHeight;
         private System.Windows.Forms.Label labelOrientation;
-        private System.Windows.Forms.ComboBox comboBoxOrientation;
+        private System.Windows.Forms.ComboBox comboBoxFormatA0;
         private System.Windows.Forms.Label labelPaperSize;
-        private System.Windows.Forms.ComboBox comboBoxPaperSize;
+        private System.Windows.Forms.ComboBox comboBoxFormatA1;
         private System.Windows.Forms.Label labelMargin;
-        private System.Windows.Forms.ComboBox comboBoxMargin;
+        private System.Windows.Forms.ComboBox comboBoxFormatA2;
         private System.Windows.Forms.Label labelScale;
-        private System.Windows.Forms.ComboBox comboBoxScale;
+        private System.Windows.Forms.ComboBox comboBoxFormatA3;
         private System.Windows.Forms.Label labelColor;
-        private System.Windows.Forms.ComboBox comboBoxColor;
+        private System.Windows.Forms.ComboBox comboBoxFormatA4;
         private System.Windows.Forms.Panel panelFooter;
         private System.Windows.Forms.FlowLayoutPanel flowPanelRight;
         private Syncfusion.WinForms.Controls.SfButton buttonAddFiles;

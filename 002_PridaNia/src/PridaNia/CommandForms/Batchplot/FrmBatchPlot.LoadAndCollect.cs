@@ -40,12 +40,12 @@ namespace PridaNia.CommandForms.Batchplot
 			base.Location = location;
 			fileTreeGrid.Nodes.Clear();
 			string emptySize = Translator.Translate("MelleVo.Commands.Batchplot.FrmBatchPlot.cs:line 608", 10436, "", "");
-			comboBoxOrientation.Items.Clear();
-			comboBoxPaperSize.Items.Clear();
-			comboBoxMargin.Items.Clear();
-			comboBoxScale.Items.Clear();
-			comboBoxColor.Items.Clear();
-			comboBoxOrientation.Items.AddRange(new object[]
+			comboBoxFormatA0.Items.Clear();
+			comboBoxFormatA1.Items.Clear();
+			comboBoxFormatA2.Items.Clear();
+			comboBoxFormatA3.Items.Clear();
+			comboBoxFormatA4.Items.Clear();
+			comboBoxFormatA0.Items.AddRange(new object[]
 			{
 				"ISO A0",
 				"ISO A1",
@@ -54,7 +54,7 @@ namespace PridaNia.CommandForms.Batchplot
 				"ISO A4",
 				emptySize
 			});
-			comboBoxPaperSize.Items.AddRange(new object[]
+			comboBoxFormatA1.Items.AddRange(new object[]
 			{
 				"ISO A0",
 				"ISO A1",
@@ -63,7 +63,7 @@ namespace PridaNia.CommandForms.Batchplot
 				"ISO A4",
 				emptySize
 			});
-			comboBoxMargin.Items.AddRange(new object[]
+			comboBoxFormatA2.Items.AddRange(new object[]
 			{
 				"ISO A0",
 				"ISO A1",
@@ -72,7 +72,7 @@ namespace PridaNia.CommandForms.Batchplot
 				"ISO A4",
 				emptySize
 			});
-			comboBoxScale.Items.AddRange(new object[]
+			comboBoxFormatA3.Items.AddRange(new object[]
 			{
 				"ISO A0",
 				"ISO A1",
@@ -81,7 +81,7 @@ namespace PridaNia.CommandForms.Batchplot
 				"ISO A4",
 				emptySize
 			});
-			comboBoxColor.Items.AddRange(new object[]
+			comboBoxFormatA4.Items.AddRange(new object[]
 			{
 				"ISO A0",
 				"ISO A1",
@@ -94,43 +94,43 @@ namespace PridaNia.CommandForms.Batchplot
 			// value that is no longer in the list leaves that box unselected.
 			if (Settings.Default.BatchPlot_A0.Length != 0)
 			{
-				comboBoxOrientation.SelectedItem = Settings.Default.BatchPlot_A0;
+				comboBoxFormatA0.SelectedItem = Settings.Default.BatchPlot_A0;
 			}
 			else
 			{
-				comboBoxOrientation.SelectedIndex = 4;
+				comboBoxFormatA0.SelectedIndex = 4;
 			}
 			if (Settings.Default.BatchPlot_A1.Length != 0)
 			{
-				comboBoxPaperSize.SelectedItem = Settings.Default.BatchPlot_A1;
+				comboBoxFormatA1.SelectedItem = Settings.Default.BatchPlot_A1;
 			}
 			else
 			{
-				comboBoxPaperSize.SelectedIndex = 3;
+				comboBoxFormatA1.SelectedIndex = 3;
 			}
 			if (Settings.Default.BatchPlot_A2.Length != 0)
 			{
-				comboBoxMargin.SelectedItem = Settings.Default.BatchPlot_A2;
+				comboBoxFormatA2.SelectedItem = Settings.Default.BatchPlot_A2;
 			}
 			else
 			{
-				comboBoxMargin.SelectedIndex = 2;
+				comboBoxFormatA2.SelectedIndex = 2;
 			}
 			if (Settings.Default.BatchPlot_A3.Length != 0)
 			{
-				comboBoxScale.SelectedItem = Settings.Default.BatchPlot_A3;
+				comboBoxFormatA3.SelectedItem = Settings.Default.BatchPlot_A3;
 			}
 			else
 			{
-				comboBoxScale.SelectedIndex = 1;
+				comboBoxFormatA3.SelectedIndex = 1;
 			}
 			if (Settings.Default.BatchPlot_A4.Length != 0)
 			{
-				comboBoxColor.SelectedItem = Settings.Default.BatchPlot_A4;
+				comboBoxFormatA4.SelectedItem = Settings.Default.BatchPlot_A4;
 			}
 			else
 			{
-				comboBoxColor.SelectedIndex = 0;
+				comboBoxFormatA4.SelectedIndex = 0;
 			}
 			string s;
 			Configuration.ReadLine("TextDruckmanSettings", "KumulierterDruck", out s);
@@ -287,7 +287,7 @@ namespace PridaNia.CommandForms.Batchplot
 			}
 		}
 
-		private void RunBatchPlot(object sender, EventArgs e)
+		private void CollectDrawings(object sender, EventArgs e)
 		{
 			try
 			{
@@ -306,7 +306,7 @@ namespace PridaNia.CommandForms.Batchplot
 					}
 				}
 				Dictionary<string, List<string>> liste_DruckmappenSammelname = null;
-				if (this.radioButtonFit.Checked)
+				if (this.radioButtonScanFolder.Checked)
 				{
 					if (Directory.Exists(this.scanPathBox.Text))
 					{

@@ -83,7 +83,7 @@ public partial class FrmBatchPlot : Form {
       labelOutputHint.Text = Translator.Translate("Text10403", 10403);
       bomSortCheckBox.Text = Translator.Translate("4_choose_layer", 10404);
       labelFileType.Text = Translator.Translate("4_from_folder", 10405);
-      buttonChangeConfig.Text = Translator.Translate("4_reset_layTrans", 10406);
+      collectButton.Text = Translator.Translate("4_reset_layTrans", 10406);
       TestRunCheckBox.Text = Translator.Translate("4_choose_layout", 10407);
       bomStructureComboBox.Items.AddRange([
          Translator.Translate("4_collect_filelist", 10408),
@@ -112,13 +112,13 @@ public partial class FrmBatchPlot : Form {
          Translator.Translate("Blätter mit gewählter Blattgröße", 10425),
          Translator.Translate("Alle Zeichnungsblätter", 10426)
       };
-      checkBoxOptionB.Text = Translator.Translate("5_openExcel", 10429);
-      checkBoxOptionA.Text = Translator.Translate("5_openPDF", 10430);
+      checkBoxZip.Text = Translator.Translate("5_openExcel", 10429);
+      checkBoxZipManual.Text = Translator.Translate("5_openPDF", 10430);
       labelDragHandle.Text = Translator.Translate("6G_BatchPlot", 10434);
       labelHeader.Text = Translator.Translate("2_Filelist", 10435);
       toolTip.SetToolTip(buttonHelp, Translator.Translate("6G_Maas", 100401));
       toolTip.SetToolTip(textBoxPath, Translator.Translate("6G_aus_reiter", 100402));
-      toolTip.SetToolTip(comboBoxConfig, Translator.Translate("6G_letzte_iTools", 100403));
+      toolTip.SetToolTip(comboBoxZipConfig, Translator.Translate("6G_letzte_iTools", 100403));
       toolTip.SetToolTip(radioButtonPlotSelected, Translator.Translate("6G_Newconfig", 100404));
       toolTip.SetToolTip(ascendingRadio, Translator.Translate("6G_Newconfig", 100404));
       toolTip.SetToolTip(buttonInfo, Translator.Translate("6G_Removeconfig", 100405));
@@ -164,17 +164,17 @@ public partial class FrmBatchPlot : Form {
       DataTable dataTable = ConfigurationConverters.Xml2DataTable("XmlConfig", text);
       // The "Last folder" entry is always at index 0 and selected by default, so the combo box has
       // a selection even when no saved setups exist.
-      comboBoxConfig.Items.Add("Last folder");
-      comboBoxConfig.SelectedIndex = 0;
+      comboBoxZipConfig.Items.Add("Last folder");
+      comboBoxZipConfig.SelectedIndex = 0;
       // Xml2DataTable may give null or no rows. In either case only the default entry remains.
       if (dataTable != null && dataTable.Rows.Count > 0) {
          foreach (DataRow dataRow in dataTable.Rows) {
-            comboBoxConfig.Items.Add(dataRow["Title"]);
+            comboBoxZipConfig.Items.Add(dataRow["Title"]);
          }
          // The last used setup is restored only if a setup with that title still exists. Otherwise
          // index 0 stays selected.
-         if (comboBoxConfig.Items.Contains(Properties.Settings.Default.LetzteZipKonfig)) {
-            comboBoxConfig.SelectedItem = Properties.Settings.Default.LetzteZipKonfig;
+         if (comboBoxZipConfig.Items.Contains(Properties.Settings.Default.LetzteZipKonfig)) {
+            comboBoxZipConfig.SelectedItem = Properties.Settings.Default.LetzteZipKonfig;
          }
       }
       fileNameBox.Click += PathHighlightHandler.HandleClick;
