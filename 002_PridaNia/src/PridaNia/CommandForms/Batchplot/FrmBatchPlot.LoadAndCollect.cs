@@ -194,7 +194,7 @@ namespace PridaNia.CommandForms.Batchplot
 			treeGridColumn.SortMode = DataGridViewColumnSortMode.NotSortable;
 			treeGridColumn.Width = 200;
 			treeGridColumn.ReadOnly = true;
-			((DataGridView)this.fileTreeGrid).Columns.Add(treeGridColumn);
+			this.fileTreeGrid.Columns.Add(treeGridColumn);
 			treeGridColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
 			DataGridViewCheckBoxColumn dataGridViewCheckBoxColumn = new DataGridViewCheckBoxColumn();
 			dataGridViewCheckBoxColumn.Width = 50;
@@ -202,26 +202,26 @@ namespace PridaNia.CommandForms.Batchplot
 			dataGridViewCheckBoxColumn.Name = "Exclude";
 			dataGridViewCheckBoxColumn.ReadOnly = false;
 			dataGridViewCheckBoxColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-			((DataGridView)this.fileTreeGrid).Columns.Add(dataGridViewCheckBoxColumn);
+			this.fileTreeGrid.Columns.Add(dataGridViewCheckBoxColumn);
 			DataGridViewTextBoxColumn dataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
 			dataGridViewTextBoxColumn.Width = 100;
 			dataGridViewTextBoxColumn.HeaderText = Translator.Translate("MelleVo.Commands.Batchplot.FrmBatchPlot.cs:line 694", 10439, "", "");
 			dataGridViewTextBoxColumn.Name = "DesktopName";
 			dataGridViewTextBoxColumn.ReadOnly = true;
 			dataGridViewTextBoxColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.AllCells;
-			((DataGridView)this.fileTreeGrid).Columns.Add(dataGridViewTextBoxColumn);
+			this.fileTreeGrid.Columns.Add(dataGridViewTextBoxColumn);
 			DataGridViewTextBoxColumn dataGridViewTextBoxColumn2 = new DataGridViewTextBoxColumn();
 			dataGridViewTextBoxColumn2.Width = 100;
 			dataGridViewTextBoxColumn2.HeaderText = "Itemnumber";
 			dataGridViewTextBoxColumn2.Name = "Itemnumber";
 			dataGridViewTextBoxColumn2.Visible = false;
-			((DataGridView)this.fileTreeGrid).Columns.Add(dataGridViewTextBoxColumn2);
+			this.fileTreeGrid.Columns.Add(dataGridViewTextBoxColumn2);
 			DataGridViewComboBoxColumn dataGridViewComboBoxColumn = new DataGridViewComboBoxColumn();
 			dataGridViewComboBoxColumn.Items.AddRange(DefaultPlotValues);
 			dataGridViewComboBoxColumn.Name = "Size";
 			dataGridViewComboBoxColumn.HeaderText = Translator.Translate("Size", 10440, "", "");
 			dataGridViewComboBoxColumn.Width = 90;
-			((DataGridView)this.fileTreeGrid).Columns.Add(dataGridViewComboBoxColumn);
+			this.fileTreeGrid.Columns.Add(dataGridViewComboBoxColumn);
 			// A table that is already filled is shown as it is, and the BOM and filter setup below
 			// is skipped.
 			if (this.FileTable.Rows.Count > 0)
@@ -322,7 +322,7 @@ namespace PridaNia.CommandForms.Batchplot
 				// A name that ends in "_u" or "_l" in any case has four characters removed, not
 				// two, so the two characters before the suffix are dropped as well. A text shorter
 				// than four characters would throw, and the catch below would report the error.
-				if (this.fileNameBox.Text.ToUpper().EndsWith("_u".ToUpper()) || this.fileNameBox.Text.ToUpper().EndsWith("_l".ToUpper()))
+				if (this.fileNameBox.Text.ToUpper().EndsWith("_U") || this.fileNameBox.Text.ToUpper().EndsWith("_L"))
 				{
 					this.fileNameBox.Text = this.fileNameBox.Text.Substring(0, this.fileNameBox.Text.Length - 4);
 				}
@@ -416,7 +416,7 @@ namespace PridaNia.CommandForms.Batchplot
 					}
 					if (num2 == 0)
 					{
-						((DataGridView)this.fileTreeGrid).Columns["DesktopName"].HeaderText = this.comboBoxFileType.SelectedItem.ToString();
+						this.fileTreeGrid.Columns["DesktopName"].HeaderText = this.comboBoxFileType.SelectedItem.ToString();
 						if (this.comboBoxFileType.SelectedItem.ToString() == Translator.Translate("MelleVo.Commands.Batchplot.FrmBatchPlot.cs:line 1070", 10441, "", ""))
 						{
 							if (this.bomStructureComboBox.SelectedItem.ToString() == Translator.Translate("MelleVo.Commands.Batchplot.FrmBatchPlot.cs:line 1002", 10408, "", ""))
