@@ -391,7 +391,7 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
         /// Cancelling keeps the form open, so the help button on the caption bar shows help instead
         /// of closing the dialog.
         /// </summary>
-        private void ShowClosingHelp(object sender, CancelEventArgs e)
+        private void OnHelpButtonClicked(object sender, CancelEventArgs e)
         {
             ITHelpManager.OpenHelp("453=ITab Bohrungsfavoriten");
             e.Cancel = true;
@@ -410,13 +410,13 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
 
         private void TogglePanelVisibility(object sender, EventArgs e)
         {
-            if (!buttonPanel.Visible)
+            if (!filterPanel.Visible)
             {
-                buttonPanel.Visible = true;
+                filterPanel.Visible = true;
             }
             else
             {
-                buttonPanel.Visible = false;
+                filterPanel.Visible = false;
             }
         }
 
@@ -426,7 +426,7 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
         /// </summary>
         private void OnFilterCheckedChanged(object sender, EventArgs e)
         {
-            if (checkBoxOption.Checked)
+            if (checkBoxFilter.Checked)
             {
                 ApplyTagFilter();
                 btnAdd.Enabled = false;
@@ -442,7 +442,7 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
                 btnCancel.Enabled = true;
                 assignAllButton.Enabled = true;
                 btnApply.Enabled = true;
-                checkBoxOption.Image = PridaNia.Properties.Resources.Trichter16;
+                checkBoxFilter.Image = PridaNia.Properties.Resources.Trichter16;
                 favoritesGrid.Tag = "";
                 if (favoriteTable != null)
                 {
@@ -451,56 +451,56 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
             }
         }
 
-        private void OnFirstOptionClicked(object sender, EventArgs e)
+        private void OnFilterAllClicked(object sender, EventArgs e)
         {
             favoritesGrid.Tag = IT2023Translate.Translator.Translate("477=Alle Bohrungen markieren", 10990);
-            buttonPanel.Visible = false;
-            MarkSelectedButton(btnImport);
+            filterPanel.Visible = false;
+            MarkSelectedButton(btnFilterAll);
             // Checking the box triggers the filter through the checked-changed handler, so the
             // filter is applied directly only when the box is already checked; this avoids
             // filtering twice.
-            if (!checkBoxOption.Checked)
+            if (!checkBoxFilter.Checked)
             {
-                checkBoxOption.Checked = true;
+                checkBoxFilter.Checked = true;
                 return;
             }
             ApplyTagFilter();
         }
 
-        private void OnSecondOptionClicked(object sender, EventArgs e)
+        private void OnFilterCountersinksClicked(object sender, EventArgs e)
         {
             favoritesGrid.Tag = IT2023Translate.Translator.Translate("634=Alle Senkungen markieren", 10991);
-            buttonPanel.Visible = false;
-            MarkSelectedButton(btnExport);
-            if (!checkBoxOption.Checked)
+            filterPanel.Visible = false;
+            MarkSelectedButton(btnFilterCountersinks);
+            if (!checkBoxFilter.Checked)
             {
-                checkBoxOption.Checked = true;
+                checkBoxFilter.Checked = true;
                 return;
             }
             ApplyTagFilter();
         }
 
-        private void OnThirdOptionClicked(object sender, EventArgs e)
+        private void OnFilterCounterboresClicked(object sender, EventArgs e)
         {
             favoritesGrid.Tag = IT2023Translate.Translator.Translate("632=Alle Senkbohrungen markieren", 10992);
-            buttonPanel.Visible = false;
-            MarkSelectedButton(btnPrint);
-            if (!checkBoxOption.Checked)
+            filterPanel.Visible = false;
+            MarkSelectedButton(btnFilterCounterbores);
+            if (!checkBoxFilter.Checked)
             {
-                checkBoxOption.Checked = true;
+                checkBoxFilter.Checked = true;
                 return;
             }
             ApplyTagFilter();
         }
 
-        private void OnFourthOptionClicked(object sender, EventArgs e)
+        private void OnFilterPlainClicked(object sender, EventArgs e)
         {
             favoritesGrid.Tag = IT2023Translate.Translator.Translate("635=Alle normalen Bohrungen markieren", 10993);
-            buttonPanel.Visible = false;
-            MarkSelectedButton(btnZoom);
-            if (!checkBoxOption.Checked)
+            filterPanel.Visible = false;
+            MarkSelectedButton(btnFilterPlain);
+            if (!checkBoxFilter.Checked)
             {
-                checkBoxOption.Checked = true;
+                checkBoxFilter.Checked = true;
                 return;
             }
             ApplyTagFilter();

@@ -231,9 +231,9 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
         private void AddSelectedHole(object sender, EventArgs e)
         {
             ResetSelectionState();
-            // A non-empty grid tag clears the option checkbox before a row is added. The cast
+            // A non-empty grid tag clears the filter checkbox before a row is added. The cast
             // throws if the tag is null.
-            if (((string)favoritesGrid.Tag).Length > 0) checkBoxOption.Checked = false;
+            if (((string)favoritesGrid.Tag).Length > 0) checkBoxFilter.Checked = false;
             HoleFeature k;
             SelectSet ss = inventorApp.ActiveDocument.SelectSet;
             if (ss.Count > 1)

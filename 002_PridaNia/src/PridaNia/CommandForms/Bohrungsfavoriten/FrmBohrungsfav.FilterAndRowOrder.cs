@@ -11,11 +11,11 @@ public partial class FrmBohrungsfav : Form
 {
     /// <summary>
     /// Only one button in the panel is highlighted at a time: every button is reset to the window
-    /// colour before the chosen one is marked, and the option checkbox takes over its image.
+    /// colour before the chosen one is marked, and the filter checkbox takes over its image.
     /// </summary>
     private void MarkSelectedButton(Button button)
     {
-        foreach (Control control in buttonPanel.Controls)
+        foreach (Control control in filterPanel.Controls)
         {
             if (control is Button)
             {
@@ -24,7 +24,7 @@ public partial class FrmBohrungsfav : Form
         }
 
         button.BackColor = SystemColors.GradientActiveCaption;
-        checkBoxOption.Image = button.Image;
+        checkBoxFilter.Image = button.Image;
     }
 
     private void ApplyTagFilter()

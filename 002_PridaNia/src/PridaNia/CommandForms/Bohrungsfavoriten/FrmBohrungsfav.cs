@@ -155,17 +155,17 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
 
         private SfButton btnRefresh;
 
-        private SfButton btnImport;
+        private SfButton btnFilterAll;
 
-        private Panel buttonPanel;
+        private Panel filterPanel;
 
-        private SfButton btnZoom;
+        private SfButton btnFilterPlain;
 
-        private SfButton btnPrint;
+        private SfButton btnFilterCounterbores;
 
-        private SfButton btnExport;
+        private SfButton btnFilterCountersinks;
 
-        private CheckBox checkBoxOption;
+        private CheckBox checkBoxFilter;
 
         private SfButton btnHelp;
 
