@@ -222,7 +222,7 @@ public class FrmBemFav : Form
 	protected override void WndProc(ref Message m)
 	{
 		base.WndProc(ref m);
-		if (m.Msg != 132)
+		if (m.Msg != WM_NCHITTEST)
 		{
 			return;
 		}
@@ -235,39 +235,39 @@ public class FrmBemFav : Form
 		{
 			if (point.Y <= 5)
 			{
-				m.Result = new IntPtr(13);
+				m.Result = new IntPtr(HTTOPLEFT);
 			}
 			else if (point.Y >= ClientSize.Height - 5)
 			{
-				m.Result = new IntPtr(16);
+				m.Result = new IntPtr(HTBOTTOMLEFT);
 			}
 			else
 			{
-				m.Result = new IntPtr(10);
+				m.Result = new IntPtr(HTLEFT);
 			}
 		}
 		else if (point.X >= ClientSize.Width - 5)
 		{
 			if (point.Y <= 5)
 			{
-				m.Result = new IntPtr(14);
+				m.Result = new IntPtr(HTTOPRIGHT);
 			}
 			else if (point.Y >= ClientSize.Height - 5)
 			{
-				m.Result = new IntPtr(17);
+				m.Result = new IntPtr(HTBOTTOMRIGHT);
 			}
 			else
 			{
-				m.Result = new IntPtr(11);
+				m.Result = new IntPtr(HTRIGHT);
 			}
 		}
 		else if (point.Y <= 5 && layoutMain.GetRowHeights()[1] > 0)
 		{
-			m.Result = new IntPtr(12);
+			m.Result = new IntPtr(HTTOP);
 		}
 		else if (point.Y >= ClientSize.Height - 5 && layoutMain.GetRowHeights()[1] > 0)
 		{
-			m.Result = new IntPtr(15);
+			m.Result = new IntPtr(HTBOTTOM);
 		}
 	}
 
@@ -394,7 +394,7 @@ public class FrmBemFav : Form
 			}
 		}
 
-		base.Opacity = 0.7;
+		base.Opacity = OpacityInactive;
 		chkTransferEmpty.Checked = true;
 		try
 		{
@@ -1598,12 +1598,12 @@ public class FrmBemFav : Form
 		btnDelete.Enabled = false;
 		btnUp.Enabled = false;
 		btnDown.Enabled = false;
-		base.Opacity = 0.7;
+		base.Opacity = OpacityInactive;
 	}
 
 	private void Form_Activated(object sender, EventArgs e)
 	{
-		base.Opacity = 0.96;
+		base.Opacity = OpacityActive;
 	}
 
 	/// <summary>
