@@ -13,7 +13,7 @@ namespace FendaDor
 {
     public partial class FrmBohrungsFavFarbenVerwalten : Syncfusion.WinForms.Controls.SfForm
     {
-        private const string cz = @"\Bohrungsfav2025_Farbzuweisungen.xml";
+        private const string ColorAssignmentsFile = @"\Bohrungsfav2025_Farbzuweisungen.xml";
         #region --- Member ---
         public DataTable dtFarbzuweisungen;
         public bool ProtokollZeigen;
@@ -230,7 +230,7 @@ namespace FendaDor
             dt.Columns.Add("display", typeof(string));
             dt.Columns.Add("color", typeof(byte[]));
 
-            if (File.Exists(path = Configuration.ConfigurationPathLocalized + @"\Bohrungsfav2025_Farbzuweisungen.xml"))
+            if (File.Exists(path = Configuration.ConfigurationPathLocalized + ColorAssignmentsFile))
             {
                 // IgnoreSchema is used when writing, so this relies on the columns defined above
                 // to type the values, including the byte[] colour.
@@ -291,7 +291,7 @@ namespace FendaDor
 
         public static void FarbzuweisungenExportieren(DataTable dtFarbzuweisungen)
         {
-            string path = Configuration.ConfigurationPathLocalized + @"\Bohrungsfav2025_Farbzuweisungen.xml";
+            string path = Configuration.ConfigurationPathLocalized + ColorAssignmentsFile;
             // Writing replaces the whole file. Without the schema the column types come only from
             // FarbzuweisungenImportieren when it is read again.
             dtFarbzuweisungen.WriteXml(path, System.Data.XmlWriteMode.IgnoreSchema);
