@@ -8,13 +8,13 @@ namespace CommonTools
     {
         /// <summary>
         /// Tag of a tree row that stands for a standard (purchased) part; the replacing step
-        /// skips rows tagged with it (StringTable.hvk(68806), FrmKomponentenErsetzenMehrere.6).
+        /// skips rows tagged with it (StringTable.hvk(68806), FrmKomponentenErsetzenMehrere.ApplyRules.cs).
         /// </summary>
         public static readonly string Unterbaugruppe = StringTable.hvk(68806);
 
         /// <summary>
         /// Document sub type of sheet metal parts, the one the same dialog compares with for the
-        /// sheet metal icon (FrmKomponentenErsetzenMehrere.4).
+        /// sheet metal icon (FrmKomponentenErsetzenMehrere.DrawingsAndHandlers.cs).
         /// </summary>
         public static readonly string BlechteileKomponenteGuid = StringTable.Get(114605);
 
