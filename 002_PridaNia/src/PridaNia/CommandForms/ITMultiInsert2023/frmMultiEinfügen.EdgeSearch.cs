@@ -46,7 +46,7 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
             if (collectionByValue == null) collectionByValue = new Dictionary<double, Inventor.ObjectCollection>();
             else collectionByValue.Clear();
             highlightSet.Color = inventorApp.TransientObjects.CreateColor(0, 128, 0, 0.2);
-            Placeholder = MethodBase.GetCurrentMethod().Name;
+            activePickLoop = MethodBase.GetCurrentMethod().Name;
             customSelect = new CommonTools.cSelect();
             List<Inventor.FaceProxy> faceProxys = new List<Inventor.FaceProxy>();
             extraButtonA.Enabled = false;
@@ -58,9 +58,9 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
             {
                 SetFocus(inventorApp.ActiveView.HWND);
                 ObjectsEnumerator objects = customSelect.DoSelection(cSelect.SelectionContextEnum.FaceProxy, inventorApp, true, IT2023Translate.Translator.Translate(Constants.STR_KeyOfInverseTrans, 12635, "", ""), activeOccurrence);
-                // Placeholder holds this method's name while the loop runs. If another selection
+                // activePickLoop holds this method's name while the loop runs. If another selection
                 // command overwrites it, this loop ends instead of competing for picks.
-                if (Placeholder != MethodBase.GetCurrentMethod().Name) break;
+                if (activePickLoop != MethodBase.GetCurrentMethod().Name) break;
                 // An empty selection, such as the user cancelling or finishing, ends the picking
                 // loop.
                 if (objects.Count == 0) break;

@@ -4,7 +4,7 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
 {
     public partial class frmMultiEinfügen : Form
     {
-        static string Placeholder = string.Empty;
+        static string activePickLoop = string.Empty;
 
         /// <summary>Default: joint at a round hole edge; Slot: joint along a slot.</summary>
         private enum InsertMode

@@ -123,7 +123,7 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
             checkOne.Enabled = false;
             nameTextBox.Text = Translator.Translate("Definition ACIS/Körperkante/2. Kante", 12631, "", "");
 
-            Placeholder = MethodBase.GetCurrentMethod().Name;
+            activePickLoop = MethodBase.GetCurrentMethod().Name;
 
             // The loop repeats until Pick returns null, which happens when the user cancels, and
             // each pick replaces the previous set of edges.
@@ -138,10 +138,10 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
                 SetFocus(inventorApp.ActiveView.HWND);
                 selectElement = inventorApp.CommandManager.Pick(SelectionFilterEnum.kAllCircularEntities, Translator.Translate("Wählen Sie ACIS/KantenBiegung/2.Kante aus", 12631, "", ""));
 
-                // Another pick handler overwrites Placeholder with its own method name when it
+                // Another pick handler overwrites activePickLoop with its own method name when it
                 // starts, so a mismatch here means this loop was superseded and must end without
                 // processing the pick it returned.
-                if (Placeholder != MethodBase.GetCurrentMethod().Name)
+                if (activePickLoop != MethodBase.GetCurrentMethod().Name)
                 {
                     break;
                 }
@@ -371,7 +371,7 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
             ((ButtonBase)edgePickRadio).Image = Resources.Pfeilrot;
             nameTextBox.Text = Translator.Translate("Definition innerer Kontur unter Zylinder", 12633, "", "");
 
-            Placeholder = MethodBase.GetCurrentMethod().Name;
+            activePickLoop = MethodBase.GetCurrentMethod().Name;
 
             // Picked edges are shown in red, and the green set uses a very low opacity of 0.1.
             highlightSet.Color = inventorApp.TransientObjects.CreateColor(200, 0, 0, 1.0);
@@ -387,10 +387,10 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
                     SetFocus(inventorApp.ActiveView.HWND);
                     selectElement = inventorApp.CommandManager.Pick(SelectionFilterEnum.kPartEdgeFilter, Translator.Translate("Selektieren Sie die innere Kontur", 12634, "", ""));
 
-                    // Placeholder belongs to whichever pick handler started last; once another
+                    // activePickLoop belongs to whichever pick handler started last; once another
                     // handler has replaced it, this loop stops and leaves the new selection to
                     // that handler.
-                    if (Placeholder != MethodBase.GetCurrentMethod().Name)
+                    if (activePickLoop != MethodBase.GetCurrentMethod().Name)
                     {
                         break;
                     }
