@@ -10,7 +10,7 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
         /// Inserts a copy of the selected component at every edge in edgeProxies and holds it
         /// there by an insert constraint between the copy's reference edge and the target edge.
         /// </summary>
-        private void ITMultiInsert_UserDef(bool axesOpposed, double offsetCM)
+        private void InsertAllWithInsertConstraints(bool axesOpposed, double offsetCM)
         {
             foreach (EdgeProxy zielKante in edgeProxies.ToList())
             {
@@ -43,7 +43,7 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
         /// Inserts a copy of the selected component at every edge in edgeProxies, each held by a
         /// rotational joint (AddJointToEdge).
         /// </summary>
-        private void ITMultiInsert_AxillarDef(bool flipOriginDirection, double offsetCM)
+        private void InsertAllWithJoints(bool flipOriginDirection, double offsetCM)
         {
             foreach (EdgeProxy zielKante in edgeProxies.ToList())
             {
@@ -52,10 +52,10 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
             }
         }
 
-        /// <summary>Hole pattern with insert constraints: the same placement as ITMultiInsert_UserDef.</summary>
-        private void UpdateCPs(bool axesOpposed, double offsetCM) => ITMultiInsert_UserDef(axesOpposed, offsetCM);
+        /// <summary>Hole pattern with insert constraints: the same placement as InsertAllWithInsertConstraints.</summary>
+        private void UpdateCPs(bool axesOpposed, double offsetCM) => InsertAllWithInsertConstraints(axesOpposed, offsetCM);
 
-        /// <summary>Hole pattern with joints: the same placement as ITMultiInsert_AxillarDef.</summary>
-        private void InsertCPs(bool flipOriginDirection, double offsetCM) => ITMultiInsert_AxillarDef(flipOriginDirection, offsetCM);
+        /// <summary>Hole pattern with joints: the same placement as InsertAllWithJoints.</summary>
+        private void InsertCPs(bool flipOriginDirection, double offsetCM) => InsertAllWithJoints(flipOriginDirection, offsetCM);
     }
 }

@@ -208,13 +208,13 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
                             // The field holds millimetres and the API expects centimetres, so the
                             // value is divided by 10, for example 25 becomes 2.5. The flip box is
                             // inverted to get the direction flag.
-                            ITMultiInsert_UserDef(
+                            InsertAllWithInsertConstraints(
                                 !flipCheckBox.Checked,
                                 (double)countInput.Value / 10.0);
                         }
                         else
                         {
-                            ITMultiInsert_AxillarDef(
+                            InsertAllWithJoints(
                                 !flipCheckBox.Checked,
                                 (double)countInput.Value / 10.0);
                         }
