@@ -226,23 +226,20 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
         }
         void OnOpposedOffsetChanged(object sender, EventArgs e)
         {
-            double radius;
             DisableActionButtons();
             // The offset input is in millimetres and is divided by 10 to get centimetres for the
             // API. For example, 5 becomes 0.5 cm.
-            ApplyOffset(true, radius = (double)(((double)offsetInput.Value) / 10));
+            ApplyOffset(true, (double)offsetInput.Value / 10);
         }
         void OnSameSideOffsetChanged(object sender, EventArgs e)
         {
-            double radius;
             DisableActionButtons();
-            ApplyOffset(false, radius = (double)(((double)offsetInput.Value) / 10));
+            ApplyOffset(false, (double)offsetInput.Value / 10);
         }
         void OnFlipCheckedChanged(object sender, EventArgs e)
         {
-            double radius;
             DisableActionButtons();
-            ApplyOffset(checkTwo.Checked, radius = (double)(((double)offsetInput.Value) / 10));
+            ApplyOffset(checkTwo.Checked, (double)offsetInput.Value / 10);
             checkTwo.Enabled = true;
         }
         void ApplyOffset(bool axesOpposed, double offsetCM)
