@@ -300,7 +300,7 @@ public class ReplaceTests : IDisposable
         var frm = new PridaNia.CommandForms.KomponenteErsetzenMehrfach.FrmKomponentenErsetzenMehrere(app);
         frm.Show();
 
-        Call(frm, "OnReplaceClick", frm, EventArgs.Empty);
+        Call(frm, "ApplyRuleSet", frm, EventArgs.Empty);
         using (CloseModals()) Call(frm, "ReplaceButtonClick", frm, EventArgs.Empty);
 
         string copy = Path.Combine(dir, "neu", "Welle-neu.ipt");

@@ -18,7 +18,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
         /// <summary>
         /// Wendet das zuletzt verwendete Regelwerk auf die Komponentenliste an und trägt die ermittelten neuen Dateinamen und Zielverzeichnisse ein.
         /// </summary>
-        private void OnReplaceClick(object sender, System.EventArgs e)
+        private void ApplyRuleSet(object sender, System.EventArgs e)
         {
             string pfadAlt;
             string pfadNeu;

@@ -152,7 +152,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
             addButton.Text = IT2023Translate.Translator.Translate("Regeleditor");
             addButton.Click += ShowRuleEditor;
             RulesButton.Text = IT2023Translate.Translator.Translate("Regeln anwenden");
-            RulesButton.Click += OnReplaceClick;
+            RulesButton.Click += ApplyRuleSet;
             applyButton.Text = IT2023Translate.Translator.Translate("Ersetzen");
             applyButton.Click += ReplaceButtonClick;
             secondButton.Text = IT2023Translate.Translator.Translate("Abbrechen");
