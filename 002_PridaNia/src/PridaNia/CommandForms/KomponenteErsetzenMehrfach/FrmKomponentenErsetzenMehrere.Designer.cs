@@ -9,7 +9,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
         /// <summary>
         /// Borderless window: a blue header to drag (HintLabel as title, ApplyButton minimizes,
         /// ConfirmButton closes), the options, the component tree, the rule file line and the
-        /// buttons rule editor (addButton), apply rules (RulesButton), replace (applyButton),
+        /// buttons rule editor (ruleEditorButton), apply rules (RulesButton), replace (applyButton),
         /// cancel (secondButton) and help.
         /// </summary>
         private void InitializeComponent()
@@ -50,7 +50,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
             secondButton = new Button();
             applyButton = new Button();
             RulesButton = new Button();
-            addButton = new Button();
+            ruleEditorButton = new Button();
             helpButton = new Button();
             ContextMenu = new ContextMenuStrip(components);
             InsertMenuItem = new ToolStripMenuItem();
@@ -144,13 +144,13 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
             filterFlowPanel.BackColor = SystemColors.Control;
             filterFlowPanel.Controls.AddRange(new Control[] { RuleFileLabel, matchLabel, filterTextBox });
             // buttons
-            foreach (Button b in new[] { helpButton, secondButton, applyButton, RulesButton, addButton })
+            foreach (Button b in new[] { helpButton, secondButton, applyButton, RulesButton, ruleEditorButton })
             {
                 b.AutoSize = true;
                 b.MinimumSize = new Size(96, 28);
             }
-            addButton.Text = IT2023Translate.Translator.Translate("Regeleditor");
-            addButton.Click += ShowRuleEditor;
+            ruleEditorButton.Text = IT2023Translate.Translator.Translate("Regeleditor");
+            ruleEditorButton.Click += ShowRuleEditor;
             RulesButton.Text = IT2023Translate.Translator.Translate("Regeln anwenden");
             RulesButton.Click += ApplyRuleSet;
             applyButton.Text = IT2023Translate.Translator.Translate("Ersetzen");
@@ -164,7 +164,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
             buttonFlowPanel.AutoSize = true;
             buttonFlowPanel.FlowDirection = FlowDirection.RightToLeft;
             buttonFlowPanel.BackColor = SystemColors.Control;
-            buttonFlowPanel.Controls.AddRange(new Control[] { helpButton, secondButton, applyButton, RulesButton, addButton });
+            buttonFlowPanel.Controls.AddRange(new Control[] { helpButton, secondButton, applyButton, RulesButton, ruleEditorButton });
             statusMessageLabel.AutoSize = true;
             RuleLinkLabel.AutoSize = true;
             RuleLinkLabel.Text = "?";

@@ -64,7 +64,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
         Label RuleFileLabel;
         Button applyButton;
         Button secondButton;
-        Button addButton;
+        Button ruleEditorButton;
         Button RulesButton;
         CheckBox OverwriteUnaskedCheck;
         CheckBox MarkReplacedCheck;
