@@ -55,8 +55,8 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
             ContextMenu = new ContextMenuStrip(components);
             InsertMenuItem = new ToolStripMenuItem();
             PasteMenuItem = new ToolStripMenuItem();
-            LockMenuItem = new ToolStripMenuItem();
-            UnlockMenuItem = new ToolStripMenuItem();
+            UnlockRowMenuItem = new ToolStripMenuItem();
+            LockRowMenuItem = new ToolStripMenuItem();
             toolTip = new ToolTip(components);
             mainTableLayout.SuspendLayout();
             DragPanel.SuspendLayout();
@@ -173,16 +173,16 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
             footerFlowPanel.BackColor = SystemColors.Control;
             footerFlowPanel.Controls.AddRange(new Control[] { statusMessageLabel, RuleLinkLabel });
             // context menu of the grid
-            ContextMenu.Items.AddRange(new ToolStripItem[] { InsertMenuItem, PasteMenuItem, LockMenuItem, UnlockMenuItem });
+            ContextMenu.Items.AddRange(new ToolStripItem[] { InsertMenuItem, PasteMenuItem, UnlockRowMenuItem, LockRowMenuItem });
             ContextMenu.Opening += OnContextMenuOpening;
             InsertMenuItem.Text = IT2023Translate.Translator.Translate("Kopieren");
             InsertMenuItem.Click += CopyNameColumn;
             PasteMenuItem.Text = IT2023Translate.Translator.Translate("Einfügen");
             PasteMenuItem.Click += PasteNameColumn;
-            LockMenuItem.Text = IT2023Translate.Translator.Translate("Freigeben");
-            LockMenuItem.Click += RefreshCurrentRow;
-            UnlockMenuItem.Text = IT2023Translate.Translator.Translate("Sperren");
-            UnlockMenuItem.Click += ReportSelectedRow;
+            UnlockRowMenuItem.Text = IT2023Translate.Translator.Translate("Freigeben");
+            UnlockRowMenuItem.Click += RefreshCurrentRow;
+            LockRowMenuItem.Text = IT2023Translate.Translator.Translate("Sperren");
+            LockRowMenuItem.Click += LockSelectedRow;
             // layout
             mainTableLayout.Dock = DockStyle.Fill;
             mainTableLayout.ColumnCount = 1;

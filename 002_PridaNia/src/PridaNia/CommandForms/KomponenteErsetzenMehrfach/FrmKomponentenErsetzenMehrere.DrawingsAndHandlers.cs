@@ -357,8 +357,8 @@ public partial class FrmKomponentenErsetzenMehrere : Form
             // All items are hidden first and enabled below only when they apply.
             PasteMenuItem.Available = false;
             InsertMenuItem.Available = false;
-            UnlockMenuItem.Available = false;
-            LockMenuItem.Available = false;
+            LockRowMenuItem.Available = false;
+            UnlockRowMenuItem.Available = false;
             if (e.RowIndex <= -1){
                 return;
             }
@@ -368,8 +368,8 @@ public partial class FrmKomponentenErsetzenMehrere : Form
             // document; the state is read from whether cell 2 uses the disabled style.
             if ((e.ColumnIndex == 0 || e.ColumnIndex == 1) && ((string)RulesButton.Tag == "Zeichnungnen&Bauteile")){
                 if (componentTree.GetNodeForRow(currentRow).Tag is Document){
-                    LockMenuItem.Available = currentRow.Cells[2].Style == DisabledCellStyle;
-                    UnlockMenuItem.Available = !(currentRow.Cells[2].Style == DisabledCellStyle);
+                    UnlockRowMenuItem.Available = currentRow.Cells[2].Style == DisabledCellStyle;
+                    LockRowMenuItem.Available = !(currentRow.Cells[2].Style == DisabledCellStyle);
                 }
             }
             else if (e.ColumnIndex == 3){
@@ -419,7 +419,7 @@ public partial class FrmKomponentenErsetzenMehrere : Form
         }
     }
 
-    private void ReportSelectedRow(object sender, EventArgs e)
+    private void LockSelectedRow(object sender, EventArgs e)
     {
         if (currentRow != null)
         {

@@ -84,8 +84,8 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
         Panel rightPanel;
         Button helpButton;
         CheckBox PlaceImmediatelyCheck;
-        ToolStripMenuItem UnlockMenuItem;
-        ToolStripMenuItem LockMenuItem;
+        ToolStripMenuItem LockRowMenuItem;
+        ToolStripMenuItem UnlockRowMenuItem;
         CheckBox HideStandardPartsCheck;
         CheckBox HideILogicCheck;
         CheckBox DrawingFirstViewCheck;
