@@ -39,15 +39,15 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
                     originalText = v2;
                 }
             }
-            if (e.ColumnIndex == RowHelperHandle.ColumnIndex)
+            if (e.ColumnIndex == cellEditor.ColumnIndex)
             {
                 // The overlay editor opens only on its own column, preset with the cell's current
                 // folder and fully selected so typing replaces it.
-                RowHelperHandle.EditBox.Text = originalText;
-                RowHelperHandle.Visible = true;
-                RowHelperHandle.UpdateLayout(e.RowIndex);
-                RowHelperHandle.EditBox.SelectAll();
-                RowHelperHandle.Focus();
+                cellEditor.EditBox.Text = originalText;
+                cellEditor.Visible = true;
+                cellEditor.UpdateLayout(e.RowIndex);
+                cellEditor.EditBox.SelectAll();
+                cellEditor.Focus();
             }
         }
         private void HandleEditorKeyDown(object sender, KeyEventArgs e)
@@ -57,12 +57,12 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
                 switch (e.KeyCode)
                 {
                     case Keys.Home when e.Control:
-                        RowHelperHandle.EditBox.SelectionStart = 0;
+                        cellEditor.EditBox.SelectionStart = 0;
                         return;
                     case Keys.End when e.Control:
                         // Ctrl+Shift+End extends the selection from the caret to the end of the
                         // text.
-                        RowHelperHandle.EditBox.SelectionLength = RowHelperHandle.EditBox.TextLength - RowHelperHandle.EditBox.SelectionStart;
+                        cellEditor.EditBox.SelectionLength = cellEditor.EditBox.TextLength - cellEditor.EditBox.SelectionStart;
                         break;
                 }
             }
@@ -71,9 +71,9 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
                 switch (e.KeyCode)
                 {
                     case Keys.C:
-                        if (!string.IsNullOrEmpty(RowHelperHandle.EditBox.SelectedText))
+                        if (!string.IsNullOrEmpty(cellEditor.EditBox.SelectedText))
                         {
-                            Clipboard.SetText(RowHelperHandle.EditBox.SelectedText);
+                            Clipboard.SetText(cellEditor.EditBox.SelectedText);
                         }
                         break;
                 }
@@ -83,10 +83,10 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
                 switch (e.KeyCode)
                 {
                     case Keys.End:
-                        RowHelperHandle.EditBox.SelectionStart = RowHelperHandle.EditBox.Text.Length;
+                        cellEditor.EditBox.SelectionStart = cellEditor.EditBox.Text.Length;
                         break;
                     case Keys.Home:
-                        RowHelperHandle.EditBox.SelectionStart = 0;
+                        cellEditor.EditBox.SelectionStart = 0;
                         break;
                 }
             }
@@ -95,9 +95,9 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
         {
             // The overlay is moved back over its row, because a scroll or resize while it had
             // focus would leave it out of place.
-            if (RowHelperHandle != null && RowHelperHandle.Visible)
+            if (cellEditor != null && cellEditor.Visible)
             {
-                RowHelperHandle.UpdateLayout(RowHelperHandle.RowIndex);
+                cellEditor.UpdateLayout(cellEditor.RowIndex);
             }
         }
         private void BrowseFolder(object sender, EventArgs e)
@@ -111,10 +111,10 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
             folderBrowserDialog.ShowNewFolderButton = true;
             if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
             {
-                RowHelperHandle.EditBox.Text = folderBrowserDialog.SelectedPath;
+                cellEditor.EditBox.Text = folderBrowserDialog.SelectedPath;
                 // The chosen path is written both to the overlay and to the cell, so it is not
                 // lost when validation hides the overlay.
-                componentTree[RowHelperHandle.ColumnIndex, RowHelperHandle.RowIndex].Value = RowHelperHandle.EditBox.Text;
+                componentTree[cellEditor.ColumnIndex, cellEditor.RowIndex].Value = cellEditor.EditBox.Text;
             }
             folderBrowserDialog.Dispose();
         }
@@ -134,9 +134,9 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
                     e.Cancel = true;
                 }
             }
-            else if (RowHelperHandle.RowIndex == e.RowIndex && RowHelperHandle.ColumnIndex == e.ColumnIndex)
+            else if (cellEditor.RowIndex == e.RowIndex && cellEditor.ColumnIndex == e.ColumnIndex)
             {
-                var dest = RowHelperHandle.EditBox.Text;
+                var dest = cellEditor.EditBox.Text;
                 if (e.ColumnIndex == 3 && !IsValidDirectoryPath(dest))
                 {
                     dataGridViewCell.OwningRow.ErrorText = Translator.Translate(StringTable.hvk(67981), 11530, "", "");
@@ -146,11 +146,11 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
                 {
                     // The overlay text is committed to the cell only after the folder check
                     // passes.
-                    dataGridViewCell.Value = RowHelperHandle.EditBox.Text;
+                    dataGridViewCell.Value = cellEditor.EditBox.Text;
                 }
             }
             // The overlay is hidden after every validation, whether or not the value was rejected.
-            RowHelperHandle.Visible = false;
+            cellEditor.Visible = false;
         }
         private void SyncComponentNames(object sender, DataGridViewCellEventArgs e)
         {
@@ -325,9 +325,9 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
                     dataGridViewRow.Cells[spalte].Value = list[0];
                 }
             }
-            if (RowHelperHandle.Visible && list.Count > 0)
+            if (cellEditor.Visible && list.Count > 0)
             {
-                RowHelperHandle.EditBox.Text = list[0];
+                cellEditor.EditBox.Text = list[0];
             }
         }
     }

@@ -173,10 +173,10 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
 
             // The cell editor is bound to the "Alternativlisten" column by its index. This works
             // because col2 has already been added at this point.
-            RowHelperHandle = new CellEditorControl(componentTree, col2.Index);
+            cellEditor = new CellEditorControl(componentTree, col2.Index);
 
-            RowHelperHandle.BrowseButton.Click += new EventHandler(BrowseFolder);
-            RowHelperHandle.EditBox.KeyUp += new KeyEventHandler(HandleEditorKeyDown);
+            cellEditor.BrowseButton.Click += new EventHandler(BrowseFolder);
+            cellEditor.EditBox.KeyUp += new KeyEventHandler(HandleEditorKeyDown);
             // IsInitialized stays true only while these three checkboxes are restored.
             // ClearAndRebuildTree ignores calls during that time, so restoring them cannot clear
             // or rebuild the tree before the columns and selection are ready.

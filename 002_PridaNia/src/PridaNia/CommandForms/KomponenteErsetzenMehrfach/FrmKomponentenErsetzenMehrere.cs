@@ -30,7 +30,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
         DataGridViewCellStyle LinkedCellStyle;
         DataGridViewCellStyle DisabledCellStyle;
         DataGridViewCellStyle DimmedCellStyle;
-        CellEditorControl RowHelperHandle;
+        CellEditorControl cellEditor;
         bool isRefreshing;
         bool IsInitialized = true;
         bool isUpdating = true;
