@@ -19,7 +19,7 @@ namespace PridaNia.CommandForms.QuickConnect
 			tv.Nodes.Clear();
 			if (selectedOcc == null)
 			{
-				lblAuswahl.Text = Translator.Translate(FrmQuickConnectStrings.TopAssemblyCaption.ToString(), 12012, "", "");
+				lblAuswahl.Text = Translator.Translate(FrmQuickConnectStrings.TopAssemblyCaption, 12012, "", "");
 				cbFixiert.Enabled = false;
 				AssemblyDocument assemblyDocument = (AssemblyDocument)inventorApp.ActiveEditDocument;
 				tv.Nodes.Add(assemblyDocument.DisplayName, assemblyDocument.DisplayName + " (", 3, 3);
@@ -37,16 +37,16 @@ namespace PridaNia.CommandForms.QuickConnect
 					tv.Nodes.Add(selectedOcc.Name, selectedOcc.Name + " (", 3, 3);
 					if (assemblyComponentDefinition.Document == inventorApp.ActiveDocument)
 					{
-						lblAuswahl.Text = Translator.Translate(FrmQuickConnectStrings.TopAssemblyCaption.ToString(), 12012, "", "");
+						lblAuswahl.Text = Translator.Translate(FrmQuickConnectStrings.TopAssemblyCaption, 12012, "", "");
 						cbFixiert.Enabled = false;
 					}
 					else
 					{
-						lblAuswahl.Text = $"{Translator.Translate(FrmQuickConnectStrings.OccurrenceCaption.ToString(), 12013, "", "")} ({result}";
+						lblAuswahl.Text = $"{Translator.Translate(FrmQuickConnectStrings.OccurrenceCaption, 12013, "", "")} ({result}";
 						cbFixiert.Enabled = true;
 						if (selectedOcc.Grounded)
 						{
-							lblAuswahl.Text += " (" + Translator.Translate(FrmQuickConnectStrings.GroundedSuffix.ToString(), 12014, "", "");
+							lblAuswahl.Text += " (" + Translator.Translate(FrmQuickConnectStrings.GroundedSuffix, 12014, "", "");
 							cbFixiert.Checked = true;
 						}
 						else
@@ -71,12 +71,12 @@ namespace PridaNia.CommandForms.QuickConnect
 				else
 				{
 					tv.Nodes.Add(selectedOcc.Name, selectedOcc.Name + " (", 3, 3);
-					lblAuswahl.Text = $"{Translator.Translate(FrmQuickConnectStrings.OccurrenceCaption.ToString(), 12013, "", "")} ({result}";
+					lblAuswahl.Text = $"{Translator.Translate(FrmQuickConnectStrings.OccurrenceCaption, 12013, "", "")} ({result}";
 					cbFixiert.Enabled = true;
 					if (selectedOcc.Grounded)
 					{
 						cbFixiert.Checked = true;
-						lblAuswahl.Text += " (" + Translator.Translate(FrmQuickConnectStrings.GroundedSuffix.ToString(), 12014, "", "");
+						lblAuswahl.Text += " (" + Translator.Translate(FrmQuickConnectStrings.GroundedSuffix, 12014, "", "");
 					}
 					else
 					{
@@ -106,7 +106,7 @@ namespace PridaNia.CommandForms.QuickConnect
 
 		private void AddWorkGeometryNodes(TreeNode topNode, WorkPlanes workPlanes, WorkAxes workAxes, WorkPoints workPoints)
 		{
-			TreeNode treeNode = topNode.Nodes.Add(Translator.Translate(FrmQuickConnectStrings.WorkGeometryGroup.ToString(), 12015, "", ""), Translator.Translate(FrmQuickConnectStrings.WorkGeometryGroup.ToString(), 12015, "", ""), 3, 3);
+			TreeNode treeNode = topNode.Nodes.Add(Translator.Translate(FrmQuickConnectStrings.WorkGeometryGroup, 12015, "", ""), Translator.Translate(FrmQuickConnectStrings.WorkGeometryGroup, 12015, "", ""), 3, 3);
 			object tag = topNode.TreeView.Tag;
 			bool isContentMember = false;
 			PartComponentDefinition partComponentDefinition = workPlanes.Parent as PartComponentDefinition;
@@ -139,7 +139,7 @@ namespace PridaNia.CommandForms.QuickConnect
 			{
 				return;
 			}
-			TreeNode treeNode = new TreeNode(Translator.Translate(FrmQuickConnectStrings.UserWorkGeometryGroup.ToString(), 12016, "", ""), 3, 3);
+			TreeNode treeNode = new TreeNode(Translator.Translate(FrmQuickConnectStrings.UserWorkGeometryGroup, 12016, "", ""), 3, 3);
 			object tag = topNode.TreeView.Tag;
 			bool isContentMember = false;
 			PartComponentDefinition partComponentDefinition = workPlanes.Parent as PartComponentDefinition;
