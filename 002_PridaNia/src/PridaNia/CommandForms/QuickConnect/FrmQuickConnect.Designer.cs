@@ -421,7 +421,7 @@ namespace  PridaNia.CommandForms.QuickConnect
             Style.MdiChild.IconVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;
             Text = "Quick Connect";
             FormClosing += QuickConnect_FormClosing;
-            Load += QuickFormi_Load;
+            Load += OnFormLoad;
             Shown += ResetTreeSelection;
             KeyUp += OnKeyDown;
             treeContextMenu.ResumeLayout(false);

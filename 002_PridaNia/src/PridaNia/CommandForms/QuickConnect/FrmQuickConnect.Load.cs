@@ -12,7 +12,7 @@ namespace PridaNia.CommandForms.QuickConnect
         /// work-feature filter names saved by EditWorkFeatures, starts the hover timer and loads
         /// the two occurrences (or the constraint passed in) into the trees.
         /// </summary>
-        private void QuickFormi_Load(object sender, EventArgs e)
+        private void OnFormLoad(object sender, EventArgs e)
         {
             assemblyDocument = (Inventor.AssemblyDocument)inventorApp.ActiveDocument;
             documentEvents = ((Inventor.Document)assemblyDocument).DocumentEvents;
