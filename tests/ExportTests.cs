@@ -227,11 +227,11 @@ public class ExportTests
             box.Tag = "STEP";
             box.Checked = true;
 
-            Call(form, "OnButtonOneClick", null, EventArgs.Empty);
+            Call(form, "BuildExportList", null, EventArgs.Empty);
             var list = (DataTable)Field<System.Windows.Forms.DataGridView>(form, "exportGrid").DataSource;
             // The assembly itself has no ticked format, so only the part is listed.
             Assert.Equal(new[] { "Welle.ipt" }, list.Rows.Cast<DataRow>().Select(r => (string)r["Dateiname"]));
-            Call(form, "OnButtonThreeClick", null, EventArgs.Empty);
+            Call(form, "ExportListedFiles", null, EventArgs.Empty);
 
             Assert.True(System.IO.File.Exists(Path.Combine(folder, "Welle-M.step")));
             Assert.False((bool)list.Rows.Find("Welle.ipt")["RES"]);

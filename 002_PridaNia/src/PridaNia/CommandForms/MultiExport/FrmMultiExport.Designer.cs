@@ -276,7 +276,7 @@ namespace PridaNia.CommandForms.MultiExport
 			ButtonOne.TabIndex = 0;
 			ButtonOne.Text = StringTable.hvk(146064);
 			ButtonOne.UseVisualStyleBackColor = true;
-			ButtonOne.Click += new System.EventHandler(OnButtonOneClick);
+			ButtonOne.Click += new System.EventHandler(BuildExportList);
 			// ButtonTwo
 			ButtonTwo.AccessibleName = StringTable.hvk(132167);
 			ButtonTwo.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
@@ -305,7 +305,7 @@ namespace PridaNia.CommandForms.MultiExport
 			ButtonThree.TabIndex = 1;
 			ButtonThree.Text = StringTable.hvk(146132);
 			ButtonThree.UseVisualStyleBackColor = true;
-			ButtonThree.Click += new System.EventHandler(OnButtonThreeClick);
+			ButtonThree.Click += new System.EventHandler(ExportListedFiles);
 			// helpLink
 			helpLink.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 			helpLink.AutoSize = true;
@@ -770,7 +770,7 @@ namespace PridaNia.CommandForms.MultiExport
 			ButtonFive.Style.Image = PridaNia.Properties.Resources.Schraubenschlüssel32;
 			ButtonFive.TabIndex = 1;
 			ButtonFive.UseVisualStyleBackColor = true;
-			ButtonFive.Click += new System.EventHandler(LoadOptionToggles);
+			ButtonFive.Click += new System.EventHandler(OpenSettings);
 			// CheckBoxTwentyFive
 			CheckBoxTwentyFive.AccessibilityEnabled = true;
 			CheckBoxTwentyFive.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -1355,7 +1355,7 @@ namespace PridaNia.CommandForms.MultiExport
 			FirstComboBox.Size = new System.Drawing.Size(202, 23);
 			FirstComboBox.TabIndex = 18;
 			toolTip.SetToolTip(FirstComboBox, StringTable.hvk(143793));
-			FirstComboBox.SelectedIndexChanged += new System.EventHandler(SaveSelectedPreset);
+			FirstComboBox.SelectedIndexChanged += new System.EventHandler(OnPresetChanged);
 			// PanelOne
 			PanelOne.AutoScroll = true;
 			PanelOne.Controls.Add(GroupBoxOne);

@@ -25,7 +25,7 @@ namespace PridaNia.CommandForms.MultiExport
         /// references) and per drawing found for them, with one tick column per checked export
         /// type (the check boxes' tags), then the document path and the result column RES.
         /// </summary>
-        private void OnButtonOneClick(object sender, EventArgs e)
+        private void BuildExportList(object sender, EventArgs e)
         {
             exportConfirmed = false;
             IsCancelled = false;
@@ -93,7 +93,7 @@ namespace PridaNia.CommandForms.MultiExport
         /// format), marks the row in RES (true = something failed), and zips the written files if
         /// chosen.
         /// </summary>
-        private void OnButtonThreeClick(object sender, EventArgs e)
+        private void ExportListedFiles(object sender, EventArgs e)
         {
             DataTable dt = exportGrid.DataSource as DataTable;
             if (dt == null || dt.Rows.Count == 0)
@@ -273,7 +273,7 @@ namespace PridaNia.CommandForms.MultiExport
         /// <summary>
         /// The wrench opens the settings; the two options taken from them are read again after.
         /// </summary>
-        private void LoadOptionToggles(object sender, EventArgs e)
+        private void OpenSettings(object sender, EventArgs e)
         {
             using (FrmKonfig frmKonfig = new FrmKonfig(InventorApp, ""))
             {

@@ -22,7 +22,7 @@ namespace PridaNia.CommandForms.MultiExport {
     /// previously active preset (lastPresetName), then the newly selected preset is loaded. Without
     /// the write-back, edits made under the old preset would be lost.
     /// </summary>
-    private void SaveSelectedPreset(object sender, EventArgs e) {
+    private void OnPresetChanged(object sender, EventArgs e) {
       EnsureOptionTable();
 
       if (exportTable.Rows.Contains(lastPresetName)) {
@@ -125,7 +125,7 @@ namespace PridaNia.CommandForms.MultiExport {
           // StartsWith compares by prefix, so a group whose name begins with gp.Name would also be
           // listed.
           if (exportTable.Columns[i].ColumnName.StartsWith(gp.Name)) {
-            // A DBNull cell makes this cast throw. SaveSelectedPreset, by contrast, treats DBNull
+            // A DBNull cell makes this cast throw. OnPresetChanged, by contrast, treats DBNull
             // as false.
             summary = summary + exportTable.Columns[i].ColumnName + "=" + ((bool)row[i]).ToString() + "; ";
           }
