@@ -15,9 +15,9 @@ namespace PridaNia.CommandForms.MultiExport
 			SliderCollection sliderCollection2 = new SliderCollection();
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmMultiExport));
 			exportGrid = new System.Windows.Forms.DataGridView();
-			ButtonOne = new Syncfusion.WinForms.Controls.SfButton();
+			buildListButton = new Syncfusion.WinForms.Controls.SfButton();
 			ButtonTwo = new Syncfusion.WinForms.Controls.SfButton();
-			ButtonThree = new Syncfusion.WinForms.Controls.SfButton();
+			exportButton = new Syncfusion.WinForms.Controls.SfButton();
 			helpLink = new System.Windows.Forms.LinkLabel();
 			ImageLabelOne = new System.Windows.Forms.Label();
 			GroupBoxOne = new System.Windows.Forms.GroupBox();
@@ -58,7 +58,7 @@ namespace PridaNia.CommandForms.MultiExport
 			CheckBoxThirtyFour = new CheckBoxAdv();
 			CheckBoxThirtyFive = new CheckBoxAdv();
 			CheckBoxThirtySix = new CheckBoxAdv();
-			ButtonFive = new Syncfusion.WinForms.Controls.SfButton();
+			settingsButton = new Syncfusion.WinForms.Controls.SfButton();
 			CheckBoxTwentyFive = new CheckBoxAdv();
 			LabelOne = new System.Windows.Forms.Label();
 			PictureOne = new System.Windows.Forms.PictureBox();
@@ -111,7 +111,7 @@ namespace PridaNia.CommandForms.MultiExport
 			CheckBoxFifteen = new CheckBoxAdv();
 			ButtonSeven = new Syncfusion.WinForms.Controls.SfButton();
 			ButtonSix = new Syncfusion.WinForms.Controls.SfButton();
-			FirstComboBox = new System.Windows.Forms.ComboBox();
+			presetCombo = new System.Windows.Forms.ComboBox();
 			PanelOne = new System.Windows.Forms.Panel();
 			ButtonFour = new Syncfusion.WinForms.Controls.SfButton();
 			LayoutPanelFour = new System.Windows.Forms.TableLayoutPanel();
@@ -267,16 +267,16 @@ namespace PridaNia.CommandForms.MultiExport
 			exportGrid.TabIndex = 2;
 			exportGrid.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(OnGridCellClick);
 			exportGrid.ColumnHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(OnColumnHeaderClick);
-			// ButtonOne
-			ButtonOne.AccessibleName = StringTable.hvk(132167);
-			ButtonOne.Font = new System.Drawing.Font(StringTable.hvk(132130), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-			ButtonOne.Location = new System.Drawing.Point(5, 16);
-			ButtonOne.Name = StringTable.hvk(146052);
-			ButtonOne.Size = new System.Drawing.Size(75, 38);
-			ButtonOne.TabIndex = 0;
-			ButtonOne.Text = StringTable.hvk(146064);
-			ButtonOne.UseVisualStyleBackColor = true;
-			ButtonOne.Click += new System.EventHandler(BuildExportList);
+			// buildListButton
+			buildListButton.AccessibleName = StringTable.hvk(132167);
+			buildListButton.Font = new System.Drawing.Font(StringTable.hvk(132130), 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+			buildListButton.Location = new System.Drawing.Point(5, 16);
+			buildListButton.Name = StringTable.hvk(146052);
+			buildListButton.Size = new System.Drawing.Size(75, 38);
+			buildListButton.TabIndex = 0;
+			buildListButton.Text = StringTable.hvk(146064);
+			buildListButton.UseVisualStyleBackColor = true;
+			buildListButton.Click += new System.EventHandler(BuildExportList);
 			// ButtonTwo
 			ButtonTwo.AccessibleName = StringTable.hvk(132167);
 			ButtonTwo.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
@@ -291,21 +291,21 @@ namespace PridaNia.CommandForms.MultiExport
 			ButtonTwo.Text = StringTable.hvk(146106);
 			ButtonTwo.UseVisualStyleBackColor = true;
 			ButtonTwo.Click += new System.EventHandler(OnCloseClick);
-			// ButtonThree
-			ButtonThree.AccessibleName = StringTable.hvk(132167);
-			ButtonThree.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
-			ButtonThree.AutoSize = true;
-			ButtonThree.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-			ButtonThree.Enabled = false;
-			ButtonThree.Font = new System.Drawing.Font(StringTable.hvk(132174), 9F);
-			ButtonThree.Location = new System.Drawing.Point(155, 3);
-			ButtonThree.Name = StringTable.hvk(145690);
-			ButtonThree.Padding = new System.Windows.Forms.Padding(7, 0, 7, 0);
-			ButtonThree.Size = new System.Drawing.Size(86, 28);
-			ButtonThree.TabIndex = 1;
-			ButtonThree.Text = StringTable.hvk(146132);
-			ButtonThree.UseVisualStyleBackColor = true;
-			ButtonThree.Click += new System.EventHandler(ExportListedFiles);
+			// exportButton
+			exportButton.AccessibleName = StringTable.hvk(132167);
+			exportButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
+			exportButton.AutoSize = true;
+			exportButton.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			exportButton.Enabled = false;
+			exportButton.Font = new System.Drawing.Font(StringTable.hvk(132174), 9F);
+			exportButton.Location = new System.Drawing.Point(155, 3);
+			exportButton.Name = StringTable.hvk(145690);
+			exportButton.Padding = new System.Windows.Forms.Padding(7, 0, 7, 0);
+			exportButton.Size = new System.Drawing.Size(86, 28);
+			exportButton.TabIndex = 1;
+			exportButton.Text = StringTable.hvk(146132);
+			exportButton.UseVisualStyleBackColor = true;
+			exportButton.Click += new System.EventHandler(ExportListedFiles);
 			// helpLink
 			helpLink.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 			helpLink.AutoSize = true;
@@ -347,7 +347,7 @@ namespace PridaNia.CommandForms.MultiExport
 			GroupBoxOne.Controls.Add(PanelSeven);
 			GroupBoxOne.Controls.Add(PanelEight);
 			GroupBoxOne.Controls.Add(GroupBoxSix);
-			GroupBoxOne.Controls.Add(ButtonFive);
+			GroupBoxOne.Controls.Add(settingsButton);
 			GroupBoxOne.Controls.Add(CheckBoxTwentyFive);
 			GroupBoxOne.Controls.Add(LabelOne);
 			GroupBoxOne.Controls.Add(ImageLabelOne);
@@ -364,7 +364,7 @@ namespace PridaNia.CommandForms.MultiExport
 			GroupBoxOne.Controls.Add(GroupBoxFour);
 			GroupBoxOne.Controls.Add(ButtonSeven);
 			GroupBoxOne.Controls.Add(ButtonSix);
-			GroupBoxOne.Controls.Add(FirstComboBox);
+			GroupBoxOne.Controls.Add(presetCombo);
 			GroupBoxOne.Font = new System.Drawing.Font(StringTable.hvk(132130), 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
 			GroupBoxOne.Location = new System.Drawing.Point(0, 3);
 			GroupBoxOne.Margin = new System.Windows.Forms.Padding(0);
@@ -760,17 +760,17 @@ namespace PridaNia.CommandForms.MultiExport
 			CheckBoxThirtySix.TabIndex = 0;
 			CheckBoxThirtySix.Tag = StringTable.hvk(137346);
 			CheckBoxThirtySix.Text = StringTable.hvk(137346);
-			// ButtonFive
-			ButtonFive.AccessibleName = StringTable.hvk(132167);
-			ButtonFive.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
-			ButtonFive.Font = new System.Drawing.Font(StringTable.hvk(132174), 9F);
-			ButtonFive.Location = new System.Drawing.Point(226, 10);
-			ButtonFive.Name = StringTable.hvk(144487);
-			ButtonFive.Size = new System.Drawing.Size(42, 42);
-			ButtonFive.Style.Image = PridaNia.Properties.Resources.Schraubenschlüssel32;
-			ButtonFive.TabIndex = 1;
-			ButtonFive.UseVisualStyleBackColor = true;
-			ButtonFive.Click += new System.EventHandler(OpenSettings);
+			// settingsButton
+			settingsButton.AccessibleName = StringTable.hvk(132167);
+			settingsButton.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
+			settingsButton.Font = new System.Drawing.Font(StringTable.hvk(132174), 9F);
+			settingsButton.Location = new System.Drawing.Point(226, 10);
+			settingsButton.Name = StringTable.hvk(144487);
+			settingsButton.Size = new System.Drawing.Size(42, 42);
+			settingsButton.Style.Image = PridaNia.Properties.Resources.Schraubenschlüssel32;
+			settingsButton.TabIndex = 1;
+			settingsButton.UseVisualStyleBackColor = true;
+			settingsButton.Click += new System.EventHandler(OpenSettings);
 			// CheckBoxTwentyFive
 			CheckBoxTwentyFive.AccessibilityEnabled = true;
 			CheckBoxTwentyFive.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
@@ -1346,16 +1346,16 @@ namespace PridaNia.CommandForms.MultiExport
 			toolTip.SetToolTip(ButtonSix, StringTable.hvk(143867));
 			ButtonSix.UseVisualStyleBackColor = true;
 			ButtonSix.Click += new System.EventHandler(ResetNameEntry);
-			// FirstComboBox
-			FirstComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			FirstComboBox.ForeColor = System.Drawing.SystemColors.WindowText;
-			FirstComboBox.FormattingEnabled = true;
-			FirstComboBox.Location = new System.Drawing.Point(16, 563);
-			FirstComboBox.Name = StringTable.hvk(143776);
-			FirstComboBox.Size = new System.Drawing.Size(202, 23);
-			FirstComboBox.TabIndex = 18;
-			toolTip.SetToolTip(FirstComboBox, StringTable.hvk(143793));
-			FirstComboBox.SelectedIndexChanged += new System.EventHandler(OnPresetChanged);
+			// presetCombo
+			presetCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			presetCombo.ForeColor = System.Drawing.SystemColors.WindowText;
+			presetCombo.FormattingEnabled = true;
+			presetCombo.Location = new System.Drawing.Point(16, 563);
+			presetCombo.Name = StringTable.hvk(143776);
+			presetCombo.Size = new System.Drawing.Size(202, 23);
+			presetCombo.TabIndex = 18;
+			toolTip.SetToolTip(presetCombo, StringTable.hvk(143793));
+			presetCombo.SelectedIndexChanged += new System.EventHandler(OnPresetChanged);
 			// PanelOne
 			PanelOne.AutoScroll = true;
 			PanelOne.Controls.Add(GroupBoxOne);
@@ -1416,7 +1416,7 @@ namespace PridaNia.CommandForms.MultiExport
 			PanelTwo.Controls.Add(FlowPanelOne);
 			PanelTwo.Controls.Add(PictureTwo);
 			PanelTwo.Controls.Add(LabelFour);
-			PanelTwo.Controls.Add(ButtonOne);
+			PanelTwo.Controls.Add(buildListButton);
 			PanelTwo.Controls.Add(TextBoxThree);
 			PanelTwo.Dock = System.Windows.Forms.DockStyle.Fill;
 			PanelTwo.Location = new System.Drawing.Point(0, 0);
@@ -1566,7 +1566,7 @@ namespace PridaNia.CommandForms.MultiExport
 			FlowPanelThree.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 			FlowPanelThree.Controls.Add(ButtonFour);
 			FlowPanelThree.Controls.Add(ButtonTwo);
-			FlowPanelThree.Controls.Add(ButtonThree);
+			FlowPanelThree.Controls.Add(exportButton);
 			FlowPanelThree.Controls.Add(ButtonTen);
 			FlowPanelThree.Controls.Add(ButtonNine);
 			FlowPanelThree.FlowDirection = System.Windows.Forms.FlowDirection.RightToLeft;

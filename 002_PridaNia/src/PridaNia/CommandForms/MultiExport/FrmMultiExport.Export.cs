@@ -85,7 +85,7 @@ namespace PridaNia.CommandForms.MultiExport
                 invPrgsBar.Close();
                 Cursor = Cursors.Default;
             }
-            ButtonThree.Enabled = dt.Rows.Count > 0;
+            exportButton.Enabled = dt.Rows.Count > 0;
         }
 
         /// <summary>
@@ -359,7 +359,7 @@ namespace PridaNia.CommandForms.MultiExport
                 zeilen[9] = CheckBoxForty.Checked.ToString();
                 zeilen[10] = CheckBoxFortyTwo.Checked.ToString();
                 zeilen[11] = CheckBoxFortyOne.Checked.ToString();
-                zeilen[12] = FirstComboBox.SelectedItem?.ToString() ?? "";
+                zeilen[12] = presetCombo.SelectedItem?.ToString() ?? "";
                 zeilen[14] = (CheckBoxThirtyNine.Checked ? "A" : "") + (CheckBoxThirtyEight.Checked ? "B" : "");
                 zeilen[15] = CheckBoxFortyThree.Checked.ToString();
                 zeilen[16] = FirstRadio.Checked.ToString();

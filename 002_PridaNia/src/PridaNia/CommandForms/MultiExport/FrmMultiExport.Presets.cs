@@ -34,7 +34,7 @@ namespace PridaNia.CommandForms.MultiExport {
         StoreGroupState(GroupBoxSix, drAktive);
       }
 
-      string strActiveGroup = FirstComboBox.SelectedItem.ToString();
+      string strActiveGroup = presetCombo.SelectedItem.ToString();
       if (exportTable.Rows.Contains(strActiveGroup)) {
         DataRow drSelected = exportTable.Rows.Find(strActiveGroup);
         // Column 0 is the "Name" key, so option columns start at 1. Each column name has the form
@@ -53,7 +53,7 @@ namespace PridaNia.CommandForms.MultiExport {
         // An unknown preset name is added as a new row that starts from the current checkbox
         // state, so a new preset copies whatever is shown on screen.
         DataRow drNew = exportTable.NewRow();
-        drNew["Name"] = FirstComboBox.SelectedItem.ToString();
+        drNew["Name"] = presetCombo.SelectedItem.ToString();
         exportTable.Rows.Add(drNew);
         StoreGroupState(GroupBoxFour, drNew);
         StoreGroupState(GroupBoxThree, drNew);
@@ -63,7 +63,7 @@ namespace PridaNia.CommandForms.MultiExport {
       }
 
       // This must run last so that the next selection change saves into this preset.
-      lastPresetName = FirstComboBox.SelectedItem.ToString();
+      lastPresetName = presetCombo.SelectedItem.ToString();
     }
 
     /// <summary>
@@ -166,19 +166,19 @@ namespace PridaNia.CommandForms.MultiExport {
 
     private void OnRemovePresetClicked(object sender, EventArgs e) {
       // Index 0 holds the default preset, which the user cannot remove.
-      if (FirstComboBox.SelectedIndex == 0) {
+      if (presetCombo.SelectedIndex == 0) {
         _ = MessageBox.Show(this, Translator.Translate("DefaultValuenEDit"), Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
         return;
       }
 
-      string strActiveGroup = FirstComboBox.SelectedItem.ToString();
-      FirstComboBox.Items.Remove(FirstComboBox.SelectedItem);
+      string strActiveGroup = presetCombo.SelectedItem.ToString();
+      presetCombo.Items.Remove(presetCombo.SelectedItem);
       // A preset that is in the combo box but was never stored gives a null row here.
       DataRow drAktive = exportTable.Rows.Find(strActiveGroup);
       exportTable.Rows.Remove(drAktive);
       // Changing SelectedIndex can raise the selection handler, which then loads preset 0.
-      if (FirstComboBox.Items.Count > 0) {
-        FirstComboBox.SelectedIndex = 0;
+      if (presetCombo.Items.Count > 0) {
+        presetCombo.SelectedIndex = 0;
       }
     }
 
@@ -200,12 +200,12 @@ namespace PridaNia.CommandForms.MultiExport {
       if (string.IsNullOrWhiteSpace(TextBoxFive.Text) == false) {
         // An existing name is only selected, so no duplicate entry or primary-key clash is
         // created.
-        if (FirstComboBox.Items.Contains(TextBoxFive.Text) == true) {
-          FirstComboBox.SelectedItem = TextBoxFive.Text;
+        if (presetCombo.Items.Contains(TextBoxFive.Text) == true) {
+          presetCombo.SelectedItem = TextBoxFive.Text;
         }
         else {
-          _ = FirstComboBox.Items.Add(TextBoxFive.Text);
-          FirstComboBox.SelectedItem = TextBoxFive.Text;
+          _ = presetCombo.Items.Add(TextBoxFive.Text);
+          presetCombo.SelectedItem = TextBoxFive.Text;
         }
 
         PanelNine.Visible = false;

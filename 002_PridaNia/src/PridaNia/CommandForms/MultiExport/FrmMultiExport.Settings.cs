@@ -205,16 +205,16 @@ public partial class FrmMultiExport : Form
                         continue;
                     case 12:
                         {
-                            // This relies on the configuration names added to FirstComboBox by the
+                            // This relies on the configuration names added to presetCombo by the
                             // option-set lines earlier in the file. An unknown name leaves the
                             // selection unchanged.
                             string text = array[j];
-                            if (!FirstComboBox.Items.Contains(text))
+                            if (!presetCombo.Items.Contains(text))
                             {
                                 break;
                             }
 
-                            FirstComboBox.SelectedItem = text;
+                            presetCombo.SelectedItem = text;
                             break;
                         }
                     case 14:
@@ -543,11 +543,11 @@ public partial class FrmMultiExport : Form
                         else
                         {
                             // A configuration name seen for the first time gets a new row and
-                            // becomes selectable in FirstComboBox.
+                            // becomes selectable in presetCombo.
                             dataRow = exportTable.NewRow();
                             dataRow["Name"] = text2;
                             exportTable.Rows.Add(dataRow);
-                            FirstComboBox.Items.Add(text2);
+                            presetCombo.Items.Add(text2);
                         }
 
                         // The value is split on any single character of this literal; each part is

@@ -48,9 +48,9 @@ public partial class FrmMultiExport : Form
 
     private IContainer components;
     private DataGridView exportGrid;
-    private SfButton ButtonOne;
+    private SfButton buildListButton;
     private SfButton ButtonTwo;
-    private SfButton ButtonThree;
+    private SfButton exportButton;
     private LinkLabel helpLink;
     private Label ImageLabelOne;
     private GroupBox GroupBoxOne;
@@ -105,7 +105,7 @@ public partial class FrmMultiExport : Form
     private CheckBoxAdv CheckBoxThirtyOne;
     private CheckBoxAdv CheckBoxThirtyTwo;
     private CheckBoxAdv CheckBoxThirtyThree;
-    private SfButton ButtonFive;
+    private SfButton settingsButton;
     private Panel PanelThree;
     private Panel PanelFour;
     private Panel titleBarPanel;
@@ -137,7 +137,7 @@ public partial class FrmMultiExport : Form
     private PictureBox PictureFive;
     private CheckBoxAdv CheckBoxFortyTwo;
     private SfButton ButtonSix;
-    private ComboBox FirstComboBox;
+    private ComboBox presetCombo;
     private SfButton ButtonSeven;
     private Panel PanelNine;
     private SfButton ButtonEight;
@@ -221,7 +221,7 @@ public partial class FrmMultiExport : Form
         InitializeComponent();
 
         ButtonTwo.Text = Translator.Translate(StringTable.hvk(12757), 11701, "", "");
-        ButtonThree.Text = Translator.Translate(StringTable.hvk(15485), 11702, "", "");
+        exportButton.Text = Translator.Translate(StringTable.hvk(15485), 11702, "", "");
         ButtonTen.Text = Translator.Translate(StringTable.hvk(15749), 11703, "", "");
         LabelFive.Text = Translator.Translate(StringTable.hvk(15765), 11704, "", "");
         CheckBoxForty.Text = Translator.Translate(StringTable.hvk(12308), 11705, "", "");
@@ -235,7 +235,7 @@ public partial class FrmMultiExport : Form
         RadioButtonFive.Text = Translator.Translate(StringTable.hvk(12742), 11716, "", "");
         RadioButtonThree.Text = Translator.Translate(StringTable.hvk(16028), 11717, "", "");
         LabelFour.Text = Translator.Translate(StringTable.hvk(16043), 11718, "", "");
-        ButtonOne.Text = Translator.Translate(StringTable.hvk(15983), 11719, "", "");
+        buildListButton.Text = Translator.Translate(StringTable.hvk(15983), 11719, "", "");
         RadioButtonEight.Text = Translator.Translate(StringTable.hvk(12417), 11720, "", "");
         RadioButtonSeven.Text = Translator.Translate(StringTable.hvk(12424), 11721, "", "");
         RadioButtonOne.Text = Translator.Translate(StringTable.hvk(12442), 11722, "", "");
@@ -256,7 +256,7 @@ public partial class FrmMultiExport : Form
         toolTip.SetToolTip(SecondComboBox, Translator.Translate(StringTable.hvk(15803), 11790, "", ""));
         toolTip.SetToolTip(CheckBoxTwo, Translator.Translate(StringTable.hvk(15740), 11791, "", ""));
         toolTip.SetToolTip(PropertyNameTextBox, Translator.Translate(StringTable.hvk(15984), 11792, "", ""));
-        toolTip.SetToolTip(FirstComboBox, Translator.Translate(StringTable.hvk(15920), 11793, "", ""));
+        toolTip.SetToolTip(presetCombo, Translator.Translate(StringTable.hvk(15920), 11793, "", ""));
         toolTip.SetToolTip(ButtonFour, Translator.Translate(StringTable.hvk(16280), 11794, "", ""));
         toolTip.SetToolTip(PictureNine, Translator.Translate(StringTable.hvk(15803), 11795, "", ""));
         toolTip.SetToolTip(ButtonSeven, Translator.Translate(StringTable.hvk(16181), 11796, "", ""));
