@@ -56,26 +56,26 @@ namespace PridaNia.CommandForms.StücklisteXT {
         }
       }
       // These setting names are offered as sources as well, after the property tab labels.
-      if (LstÜbrigeTabellenspalten.Contains(ci.Benutzer_BenutzerIni_Benutzer) == false) {
-        LstÜbrigeTabellenspalten.Add(ci.Benutzer_BenutzerIni_Benutzer);
+      if (LstÜbrigeTabellenspalten.Contains(StücklisteXTNames.Benutzer_BenutzerIni_Benutzer) == false) {
+        LstÜbrigeTabellenspalten.Add(StücklisteXTNames.Benutzer_BenutzerIni_Benutzer);
       }
-      if (LstÜbrigeTabellenspalten.Contains(ci.Automatik_Vorlagendatei_Automatik) == false) {
-        LstÜbrigeTabellenspalten.Add(ci.Automatik_Vorlagendatei_Automatik);
+      if (LstÜbrigeTabellenspalten.Contains(StücklisteXTNames.Automatik_Vorlagendatei_Automatik) == false) {
+        LstÜbrigeTabellenspalten.Add(StücklisteXTNames.Automatik_Vorlagendatei_Automatik);
       }
-      if (LstÜbrigeTabellenspalten.Contains(ci.Automatik_Vorlagenschrift_Automatik) == false) {
-        LstÜbrigeTabellenspalten.Add(ci.Automatik_Vorlagenschrift_Automatik);
+      if (LstÜbrigeTabellenspalten.Contains(StücklisteXTNames.Automatik_Vorlagenschrift_Automatik) == false) {
+        LstÜbrigeTabellenspalten.Add(StücklisteXTNames.Automatik_Vorlagenschrift_Automatik);
       }
-      if (LstÜbrigeTabellenspalten.Contains(ci.Automatik_Hintergrundfarbe_Automatik) == false) {
-        LstÜbrigeTabellenspalten.Add(ci.Automatik_Hintergrundfarbe_Automatik);
+      if (LstÜbrigeTabellenspalten.Contains(StücklisteXTNames.Automatik_Hintergrundfarbe_Automatik) == false) {
+        LstÜbrigeTabellenspalten.Add(StücklisteXTNames.Automatik_Hintergrundfarbe_Automatik);
       }
-      if (LstÜbrigeTabellenspalten.Contains(ci.Automatik_Vordergrundfarbe_Automatik) == false) {
-        LstÜbrigeTabellenspalten.Add(ci.Automatik_Vordergrundfarbe_Automatik);
+      if (LstÜbrigeTabellenspalten.Contains(StücklisteXTNames.Automatik_Vordergrundfarbe_Automatik) == false) {
+        LstÜbrigeTabellenspalten.Add(StücklisteXTNames.Automatik_Vordergrundfarbe_Automatik);
       }
-      if (LstÜbrigeTabellenspalten.Contains(ci.Automatik_Exportformat_Automatik) == false) {
-        LstÜbrigeTabellenspalten.Add(ci.Automatik_Exportformat_Automatik);
+      if (LstÜbrigeTabellenspalten.Contains(StücklisteXTNames.Automatik_Exportformat_Automatik) == false) {
+        LstÜbrigeTabellenspalten.Add(StücklisteXTNames.Automatik_Exportformat_Automatik);
       }
-      if (LstÜbrigeTabellenspalten.Contains(ci.Automatik_Zusatz_Automatik) == false) {
-        LstÜbrigeTabellenspalten.Add(ci.Automatik_Zusatz_Automatik);
+      if (LstÜbrigeTabellenspalten.Contains(StücklisteXTNames.Automatik_Zusatz_Automatik) == false) {
+        LstÜbrigeTabellenspalten.Add(StücklisteXTNames.Automatik_Zusatz_Automatik);
       }
     
       string sOptionenAnzeigen;
@@ -83,8 +83,8 @@ namespace PridaNia.CommandForms.StücklisteXT {
       // If the key is missing or the text is not a valid boolean, the flag stays false and the
       // spreadsheet branch below is used.
       if (FendaDor.Configuration.ReadLine(
-            parent: ci.StücklisteXT,
-            fieldname: ci.OptionenAnzeigen,
+            parent: StücklisteXTNames.StücklisteXT,
+            fieldname: StücklisteXTNames.OptionenAnzeigen,
             value: out sOptionenAnzeigen) == true) {
         
         Boolean.TryParse(sOptionenAnzeigen, out bOptionenAnzeigen);
@@ -93,20 +93,20 @@ namespace PridaNia.CommandForms.StücklisteXT {
       if (bOptionenAnzeigen == true) {
         string sRessourcenTabelle;
         if (FendaDor.Configuration.ReadLine(
-              parent: ci.StücklisteXT,
-              fieldname: ci.RessourcenTabelle,
+              parent: StücklisteXTNames.StücklisteXT,
+              fieldname: StücklisteXTNames.RessourcenTabelle,
               value: out sRessourcenTabelle) == true) {
                 
           DataTable dtRessourcenTabelle = FendaDor.ConfigurationConverters.Xml2DataTable(
-            tableName: ci.RessourcenTabelle, 
+            tableName: StücklisteXTNames.RessourcenTabelle, 
             value: sRessourcenTabelle);
  
           foreach (DataRow drRessourcenTabelle in dtRessourcenTabelle.Rows) {
-            if (string.IsNullOrWhiteSpace(drRessourcenTabelle[ci.RessourcenTabelle_Kennzeichnung]?.ToString()) == false) {
-              string sRessource = (string)drRessourcenTabelle[ci.RessourcenTabelle_Kennzeichnung];
+            if (string.IsNullOrWhiteSpace(drRessourcenTabelle[StücklisteXTNames.RessourcenTabelle_Kennzeichnung]?.ToString()) == false) {
+              string sRessource = (string)drRessourcenTabelle[StücklisteXTNames.RessourcenTabelle_Kennzeichnung];
               // Only entries whose upper-cased label starts with PhysicalTab_Ressource_ are taken,
               // so that prefix must be stored in upper case for the test to match.
-              if (sRessource.ToUpper().StartsWith(value: ci.PhysicalTab_Ressource_) == true) {
+              if (sRessource.ToUpper().StartsWith(value: StücklisteXTNames.PhysicalTab_Ressource_) == true) {
                 if (LstÜbrigeTabellenspalten.Contains(sRessource) == false) {
                   LstÜbrigeTabellenspalten.Add(sRessource);
                 }
@@ -117,8 +117,8 @@ namespace PridaNia.CommandForms.StücklisteXT {
       } else {
         string sListeOptionen;
         if (FendaDor.Configuration.ReadLine(
-              parent: ci.StücklisteXT,
-              fieldname: ci.ListeOptionen,
+              parent: StücklisteXTNames.StücklisteXT,
+              fieldname: StücklisteXTNames.ListeOptionen,
               value: out sListeOptionen) == true) {
 
           // Every sheet is read; the first column of a row only decides whether the row counts,
@@ -144,21 +144,21 @@ namespace PridaNia.CommandForms.StücklisteXT {
       }
 
       if (FendaDor.Configuration.ReadLine(
-            parent: ci.StücklisteXT_Vorlagen,
-            fieldname: ci.AllgemeineDatentabelle,
+            parent: StücklisteXTNames.StücklisteXT_Vorlagen,
+            fieldname: StücklisteXTNames.AllgemeineDatentabelle,
             value: out string sTemplateSchablone) == true) {
 
         DataTable dtTemplateSchablone = FendaDor.ConfigurationConverters.Xml2DataTable(
-          tableName: ci.AllgemeineDatentabelle,
+          tableName: StücklisteXTNames.AllgemeineDatentabelle,
           value: sTemplateSchablone);
     
         foreach (DataRow drTemplate in dtTemplateSchablone.Rows) {
           // Rows whose active flag is DBNull or not a bool are skipped instead of failing the
           // cast.
-          if (drTemplate[ci.StücklisteXT_Aktiv] is bool) {
-            if ((bool)drTemplate[ci.StücklisteXT_Aktiv] == true) {
-              if (string.IsNullOrWhiteSpace(drTemplate[ci.StücklisteXT_Quelle]?.ToString()) == false) {
-                string sTemplate = drTemplate[ci.StücklisteXT_Quelle].ToString();
+          if (drTemplate[StücklisteXTNames.StücklisteXT_Aktiv] is bool) {
+            if ((bool)drTemplate[StücklisteXTNames.StücklisteXT_Aktiv] == true) {
+              if (string.IsNullOrWhiteSpace(drTemplate[StücklisteXTNames.StücklisteXT_Quelle]?.ToString()) == false) {
+                string sTemplate = drTemplate[StücklisteXTNames.StücklisteXT_Quelle].ToString();
                 if (LstÜbrigeTabellenspalten.Contains(sTemplate) == false) {
                   LstÜbrigeTabellenspalten.Add(sTemplate);
                 }
@@ -168,27 +168,27 @@ namespace PridaNia.CommandForms.StücklisteXT {
         }
       }
 
-      DataTable dtColumns = new DataTable(ci.DialoglabelSchablone);
-      dtColumns.Columns.Add(ci.Def_Quelle_Def, typeof(string));
+      DataTable dtColumns = new DataTable(StücklisteXTNames.DialoglabelSchablone);
+      dtColumns.Columns.Add(StücklisteXTNames.Def_Quelle_Def, typeof(string));
       foreach (string column in LstÜbrigeTabellenspalten) {
         DataRow drColumn = dtColumns.NewRow();
-        drColumn[ci.Def_Quelle_Def] = column;
+        drColumn[StücklisteXTNames.Def_Quelle_Def] = column;
         dtColumns.Rows.Add(drColumn);
       }
 
       DataView dv = dtColumns.AsDataView();
       int maxWidth = 0;
       c = new DataGridViewComboBoxColumn {
-        Name = ci.Def_Quelle_Def, 
-        HeaderText = ci.QuellspalteLabel, 
+        Name = StücklisteXTNames.Def_Quelle_Def, 
+        HeaderText = StücklisteXTNames.QuellspalteLabel, 
         DataSource = dv, 
-        DataPropertyName = ci.Def_Quelle_Def, 
-        DisplayMember = ci.Def_Quelle_Def, 
-        ValueMember = ci.Def_Quelle_Def 
+        DataPropertyName = StücklisteXTNames.Def_Quelle_Def, 
+        DisplayMember = StücklisteXTNames.Def_Quelle_Def, 
+        ValueMember = StücklisteXTNames.Def_Quelle_Def 
       };
       // Sorting the view changes only the drop-down order; the width loop below reads the unsorted
       // table, which gives the same maximum.
-      dv.Sort = ci.Dv_Quelle_Dv;
+      dv.Sort = StücklisteXTNames.Dv_Quelle_Dv;
       foreach (DataRow dr in dtColumns.Rows) {
         if ((dr[0] is DBNull) == false) {
           maxWidth = Math.Max(maxWidth, TextRenderer.MeasureText((string)dr[0], sourceGrid.DefaultCellStyle.Font).Width);
@@ -197,7 +197,7 @@ namespace PridaNia.CommandForms.StücklisteXT {
       // Adding the scroll bar width keeps the widest entry from being cut off when the drop-down
       // shows a scroll bar.
       c.DropDownWidth = maxWidth + SystemInformation.VerticalScrollBarWidth;
-      c.HeaderCell.Value = ci.Def_Quelle_Def;
+      c.HeaderCell.Value = StücklisteXTNames.Def_Quelle_Def;
       return c;
     }
 
@@ -209,11 +209,11 @@ namespace PridaNia.CommandForms.StücklisteXT {
       DataGridViewComboBoxColumn c;
       int maxWidth = 0, Index;
       string[] FormatChoices = { 
-        ci.Ganze_Zahl, 
-        ci.Interger, 
-        ci.Gleitkommazahl, 
-        ci.Gleitpunktzahl, 
-        ci.Gleitfließpunktzahl 
+        StücklisteXTNames.Ganze_Zahl, 
+        StücklisteXTNames.Integer, 
+        StücklisteXTNames.Gleitkommazahl, 
+        StücklisteXTNames.Gleitpunktzahl, 
+        StücklisteXTNames.Gleitfließpunktzahl 
       };
       
       string CurrentChoice;
@@ -229,13 +229,13 @@ namespace PridaNia.CommandForms.StücklisteXT {
       }
 
       c = new DataGridViewComboBoxColumn {
-        Name = ci.Def_Typ_Def, 
-        HeaderText = ci.Def_Typ_Def, 
+        Name = StücklisteXTNames.Def_Typ_Def, 
+        HeaderText = StücklisteXTNames.Def_Typ_Def, 
         DataSource = FormatChoices, 
-        DataPropertyName = ci.Def_Typ_Def
+        DataPropertyName = StücklisteXTNames.Def_Typ_Def
       };
       c.DropDownWidth = maxWidth + SystemInformation.VerticalScrollBarWidth;
-      c.HeaderCell.Value = ci.Def_Typ_Def;
+      c.HeaderCell.Value = StücklisteXTNames.Def_Typ_Def;
       
       return c;
     }
@@ -293,31 +293,31 @@ namespace PridaNia.CommandForms.StücklisteXT {
       }
 
       drQuelle = (BomTableGrid.Rows[ErrorsEventArgs.RowIndex].DataBoundItem as DataRowView).Row;
-      sQuelle = drQuelle[ci.Def_Quelle_Str] is DBNull ? null : drQuelle[ci.Def_Quelle_Str] as string;
-      sStartsWithNumber = drQuelle[ci.Def_Name_Str] is DBNull ? null : drQuelle[ci.Def_Name_Str] as string;
+      sQuelle = drQuelle[StücklisteXTNames.Def_Quelle_Str] is DBNull ? null : drQuelle[StücklisteXTNames.Def_Quelle_Str] as string;
+      sStartsWithNumber = drQuelle[StücklisteXTNames.Def_Name_Str] is DBNull ? null : drQuelle[StücklisteXTNames.Def_Name_Str] as string;
       List<string> ErrorSender = new List<string>();
       
       if (String.IsNullOrEmpty(sQuelle) == true) {
 
-        ErrorSender.Add(ci.ErrorsSender_Quelle);
+        ErrorSender.Add(StücklisteXTNames.ErrorsSender_Quelle);
         ErrorsEventArgs.Cancel = true;
       }
       
       if (String.IsNullOrEmpty(sStartsWithNumber) == true) {
 
-        ErrorSender.Add(ci.Name_StartsWithNumber);
+        ErrorSender.Add(StücklisteXTNames.Name_StartsWithNumber);
         ErrorsEventArgs.Cancel = true;
       } else {
 
         sInvalidCharsForComparison = String.Empty;
         for (i = 0; i < sStartsWithNumber.Length; i++) {
           // Each character is upper-cased before the lookup, so a lower-case letter matches an
-          // upper-case entry in SpecialCharsToManipulateData; the original-case character is what
+          // upper-case entry in ColumnLetters; the original-case character is what
           // gets collected.
-          if (ci.SpecialCharsToManipulateData.Contains(sStartsWithNumber[i].ToString().ToUpper()) == true) {
+          if (StücklisteXTNames.ColumnLetters.Contains(sStartsWithNumber[i].ToString().ToUpper()) == true) {
             sInvalidCharsForComparison = string.Concat(sInvalidCharsForComparison, sStartsWithNumber[i].ToString());
           } else if (sInvalidCharsForComparison.Length > 0) {
-            // Once a run of special characters has started, the rest of the name must parse as a
+            // Once a run of column letters has started, the rest of the name must parse as a
             // whole integer; "AB12" gives 12 and stops the scan, while "AB12x" fails to parse and
             // the loop goes on.
             if (int.TryParse(sStartsWithNumber.Substring(i), out iReplacementCount) == true) {
@@ -325,12 +325,12 @@ namespace PridaNia.CommandForms.StücklisteXT {
             }
           }
         }
-        // The name is rejected when no special character was found or when the number after them
+        // The name is rejected when no column letter was found or when the number after them
         // is missing or below 1, so "AB0" and "AB" both fail, and iReplacementCount keeps its
         // initial -1 when nothing parsed.
         if ((string.IsNullOrWhiteSpace(sInvalidCharsForComparison) == true) || (iReplacementCount < 1)) {
           
-          ErrorSender.Add(ci.Name_StartsWithNumber);
+          ErrorSender.Add(StücklisteXTNames.Name_StartsWithNumber);
           ErrorsEventArgs.Cancel = true;
         }
       }
@@ -361,9 +361,9 @@ namespace PridaNia.CommandForms.StücklisteXT {
         
           // The DBNull check comes first because casting DBNull with "as string" gives null rather
           // than text.
-          if (DataSetCheck[ci.Def_Format2_Str] is DBNull == false) {
-            if (string.IsNullOrEmpty(DataSetCheck[ci.Def_Format2_Str] as string) == false) {
-              DataSetCheck[ci.Def_Format2_Str] = (DataSetCheck[ci.Def_Format2_Str] as string).ToUpper();
+          if (DataSetCheck[StücklisteXTNames.Def_Format2_Str] is DBNull == false) {
+            if (string.IsNullOrEmpty(DataSetCheck[StücklisteXTNames.Def_Format2_Str] as string) == false) {
+              DataSetCheck[StücklisteXTNames.Def_Format2_Str] = (DataSetCheck[StücklisteXTNames.Def_Format2_Str] as string).ToUpper();
             }
           }
         }
@@ -461,7 +461,7 @@ namespace PridaNia.CommandForms.StücklisteXT {
         // The whole settings object is stored as one JSON string in the row, replacing any earlier
         // value.
         string? JSonCurrentSelectionText = JsonSerializer.Serialize<CellFormatting>(SerializeCellAttributes);
-        (CurrentRow.DataBoundItem as DataRowView).Row[ci.Def_Muster_Def] = JSonCurrentSelectionText;
+        (CurrentRow.DataBoundItem as DataRowView).Row[StücklisteXTNames.Def_Muster_Def] = JSonCurrentSelectionText;
       }
     }
 
@@ -475,7 +475,7 @@ namespace PridaNia.CommandForms.StücklisteXT {
         return;
       }
       
-      this.ConfigGroup.Text = ci.AllgemeineEinheitenumrechnung;
+      this.ConfigGroup.Text = StücklisteXTNames.AllgemeineEinheitenumrechnung;
     
     }
 
@@ -502,7 +502,7 @@ namespace PridaNia.CommandForms.StücklisteXT {
       ComboBox? ComparisonCell = e.Control as ComboBox;
       if (ComparisonCell != null) {
       
-        if (this.sourceGrid.Columns[this.sourceGrid.CurrentCell.ColumnIndex].Name == ci.Def_Format2_Def) {
+        if (this.sourceGrid.Columns[this.sourceGrid.CurrentCell.ColumnIndex].Name == StücklisteXTNames.Def_Format2_Def) {
 
           // The cursor position is saved when editing starts so that a later menu can appear where
           // the user clicked.

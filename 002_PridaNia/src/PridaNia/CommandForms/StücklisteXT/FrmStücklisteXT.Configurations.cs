@@ -54,11 +54,11 @@ namespace PridaNia.CommandForms.StücklisteXT
                 foreach (DataRow row in etb.Rows)
                 {
                     if (row.RowState == DataRowState.Deleted) continue;
-                    string quelle = ReadText(row, ci.Def_Quelle_Def);
+                    string quelle = ReadText(row, StücklisteXTNames.Def_Quelle_Def);
                     string name = ReadText(row, StringTable.hvk(130791));
                     if (string.IsNullOrWhiteSpace(quelle) || string.IsNullOrWhiteSpace(name) || dtVorschau.Columns.Contains(name)) continue;
-                    string typ = ReadText(row, ci.Def_Typ_Def);
-                    Type spaltenTyp = typ == ci.Ganze_Zahl || typ == ci.Interger || typ == ci.Gleitkommazahl || typ == ci.Gleitpunktzahl || typ == ci.Gleitfließpunktzahl ? typeof(double) : typeof(string);
+                    string typ = ReadText(row, StücklisteXTNames.Def_Typ_Def);
+                    Type spaltenTyp = typ == StücklisteXTNames.Ganze_Zahl || typ == StücklisteXTNames.Integer || typ == StücklisteXTNames.Gleitkommazahl || typ == StücklisteXTNames.Gleitpunktzahl || typ == StücklisteXTNames.Gleitfließpunktzahl ? typeof(double) : typeof(string);
                     CellFormatting format = null;
                     string json = ReadText(row, StringTable.Get(195603));
                     if (!string.IsNullOrEmpty(json))

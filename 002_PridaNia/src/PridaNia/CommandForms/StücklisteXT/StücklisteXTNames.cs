@@ -3,9 +3,9 @@ namespace PridaNia.CommandForms.StücklisteXT
     /// <summary>
     /// Names of the BOM dialog: settings sections and keys, table and column names, list
     /// entries and messages. Each value is its own name, so every reader and writer of a name
-    /// meets the same text; the four below that must agree with other values say so.
+    /// meets the same text; the five below whose value differs from their name say so.
     /// </summary>
-    internal static class ci
+    internal static class StücklisteXTNames
     {
         public const string AllgemeineDatentabelle = nameof(AllgemeineDatentabelle);
         public const string AllgemeineEinheitenumrechnung = nameof(AllgemeineEinheitenumrechnung);
@@ -37,7 +37,10 @@ namespace PridaNia.CommandForms.StücklisteXT
         public const string Gleitfließpunktzahl = nameof(Gleitfließpunktzahl);
         public const string Gleitkommazahl = nameof(Gleitkommazahl);
         public const string Gleitpunktzahl = nameof(Gleitpunktzahl);
-        public const string Interger = nameof(Interger);
+        /// <summary>
+        /// A number format as stored in the column settings, with the stored spelling "Interger".
+        /// </summary>
+        public const string Integer = "Interger";
         public const string ListeOptionen = nameof(ListeOptionen);
         public const string Name_StartsWithNumber = nameof(Name_StartsWithNumber);
         public const string OptionenAnzeigen = nameof(OptionenAnzeigen);
@@ -53,7 +56,7 @@ namespace PridaNia.CommandForms.StücklisteXT
         /// The column letters of a cell address: a name must be letters and a row number from 1 on
         /// ("AB12"), as the row check reads it.
         /// </summary>
-        public const string SpecialCharsToManipulateData = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
+        public const string ColumnLetters = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
         public const string StücklisteXT = nameof(StücklisteXT);
         public const string StücklisteXT_Aktiv = nameof(StücklisteXT_Aktiv);
         public const string StücklisteXT_Quelle = nameof(StücklisteXT_Quelle);
