@@ -36,7 +36,7 @@ public partial class FrmStücklisteXT : SfForm
                     MessageBoxAdv.Show(this, StringTable.hvk(12562), Text + StringTable.hvk(14166), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                ColumnAddButton.PerformClick();
+                ExportButton.PerformClick();
                 Close();
                 return;
             }

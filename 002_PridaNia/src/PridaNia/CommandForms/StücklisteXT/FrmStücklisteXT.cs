@@ -123,7 +123,7 @@ public partial class FrmStücklisteXT : Syncfusion.WinForms.Controls.SfForm
 
     private DataGridView BomGrid;
 
-    private Syncfusion.WinForms.Controls.SfButton ColumnAddButton;
+    private Syncfusion.WinForms.Controls.SfButton ExportButton;
 
     private Syncfusion.WinForms.Controls.SfButton ColumnRemoveButton;
 
@@ -139,7 +139,7 @@ public partial class FrmStücklisteXT : Syncfusion.WinForms.Controls.SfForm
 
     private CheckBoxAdv ExcelExportCheck;
 
-    private Syncfusion.WinForms.Controls.SfButton ExportButton;
+    private Syncfusion.WinForms.Controls.SfButton CloseButton;
 
     private FlowLayoutPanel ColumnButtonsPanel;
 
