@@ -363,12 +363,12 @@ namespace PridaNia.CommandForms.StücklisteXT
 		private void OnSelectionChanged2(object sender, EventArgs e)
 		{
 			bool isPropertyNamesColumn1Selected;
-			// The preview button is enabled only for several whole rows, or for several cells that
-			// all lie in the property-name column.
+			// The fill-column-letters button is enabled only for several whole rows, or for several
+			// cells that all lie in the property-name column.
 			if (sourceGrid.SelectedRows.Count > 1)
 			{
-				PreviewButton.Enabled = true;
-				PreviewButton.Visible = true;
+				FillColumnLettersButton.Enabled = true;
+				FillColumnLettersButton.Visible = true;
 				LoadUnitSettings();
 			}
 			else if (sourceGrid.SelectedCells.Count > 1)
@@ -382,8 +382,8 @@ namespace PridaNia.CommandForms.StücklisteXT
 						break;
 					}
 				}
-				PreviewButton.Enabled = isPropertyNamesColumn1Selected;
-				PreviewButton.Visible = isPropertyNamesColumn1Selected;
+				FillColumnLettersButton.Enabled = isPropertyNamesColumn1Selected;
+				FillColumnLettersButton.Visible = isPropertyNamesColumn1Selected;
 				LoadUnitSettings();
 			}
 		}

@@ -277,7 +277,7 @@ public partial class FrmStücklisteXT : Syncfusion.WinForms.Controls.SfForm
 
     private CheckBoxAdv HeaderRowCheck;
 
-    private Syncfusion.WinForms.Controls.SfButton PreviewButton;
+    private Syncfusion.WinForms.Controls.SfButton FillColumnLettersButton;
 
     private Label FirstPageDataLabel;
 
