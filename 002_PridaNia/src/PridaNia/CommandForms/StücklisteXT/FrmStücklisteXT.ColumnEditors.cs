@@ -518,7 +518,7 @@ namespace PridaNia.CommandForms.StücklisteXT {
     }
 
 
-    private void OnFormLoad2(object sender, EventArgs e) {
+    private void OnHeaderSaveClick(object sender, EventArgs e) {
     }
   }
 }

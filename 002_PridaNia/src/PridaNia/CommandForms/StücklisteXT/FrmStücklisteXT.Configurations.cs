@@ -250,7 +250,7 @@ namespace PridaNia.CommandForms.StücklisteXT
         /// <summary>
         /// Leaving the filter tab commits the edited presets and refreshes the preset list.
         /// </summary>
-        private void OnFormClosing(object sender, EventArgs e)
+        private void OnFilterTabLeave(object sender, EventArgs e)
         {
             FilterGrid.EndEdit();
             FillFilterItems(sender, null);
@@ -335,9 +335,9 @@ namespace PridaNia.CommandForms.StücklisteXT
         }
 
         /// <summary>
-        /// Like the header tab's button (OnFormLoad2), the columns and filter tabs' buttons do nothing.
+        /// Like the header tab's button (OnHeaderSaveClick), the columns and filter tabs' buttons do nothing.
         /// </summary>
-        private void OnFormShown(object sender, EventArgs e)
+        private void OnAddFilterClick(object sender, EventArgs e)
         {
         }
 

@@ -264,7 +264,7 @@ namespace PridaNia.CommandForms.StücklisteXT {
             ComponentGridLabel.Size = new System.Drawing.Size(253, 25);
             ComponentGridLabel.TabIndex = 4;
             ComponentGridLabel.Text = StringTable.Get(145363);
-            ComponentGridLabel.Click += new System.EventHandler(OnFormShown2);
+            ComponentGridLabel.Click += new System.EventHandler(OnLabelClick);
             sourceGrid.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             sourceGrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             PageBreakLayout.SetColumnSpan(sourceGrid, 3);
@@ -276,7 +276,7 @@ namespace PridaNia.CommandForms.StücklisteXT {
             sourceGrid.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(OnGridDataError);
             sourceGrid.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(HandleComboEditorShowing);
             sourceGrid.RowValidating += new System.Windows.Forms.DataGridViewCellCancelEventHandler(OnCellValidating);
-            sourceGrid.SelectionChanged += new System.EventHandler(OnSelectionChanged2);
+            sourceGrid.SelectionChanged += new System.EventHandler(OnSourceGridSelectionChanged);
             sourceGrid.UserAddedRow += new System.Windows.Forms.DataGridViewRowEventHandler(OnRowAddedCopyPrevious);
             sourceGrid.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(OnRowsRemoving);
             BomGridLabel.AutoSize = true;
@@ -567,7 +567,7 @@ namespace PridaNia.CommandForms.StücklisteXT {
             HeaderRowCheck.Name = StringTable.Get(146143);
             HeaderRowCheck.Size = new System.Drawing.Size(17, 16);
             HeaderRowCheck.TabIndex = 16;
-            HeaderRowCheck.CheckStateChanged += new System.EventHandler(OnFormLoad3);
+            HeaderRowCheck.CheckStateChanged += new System.EventHandler(OnHeaderRowCheckChanged);
             HeaderRowCheck.CheckedChanged += new System.EventHandler(OnTargetCheckChanged);
             HeaderRowCheck.MouseClick += new System.Windows.Forms.MouseEventHandler(OnCreateMouseClick);
             PathLabel.AutoSize = true;
@@ -1074,7 +1074,7 @@ namespace PridaNia.CommandForms.StücklisteXT {
             HeaderSaveButton.TabIndex = 17;
             HeaderSaveButton.Text = StringTable.Get(136306);
             HeaderSaveButton.UseVisualStyleBackColor = true;
-            HeaderSaveButton.Click += new System.EventHandler(OnFormLoad2);
+            HeaderSaveButton.Click += new System.EventHandler(OnHeaderSaveClick);
             ThumbnailLabel.AutoSize = true;
             ThumbnailLabel.Location = new System.Drawing.Point(3, 34);
             ThumbnailLabel.Margin = new System.Windows.Forms.Padding(3);
@@ -1134,7 +1134,7 @@ namespace PridaNia.CommandForms.StücklisteXT {
             AddFilterButton.TabIndex = 18;
             AddFilterButton.Text = StringTable.Get(136306);
             AddFilterButton.UseVisualStyleBackColor = true;
-            AddFilterButton.Click += new System.EventHandler(OnFormShown);
+            AddFilterButton.Click += new System.EventHandler(OnAddFilterClick);
             ColumnTableCombo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             ColumnTableCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             ColumnTableCombo.FormattingEnabled = true;
@@ -1248,7 +1248,7 @@ namespace PridaNia.CommandForms.StücklisteXT {
             RowFilterCombo.Name = StringTable.Get(143955);
             RowFilterCombo.Size = new System.Drawing.Size(67, 21);
             RowFilterCombo.TabIndex = 2;
-            RowFilterCombo.SelectedIndexChanged += new System.EventHandler(OnFilterChanged2);
+            RowFilterCombo.SelectedIndexChanged += new System.EventHandler(OnUnitComboChanged);
             useUnitsRadio.AccessibilityEnabled = true;
             useUnitsRadio.Anchor = System.Windows.Forms.AnchorStyles.Left;
             useUnitsRadio.AutoSize = true;
@@ -1299,7 +1299,7 @@ namespace PridaNia.CommandForms.StücklisteXT {
             QrLayout.SetRowSpan(ColumnConfigCombo, 2);
             ColumnConfigCombo.Size = new System.Drawing.Size(122, 21);
             ColumnConfigCombo.TabIndex = 2;
-            ColumnConfigCombo.SelectedIndexChanged += new System.EventHandler(OnDecimalPlacesChanged2);
+            ColumnConfigCombo.SelectedIndexChanged += new System.EventHandler(OnDecimalPlacesComboChanged);
             ScaleLabel.AutoSize = true;
             ScaleLabel.Font = new System.Drawing.Font(StringTable.Get(136477), 14f);
             ScaleLabel.ForeColor = System.Drawing.Color.FromArgb(8, 82, 161);
@@ -1309,7 +1309,7 @@ namespace PridaNia.CommandForms.StücklisteXT {
             ScaleLabel.Size = new System.Drawing.Size(180, 25);
             ScaleLabel.TabIndex = 4;
             ScaleLabel.Text = StringTable.Get(144170);
-            ScaleLabel.Click += new System.EventHandler(OnFormShown2);
+            ScaleLabel.Click += new System.EventHandler(OnLabelClick);
             OutputOptionsPanel.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             OutputOptionsPanel.AutoSize = true;
             PageBreakLayout.SetColumnSpan(OutputOptionsPanel, 3);
@@ -1360,7 +1360,7 @@ namespace PridaNia.CommandForms.StücklisteXT {
             ExtraTab.TabIndex = 2;
             ExtraTab.Text = StringTable.Get(147195);
             ExtraTab.UseVisualStyleBackColor = true;
-            ExtraTab.Leave += new System.EventHandler(OnFormClosing);
+            ExtraTab.Leave += new System.EventHandler(OnFilterTabLeave);
             PageSetupLayout.ColumnCount = 3;
             PageSetupLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
             PageSetupLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());

@@ -286,11 +286,11 @@ public partial class FrmStücklisteXT : SfForm
         ITHelpManager.OpenHelp("PartList");
     }
 
-    private void OnFormLoad3(object sender, EventArgs e)
+    private void OnHeaderRowCheckChanged(object sender, EventArgs e)
     {
     }
 
-    private void OnFormShown2(object sender, EventArgs e)
+    private void OnLabelClick(object sender, EventArgs e)
     {
     }
 

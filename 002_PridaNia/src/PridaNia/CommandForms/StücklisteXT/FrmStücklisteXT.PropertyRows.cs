@@ -360,7 +360,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 			col1.DataSource = dvTableObj;
 		}
 
-		private void OnSelectionChanged2(object sender, EventArgs e)
+		private void OnSourceGridSelectionChanged(object sender, EventArgs e)
 		{
 			bool isPropertyNamesColumn1Selected;
 			// The fill-column-letters button is enabled only for several whole rows, or for several
@@ -389,7 +389,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 		}
 		#region event handler: groupUnitsAndDecimalPlaces
 
-		void OnFilterChanged2(object sender, EventArgs e)
+		void OnUnitComboChanged(object sender, EventArgs e)
 		{
 			UpdateSelectedRowFormat();
 		}
@@ -402,7 +402,7 @@ namespace PridaNia.CommandForms.StücklisteXT
 		{
 			UpdateSelectedRowFormat();
 		}
-		void OnDecimalPlacesChanged2(object sender, EventArgs e)
+		void OnDecimalPlacesComboChanged(object sender, EventArgs e)
 		{
 			UpdateSelectedRowFormat();
 		}
