@@ -231,7 +231,7 @@ public partial class FrmStücklisteXT : Syncfusion.WinForms.Controls.SfForm
 
     private TableLayoutPanel PreviewLayout;
 
-    private TabPage ExtraTab;
+    private TabPage FilterTab;
 
     private TabPage PageBreakTab;
 
