@@ -85,13 +85,13 @@ public class FrmIPropProtokoll : SfForm
 		fph.Text = Translator.Translate("WURZEL", 11284, "", "");
 		fpi.Text = Translator.Translate("KLASSENNAME", 11285, "", "");
 		fpj.Text = Translator.Translate("NEUE KLASSE", 11286, "", "");
-		((ToolStripItem)fpp).Text = Translator.Translate("Anzeigen", 11287, "", "");
-		((Control)fpm).Text = Translator.Translate("&Uebernehmen", 10401, "", "");
-		((Control)fpn).Text = Translator.Translate("Schliessen", 11290, "", "");
-		((Control)fpr).Text = Translator.Translate("Aenderungen in folgendem Bauteilen sind nur möglich wenn die Datenqualität S11H und die Aktualität RT vorliegt.", 11281, "", "") + Environment.NewLine + Translator.Translate("Der IDN-Status darf auch nichts anderes als Projektiert sein.", 11282, "", "") + Environment.NewLine + Translator.Translate("Sonst müssen Änderungen manuell im Bauteil vorgenommen werden.", 11283, "", "");
-		((Control)fpt).Text = Translator.Translate("Nur für den Inventorexport geeignet!", 11289, "", "");
+		fpp.Text = Translator.Translate("Anzeigen", 11287, "", "");
+		fpm.Text = Translator.Translate("&Uebernehmen", 10401, "", "");
+		fpn.Text = Translator.Translate("Schliessen", 11290, "", "");
+		fpr.Text = Translator.Translate("Aenderungen in folgendem Bauteilen sind nur möglich wenn die Datenqualität S11H und die Aktualität RT vorliegt.", 11281, "", "") + Environment.NewLine + Translator.Translate("Der IDN-Status darf auch nichts anderes als Projektiert sein.", 11282, "", "") + Environment.NewLine + Translator.Translate("Sonst müssen Änderungen manuell im Bauteil vorgenommen werden.", 11283, "", "");
+		fpt.Text = Translator.Translate("Nur für den Inventorexport geeignet!", 11289, "", "");
 		this.Text = Translator.Translate("Iproperties-Manager", 11280, "", "");
-		((ToolStripItem)fpu).Text = Translator.Translate("Zum Zielsystem übergeben", 11288, "", "");
+		fpu.Text = Translator.Translate("Zum Zielsystem übergeben", 11288, "", "");
 		// Sets the owner window to the given parent handle, so the dialog stays above that window.
 		User32DllHelper.SetWindowLongPtr64(Handle, User32DllHelper.GWLParameter.GWLP_HWNDPARENT, parentHandle);
 		fpc = new ListViewColumnSorter();
@@ -105,15 +105,15 @@ public class FrmIPropProtokoll : SfForm
 		// over, and there are no checkboxes.
 		if (!Ersetzen)
 		{
-			((Control)fpn).Visible = false;
-			((Control)fpm).Text = Translator.Translate("OK", 10605, "", "");
+			fpn.Visible = false;
+			fpm.Text = Translator.Translate("OK", 10605, "", "");
 			fpg.CheckBoxes = false;
 		}
 		// The minimum size is taken from the size at load, so the dialog can only grow beyond its
 		// designed layout.
 		this.MinimumSize = new Size(base.Width, base.Height);
-		((Control)fpk).Text = Translator.Translate("Die folgenden Eigenschaften sind in {0} Bauteil(en) ungleich.", 11291, fpe, Ersetzungszeilen.Count.ToString());
-		((Control)fps).BackColor = fpd;
+		fpk.Text = Translator.Translate("Die folgenden Eigenschaften sind in {0} Bauteil(en) ungleich.", 11291, fpe, Ersetzungszeilen.Count.ToString());
+		fps.BackColor = fpd;
 		// Each entry is split on the "#&" the manager's preview writes between its fields. One field
 		// adds a plain item; four fields (path, current value, new value, flag) add a full row; any
 		// other count is dropped, so the list can be shorter than Ersetzungszeilen.
@@ -279,25 +279,25 @@ public class FrmIPropProtokoll : SfForm
 		// The highlight entry stays only if three things hold: version major above 14, a project
 		// of the Vault-lite type, and a first selected row that is salmon. The item is put back
 		// first on every opening and removed again when a condition fails.
-		if (!((ToolStrip)fpo).Items.Contains(fpu))
+		if (!fpo.Items.Contains(fpu))
 		{
-			((ToolStrip)fpo).Items.Add(fpu);
+			fpo.Items.Add(fpu);
 		}
 		if (fpb.SoftwareVersion.Major > 14)
 		{
 			if (fpb.DesignProjectManager.ActiveDesignProject.ProjectType != Inventor.DesignProjectTypeEnum.kVCPLiteProjectType)
 			{
-				((ToolStrip)fpo).Items.Remove(fpu);
+				fpo.Items.Remove(fpu);
 			}
 			// Only the first selected row is checked, even when several rows are selected.
 			if (fpg.SelectedItems.Count == 0 || fpg.SelectedItems[0].BackColor != fpd)
 			{
-				((ToolStrip)fpo).Items.Remove(fpu);
+				fpo.Items.Remove(fpu);
 			}
 		}
 		else
 		{
-			((ToolStrip)fpo).Items.Remove(fpu);
+			fpo.Items.Remove(fpu);
 		}
 	}
 
@@ -421,35 +421,35 @@ public class FrmIPropProtokoll : SfForm
 		fpv = new SfButton();
 		fpw = new TableLayoutPanel();
 		fpx = new FlowLayoutPanel();
-		((Control)fpo).SuspendLayout();
+		fpo.SuspendLayout();
 		((ISupportInitialize)fpk).BeginInit();
 		((ISupportInitialize)fpq).BeginInit();
 		((ISupportInitialize)fpr).BeginInit();
 		((ISupportInitialize)fps).BeginInit();
-		((Control)fpw).SuspendLayout();
-		((Control)fpx).SuspendLayout();
+		fpw.SuspendLayout();
+		fpx.SuspendLayout();
 		SuspendLayout();
-		((ButtonBase)fpn).UseVisualStyleBackColor = true;
-		((Control)fpn).Click += fqb;
+		fpn.UseVisualStyleBackColor = true;
+		fpn.Click += fqb;
 		fpq.Image = Resources.lampe;
-		((Control)fpq).Location = new Point(3, 261);
-		((Control)fpq).Name = "pictureBox1";
-		((Control)fpq).Size = new Size(32, 32);
+		fpq.Location = new Point(3, 261);
+		fpq.Name = "pictureBox1";
+		fpq.Size = new Size(32, 32);
 		fpq.SizeMode = PictureBoxSizeMode.AutoSize;
 		fpq.TabIndex = 7;
 		fpq.TabStop = false;
-		((Control)fpg).Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+		fpg.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 		fpg.CheckBoxes = true;
 		fpg.Columns.AddRange(new ColumnHeader[3] { fph, fpi, fpj });
 		fpw.SetColumnSpan(fpg, 5);
-		((Control)fpg).ContextMenuStrip = fpo;
+		fpg.ContextMenuStrip = fpo;
 		fpg.FullRowSelect = true;
 		fpg.GridLines = true;
-		((Control)fpg).Location = new Point(3, 53);
-		((Control)fpg).Margin = new Padding(3, 3, 3, 9);
-		((Control)fpg).Name = "lvi";
-		((Control)fpg).Size = new Size(593, 196);
-		((Control)fpg).TabIndex = 2;
+		fpg.Location = new Point(3, 53);
+		fpg.Margin = new Padding(3, 3, 3, 9);
+		fpg.Name = "lvi";
+		fpg.Size = new Size(593, 196);
+		fpg.TabIndex = 2;
 		fpg.UseCompatibleStateImageBehavior = false;
 		fpg.View = System.Windows.Forms.View.Details;
 		fpg.ColumnClick += fqh;
@@ -459,59 +459,59 @@ public class FrmIPropProtokoll : SfForm
 		fpi.Width = 79;
 		fpj.Text = "neue Klasse";
 		fpj.Width = 80;
-		((Control)fpk).Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
+		fpk.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
 		fpk.BeforeTouchSize = new Size(367, 42);
-		((Control)fpk).Location = new Point(3, 3);
-		((Control)fpk).Name = "textBoxExt2";
-		((TextBoxBase)fpk).ReadOnly = true;
-		((Control)fpk).Size = new Size(409, 22);
-		((Control)fpk).TabIndex = 3;
+		fpk.Location = new Point(3, 3);
+		fpk.Name = "textBoxExt2";
+		fpk.ReadOnly = true;
+		fpk.Size = new Size(409, 22);
+		fpk.TabIndex = 3;
 		fpw.SetColumnSpan(fpk, 3);
-		((Control)fpl).AccessibleName = "Button";
-		((Control)fpl).Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		((Control)fpl).Font = new Font("Calibri", 9f);
+		fpl.AccessibleName = "Button";
+		fpl.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+		fpl.Font = new Font("Calibri", 9f);
 		fpl.ImageSize = new Size(32, 32);
-		((Control)fpl).Location = new Point(137, 3);
-		((Control)fpl).Name = "btnExportiertesDokument";
-		((Control)fpl).Size = new Size(38, 38);
+		fpl.Location = new Point(137, 3);
+		fpl.Name = "btnExportiertesDokument";
+		fpl.Size = new Size(38, 38);
 		fpl.Style.Image = Resources.NachExcel;
-		((Control)fpl).TabIndex = 4;
-		((ButtonBase)fpl).UseVisualStyleBackColor = true;
-		((Control)fpl).Click += fpz;
-		((Control)fpm).AccessibleName = "Button";
-		((Control)fpm).Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		((Control)fpm).AutoSize = true;
-		((Control)fpm).Font = new Font("Calibri", 9f);
-		((Control)fpm).Location = new Point(510, 309);
-		((Control)fpm).Name = "btnOk";
+		fpl.TabIndex = 4;
+		fpl.UseVisualStyleBackColor = true;
+		fpl.Click += fpz;
+		fpm.AccessibleName = "Button";
+		fpm.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+		fpm.AutoSize = true;
+		fpm.Font = new Font("Calibri", 9f);
+		fpm.Location = new Point(510, 309);
+		fpm.Name = "btnOk";
 		fpm.Padding = new Padding(7, 0, 7, 0);
-		((Control)fpm).Size = new Size(86, 28);
-		((Control)fpm).TabIndex = 5;
-		((Control)fpm).Text = "Ã&\u0088bernehmen";
-		((ButtonBase)fpm).UseVisualStyleBackColor = true;
-		((Control)fpm).Click += fqc;
-		((Control)fpn).AccessibleName = "Button";
-		((Control)fpn).Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		((Control)fpn).AutoSize = true;
-		((Button)fpn).DialogResult = DialogResult.Cancel;
-		((Control)fpn).Font = new Font("Calibri", 9f);
-		((Control)fpn).Location = new Point(418, 309);
-		((Control)fpn).Name = "btnCancel";
+		fpm.Size = new Size(86, 28);
+		fpm.TabIndex = 5;
+		fpm.Text = "Ã&\u0088bernehmen";
+		fpm.UseVisualStyleBackColor = true;
+		fpm.Click += fqc;
+		fpn.AccessibleName = "Button";
+		fpn.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+		fpn.AutoSize = true;
+		fpn.DialogResult = DialogResult.Cancel;
+		fpn.Font = new Font("Calibri", 9f);
+		fpn.Location = new Point(418, 309);
+		fpn.Name = "btnCancel";
 		fpn.Padding = new Padding(7, 0, 7, 0);
-		((Control)fpn).Size = new Size(86, 28);
-		((Control)fpn).TabIndex = 6;
-		((Control)fpn).Text = "Schliessen";
-		((Control)fpv).AccessibleName = "Button";
-		((Control)fpv).Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		((Control)fpv).Font = new Font("Calibri", 9f);
+		fpn.Size = new Size(86, 28);
+		fpn.TabIndex = 6;
+		fpn.Text = "Schliessen";
+		fpv.AccessibleName = "Button";
+		fpv.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+		fpv.Font = new Font("Calibri", 9f);
 		fpv.ImageSize = new Size(32, 32);
-		((Control)fpv).Location = new Point(93, 3);
-		((Control)fpv).Name = "btnImportiertesDokument";
-		((Control)fpv).Size = new Size(38, 38);
+		fpv.Location = new Point(93, 3);
+		fpv.Name = "btnImportiertesDokument";
+		fpv.Size = new Size(38, 38);
 		fpv.Style.Image = Resources.VonExcel;
-		((Control)fpv).TabIndex = 11;
-		((ButtonBase)fpv).UseVisualStyleBackColor = true;
-		((Control)fpv).Click += fqa;
+		fpv.TabIndex = 11;
+		fpv.UseVisualStyleBackColor = true;
+		fpv.Click += fqa;
 		fpw.ColumnCount = 5;
 		fpw.ColumnStyles.Add(new ColumnStyle());
 		fpw.ColumnStyles.Add(new ColumnStyle());
@@ -527,96 +527,96 @@ public class FrmIPropProtokoll : SfForm
 		fpw.Controls.Add(fpn, 3, 3);
 		fpw.Controls.Add(fpm, 4, 3);
 		fpw.Controls.Add(fpk, 0, 0);
-		((Control)fpw).Dock = DockStyle.Fill;
-		((Control)fpw).Location = new Point(9, 9);
-		((Control)fpw).Name = "tableLayoutPanel1";
+		fpw.Dock = DockStyle.Fill;
+		fpw.Location = new Point(9, 9);
+		fpw.Name = "tableLayoutPanel1";
 		fpw.RowCount = 4;
 		fpw.RowStyles.Add(new RowStyle());
 		fpw.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
 		fpw.RowStyles.Add(new RowStyle());
 		fpw.RowStyles.Add(new RowStyle());
-		((Control)fpw).Size = new Size(599, 340);
-		((Control)fpw).TabIndex = 12;
-		((Control)fpr).Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-		((Control)fpr).BackColor = SystemColors.Window;
+		fpw.Size = new Size(599, 340);
+		fpw.TabIndex = 12;
+		fpr.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+		fpr.BackColor = SystemColors.Window;
 		fpr.BeforeTouchSize = new Size(367, 42);
-		((TextBoxBase)fpr).BorderStyle = BorderStyle.None;
-		((Control)fpr).Location = new Point(45, 261);
-		((TextBoxBase)fpr).Multiline = true;
-		((Control)fpr).Name = "textBoxExt5";
-		((TextBoxBase)fpr).ReadOnly = true;
+		fpr.BorderStyle = BorderStyle.None;
+		fpr.Location = new Point(45, 261);
+		fpr.Multiline = true;
+		fpr.Name = "textBoxExt5";
+		fpr.ReadOnly = true;
 		fpw.SetColumnSpan(fpr, 2);
-		((Control)fpr).Size = new Size(367, 42);
-		((Control)fpr).TabIndex = 11;
-		((Control)fpr).Text = "Aenderungen in folgendem Bauteilen sind nur möglich wenn die Datenqualität S11H und die Aktualität RT vorliegt. Der IDN-Status darf auch nichts anderes als Projektiert sein. Sonst müssen Änderungen manuell im Bauteil vorgenommen werden.";
-		((Control)fpx).Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+		fpr.Size = new Size(367, 42);
+		fpr.TabIndex = 11;
+		fpr.Text = "Aenderungen in folgendem Bauteilen sind nur möglich wenn die Datenqualität S11H und die Aktualität RT vorliegt. Der IDN-Status darf auch nichts anderes als Projektiert sein. Sonst müssen Änderungen manuell im Bauteil vorgenommen werden.";
+		fpx.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 		fpw.SetColumnSpan(fpx, 2);
-		((Control)fpx).AutoSize = true;
-		((Control)fpx).Controls.Add(fpl);
-		((Control)fpx).Controls.Add(fpv);
+		fpx.AutoSize = true;
+		fpx.Controls.Add(fpl);
+		fpx.Controls.Add(fpv);
 		fpx.FlowDirection = FlowDirection.RightToLeft;
-		((Control)fpx).Location = new Point(418, 3);
-		((Control)fpx).Name = "flowLayoutPanel1";
-		((Control)fpx).Size = new Size(178, 44);
-		((Control)fpx).TabIndex = 13;
-		((Control)fps).BackColor = Color.Salmon;
+		fpx.Location = new Point(418, 3);
+		fpx.Name = "flowLayoutPanel1";
+		fpx.Size = new Size(178, 44);
+		fpx.TabIndex = 13;
+		fps.BackColor = Color.Salmon;
 		fps.BeforeTouchSize = new Size(367, 42);
-		((TextBoxBase)fps).BorderStyle = BorderStyle.None;
-		((Control)fps).Font = new Font("Verdana", 9.75f, FontStyle.Bold);
-		((Control)fps).Location = new Point(3, 309);
-		((TextBoxBase)fps).Multiline = true;
-		((Control)fps).Name = "textBoxExt1";
-		((TextBoxBase)fps).ReadOnly = true;
-		((Control)fps).Size = new Size(36, 21);
-		((Control)fps).TabIndex = 11;
-		((Control)fps).Text = "          ";
-		((Control)fpt).AutoSize = true;
+		fps.BorderStyle = BorderStyle.None;
+		fps.Font = new Font("Verdana", 9.75f, FontStyle.Bold);
+		fps.Location = new Point(3, 309);
+		fps.Multiline = true;
+		fps.Name = "textBoxExt1";
+		fps.ReadOnly = true;
+		fps.Size = new Size(36, 21);
+		fps.TabIndex = 11;
+		fps.Text = "          ";
+		fpt.AutoSize = true;
 		fpw.SetColumnSpan(fpt, 2);
-		((Control)fpt).Font = new Font("Verdana", 9.75f, FontStyle.Bold);
-		((Control)fpt).Location = new Point(45, 309);
-		((Control)fpt).Margin = new Padding(3);
-		((Control)fpt).Name = "label1";
-		((Control)fpt).Size = new Size(233, 17);
-		((Control)fpt).TabIndex = 12;
-		((Control)fpt).Text = "Nur für den Inventorexport geeignet!";
+		fpt.Font = new Font("Verdana", 9.75f, FontStyle.Bold);
+		fpt.Location = new Point(45, 309);
+		fpt.Margin = new Padding(3);
+		fpt.Name = "label1";
+		fpt.Size = new Size(233, 17);
+		fpt.TabIndex = 12;
+		fpt.Text = "Nur für den Inventorexport geeignet!";
 		base.AutoScaleMode = AutoScaleMode.Dpi;
 		this.AutoScaleDimensions = new SizeF(96f, 96f);
-		((SfForm)this).CancelButton = fpn;
-		((Form)this).ClientSize = new Size(617, 358);
-		((Control)this).Controls.Add(fpw);
-		((Control)this).Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-		((Form)this).Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
-		((Form)this).MaximizeBox = false;
-		((Form)this).MinimizeBox = false;
-		((Control)this).Name = "FrmIPropProtokoll";
-		((SfForm)this).Padding = new Padding(9);
-		((Form)this).SizeGripStyle = SizeGripStyle.Show;
-		((Form)this).StartPosition = FormStartPosition.CenterParent;
-		((SfForm)this).Style.MdiChild.IconHorizontalAlignment = System.Windows.Forms.HorizontalAlignment.Center;
-		((SfForm)this).Style.MdiChild.IconVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;
+		this.CancelButton = fpn;
+		this.ClientSize = new Size(617, 358);
+		this.Controls.Add(fpw);
+		this.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
+		this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
+		this.MaximizeBox = false;
+		this.MinimizeBox = false;
+		this.Name = "FrmIPropProtokoll";
+		this.Padding = new Padding(9);
+		this.SizeGripStyle = SizeGripStyle.Show;
+		this.StartPosition = FormStartPosition.CenterParent;
+		this.Style.MdiChild.IconHorizontalAlignment = System.Windows.Forms.HorizontalAlignment.Center;
+		this.Style.MdiChild.IconVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;
 		this.Text = "Iproperties-Manager";
-		((Form)this).FormClosing += fqd;
-		((Form)this).Load += fpy;
-		((ToolStrip)fpo).Items.AddRange(new ToolStripItem[2] { fpp, fpu });
-		((Control)fpo).Name = "contextMenuStrip1";
-		((Control)fpo).Size = new Size(204, 48);
-		((ToolStripDropDown)fpo).Opening += fqe;
-		((ToolStripItem)fpp).Name = "ÖffnenToolStripMenuItem";
-		((ToolStripItem)fpp).Size = new Size(203, 22);
-		((ToolStripItem)fpp).Text = "Ã&\u0096ffnen";
-		((ToolStripItem)fpp).Click += fqf;
-		((ToolStripItem)fpu).Name = "MarkierenToolStripMenuItem";
-		((ToolStripItem)fpu).Size = new Size(203, 22);
-		((ToolStripItem)fpu).Text = "Marki&eren";
-		((ToolStripItem)fpu).Click += fqg;
-		((Control)this).ResumeLayout(false);
+		this.FormClosing += fqd;
+		this.Load += fpy;
+		fpo.Items.AddRange(new ToolStripItem[2] { fpp, fpu });
+		fpo.Name = "contextMenuStrip1";
+		fpo.Size = new Size(204, 48);
+		fpo.Opening += fqe;
+		fpp.Name = "ÖffnenToolStripMenuItem";
+		fpp.Size = new Size(203, 22);
+		fpp.Text = "Ã&\u0096ffnen";
+		fpp.Click += fqf;
+		fpu.Name = "MarkierenToolStripMenuItem";
+		fpu.Size = new Size(203, 22);
+		fpu.Text = "Marki&eren";
+		fpu.Click += fqg;
+		this.ResumeLayout(false);
 		((ISupportInitialize)fpk).EndInit();
 		((ISupportInitialize)fpq).EndInit();
 		((ISupportInitialize)fpr).EndInit();
 		((ISupportInitialize)fps).EndInit();
-		((Control)fpw).ResumeLayout(false);
-		((Control)fpw).PerformLayout();
-		((Control)fpo).ResumeLayout(false);
-		((Control)fpx).ResumeLayout(false);
+		fpw.ResumeLayout(false);
+		fpw.PerformLayout();
+		fpo.ResumeLayout(false);
+		fpx.ResumeLayout(false);
 	}
 }
