@@ -134,7 +134,7 @@ public class FrmIPropProtokoll : SfForm
 				{
 					// Only the exact text "False" clears the checkbox. Any other flag text,
 					// including empty, leaves the row ticked.
-					listViewItem2.Checked = ((!(array[3] == "False")) ? true : false);
+					listViewItem2.Checked = array[3] != "False";
 					string text = array[2];
 					if (text.Length == 0)
 					{
