@@ -487,7 +487,7 @@ public class FrmIPropProtokoll : SfForm
 		fpm.Padding = new Padding(7, 0, 7, 0);
 		fpm.Size = new Size(86, 28);
 		fpm.TabIndex = 5;
-		fpm.Text = "Ã&\u0088bernehmen";
+		fpm.Text = "&Übernehmen";
 		fpm.UseVisualStyleBackColor = true;
 		fpm.Click += fqc;
 		fpn.AccessibleName = "Button";
@@ -603,7 +603,7 @@ public class FrmIPropProtokoll : SfForm
 		fpo.Opening += fqe;
 		fpp.Name = "ÖffnenToolStripMenuItem";
 		fpp.Size = new Size(203, 22);
-		fpp.Text = "Ã&\u0096ffnen";
+		fpp.Text = "&Öffnen";
 		fpp.Click += fqf;
 		fpu.Name = "MarkierenToolStripMenuItem";
 		fpu.Size = new Size(203, 22);
