@@ -112,7 +112,7 @@ public class PropertiesTests
                 {
                     confirm.Tick += (s2, e2) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f != frm).ToList().ForEach(f => f.Close());
                     confirm.Start();
-                    ((System.Windows.Forms.Button)Get(protocol, "fpm")).PerformClick();
+                    ((System.Windows.Forms.Button)Get(protocol, "btnOk")).PerformClick();
                 }
                 frm.Close();
             };

@@ -15,17 +15,17 @@ namespace PridaNia.CommandForms.iPropManager;
 
 public class FrmIPropProtokoll : SfForm
 {
-	private readonly Inventor.Application fpb;
+	private readonly Inventor.Application inventorApp;
 
 	/// <summary>
 	/// This colour marks rows whose flag is "False". It is also used as the text-background of the
 	/// legend box.
 	/// </summary>
-	private readonly Color fpd = Color.Salmon;
+	private readonly Color falseRowColor = Color.Salmon;
 
-	private readonly ListViewColumnSorter fpc;
+	private readonly ListViewColumnSorter columnSorter;
 
-	private readonly string fpe;
+	private readonly string title;
 
 	/// <summary>
 	/// Each entry is semicolon-separated: path;current;new;flag. The list is read on load and
@@ -40,80 +40,80 @@ public class FrmIPropProtokoll : SfForm
 
 	public bool Ersetzen;
 
-	private IContainer fpf;
+	private IContainer components;
 
-	private ListView fpg;
+	private ListView replacementListView;
 
-	private ColumnHeader fph;
+	private ColumnHeader rootColumn;
 
-	private ColumnHeader fpi;
+	private ColumnHeader classColumn;
 
-	private ColumnHeader fpj;
+	private ColumnHeader newClassColumn;
 
-	private TextBoxExt fpk;
+	private TextBoxExt summaryTextBox;
 
-	private SfButton fpl;
+	private SfButton btnExportiertesDokument;
 
-	private SfButton fpm;
+	private SfButton btnOk;
 
-	private SfButton fpn;
+	private SfButton btnCancel;
 
-	private ContextMenuStrip fpo;
+	private ContextMenuStrip contextMenu;
 
-	private ToolStripMenuItem fpp;
+	private ToolStripMenuItem openMenuItem;
 
-	private PictureBox fpq;
+	private PictureBox hintPictureBox;
 
-	private TextBoxExt fpr;
+	private TextBoxExt hintTextBox;
 
-	private TextBoxExt fps;
+	private TextBoxExt legendTextBox;
 
-	private Label fpt;
+	private Label legendLabel;
 
-	private ToolStripMenuItem fpu;
+	private ToolStripMenuItem markMenuItem;
 
-	private SfButton fpv;
+	private SfButton btnImportiertesDokument;
 
-	private TableLayoutPanel fpw;
+	private TableLayoutPanel tableLayoutPanel;
 
-	private FlowLayoutPanel fpx;
+	private FlowLayoutPanel flowLayoutPanel;
 
 	public FrmIPropProtokoll(Inventor.Application oApp, int parentHandle, string _titel)
 	{
-		fqi();
-		fpb = oApp;
-		fph.Text = Translator.Translate("WURZEL", 11284, "", "");
-		fpi.Text = Translator.Translate("KLASSENNAME", 11285, "", "");
-		fpj.Text = Translator.Translate("NEUE KLASSE", 11286, "", "");
-		fpp.Text = Translator.Translate("Anzeigen", 11287, "", "");
-		fpm.Text = Translator.Translate("&Uebernehmen", 10401, "", "");
-		fpn.Text = Translator.Translate("Schliessen", 11290, "", "");
-		fpr.Text = Translator.Translate("Aenderungen in folgendem Bauteilen sind nur möglich wenn die Datenqualität S11H und die Aktualität RT vorliegt.", 11281, "", "") + Environment.NewLine + Translator.Translate("Der IDN-Status darf auch nichts anderes als Projektiert sein.", 11282, "", "") + Environment.NewLine + Translator.Translate("Sonst müssen Änderungen manuell im Bauteil vorgenommen werden.", 11283, "", "");
-		fpt.Text = Translator.Translate("Nur für den Inventorexport geeignet!", 11289, "", "");
+		InitializeComponent();
+		inventorApp = oApp;
+		rootColumn.Text = Translator.Translate("WURZEL", 11284, "", "");
+		classColumn.Text = Translator.Translate("KLASSENNAME", 11285, "", "");
+		newClassColumn.Text = Translator.Translate("NEUE KLASSE", 11286, "", "");
+		openMenuItem.Text = Translator.Translate("Anzeigen", 11287, "", "");
+		btnOk.Text = Translator.Translate("&Uebernehmen", 10401, "", "");
+		btnCancel.Text = Translator.Translate("Schliessen", 11290, "", "");
+		hintTextBox.Text = Translator.Translate("Aenderungen in folgendem Bauteilen sind nur möglich wenn die Datenqualität S11H und die Aktualität RT vorliegt.", 11281, "", "") + Environment.NewLine + Translator.Translate("Der IDN-Status darf auch nichts anderes als Projektiert sein.", 11282, "", "") + Environment.NewLine + Translator.Translate("Sonst müssen Änderungen manuell im Bauteil vorgenommen werden.", 11283, "", "");
+		legendLabel.Text = Translator.Translate("Nur für den Inventorexport geeignet!", 11289, "", "");
 		this.Text = Translator.Translate("Iproperties-Manager", 11280, "", "");
-		fpu.Text = Translator.Translate("Zum Zielsystem übergeben", 11288, "", "");
+		markMenuItem.Text = Translator.Translate("Zum Zielsystem übergeben", 11288, "", "");
 		// Sets the owner window to the given parent handle, so the dialog stays above that window.
 		User32DllHelper.SetWindowLongPtr64(Handle, User32DllHelper.GWLParameter.GWLP_HWNDPARENT, parentHandle);
-		fpc = new ListViewColumnSorter();
-		fpg.ListViewItemSorter = fpc;
-		fpe = _titel;
+		columnSorter = new ListViewColumnSorter();
+		replacementListView.ListViewItemSorter = columnSorter;
+		title = _titel;
 	}
 
-	private void fpy(object sender, EventArgs e)
+	private void FrmIPropProtokoll_Load(object sender, EventArgs e)
 	{
 		// Without Ersetzen the dialog is view-only: there is no close button, OK replaces Take
 		// over, and there are no checkboxes.
 		if (!Ersetzen)
 		{
-			fpn.Visible = false;
-			fpm.Text = Translator.Translate("OK", 10605, "", "");
-			fpg.CheckBoxes = false;
+			btnCancel.Visible = false;
+			btnOk.Text = Translator.Translate("OK", 10605, "", "");
+			replacementListView.CheckBoxes = false;
 		}
 		// The minimum size is taken from the size at load, so the dialog can only grow beyond its
 		// designed layout.
 		this.MinimumSize = new Size(base.Width, base.Height);
-		fpk.Text = Translator.Translate("Die folgenden Eigenschaften sind in {0} Bauteil(en) ungleich.", 11291, fpe, Ersetzungszeilen.Count.ToString());
-		fps.BackColor = fpd;
+		summaryTextBox.Text = Translator.Translate("Die folgenden Eigenschaften sind in {0} Bauteil(en) ungleich.", 11291, title, Ersetzungszeilen.Count.ToString());
+		legendTextBox.BackColor = falseRowColor;
 		// Each entry is split on the "#&" the manager's preview writes between its fields. One field
 		// adds a plain item; four fields (path, current value, new value, flag) add a full row; any
 		// other count is dropped, so the list can be shorter than Ersetzungszeilen.
@@ -123,7 +123,7 @@ public class FrmIPropProtokoll : SfForm
 			ListViewItem listViewItem = new ListViewItem(array[0]);
 			if (array.Length == 1)
 			{
-				fpg.Items.Add(listViewItem);
+				replacementListView.Items.Add(listViewItem);
 				continue;
 			}
 			if (array.Length == 4)
@@ -150,14 +150,14 @@ public class FrmIPropProtokoll : SfForm
 				// and is what the context menu and the highlight action test for.
 				if (array[3] == "False")
 				{
-					listViewItem2.BackColor = fpd;
+					listViewItem2.BackColor = falseRowColor;
 				}
-				fpg.Items.Add(listViewItem2);
+				replacementListView.Items.Add(listViewItem2);
 			}
 		}
 	}
 
-	private void fpz(object sender, EventArgs e)
+	private void ExportProtocol(object sender, EventArgs e)
 	{
 		using SaveFileDialog saveFileDialog = new SaveFileDialog();
 		saveFileDialog.Title = Translator.Translate("Protokoll exportieren als", 11292, "", "");
@@ -167,23 +167,23 @@ public class FrmIPropProtokoll : SfForm
 		{
 			return;
 		}
-		int count = fpg.Columns.Count;
+		int count = replacementListView.Columns.Count;
 		DataTable dataTable = new DataTable(Translator.Translate("iPropertiesÄnderungen im Vaultprojekt", 11293, "", ""));
 		for (int i = 0; i < count; i++)
 		{
-			dataTable.Columns.Add(fpg.Columns[i].Text, typeof(string));
+			dataTable.Columns.Add(replacementListView.Columns[i].Text, typeof(string));
 		}
 		int num = 0;
-		while (num < fpg.Items.Count)
+		while (num < replacementListView.Items.Count)
 		{
 			DataRow dataRow = dataTable.NewRow();
 			for (int j = 0; j < count; j++)
 			{
 				// Items built from a one-field entry have a single sub-item. Their missing cells
 				// stay DBNull in the exported row.
-				if (fpg.Items[num].SubItems.Count > j)
+				if (replacementListView.Items[num].SubItems.Count > j)
 				{
-					dataRow[j] = fpg.Items[num].SubItems[j].Text;
+					dataRow[j] = replacementListView.Items[num].SubItems[j].Text;
 				}
 			}
 			dataTable.Rows.Add(dataRow);
@@ -192,7 +192,7 @@ public class FrmIPropProtokoll : SfForm
 		XlsxIO.ExportDataTable(dataTable, saveFileDialog.FileName, false, 1, 1);
 	}
 
-	private void fqa(object sender, EventArgs e)
+	private void ImportProtocol(object sender, EventArgs e)
 	{
 		using OpenFileDialog openFileDialog = new OpenFileDialog();
 		openFileDialog.Filter = "xlsx Files|*.xlsx";
@@ -227,9 +227,9 @@ public class FrmIPropProtokoll : SfForm
 			// Rows are matched to the sheet by position, not by path. List rows beyond the sheet
 			// keep their values; extra sheet rows are ignored. A cell that is not a string makes
 			// the cast throw.
-			for (int i = 0; i < fpg.Items.Count && i < dataTable.Rows.Count; i++)
+			for (int i = 0; i < replacementListView.Items.Count && i < dataTable.Rows.Count; i++)
 			{
-				ListViewItem listViewItem = fpg.Items[i];
+				ListViewItem listViewItem = replacementListView.Items[i];
 				// These three sub-items exist only in Ersetzen mode. Missing cells, such as the
 				// third one in view-only mode, are skipped.
 				for (int j = 0; j < 3; j++)
@@ -243,13 +243,13 @@ public class FrmIPropProtokoll : SfForm
 		}
 	}
 
-	private void fqb(object sender, EventArgs e)
+	private void OnCancelClick(object sender, EventArgs e)
 	{
 		base.DialogResult = DialogResult.Cancel;
 		Close();
 	}
 
-	private void fqc(object sender, EventArgs e)
+	private void OnOkClick(object sender, EventArgs e)
 	{
 		// Ersetzungsliste is always rebuilt. Ersetzungszeilen is replaced only in Ersetzen mode;
 		// otherwise the caller keeps its input list.
@@ -257,7 +257,7 @@ public class FrmIPropProtokoll : SfForm
 		if (Ersetzen)
 		{
 			Ersetzungszeilen = new List<string>();
-			foreach (ListViewItem item in fpg.Items)
+			foreach (ListViewItem item in replacementListView.Items)
 			{
 				Ersetzungsliste.Add(item.Checked);
 				// The rebuilt entry keeps a trailing ';', so it splits into four fields with an
@@ -270,62 +270,62 @@ public class FrmIPropProtokoll : SfForm
 		Close();
 	}
 
-	private void fqd(object sender, FormClosingEventArgs e)
+	private void FrmIPropProtokoll_FormClosing(object sender, FormClosingEventArgs e)
 	{
 	}
 
-	private void fqe(object sender, CancelEventArgs e)
+	private void OnContextMenuOpening(object sender, CancelEventArgs e)
 	{
 		// The highlight entry stays only if three things hold: version major above 14, a project
 		// of the Vault-lite type, and a first selected row that is salmon. The item is put back
 		// first on every opening and removed again when a condition fails.
-		if (!fpo.Items.Contains(fpu))
+		if (!contextMenu.Items.Contains(markMenuItem))
 		{
-			fpo.Items.Add(fpu);
+			contextMenu.Items.Add(markMenuItem);
 		}
-		if (fpb.SoftwareVersion.Major > 14)
+		if (inventorApp.SoftwareVersion.Major > 14)
 		{
-			if (fpb.DesignProjectManager.ActiveDesignProject.ProjectType != Inventor.DesignProjectTypeEnum.kVCPLiteProjectType)
+			if (inventorApp.DesignProjectManager.ActiveDesignProject.ProjectType != Inventor.DesignProjectTypeEnum.kVCPLiteProjectType)
 			{
-				fpo.Items.Remove(fpu);
+				contextMenu.Items.Remove(markMenuItem);
 			}
 			// Only the first selected row is checked, even when several rows are selected.
-			if (fpg.SelectedItems.Count == 0 || fpg.SelectedItems[0].BackColor != fpd)
+			if (replacementListView.SelectedItems.Count == 0 || replacementListView.SelectedItems[0].BackColor != falseRowColor)
 			{
-				fpo.Items.Remove(fpu);
+				contextMenu.Items.Remove(markMenuItem);
 			}
 		}
 		else
 		{
-			fpo.Items.Remove(fpu);
+			contextMenu.Items.Remove(markMenuItem);
 		}
 	}
 
-	private void fqf(object sender, EventArgs e)
+	private void OpenSelectedDocument(object sender, EventArgs e)
 	{
-		if (fpg.SelectedItems.Count > 0)
+		if (replacementListView.SelectedItems.Count > 0)
 		{
-			string fullDocumentName = fpg.SelectedItems[0].Text;
+			string fullDocumentName = replacementListView.SelectedItems[0].Text;
 			// The first column holds the full document path. The dialog's current visibility
 			// decides whether the document opens visibly.
-			fpb.Documents.Open(fullDocumentName, base.Visible);
+			inventorApp.Documents.Open(fullDocumentName, base.Visible);
 		}
 	}
 
-	private void fqg(object sender, EventArgs e)
+	private void MarkSelectedOccurrences(object sender, EventArgs e)
 	{
 		try
 		{
 			// The active document is cast to an assembly further down. Any other document type
 			// throws, is swallowed, and ends in the failure message.
-			Inventor.SelectSet selectSet = ((Inventor.Document)fpb.ActiveDocument).SelectSet;
+			Inventor.SelectSet selectSet = ((Inventor.Document)inventorApp.ActiveDocument).SelectSet;
 			selectSet.Clear();
-			Inventor.ObjectCollection objectCollection = fpb.TransientObjects.CreateObjectCollection();
-			foreach (ListViewItem selectedItem in fpg.SelectedItems)
+			Inventor.ObjectCollection objectCollection = inventorApp.TransientObjects.CreateObjectCollection();
+			foreach (ListViewItem selectedItem in replacementListView.SelectedItems)
 			{
 				string text = selectedItem.Text;
-				Inventor.Document document = fpb.Documents.get_ItemByName(text);
-				Inventor.ComponentOccurrencesEnumerator componentOccurrencesEnumerator = ((Inventor.AssemblyDocument)fpb.ActiveDocument).ComponentDefinition.Occurrences.get_AllReferencedOccurrences(document);
+				Inventor.Document document = inventorApp.Documents.get_ItemByName(text);
+				Inventor.ComponentOccurrencesEnumerator componentOccurrencesEnumerator = ((Inventor.AssemblyDocument)inventorApp.ActiveDocument).ComponentDefinition.Occurrences.get_AllReferencedOccurrences(document);
 				if (componentOccurrencesEnumerator.Count > 0)
 				{
 					// Only the first referenced occurrence is selected, because the Inventor
@@ -338,8 +338,8 @@ public class FrmIPropProtokoll : SfForm
 			if (objectCollection.Count > 0)
 			{
 				selectSet.SelectMultiple(objectCollection);
-				fpb.CommandManager.ControlDefinitions["AppShowSelectBrowserCmd"].Execute();
-				foreach (ListViewItem listViewItem in fpg.SelectedItems)
+				inventorApp.CommandManager.ControlDefinitions["AppShowSelectBrowserCmd"].Execute();
+				foreach (ListViewItem listViewItem in replacementListView.SelectedItems)
 				{
 					// Read-only files keep their colour and check state. Only writable files are
 					// cleared and ticked.
@@ -349,7 +349,7 @@ public class FrmIPropProtokoll : SfForm
 					}
 					listViewItem.BackColor = SystemColors.Window;
 					listViewItem.Font = Control.DefaultFont;
-					if (fpg.CheckBoxes)
+					if (replacementListView.CheckBoxes)
 					{
 						listViewItem.Checked = true;
 					}
@@ -365,225 +365,225 @@ public class FrmIPropProtokoll : SfForm
 		MessageBoxAdv.Show(this, Translator.Translate("Die Bauteile konnten nicht markiert werden.", 11296, "", ""), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 	}
 
-	private void fqh(object sender, ColumnClickEventArgs e)
+	private void OnColumnClick(object sender, ColumnClickEventArgs e)
 	{
 		// Clicking the sorted column again flips the order. Clicking a new column starts ascending
 		// without setting an icon.
-		if (e.Column == fpc.SortColumn)
+		if (e.Column == columnSorter.SortColumn)
 		{
-			if (fpc.Order == SortOrder.Ascending)
+			if (columnSorter.Order == SortOrder.Ascending)
 			{
-				fpc.Order = SortOrder.Descending;
-				fpg.SetSortIcon(e.Column, SortOrder.Descending);
+				columnSorter.Order = SortOrder.Descending;
+				replacementListView.SetSortIcon(e.Column, SortOrder.Descending);
 			}
 			else
 			{
-				fpc.Order = SortOrder.Ascending;
-				fpg.SetSortIcon(e.Column, SortOrder.Ascending);
+				columnSorter.Order = SortOrder.Ascending;
+				replacementListView.SetSortIcon(e.Column, SortOrder.Ascending);
 			}
 		}
 		else
 		{
-			fpc.SortColumn = e.Column;
-			fpc.Order = SortOrder.Ascending;
+			columnSorter.SortColumn = e.Column;
+			columnSorter.Order = SortOrder.Ascending;
 		}
-		fpg.Sort();
+		replacementListView.Sort();
 	}
 
 	protected override void Dispose(bool disposing)
 	{
-		if (disposing && fpf != null)
+		if (disposing && components != null)
 		{
-			fpf.Dispose();
+			components.Dispose();
 		}
 		base.Dispose(disposing);
 	}
 
-	private void fqi()
+	private void InitializeComponent()
 	{
-		fpf = new Container();
+		components = new Container();
 		ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(FrmIPropProtokoll));
-		fpg = new ListView();
-		fph = new ColumnHeader();
-		fpi = new ColumnHeader();
-		fpj = new ColumnHeader();
-		fpo = new ContextMenuStrip(fpf);
-		fpp = new ToolStripMenuItem();
-		fpu = new ToolStripMenuItem();
-		fpk = new TextBoxExt();
-		fpl = new SfButton();
-		fpm = new SfButton();
-		fpn = new SfButton();
-		fpq = new PictureBox();
-		fpr = new TextBoxExt();
-		fps = new TextBoxExt();
-		fpt = new Label();
-		fpv = new SfButton();
-		fpw = new TableLayoutPanel();
-		fpx = new FlowLayoutPanel();
-		fpo.SuspendLayout();
-		((ISupportInitialize)fpk).BeginInit();
-		((ISupportInitialize)fpq).BeginInit();
-		((ISupportInitialize)fpr).BeginInit();
-		((ISupportInitialize)fps).BeginInit();
-		fpw.SuspendLayout();
-		fpx.SuspendLayout();
+		replacementListView = new ListView();
+		rootColumn = new ColumnHeader();
+		classColumn = new ColumnHeader();
+		newClassColumn = new ColumnHeader();
+		contextMenu = new ContextMenuStrip(components);
+		openMenuItem = new ToolStripMenuItem();
+		markMenuItem = new ToolStripMenuItem();
+		summaryTextBox = new TextBoxExt();
+		btnExportiertesDokument = new SfButton();
+		btnOk = new SfButton();
+		btnCancel = new SfButton();
+		hintPictureBox = new PictureBox();
+		hintTextBox = new TextBoxExt();
+		legendTextBox = new TextBoxExt();
+		legendLabel = new Label();
+		btnImportiertesDokument = new SfButton();
+		tableLayoutPanel = new TableLayoutPanel();
+		flowLayoutPanel = new FlowLayoutPanel();
+		contextMenu.SuspendLayout();
+		((ISupportInitialize)summaryTextBox).BeginInit();
+		((ISupportInitialize)hintPictureBox).BeginInit();
+		((ISupportInitialize)hintTextBox).BeginInit();
+		((ISupportInitialize)legendTextBox).BeginInit();
+		tableLayoutPanel.SuspendLayout();
+		flowLayoutPanel.SuspendLayout();
 		SuspendLayout();
-		fpn.UseVisualStyleBackColor = true;
-		fpn.Click += fqb;
-		fpq.Image = Resources.lampe;
-		fpq.Location = new Point(3, 261);
-		fpq.Name = "pictureBox1";
-		fpq.Size = new Size(32, 32);
-		fpq.SizeMode = PictureBoxSizeMode.AutoSize;
-		fpq.TabIndex = 7;
-		fpq.TabStop = false;
-		fpg.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-		fpg.CheckBoxes = true;
-		fpg.Columns.AddRange(new ColumnHeader[3] { fph, fpi, fpj });
-		fpw.SetColumnSpan(fpg, 5);
-		fpg.ContextMenuStrip = fpo;
-		fpg.FullRowSelect = true;
-		fpg.GridLines = true;
-		fpg.Location = new Point(3, 53);
-		fpg.Margin = new Padding(3, 3, 3, 9);
-		fpg.Name = "lvi";
-		fpg.Size = new Size(593, 196);
-		fpg.TabIndex = 2;
-		fpg.UseCompatibleStateImageBehavior = false;
-		fpg.View = System.Windows.Forms.View.Details;
-		fpg.ColumnClick += fqh;
-		fph.Text = "Root";
-		fph.Width = 367;
-		fpi.Text = "Klasse";
-		fpi.Width = 79;
-		fpj.Text = "neue Klasse";
-		fpj.Width = 80;
-		fpk.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
-		fpk.BeforeTouchSize = new Size(367, 42);
-		fpk.Location = new Point(3, 3);
-		fpk.Name = "textBoxExt2";
-		fpk.ReadOnly = true;
-		fpk.Size = new Size(409, 22);
-		fpk.TabIndex = 3;
-		fpw.SetColumnSpan(fpk, 3);
-		fpl.AccessibleName = "Button";
-		fpl.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		fpl.Font = new Font("Calibri", 9f);
-		fpl.ImageSize = new Size(32, 32);
-		fpl.Location = new Point(137, 3);
-		fpl.Name = "btnExportiertesDokument";
-		fpl.Size = new Size(38, 38);
-		fpl.Style.Image = Resources.NachExcel;
-		fpl.TabIndex = 4;
-		fpl.UseVisualStyleBackColor = true;
-		fpl.Click += fpz;
-		fpm.AccessibleName = "Button";
-		fpm.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		fpm.AutoSize = true;
-		fpm.Font = new Font("Calibri", 9f);
-		fpm.Location = new Point(510, 309);
-		fpm.Name = "btnOk";
-		fpm.Padding = new Padding(7, 0, 7, 0);
-		fpm.Size = new Size(86, 28);
-		fpm.TabIndex = 5;
-		fpm.Text = "&Übernehmen";
-		fpm.UseVisualStyleBackColor = true;
-		fpm.Click += fqc;
-		fpn.AccessibleName = "Button";
-		fpn.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		fpn.AutoSize = true;
-		fpn.DialogResult = DialogResult.Cancel;
-		fpn.Font = new Font("Calibri", 9f);
-		fpn.Location = new Point(418, 309);
-		fpn.Name = "btnCancel";
-		fpn.Padding = new Padding(7, 0, 7, 0);
-		fpn.Size = new Size(86, 28);
-		fpn.TabIndex = 6;
-		fpn.Text = "Schliessen";
-		fpv.AccessibleName = "Button";
-		fpv.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		fpv.Font = new Font("Calibri", 9f);
-		fpv.ImageSize = new Size(32, 32);
-		fpv.Location = new Point(93, 3);
-		fpv.Name = "btnImportiertesDokument";
-		fpv.Size = new Size(38, 38);
-		fpv.Style.Image = Resources.VonExcel;
-		fpv.TabIndex = 11;
-		fpv.UseVisualStyleBackColor = true;
-		fpv.Click += fqa;
-		fpw.ColumnCount = 5;
-		fpw.ColumnStyles.Add(new ColumnStyle());
-		fpw.ColumnStyles.Add(new ColumnStyle());
-		fpw.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
-		fpw.ColumnStyles.Add(new ColumnStyle());
-		fpw.ColumnStyles.Add(new ColumnStyle());
-		fpw.Controls.Add(fpr, 1, 2);
-		fpw.Controls.Add(fpq, 0, 2);
-		fpw.Controls.Add(fpx, 3, 0);
-		fpw.Controls.Add(fps, 0, 3);
-		fpw.Controls.Add(fpt, 1, 3);
-		fpw.Controls.Add(fpg, 0, 1);
-		fpw.Controls.Add(fpn, 3, 3);
-		fpw.Controls.Add(fpm, 4, 3);
-		fpw.Controls.Add(fpk, 0, 0);
-		fpw.Dock = DockStyle.Fill;
-		fpw.Location = new Point(9, 9);
-		fpw.Name = "tableLayoutPanel1";
-		fpw.RowCount = 4;
-		fpw.RowStyles.Add(new RowStyle());
-		fpw.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
-		fpw.RowStyles.Add(new RowStyle());
-		fpw.RowStyles.Add(new RowStyle());
-		fpw.Size = new Size(599, 340);
-		fpw.TabIndex = 12;
-		fpr.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-		fpr.BackColor = SystemColors.Window;
-		fpr.BeforeTouchSize = new Size(367, 42);
-		fpr.BorderStyle = BorderStyle.None;
-		fpr.Location = new Point(45, 261);
-		fpr.Multiline = true;
-		fpr.Name = "textBoxExt5";
-		fpr.ReadOnly = true;
-		fpw.SetColumnSpan(fpr, 2);
-		fpr.Size = new Size(367, 42);
-		fpr.TabIndex = 11;
-		fpr.Text = "Aenderungen in folgendem Bauteilen sind nur möglich wenn die Datenqualität S11H und die Aktualität RT vorliegt. Der IDN-Status darf auch nichts anderes als Projektiert sein. Sonst müssen Änderungen manuell im Bauteil vorgenommen werden.";
-		fpx.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-		fpw.SetColumnSpan(fpx, 2);
-		fpx.AutoSize = true;
-		fpx.Controls.Add(fpl);
-		fpx.Controls.Add(fpv);
-		fpx.FlowDirection = FlowDirection.RightToLeft;
-		fpx.Location = new Point(418, 3);
-		fpx.Name = "flowLayoutPanel1";
-		fpx.Size = new Size(178, 44);
-		fpx.TabIndex = 13;
-		fps.BackColor = Color.Salmon;
-		fps.BeforeTouchSize = new Size(367, 42);
-		fps.BorderStyle = BorderStyle.None;
-		fps.Font = new Font("Verdana", 9.75f, FontStyle.Bold);
-		fps.Location = new Point(3, 309);
-		fps.Multiline = true;
-		fps.Name = "textBoxExt1";
-		fps.ReadOnly = true;
-		fps.Size = new Size(36, 21);
-		fps.TabIndex = 11;
-		fps.Text = "          ";
-		fpt.AutoSize = true;
-		fpw.SetColumnSpan(fpt, 2);
-		fpt.Font = new Font("Verdana", 9.75f, FontStyle.Bold);
-		fpt.Location = new Point(45, 309);
-		fpt.Margin = new Padding(3);
-		fpt.Name = "label1";
-		fpt.Size = new Size(233, 17);
-		fpt.TabIndex = 12;
-		fpt.Text = "Nur für den Inventorexport geeignet!";
+		btnCancel.UseVisualStyleBackColor = true;
+		btnCancel.Click += OnCancelClick;
+		hintPictureBox.Image = Resources.lampe;
+		hintPictureBox.Location = new Point(3, 261);
+		hintPictureBox.Name = "pictureBox1";
+		hintPictureBox.Size = new Size(32, 32);
+		hintPictureBox.SizeMode = PictureBoxSizeMode.AutoSize;
+		hintPictureBox.TabIndex = 7;
+		hintPictureBox.TabStop = false;
+		replacementListView.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+		replacementListView.CheckBoxes = true;
+		replacementListView.Columns.AddRange(new ColumnHeader[3] { rootColumn, classColumn, newClassColumn });
+		tableLayoutPanel.SetColumnSpan(replacementListView, 5);
+		replacementListView.ContextMenuStrip = contextMenu;
+		replacementListView.FullRowSelect = true;
+		replacementListView.GridLines = true;
+		replacementListView.Location = new Point(3, 53);
+		replacementListView.Margin = new Padding(3, 3, 3, 9);
+		replacementListView.Name = "lvi";
+		replacementListView.Size = new Size(593, 196);
+		replacementListView.TabIndex = 2;
+		replacementListView.UseCompatibleStateImageBehavior = false;
+		replacementListView.View = System.Windows.Forms.View.Details;
+		replacementListView.ColumnClick += OnColumnClick;
+		rootColumn.Text = "Root";
+		rootColumn.Width = 367;
+		classColumn.Text = "Klasse";
+		classColumn.Width = 79;
+		newClassColumn.Text = "neue Klasse";
+		newClassColumn.Width = 80;
+		summaryTextBox.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top;
+		summaryTextBox.BeforeTouchSize = new Size(367, 42);
+		summaryTextBox.Location = new Point(3, 3);
+		summaryTextBox.Name = "textBoxExt2";
+		summaryTextBox.ReadOnly = true;
+		summaryTextBox.Size = new Size(409, 22);
+		summaryTextBox.TabIndex = 3;
+		tableLayoutPanel.SetColumnSpan(summaryTextBox, 3);
+		btnExportiertesDokument.AccessibleName = "Button";
+		btnExportiertesDokument.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+		btnExportiertesDokument.Font = new Font("Calibri", 9f);
+		btnExportiertesDokument.ImageSize = new Size(32, 32);
+		btnExportiertesDokument.Location = new Point(137, 3);
+		btnExportiertesDokument.Name = "btnExportiertesDokument";
+		btnExportiertesDokument.Size = new Size(38, 38);
+		btnExportiertesDokument.Style.Image = Resources.NachExcel;
+		btnExportiertesDokument.TabIndex = 4;
+		btnExportiertesDokument.UseVisualStyleBackColor = true;
+		btnExportiertesDokument.Click += ExportProtocol;
+		btnOk.AccessibleName = "Button";
+		btnOk.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+		btnOk.AutoSize = true;
+		btnOk.Font = new Font("Calibri", 9f);
+		btnOk.Location = new Point(510, 309);
+		btnOk.Name = "btnOk";
+		btnOk.Padding = new Padding(7, 0, 7, 0);
+		btnOk.Size = new Size(86, 28);
+		btnOk.TabIndex = 5;
+		btnOk.Text = "&Übernehmen";
+		btnOk.UseVisualStyleBackColor = true;
+		btnOk.Click += OnOkClick;
+		btnCancel.AccessibleName = "Button";
+		btnCancel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+		btnCancel.AutoSize = true;
+		btnCancel.DialogResult = DialogResult.Cancel;
+		btnCancel.Font = new Font("Calibri", 9f);
+		btnCancel.Location = new Point(418, 309);
+		btnCancel.Name = "btnCancel";
+		btnCancel.Padding = new Padding(7, 0, 7, 0);
+		btnCancel.Size = new Size(86, 28);
+		btnCancel.TabIndex = 6;
+		btnCancel.Text = "Schliessen";
+		btnImportiertesDokument.AccessibleName = "Button";
+		btnImportiertesDokument.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+		btnImportiertesDokument.Font = new Font("Calibri", 9f);
+		btnImportiertesDokument.ImageSize = new Size(32, 32);
+		btnImportiertesDokument.Location = new Point(93, 3);
+		btnImportiertesDokument.Name = "btnImportiertesDokument";
+		btnImportiertesDokument.Size = new Size(38, 38);
+		btnImportiertesDokument.Style.Image = Resources.VonExcel;
+		btnImportiertesDokument.TabIndex = 11;
+		btnImportiertesDokument.UseVisualStyleBackColor = true;
+		btnImportiertesDokument.Click += ImportProtocol;
+		tableLayoutPanel.ColumnCount = 5;
+		tableLayoutPanel.ColumnStyles.Add(new ColumnStyle());
+		tableLayoutPanel.ColumnStyles.Add(new ColumnStyle());
+		tableLayoutPanel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
+		tableLayoutPanel.ColumnStyles.Add(new ColumnStyle());
+		tableLayoutPanel.ColumnStyles.Add(new ColumnStyle());
+		tableLayoutPanel.Controls.Add(hintTextBox, 1, 2);
+		tableLayoutPanel.Controls.Add(hintPictureBox, 0, 2);
+		tableLayoutPanel.Controls.Add(flowLayoutPanel, 3, 0);
+		tableLayoutPanel.Controls.Add(legendTextBox, 0, 3);
+		tableLayoutPanel.Controls.Add(legendLabel, 1, 3);
+		tableLayoutPanel.Controls.Add(replacementListView, 0, 1);
+		tableLayoutPanel.Controls.Add(btnCancel, 3, 3);
+		tableLayoutPanel.Controls.Add(btnOk, 4, 3);
+		tableLayoutPanel.Controls.Add(summaryTextBox, 0, 0);
+		tableLayoutPanel.Dock = DockStyle.Fill;
+		tableLayoutPanel.Location = new Point(9, 9);
+		tableLayoutPanel.Name = "tableLayoutPanel1";
+		tableLayoutPanel.RowCount = 4;
+		tableLayoutPanel.RowStyles.Add(new RowStyle());
+		tableLayoutPanel.RowStyles.Add(new RowStyle(SizeType.Percent, 100f));
+		tableLayoutPanel.RowStyles.Add(new RowStyle());
+		tableLayoutPanel.RowStyles.Add(new RowStyle());
+		tableLayoutPanel.Size = new Size(599, 340);
+		tableLayoutPanel.TabIndex = 12;
+		hintTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+		hintTextBox.BackColor = SystemColors.Window;
+		hintTextBox.BeforeTouchSize = new Size(367, 42);
+		hintTextBox.BorderStyle = BorderStyle.None;
+		hintTextBox.Location = new Point(45, 261);
+		hintTextBox.Multiline = true;
+		hintTextBox.Name = "textBoxExt5";
+		hintTextBox.ReadOnly = true;
+		tableLayoutPanel.SetColumnSpan(hintTextBox, 2);
+		hintTextBox.Size = new Size(367, 42);
+		hintTextBox.TabIndex = 11;
+		hintTextBox.Text = "Aenderungen in folgendem Bauteilen sind nur möglich wenn die Datenqualität S11H und die Aktualität RT vorliegt. Der IDN-Status darf auch nichts anderes als Projektiert sein. Sonst müssen Änderungen manuell im Bauteil vorgenommen werden.";
+		flowLayoutPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+		tableLayoutPanel.SetColumnSpan(flowLayoutPanel, 2);
+		flowLayoutPanel.AutoSize = true;
+		flowLayoutPanel.Controls.Add(btnExportiertesDokument);
+		flowLayoutPanel.Controls.Add(btnImportiertesDokument);
+		flowLayoutPanel.FlowDirection = FlowDirection.RightToLeft;
+		flowLayoutPanel.Location = new Point(418, 3);
+		flowLayoutPanel.Name = "flowLayoutPanel1";
+		flowLayoutPanel.Size = new Size(178, 44);
+		flowLayoutPanel.TabIndex = 13;
+		legendTextBox.BackColor = Color.Salmon;
+		legendTextBox.BeforeTouchSize = new Size(367, 42);
+		legendTextBox.BorderStyle = BorderStyle.None;
+		legendTextBox.Font = new Font("Verdana", 9.75f, FontStyle.Bold);
+		legendTextBox.Location = new Point(3, 309);
+		legendTextBox.Multiline = true;
+		legendTextBox.Name = "textBoxExt1";
+		legendTextBox.ReadOnly = true;
+		legendTextBox.Size = new Size(36, 21);
+		legendTextBox.TabIndex = 11;
+		legendTextBox.Text = "          ";
+		legendLabel.AutoSize = true;
+		tableLayoutPanel.SetColumnSpan(legendLabel, 2);
+		legendLabel.Font = new Font("Verdana", 9.75f, FontStyle.Bold);
+		legendLabel.Location = new Point(45, 309);
+		legendLabel.Margin = new Padding(3);
+		legendLabel.Name = "label1";
+		legendLabel.Size = new Size(233, 17);
+		legendLabel.TabIndex = 12;
+		legendLabel.Text = "Nur für den Inventorexport geeignet!";
 		base.AutoScaleMode = AutoScaleMode.Dpi;
 		this.AutoScaleDimensions = new SizeF(96f, 96f);
-		this.CancelButton = fpn;
+		this.CancelButton = btnCancel;
 		this.ClientSize = new Size(617, 358);
-		this.Controls.Add(fpw);
+		this.Controls.Add(tableLayoutPanel);
 		this.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
 		this.Icon = (Icon)componentResourceManager.GetObject("$this.Icon");
 		this.MaximizeBox = false;
@@ -595,28 +595,28 @@ public class FrmIPropProtokoll : SfForm
 		this.Style.MdiChild.IconHorizontalAlignment = System.Windows.Forms.HorizontalAlignment.Center;
 		this.Style.MdiChild.IconVerticalAlignment = System.Windows.Forms.VisualStyles.VerticalAlignment.Center;
 		this.Text = "Iproperties-Manager";
-		this.FormClosing += fqd;
-		this.Load += fpy;
-		fpo.Items.AddRange(new ToolStripItem[2] { fpp, fpu });
-		fpo.Name = "contextMenuStrip1";
-		fpo.Size = new Size(204, 48);
-		fpo.Opening += fqe;
-		fpp.Name = "ÖffnenToolStripMenuItem";
-		fpp.Size = new Size(203, 22);
-		fpp.Text = "&Öffnen";
-		fpp.Click += fqf;
-		fpu.Name = "MarkierenToolStripMenuItem";
-		fpu.Size = new Size(203, 22);
-		fpu.Text = "Marki&eren";
-		fpu.Click += fqg;
+		this.FormClosing += FrmIPropProtokoll_FormClosing;
+		this.Load += FrmIPropProtokoll_Load;
+		contextMenu.Items.AddRange(new ToolStripItem[2] { openMenuItem, markMenuItem });
+		contextMenu.Name = "contextMenuStrip1";
+		contextMenu.Size = new Size(204, 48);
+		contextMenu.Opening += OnContextMenuOpening;
+		openMenuItem.Name = "ÖffnenToolStripMenuItem";
+		openMenuItem.Size = new Size(203, 22);
+		openMenuItem.Text = "&Öffnen";
+		openMenuItem.Click += OpenSelectedDocument;
+		markMenuItem.Name = "MarkierenToolStripMenuItem";
+		markMenuItem.Size = new Size(203, 22);
+		markMenuItem.Text = "Marki&eren";
+		markMenuItem.Click += MarkSelectedOccurrences;
 		this.ResumeLayout(false);
-		((ISupportInitialize)fpk).EndInit();
-		((ISupportInitialize)fpq).EndInit();
-		((ISupportInitialize)fpr).EndInit();
-		((ISupportInitialize)fps).EndInit();
-		fpw.ResumeLayout(false);
-		fpw.PerformLayout();
-		fpo.ResumeLayout(false);
-		fpx.ResumeLayout(false);
+		((ISupportInitialize)summaryTextBox).EndInit();
+		((ISupportInitialize)hintPictureBox).EndInit();
+		((ISupportInitialize)hintTextBox).EndInit();
+		((ISupportInitialize)legendTextBox).EndInit();
+		tableLayoutPanel.ResumeLayout(false);
+		tableLayoutPanel.PerformLayout();
+		contextMenu.ResumeLayout(false);
+		flowLayoutPanel.ResumeLayout(false);
 	}
 }
