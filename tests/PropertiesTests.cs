@@ -35,9 +35,9 @@ public class PropertiesTests
             // Loading lists the documents; with "all documents" chosen the read button collects
             // their properties.
             typeof(frmIpropManager).GetMethod("onFormLoad", Any).Invoke(form, new object[] { form, EventArgs.Empty });
-            ((Syncfusion.Windows.Forms.Tools.RadioButtonAdv)Get(form, "radioOptionTwo")).Checked = false;
-            ((Syncfusion.Windows.Forms.Tools.RadioButtonAdv)Get(form, "radioOptionOne")).Checked = true;
-            typeof(frmIpropManager).GetMethod("OnFormLoad", Any).Invoke(form, new object[] { form, EventArgs.Empty });
+            ((Syncfusion.Windows.Forms.Tools.RadioButtonAdv)Get(form, "radioSingleDocument")).Checked = false;
+            ((Syncfusion.Windows.Forms.Tools.RadioButtonAdv)Get(form, "radioAllDocuments")).Checked = true;
+            typeof(frmIpropManager).GetMethod("OnReadClick", Any).Invoke(form, new object[] { form, EventArgs.Empty });
 
             var groups = (IDictionary)Get(form, "propertyGroups");
             var partNumbers = ((IEnumerable)Get(groups["Part Number"], "Items")).Cast<object>()
@@ -100,12 +100,12 @@ public class PropertiesTests
             {
                 System.Windows.Forms.Application.Idle -= act;
                 // All documents are read; "Bauteilnummer" (Part Number) "enthält" (contains) "W-", replaced by "X-".
-                ((Syncfusion.Windows.Forms.Tools.RadioButtonAdv)Get(frm, "radioOptionOne")).Checked = true;
-                ((System.Windows.Forms.ComboBox)Get(frm, "PropertySetCombo")).SelectedItem = "Bauteilnummer";
-                ((System.Windows.Forms.ComboBox)Get(frm, "comboBoxThird")).SelectedItem = "enthält";
+                ((Syncfusion.Windows.Forms.Tools.RadioButtonAdv)Get(frm, "radioAllDocuments")).Checked = true;
+                ((System.Windows.Forms.ComboBox)Get(frm, "PropertyCombo")).SelectedItem = "Bauteilnummer";
+                ((System.Windows.Forms.ComboBox)Get(frm, "compareCombo")).SelectedItem = "enthält";
                 ((System.Windows.Forms.Control)Get(frm, "searchTextBox")).Text = "W-";
-                ((System.Windows.Forms.Control)Get(frm, "MaterialTextBox")).Text = "X-";
-                ((System.Windows.Forms.Button)Get(frm, "browseButton")).PerformClick();
+                ((System.Windows.Forms.Control)Get(frm, "NewValueTextBox")).Text = "X-";
+                ((System.Windows.Forms.Button)Get(frm, "replaceButton")).PerformClick();
                 // The replacement list is taken over; the closing message is confirmed.
                 var protocol = System.Windows.Forms.Application.OpenForms.OfType<FrmIPropProtokoll>().Single();
                 using (var confirm = new System.Windows.Forms.Timer { Interval = 100 })

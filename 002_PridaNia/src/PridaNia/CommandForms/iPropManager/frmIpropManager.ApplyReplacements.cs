@@ -31,12 +31,12 @@ namespace PridaNia.CommandForms.iPropManager
 				var htgrp = (PropertyGroup)fpr.Tag;
 				
 				// prüfen ob eine Eigenschaft ausgewählt ist
-				var fipstr0 = (string)PropertySetCombo.SelectedItem;
+				var fipstr0 = (string)PropertyCombo.SelectedItem;
 				if (fipstr0 == null) return;
 				
 				var htzei1 = fpr.Ersetzungszeilen;
 				
-				htstr = MaterialTextBox.Text;
+				htstr = NewValueTextBox.Text;
 				htint = SourceDocumentCombo.SelectedIndex;
 				htdat = EffectiveDatePicker.Value;
 				
@@ -378,7 +378,7 @@ namespace PridaNia.CommandForms.iPropManager
 			var htstr0 = default(string);
 			
 			// prüfen ob eine Eigenschaft ausgewählt ist
-			var htpfd0 = (string)PropertySetCombo.SelectedItem;
+			var htpfd0 = (string)PropertyCombo.SelectedItem;
 			if (htpfd0 == null) return;
 			// Cancel aborts before anything is deleted.
 			if (MessageBox.Show(Control.FromHandle((IntPtr)inventorApp.MainFrameHWND), IT2023Translate.Translator.Translate("IPROP0015", 11247, htpfd0) + "\r\n" + IT2023Translate.Translator.Translate("IPROP0015", 11248), titleLabel.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.Cancel) return;

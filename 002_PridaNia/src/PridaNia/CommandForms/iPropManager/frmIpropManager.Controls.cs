@@ -102,7 +102,7 @@ public partial class frmIpropManager : Form
         // The suggested file name follows the document chosen in the combo when the second option
         // is active, and the active document otherwise. Only the name is used, without its
         // extension, and the filter adds .xlsx.
-        if (radioOptionTwo.Checked)
+        if (radioSingleDocument.Checked)
         {
             ofd.FileName = Path.GetFileNameWithoutExtension(documentCombo.SelectedItem.ToString());
         }
@@ -312,7 +312,7 @@ public partial class frmIpropManager : Form
                     // the Tag when the checkbox is cleared.
                     var t = new DateTime(1601, 1, 1);
 
-                    if (radioOptionTwo.Checked)
+                    if (radioSingleDocument.Checked)
                     {
                         // The checkbox sits 25 px to the left of the picker. Its name is "chk"
                         // plus the picker name, which the handler uses to find the picker.
@@ -529,11 +529,11 @@ public partial class frmIpropManager : Form
         }
 
         // Combobox leeren
-        PropertySetCombo.Items.Clear();
-        comboBoxThird.Items.Clear();
-        MaterialTextBox.Enabled = false;
+        PropertyCombo.Items.Clear();
+        compareCombo.Items.Clear();
+        NewValueTextBox.Enabled = false;
         searchTextBox.Enabled = false;
-        comboBoxThird.Enabled = false;
+        compareCombo.Enabled = false;
     }
 
     // <summary>

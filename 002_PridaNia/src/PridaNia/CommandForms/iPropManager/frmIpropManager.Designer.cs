@@ -15,8 +15,8 @@ namespace PridaNia.CommandForms.iPropManager
             tabPageHelp = new Syncfusion.Windows.Forms.Tools.TabPageAdv();
             tabPageHidden = new Syncfusion.Windows.Forms.Tools.TabPageAdv();
             checkBoxOption = new Syncfusion.Windows.Forms.Tools.CheckBoxAdv();
-            radioOptionOne = new Syncfusion.Windows.Forms.Tools.RadioButtonAdv();
-            radioOptionTwo = new Syncfusion.Windows.Forms.Tools.RadioButtonAdv();
+            radioAllDocuments = new Syncfusion.Windows.Forms.Tools.RadioButtonAdv();
+            radioSingleDocument = new Syncfusion.Windows.Forms.Tools.RadioButtonAdv();
             documentCombo = new System.Windows.Forms.ComboBox();
             actionButton = new Syncfusion.WinForms.Controls.SfButton();
             EffectiveDatePicker = new System.Windows.Forms.DateTimePicker();
@@ -29,12 +29,12 @@ namespace PridaNia.CommandForms.iPropManager
             labelPrimary = new System.Windows.Forms.Label();
             labelSecondary = new System.Windows.Forms.Label();
             labelDocument = new System.Windows.Forms.Label();
-            comboBoxThird = new System.Windows.Forms.ComboBox();
+            compareCombo = new System.Windows.Forms.ComboBox();
             browseButton2 = new Syncfusion.WinForms.Controls.SfButton();
-            browseButton = new Syncfusion.WinForms.Controls.SfButton();
-            MaterialTextBox = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
+            replaceButton = new Syncfusion.WinForms.Controls.SfButton();
+            NewValueTextBox = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
             searchTextBox = new Syncfusion.Windows.Forms.Tools.TextBoxExt();
-            PropertySetCombo = new System.Windows.Forms.ComboBox();
+            PropertyCombo = new System.Windows.Forms.ComboBox();
             toolTip = new System.Windows.Forms.ToolTip(ComponentContainer);
             statusLabel = new System.Windows.Forms.Label();
             panelLeft = new System.Windows.Forms.Panel();
@@ -69,10 +69,10 @@ namespace PridaNia.CommandForms.iPropManager
             tabPagePhysical.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)pictureIcon).BeginInit();
             ((System.ComponentModel.ISupportInitialize)checkBoxOption).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)radioOptionOne).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)radioOptionTwo).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radioAllDocuments).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)radioSingleDocument).BeginInit();
             contextMenu.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)MaterialTextBox).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)NewValueTextBox).BeginInit();
             ((System.ComponentModel.ISupportInitialize)searchTextBox).BeginInit();
             panelLeft.SuspendLayout();
             flowButtons.SuspendLayout();
@@ -172,8 +172,8 @@ namespace PridaNia.CommandForms.iPropManager
             tabPagePhysical.TabIndex = 3;
             tabPagePhysical.Text = StringTable.hvk(184822);
             tabPagePhysical.ThemesEnabled = true;
-            tabPagePhysical.Enter += new System.EventHandler(OnFormShown);
-            tabPagePhysical.Leave += new System.EventHandler(OnFormClosed);
+            tabPagePhysical.Enter += new System.EventHandler(OnPhysicalTabEnter);
+            tabPagePhysical.Leave += new System.EventHandler(OnPhysicalTabLeave);
             // 
             // pictureIcon
             // 
@@ -225,33 +225,33 @@ namespace PridaNia.CommandForms.iPropManager
             checkBoxOption.Text = StringTable.hvk(176680);
             checkBoxOption.CheckedChanged += new System.EventHandler(PopulateDocumentList);
             // 
-            // radioOptionOne
+            // radioAllDocuments
             // 
-            radioOptionOne.AccessibilityEnabled = true;
-            radioOptionOne.AutoSize = true;
-            radioOptionOne.BeforeTouchSize = new System.Drawing.Size(177, 20);
-            radioOptionOne.Location = new System.Drawing.Point(157, 84);
-            radioOptionOne.MetroColor = System.Drawing.Color.FromArgb(88, 89, 91);
-            radioOptionOne.Name = StringTable.hvk(177104);
-            radioOptionOne.Size = new System.Drawing.Size(177, 20);
-            radioOptionOne.TabIndex = 2;
-            radioOptionOne.TabStop = false;
-            radioOptionOne.Text = StringTable.hvk(177072);
-            radioOptionOne.CheckChanged += new System.EventHandler(OnSourceChanged);
+            radioAllDocuments.AccessibilityEnabled = true;
+            radioAllDocuments.AutoSize = true;
+            radioAllDocuments.BeforeTouchSize = new System.Drawing.Size(177, 20);
+            radioAllDocuments.Location = new System.Drawing.Point(157, 84);
+            radioAllDocuments.MetroColor = System.Drawing.Color.FromArgb(88, 89, 91);
+            radioAllDocuments.Name = StringTable.hvk(177104);
+            radioAllDocuments.Size = new System.Drawing.Size(177, 20);
+            radioAllDocuments.TabIndex = 2;
+            radioAllDocuments.TabStop = false;
+            radioAllDocuments.Text = StringTable.hvk(177072);
+            radioAllDocuments.CheckChanged += new System.EventHandler(OnSourceChanged);
             // 
-            // radioOptionTwo
+            // radioSingleDocument
             // 
-            radioOptionTwo.AccessibilityEnabled = true;
-            radioOptionTwo.AutoSize = true;
-            radioOptionTwo.BeforeTouchSize = new System.Drawing.Size(134, 20);
-            radioOptionTwo.Checked = true;
-            radioOptionTwo.Location = new System.Drawing.Point(3, 84);
-            radioOptionTwo.MetroColor = System.Drawing.Color.FromArgb(88, 89, 91);
-            radioOptionTwo.Name = StringTable.hvk(176997);
-            radioOptionTwo.Size = new System.Drawing.Size(134, 20);
-            radioOptionTwo.TabIndex = 1;
-            radioOptionTwo.Text = StringTable.hvk(191571);
-            radioOptionTwo.CheckChanged += new System.EventHandler(OnPropertyFilterChanged);
+            radioSingleDocument.AccessibilityEnabled = true;
+            radioSingleDocument.AutoSize = true;
+            radioSingleDocument.BeforeTouchSize = new System.Drawing.Size(134, 20);
+            radioSingleDocument.Checked = true;
+            radioSingleDocument.Location = new System.Drawing.Point(3, 84);
+            radioSingleDocument.MetroColor = System.Drawing.Color.FromArgb(88, 89, 91);
+            radioSingleDocument.Name = StringTable.hvk(176997);
+            radioSingleDocument.Size = new System.Drawing.Size(134, 20);
+            radioSingleDocument.TabIndex = 1;
+            radioSingleDocument.Text = StringTable.hvk(191571);
+            radioSingleDocument.CheckChanged += new System.EventHandler(OnPropertyFilterChanged);
             // 
             // documentCombo
             // 
@@ -385,18 +385,18 @@ namespace PridaNia.CommandForms.iPropManager
             labelDocument.TabIndex = 10;
             labelDocument.Text = StringTable.hvk(134382);
             // 
-            // comboBoxThird
+            // compareCombo
             // 
-            comboBoxThird.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            comboBoxThird.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            comboBoxThird.DropDownWidth = 130;
-            comboBoxThird.Enabled = false;
-            comboBoxThird.FormattingEnabled = true;
-            comboBoxThird.Location = new System.Drawing.Point(157, 509);
-            comboBoxThird.Name = StringTable.hvk(134384);
-            comboBoxThird.Size = new System.Drawing.Size(226, 23);
-            comboBoxThird.TabIndex = 1;
-            comboBoxThird.SelectedIndexChanged += new System.EventHandler(OnValueTypeChanged);
+            compareCombo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            compareCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            compareCombo.DropDownWidth = 130;
+            compareCombo.Enabled = false;
+            compareCombo.FormattingEnabled = true;
+            compareCombo.Location = new System.Drawing.Point(157, 509);
+            compareCombo.Name = StringTable.hvk(134384);
+            compareCombo.Size = new System.Drawing.Size(226, 23);
+            compareCombo.TabIndex = 1;
+            compareCombo.SelectedIndexChanged += new System.EventHandler(OnValueTypeChanged);
             // 
             // browseButton2
             // 
@@ -414,28 +414,28 @@ namespace PridaNia.CommandForms.iPropManager
             browseButton2.UseVisualStyleBackColor = true;
             browseButton2.Click += new System.EventHandler(OnApplyClick);
             // 
-            // browseButton
+            // replaceButton
             // 
-            browseButton.AccessibleName = StringTable.hvk(177301);
-            browseButton.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            browseButton.Enabled = false;
-            browseButton.Font = new System.Drawing.Font(StringTable.hvk(177326), 9F);
-            browseButton.Location = new System.Drawing.Point(425, 564);
-            browseButton.Name = StringTable.hvk(195688);
-            browseButton.Size = new System.Drawing.Size(82, 28);
-            browseButton.TabIndex = 9;
-            browseButton.Text = StringTable.hvk(195616);
-            browseButton.UseVisualStyleBackColor = true;
-            browseButton.Click += new System.EventHandler(OnApplyAndRefreshClick);
+            replaceButton.AccessibleName = StringTable.hvk(177301);
+            replaceButton.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            replaceButton.Enabled = false;
+            replaceButton.Font = new System.Drawing.Font(StringTable.hvk(177326), 9F);
+            replaceButton.Location = new System.Drawing.Point(425, 564);
+            replaceButton.Name = StringTable.hvk(195688);
+            replaceButton.Size = new System.Drawing.Size(82, 28);
+            replaceButton.TabIndex = 9;
+            replaceButton.Text = StringTable.hvk(195616);
+            replaceButton.UseVisualStyleBackColor = true;
+            replaceButton.Click += new System.EventHandler(OnApplyAndRefreshClick);
             // 
-            // MaterialTextBox
+            // NewValueTextBox
             // 
-            MaterialTextBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            MaterialTextBox.BeforeTouchSize = new System.Drawing.Size(118, 23);
-            MaterialTextBox.Location = new System.Drawing.Point(3, 3);
-            MaterialTextBox.Name = StringTable.hvk(133870);
-            MaterialTextBox.Size = new System.Drawing.Size(348, 23);
-            MaterialTextBox.TabIndex = 5;
+            NewValueTextBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            NewValueTextBox.BeforeTouchSize = new System.Drawing.Size(118, 23);
+            NewValueTextBox.Location = new System.Drawing.Point(3, 3);
+            NewValueTextBox.Name = StringTable.hvk(133870);
+            NewValueTextBox.Size = new System.Drawing.Size(348, 23);
+            NewValueTextBox.TabIndex = 5;
             // 
             // searchTextBox
             // 
@@ -446,18 +446,18 @@ namespace PridaNia.CommandForms.iPropManager
             searchTextBox.Size = new System.Drawing.Size(118, 23);
             searchTextBox.TabIndex = 2;
             // 
-            // PropertySetCombo
+            // PropertyCombo
             // 
-            PropertySetCombo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            PropertySetCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            PropertySetCombo.DropDownWidth = 175;
-            PropertySetCombo.FormattingEnabled = true;
-            PropertySetCombo.Location = new System.Drawing.Point(3, 509);
-            PropertySetCombo.Name = StringTable.hvk(133817);
-            PropertySetCombo.Size = new System.Drawing.Size(148, 23);
-            PropertySetCombo.Sorted = true;
-            PropertySetCombo.TabIndex = 0;
-            PropertySetCombo.SelectedIndexChanged += new System.EventHandler(OnPropertySelected);
+            PropertyCombo.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
+            PropertyCombo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            PropertyCombo.DropDownWidth = 175;
+            PropertyCombo.FormattingEnabled = true;
+            PropertyCombo.Location = new System.Drawing.Point(3, 509);
+            PropertyCombo.Name = StringTable.hvk(133817);
+            PropertyCombo.Size = new System.Drawing.Size(148, 23);
+            PropertyCombo.Sorted = true;
+            PropertyCombo.TabIndex = 0;
+            PropertyCombo.SelectedIndexChanged += new System.EventHandler(OnPropertySelected);
             // 
             // statusLabel
             // 
@@ -631,16 +631,16 @@ namespace PridaNia.CommandForms.iPropManager
             ControlPanel.Controls.Add(layoutDetails, 0, 5);
             ControlPanel.Controls.Add(buttonOk, 3, 12);
             ControlPanel.Controls.Add(checkBoxOption, 2, 2);
-            ControlPanel.Controls.Add(radioOptionOne, 1, 2);
-            ControlPanel.Controls.Add(radioOptionTwo, 0, 2);
+            ControlPanel.Controls.Add(radioAllDocuments, 1, 2);
+            ControlPanel.Controls.Add(radioSingleDocument, 0, 2);
             ControlPanel.Controls.Add(pictureLogo, 3, 0);
             ControlPanel.Controls.Add(browseButton2, 2, 11);
-            ControlPanel.Controls.Add(browseButton, 3, 11);
+            ControlPanel.Controls.Add(replaceButton, 3, 11);
             ControlPanel.Controls.Add(labelStatus, 0, 10);
-            ControlPanel.Controls.Add(PropertySetCombo, 0, 9);
+            ControlPanel.Controls.Add(PropertyCombo, 0, 9);
             ControlPanel.Controls.Add(documentCombo, 0, 1);
             ControlPanel.Controls.Add(labelPrimary, 2, 8);
-            ControlPanel.Controls.Add(comboBoxThird, 1, 9);
+            ControlPanel.Controls.Add(compareCombo, 1, 9);
             ControlPanel.Controls.Add(RunButton, 3, 4);
             ControlPanel.Controls.Add(tabControl, 0, 5);
             ControlPanel.Controls.Add(labelSecondary, 1, 8);
@@ -747,7 +747,7 @@ namespace PridaNia.CommandForms.iPropManager
             RunButton.Style.Image = (System.Drawing.Image)resources.GetObject(StringTable.hvk(178104));
             RunButton.TabIndex = 5;
             RunButton.UseVisualStyleBackColor = true;
-            RunButton.Click += new System.EventHandler(OnFormLoad);
+            RunButton.Click += new System.EventHandler(OnReadClick);
             // 
             // panelLower
             // 
@@ -766,7 +766,7 @@ namespace PridaNia.CommandForms.iPropManager
             // 
             panelUpper.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             ControlPanel.SetColumnSpan(panelUpper, 2);
-            panelUpper.Controls.Add(MaterialTextBox);
+            panelUpper.Controls.Add(NewValueTextBox);
             panelUpper.Controls.Add(EffectiveDatePicker);
             panelUpper.Controls.Add(SourceDocumentCombo);
             panelUpper.Location = new System.Drawing.Point(0, 561);
@@ -905,10 +905,10 @@ namespace PridaNia.CommandForms.iPropManager
             tabPagePhysical.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)pictureIcon).EndInit();
             ((System.ComponentModel.ISupportInitialize)checkBoxOption).EndInit();
-            ((System.ComponentModel.ISupportInitialize)radioOptionOne).EndInit();
-            ((System.ComponentModel.ISupportInitialize)radioOptionTwo).EndInit();
+            ((System.ComponentModel.ISupportInitialize)radioAllDocuments).EndInit();
+            ((System.ComponentModel.ISupportInitialize)radioSingleDocument).EndInit();
             contextMenu.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)MaterialTextBox).EndInit();
+            ((System.ComponentModel.ISupportInitialize)NewValueTextBox).EndInit();
             ((System.ComponentModel.ISupportInitialize)searchTextBox).EndInit();
             panelLeft.ResumeLayout(false);
             flowButtons.ResumeLayout(false);

@@ -18,7 +18,7 @@ namespace PridaNia.CommandForms.iPropManager
     public partial class frmIpropManager : Form
     {
 
-        private void OnFormLoad(object sender, EventArgs e)
+        private void OnReadClick(object sender, EventArgs e)
 
         {
 
@@ -39,7 +39,7 @@ namespace PridaNia.CommandForms.iPropManager
 
             // Remember the current property name so the same entry can be selected again after the
             // list is rebuilt.
-            object selectedItem = this.PropertySetCombo.SelectedItem;
+            object selectedItem = this.PropertyCombo.SelectedItem;
             if (selectedItem == null)
             {
                 text = null;
@@ -70,7 +70,7 @@ namespace PridaNia.CommandForms.iPropManager
             documentCombo.Enabled = true;
 
             // Single-document mode fills only slot 0. Every other slot stays null.
-            if (radioOptionTwo.Checked == true)
+            if (radioSingleDocument.Checked == true)
             {
 
                 string dknam = (string)documentCombo.SelectedItem;
@@ -141,7 +141,7 @@ namespace PridaNia.CommandForms.iPropManager
             // FindStringExact returns -1 when the earlier property is no longer in the list.
             // Math.Max turns that into 0, so the first property is selected instead. For example,
             // with the old name missing, index -1 becomes 0.
-            this.PropertySetCombo.SelectedIndex = System.Math.Max(0, this.PropertySetCombo.FindStringExact(value));
+            this.PropertyCombo.SelectedIndex = System.Math.Max(0, this.PropertyCombo.FindStringExact(value));
 
             this.actionButton.Text = Translator.Translate("Return", 11228, "", "");
 
@@ -320,11 +320,11 @@ namespace PridaNia.CommandForms.iPropManager
             return dateiname;
         }
 
-        private void OnFormShown(object sender, EventArgs e)
+        private void OnPhysicalTabEnter(object sender, EventArgs e)
         {
         }
 
-        private void OnFormClosed(object sender, EventArgs e)
+        private void OnPhysicalTabLeave(object sender, EventArgs e)
         {
         }
 
@@ -371,11 +371,11 @@ namespace PridaNia.CommandForms.iPropManager
         {
 
             searchTextBox.Enabled = true;
-            MaterialTextBox.Enabled = true;
-            comboBoxThird.Items.Clear();
+            NewValueTextBox.Enabled = true;
+            compareCombo.Items.Clear();
             // Property groups are keyed by the internal name, so the display name must be
             // converted before comparing.
-            string text = PropertiesIO.GetInternalIpropName(PropertySetCombo.SelectedItem.ToString());
+            string text = PropertiesIO.GetInternalIpropName(PropertyCombo.SelectedItem.ToString());
 
             buttonOk.Enabled = false;
             PropertyItem val = null;
@@ -399,7 +399,7 @@ namespace PridaNia.CommandForms.iPropManager
                 break;
             }
 
-            toolTip.SetToolTip(PropertySetCombo, PropertySetCombo.SelectedItem.ToString());
+            toolTip.SetToolTip(PropertyCombo, PropertyCombo.SelectedItem.ToString());
 
             // Yes/no property: the only filter offered is "ist", and the value is picked from
             // a True/False list.
@@ -407,7 +407,7 @@ namespace PridaNia.CommandForms.iPropManager
 
             {
 
-                comboBoxThird.Items.Add(Translator.Translate(Translator.Translate("ist", 11234, "", ""), 11234, "", ""));
+                compareCombo.Items.Add(Translator.Translate(Translator.Translate("ist", 11234, "", ""), 11234, "", ""));
 
                 SourceDocumentCombo.Items.Clear();
                 choiceCombo.Items.Clear();
@@ -422,14 +422,14 @@ namespace PridaNia.CommandForms.iPropManager
                     Translator.Translate("Wahr", 1344, "", ""),
                     Translator.Translate("Falsch", 1345, "", "")});
 
-                MaterialTextBox.Visible = false;
+                NewValueTextBox.Visible = false;
                 searchTextBox.Visible = false;
 
                 choiceCombo.Visible = true;
                 choiceCombo.Enabled = true;
                 choiceCombo.Location = searchTextBox.Location;
 
-                SourceDocumentCombo.Location = MaterialTextBox.Location;
+                SourceDocumentCombo.Location = NewValueTextBox.Location;
                 SourceDocumentCombo.Visible = true;
                 datePicker.Visible = false;
                 choiceCombo.SelectedIndex = 0;
@@ -447,8 +447,8 @@ namespace PridaNia.CommandForms.iPropManager
                 if (text == "Allgemein-Dateinummer")
                 {
 
-                    comboBoxThird.Items.Add(Translator.Translate("ist", 11234, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("ist nicht", 11235, "", ""));
+                    compareCombo.Items.Add(Translator.Translate("ist", 11234, "", ""));
+                    compareCombo.Items.Add(Translator.Translate("ist nicht", 11235, "", ""));
 
                     choiceCombo.Items.Clear();
 
@@ -466,14 +466,14 @@ namespace PridaNia.CommandForms.iPropManager
                         Translator.Translate("Sperrung Y", 11225, "", ""),
                         Translator.Translate("Sperrung Z", 11226, "", "")});
 
-                    MaterialTextBox.Visible = false;
+                    NewValueTextBox.Visible = false;
                     searchTextBox.Visible = false;
 
                     choiceCombo.Visible = true;
                     choiceCombo.Enabled = true;
                     choiceCombo.Location = searchTextBox.Location;
 
-                    SourceDocumentCombo.Location = MaterialTextBox.Location;
+                    SourceDocumentCombo.Location = NewValueTextBox.Location;
                     SourceDocumentCombo.Visible = true;
                     datePicker.Visible = false;
                     choiceCombo.SelectedIndex = 0;
@@ -488,11 +488,11 @@ namespace PridaNia.CommandForms.iPropManager
             if (val.Value is double)
             {
 
-                comboBoxThird.Items.Add(Translator.Translate("ist", 11234, "", ""));
+                compareCombo.Items.Add(Translator.Translate("ist", 11234, "", ""));
 
-                comboBoxThird.Items.Add(Translator.Translate("ist nicht", 11235, "", ""));
-                comboBoxThird.Items.Add(Translator.Translate("größer", 11236, "", ""));
-                comboBoxThird.Items.Add(Translator.Translate("kleiner", 11237, "", ""));
+                compareCombo.Items.Add(Translator.Translate("ist nicht", 11235, "", ""));
+                compareCombo.Items.Add(Translator.Translate("größer", 11236, "", ""));
+                compareCombo.Items.Add(Translator.Translate("kleiner", 11237, "", ""));
 
                 searchTextBox.Visible = true;
                 searchTextBox.Enabled = true;
@@ -501,7 +501,7 @@ namespace PridaNia.CommandForms.iPropManager
 
                 datePicker.Visible = false;
 
-                MaterialTextBox.Visible = true;
+                NewValueTextBox.Visible = true;
 
                 SourceDocumentCombo.Visible = false;
                 EffectiveDatePicker.Visible = false;
@@ -512,11 +512,11 @@ namespace PridaNia.CommandForms.iPropManager
             if (val.Value is System.DateTime)
             {
 
-                comboBoxThird.Items.Add(Translator.Translate("ist", 11234, "", ""));
+                compareCombo.Items.Add(Translator.Translate("ist", 11234, "", ""));
 
-                comboBoxThird.Items.Add(Translator.Translate("ist nicht", 11235, "", ""));
-                comboBoxThird.Items.Add(Translator.Translate("größer", 11236, "", ""));
-                comboBoxThird.Items.Add(Translator.Translate("kleiner", 11237, "", ""));
+                compareCombo.Items.Add(Translator.Translate("ist nicht", 11235, "", ""));
+                compareCombo.Items.Add(Translator.Translate("größer", 11236, "", ""));
+                compareCombo.Items.Add(Translator.Translate("kleiner", 11237, "", ""));
 
                 searchTextBox.Visible = false;
 
@@ -526,10 +526,10 @@ namespace PridaNia.CommandForms.iPropManager
                 datePicker.Visible = true;
                 datePicker.Enabled = true;
 
-                MaterialTextBox.Visible = false;
+                NewValueTextBox.Visible = false;
 
                 SourceDocumentCombo.Visible = false;
-                EffectiveDatePicker.Location = MaterialTextBox.Location;
+                EffectiveDatePicker.Location = NewValueTextBox.Location;
                 EffectiveDatePicker.Visible = true;
 
 
@@ -544,7 +544,7 @@ namespace PridaNia.CommandForms.iPropManager
                 if (text == "Ausgabe-Endpreis")
                 {
 
-                    comboBoxThird.Items.Add(Translator.Translate("ist", 11234, "", ""));
+                    compareCombo.Items.Add(Translator.Translate("ist", 11234, "", ""));
 
                     searchTextBox.Visible = false;
 
@@ -576,9 +576,9 @@ namespace PridaNia.CommandForms.iPropManager
                     choiceCombo.Visible = true;
                     choiceCombo.Enabled = true;
 
-                    MaterialTextBox.Visible = false;
+                    NewValueTextBox.Visible = false;
 
-                    SourceDocumentCombo.Location = MaterialTextBox.Location;
+                    SourceDocumentCombo.Location = NewValueTextBox.Location;
                     SourceDocumentCombo.Items.Clear();
 
                     System.Collections.IEnumerator enumerator2 = inventorApp.StylesManager.Materials.GetEnumerator();
@@ -611,14 +611,14 @@ namespace PridaNia.CommandForms.iPropManager
                 else
                 {
                     // Plain text properties get the string-matching filters.
-                    comboBoxThird.Items.Add(Translator.Translate("enthält", 11231, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("enthält nicht", 11277, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("beginnt mit", 11232, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("beginnt nicht mit", 11278, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("endet mit", 11233, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("endet nicht mit", 11279, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("ist", 11234, "", ""));
-                    comboBoxThird.Items.Add(Translator.Translate("ist nicht", 11235, "", ""));
+                    compareCombo.Items.Add(Translator.Translate("enthält", 11231, "", ""));
+                    compareCombo.Items.Add(Translator.Translate("enthält nicht", 11277, "", ""));
+                    compareCombo.Items.Add(Translator.Translate("beginnt mit", 11232, "", ""));
+                    compareCombo.Items.Add(Translator.Translate("beginnt nicht mit", 11278, "", ""));
+                    compareCombo.Items.Add(Translator.Translate("endet mit", 11233, "", ""));
+                    compareCombo.Items.Add(Translator.Translate("endet nicht mit", 11279, "", ""));
+                    compareCombo.Items.Add(Translator.Translate("ist", 11234, "", ""));
+                    compareCombo.Items.Add(Translator.Translate("ist nicht", 11235, "", ""));
 
                     searchTextBox.Visible = true;
                     searchTextBox.Enabled = true;
@@ -626,7 +626,7 @@ namespace PridaNia.CommandForms.iPropManager
                     choiceCombo.Visible = false;
                     datePicker.Visible = false;
 
-                    MaterialTextBox.Visible = true;
+                    NewValueTextBox.Visible = true;
 
                     SourceDocumentCombo.Visible = false;
                     EffectiveDatePicker.Visible = false;
@@ -636,12 +636,12 @@ namespace PridaNia.CommandForms.iPropManager
 
             // "Beliebig" (any value) is always added last. Index 0 therefore selects the first
             // type-specific filter, or "Beliebig" itself when no other filter was added.
-            comboBoxThird.Items.Add(Translator.Translate("Beliebig", 11230, "", ""));
+            compareCombo.Items.Add(Translator.Translate("Beliebig", 11230, "", ""));
 
-            comboBoxThird.SelectedIndex = 0;
+            compareCombo.SelectedIndex = 0;
 
-            comboBoxThird.Enabled = true;
-            comboBoxThird.Refresh();
+            compareCombo.Enabled = true;
+            compareCombo.Refresh();
 
             return;
         }
@@ -652,7 +652,7 @@ namespace PridaNia.CommandForms.iPropManager
 
             // The selected text is compared with the translated caption, so this call must stay
             // identical to the one used when the list was filled.
-            if ((string)comboBoxThird.SelectedItem == Translator.Translate("Beliebig", 11230, "", ""))
+            if ((string)compareCombo.SelectedItem == Translator.Translate("Beliebig", 11230, "", ""))
             {
 
                 // With "Beliebig" no value is needed, so the value inputs are disabled. The browse
@@ -673,9 +673,9 @@ namespace PridaNia.CommandForms.iPropManager
                 browseButton2.Enabled = true;
             }
 
-            browseButton.Enabled = true;
+            replaceButton.Enabled = true;
 
-            toolTip.SetToolTip(comboBoxThird, comboBoxThird.SelectedItem.ToString());
+            toolTip.SetToolTip(compareCombo, compareCombo.SelectedItem.ToString());
 
         }
 
@@ -693,9 +693,9 @@ namespace PridaNia.CommandForms.iPropManager
 
         {
 
-            // Same pattern as above: the chosen entry is copied into MaterialTextBox, which holds
+            // Same pattern as above: the chosen entry is copied into NewValueTextBox, which holds
             // the value even while it is hidden.
-            MaterialTextBox.Text = SourceDocumentCombo.SelectedItem.ToString();
+            NewValueTextBox.Text = SourceDocumentCombo.SelectedItem.ToString();
             return;
 
         }

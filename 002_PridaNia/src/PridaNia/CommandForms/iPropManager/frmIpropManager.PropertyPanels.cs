@@ -28,7 +28,7 @@ namespace PridaNia.CommandForms.iPropManager
         /// </summary>
         private void CollectProperties(Document[] docs)
         {
-            if (!radioOptionTwo.Checked)
+            if (!radioSingleDocument.Checked)
             {
                 // The loop increments Value once per document before reading it, so it ends at
                 // docs.Length; with Length - 1 the last document's step was out of range and its
@@ -70,7 +70,7 @@ namespace PridaNia.CommandForms.iPropManager
                     if (doc is null)
                         continue;
 
-                    if (radioOptionTwo.Checked == false)
+                    if (radioSingleDocument.Checked == false)
                     {
                         // Value is incremented for every document read (null entries are skipped
                         // above), so the bar reaches Maximum at the last document.
@@ -292,15 +292,15 @@ namespace PridaNia.CommandForms.iPropManager
             // Must run after both passes so IsReadOnly reflects all collected items before the
             // panels are built.
             ComputeGroupFlags();
-            PropertySetCombo.Items.Clear();
+            PropertyCombo.Items.Clear();
             foreach (var entry in propertyGroups.Values)
             {
                 var entryLabel = PropertiesIO.GetDialogLabelFromInternalName(entry.Label, out labelFlag);
                 if (entry.Items.Count > 0)
-                    PropertySetCombo.Items.Add(entryLabel);
+                    PropertyCombo.Items.Add(entryLabel);
             }
 
-            if (!radioOptionTwo.Checked)
+            if (!radioSingleDocument.Checked)
             {
                 progressBar.Maximum = docs.Length - 1;
                 progressBar.Minimum = 0;

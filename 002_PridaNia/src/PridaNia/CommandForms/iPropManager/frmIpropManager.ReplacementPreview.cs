@@ -27,10 +27,10 @@ public partial class frmIpropManager : Form
         string? text;
         try
         {
-            string propertyName = ((object)PropertySetCombo.SelectedItem).ToString();
+            string propertyName = ((object)PropertyCombo.SelectedItem).ToString();
             if (propertyName != null)
             {
-                string expression = ((Control)MaterialTextBox).Text;
+                string expression = ((Control)NewValueTextBox).Text;
                 int selectedIndex = ((ListControl)SourceDocumentCombo).SelectedIndex;
                 DateTime value = ((DateTimePicker)EffectiveDatePicker).Value;
                 List<string> list = new List<string>();
@@ -65,7 +65,7 @@ public partial class frmIpropManager : Form
                         }
 
                         text = "";
-                        if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist", 11234, "", ""))
+                        if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("ist", 11234, "", ""))
                         {
                             if (currentValue == searchValue && ersetzen)
                             {
@@ -78,7 +78,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
                         {
                             if (ersetzen)
                             {
@@ -125,7 +125,7 @@ public partial class frmIpropManager : Form
                             return;
                         }
 
-                        if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist", 11234, "", ""))
+                        if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("ist", 11234, "", ""))
                         {
                             // Doubles count as equal when they differ by less than 0.0001. For
                             // example, 2.00005 "is" 2, while 2.0002 is not.
@@ -140,7 +140,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11235, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11235, "", ""))
                         {
                             if (Math.Abs(currentValue - searchValue) > 0.0001 && ersetzen)
                             {
@@ -151,7 +151,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("größer", 11236, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("größer", 11236, "", ""))
                         {
                             if (currentValue > searchValue && ersetzen)
                             {
@@ -162,7 +162,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("kleiner", 11237, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("kleiner", 11237, "", ""))
                         {
                             if (currentValue < searchValue && ersetzen)
                             {
@@ -173,7 +173,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
                         {
                             if (ersetzen)
                             {
@@ -202,7 +202,7 @@ public partial class frmIpropManager : Form
                         // Whole-number values are compared with the 1-based position of the
                         // choice, so the first entry means 1.
                         int searchValue = ((ListControl)choiceCombo).SelectedIndex + 1;
-                        if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist", 11234, "", ""))
+                        if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("ist", 11234, "", ""))
                         {
                             if (currentValue == searchValue && ersetzen)
                             {
@@ -216,7 +216,7 @@ public partial class frmIpropManager : Form
                                 text = item.Name + "#&" + choiceCombo.SelectedItem + "#&";
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11235, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11235, "", ""))
                         {
                             if (currentValue != searchValue && ersetzen)
                             {
@@ -227,7 +227,7 @@ public partial class frmIpropManager : Form
                                 text = item.Name + "#&" + item.Expression + "#&";
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
                         {
                             if (ersetzen)
                             {
@@ -255,7 +255,7 @@ public partial class frmIpropManager : Form
                         DateTime currentDate = (DateTime)item.Value;
                         // "is" compares only the calendar date, so the time of day is ignored.
                         DateTime searchDate = ((DateTimePicker)datePicker).Value;
-                        if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist", 11234, "", ""))
+                        if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("ist", 11234, "", ""))
                         {
                             if (currentDate.Date == searchDate.Date && ersetzen)
                             {
@@ -268,7 +268,7 @@ public partial class frmIpropManager : Form
                                 text = item.Name + "#&" + currentDate.ToString("dd.MM.yyyy") + "#&";
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11235, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11235, "", ""))
                         {
                             if (currentDate != searchDate && ersetzen)
                             {
@@ -279,7 +279,7 @@ public partial class frmIpropManager : Form
                                 text = item.Name + "#&" + currentDate.ToString("dd.MM.yyyy") + "#&";
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("größer", 11236, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("größer", 11236, "", ""))
                         {
                             if (currentDate > searchDate && ersetzen)
                             {
@@ -290,7 +290,7 @@ public partial class frmIpropManager : Form
                                 text = item.Name + "#&" + currentDate.ToString("dd.MM.yyyy") + "#&";
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("kleiner", 11237, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("kleiner", 11237, "", ""))
                         {
                             if (currentDate < searchDate && ersetzen)
                             {
@@ -301,7 +301,7 @@ public partial class frmIpropManager : Form
                                 text = item.Name + "#&" + currentDate.ToString("dd.MM.yyyy") + "#&";
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
                         {
                             if (ersetzen)
                             {
@@ -329,7 +329,7 @@ public partial class frmIpropManager : Form
                     foreach (PropertyItem item in targetGroup.Items)
                     {
                         text = "";
-                        if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("enthält", 11231, "", ""))
+                        if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("enthält", 11231, "", ""))
                         {
                             if (item.Expression.Contains(((Control)searchTextBox).Text, stringComparison) && ersetzen)
                             {
@@ -343,7 +343,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("enthält nicht", 11277, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("enthält nicht", 11277, "", ""))
                         {
                             if (!item.Expression.Contains(((Control)searchTextBox).Text, stringComparison) && ersetzen)
                             {
@@ -357,7 +357,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("beginnt mit", 11232, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("beginnt mit", 11232, "", ""))
                         {
                             if (item.Expression.StartsWith(((Control)searchTextBox).Text, stringComparison) && ersetzen)
                             {
@@ -368,7 +368,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("beginnt nicht mit", 11278, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("beginnt nicht mit", 11278, "", ""))
                         {
                             if (!item.Expression.StartsWith(((Control)searchTextBox).Text, stringComparison) && ersetzen)
                             {
@@ -379,7 +379,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("endet mit", 11233, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("endet mit", 11233, "", ""))
                         {
                             if (item.Expression.EndsWith(((Control)searchTextBox).Text, stringComparison) && ersetzen)
                             {
@@ -390,7 +390,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("endet nicht mit", 11279, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("endet nicht mit", 11279, "", ""))
                         {
                             if (!item.Expression.EndsWith(((Control)searchTextBox).Text, stringComparison) && ersetzen)
                             {
@@ -401,7 +401,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist", 11234, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("ist", 11234, "", ""))
                         {
                             if (item.Expression.Equals(((Control)searchTextBox).Text, stringComparison) && ersetzen)
                             {
@@ -414,7 +414,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11235, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11235, "", ""))
                         {
                             if (!item.Expression.Equals(((Control)searchTextBox).Text, stringComparison) && ersetzen)
                             {
@@ -425,7 +425,7 @@ public partial class frmIpropManager : Form
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
-                        else if ((string)comboBoxThird.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
+                        else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("Beliebig", 11230, "", ""))
                         {
                             if (ersetzen)
                             {
