@@ -27,12 +27,12 @@ public partial class frmIpropManager : Form
         string? text;
         try
         {
-            string propertyName = ((object)PropertyCombo.SelectedItem).ToString();
+            string propertyName = PropertyCombo.SelectedItem.ToString();
             if (propertyName != null)
             {
-                string expression = ((Control)NewValueTextBox).Text;
-                int selectedIndex = ((ListControl)SourceDocumentCombo).SelectedIndex;
-                DateTime value = ((DateTimePicker)EffectiveDatePicker).Value;
+                string expression = NewValueTextBox.Text;
+                int selectedIndex = SourceDocumentCombo.SelectedIndex;
+                DateTime value = EffectiveDatePicker.Value;
                 List<string> list = new List<string>();
                 string internalIpropName = PropertiesIO.GetInternalIpropName(propertyName);
                 PropertyGroup targetGroup = null;
@@ -105,14 +105,14 @@ public partial class frmIpropManager : Form
                     foreach (PropertyItem item in targetGroup.Items)
                     {
                         text = "";
-                        ((Control)searchTextBox).Text = Formatting.FixNumberDecimalSeparator(((Control)searchTextBox).Text);
+                        searchTextBox.Text = Formatting.FixNumberDecimalSeparator(searchTextBox.Text);
                         double currentValue = (double)item.Value;
                         double searchValue;
                         // The number inputs are parsed inside the loop, so bad input aborts on the
                         // first item before any window opens. With no items, no input is checked.
-                        if (!double.TryParse(Formatting.FixNumberDecimalSeparator(((Control)searchTextBox).Text), out searchValue))
+                        if (!double.TryParse(Formatting.FixNumberDecimalSeparator(searchTextBox.Text), out searchValue))
                         {
-                            MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("Bitte geben Sie eine Zahl an.", 11238, "", ""), ((Control)titleLabel).Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("Bitte geben Sie eine Zahl an.", 11238, "", ""), titleLabel.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
 
@@ -121,7 +121,7 @@ public partial class frmIpropManager : Form
                         // mode it stays 0 and is not shown.
                         if (ersetzen && !double.TryParse(Formatting.FixNumberDecimalSeparator(expression), out replacementValue))
                         {
-                            MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("Bitte geben Sie einen ersetzungswert an.", 11239, "", ""), ((Control)titleLabel).Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("Bitte geben Sie einen ersetzungswert an.", 11239, "", ""), titleLabel.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
 
@@ -201,7 +201,7 @@ public partial class frmIpropManager : Form
                         int currentValue = (int)item.Value;
                         // Whole-number values are compared with the 1-based position of the
                         // choice, so the first entry means 1.
-                        int searchValue = ((ListControl)choiceCombo).SelectedIndex + 1;
+                        int searchValue = choiceCombo.SelectedIndex + 1;
                         if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("ist", 11234, "", ""))
                         {
                             if (currentValue == searchValue && ersetzen)
@@ -254,7 +254,7 @@ public partial class frmIpropManager : Form
                         text = "";
                         DateTime currentDate = (DateTime)item.Value;
                         // "is" compares only the calendar date, so the time of day is ignored.
-                        DateTime searchDate = ((DateTimePicker)datePicker).Value;
+                        DateTime searchDate = datePicker.Value;
                         if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("ist", 11234, "", ""))
                         {
                             if (currentDate.Date == searchDate.Date && ersetzen)
@@ -331,96 +331,96 @@ public partial class frmIpropManager : Form
                         text = "";
                         if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("enthält", 11231, "", ""))
                         {
-                            if (item.Expression.Contains(((Control)searchTextBox).Text, stringComparison) && ersetzen)
+                            if (item.Expression.Contains(searchTextBox.Text, stringComparison) && ersetzen)
                             {
                                 // Replace swaps every occurrence of the search text, not only the
                                 // first. With "AB-AB", search "AB" and new value "X", the preview
                                 // shows "X-X".
-                                text = item.Name + "#&" + item.Expression + "#&" + item.Expression.Replace(((Control)searchTextBox).Text, expression, stringComparison) + "#&";
+                                text = item.Name + "#&" + item.Expression + "#&" + item.Expression.Replace(searchTextBox.Text, expression, stringComparison) + "#&";
                             }
-                            else if (item.Expression.Contains(((Control)searchTextBox).Text, stringComparison) && !ersetzen)
+                            else if (item.Expression.Contains(searchTextBox.Text, stringComparison) && !ersetzen)
                             {
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
                         else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("enthält nicht", 11277, "", ""))
                         {
-                            if (!item.Expression.Contains(((Control)searchTextBox).Text, stringComparison) && ersetzen)
+                            if (!item.Expression.Contains(searchTextBox.Text, stringComparison) && ersetzen)
                             {
                                 // For "does not contain" the search text is absent, so Replace
                                 // leaves the value unchanged and the preview repeats the current
                                 // value.
-                                text = item.Name + "#&" + item.Expression + "#&" + item.Expression.Replace(((Control)searchTextBox).Text, expression, stringComparison) + "#&";
+                                text = item.Name + "#&" + item.Expression + "#&" + item.Expression.Replace(searchTextBox.Text, expression, stringComparison) + "#&";
                             }
-                            else if (!item.Expression.Contains(((Control)searchTextBox).Text, stringComparison) && !ersetzen)
+                            else if (!item.Expression.Contains(searchTextBox.Text, stringComparison) && !ersetzen)
                             {
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
                         else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("beginnt mit", 11232, "", ""))
                         {
-                            if (item.Expression.StartsWith(((Control)searchTextBox).Text, stringComparison) && ersetzen)
+                            if (item.Expression.StartsWith(searchTextBox.Text, stringComparison) && ersetzen)
                             {
-                                text = item.Name + "#&" + item.Expression + "#&" + item.Expression.Replace(((Control)searchTextBox).Text, expression, stringComparison) + "#&";
+                                text = item.Name + "#&" + item.Expression + "#&" + item.Expression.Replace(searchTextBox.Text, expression, stringComparison) + "#&";
                             }
-                            else if (item.Expression.StartsWith(((Control)searchTextBox).Text, stringComparison) && !ersetzen)
+                            else if (item.Expression.StartsWith(searchTextBox.Text, stringComparison) && !ersetzen)
                             {
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
                         else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("beginnt nicht mit", 11278, "", ""))
                         {
-                            if (!item.Expression.StartsWith(((Control)searchTextBox).Text, stringComparison) && ersetzen)
+                            if (!item.Expression.StartsWith(searchTextBox.Text, stringComparison) && ersetzen)
                             {
-                                text = item.Name + "#&" + item.Expression + "#&" + item.Expression.Replace(((Control)searchTextBox).Text, expression, stringComparison) + "#&";
+                                text = item.Name + "#&" + item.Expression + "#&" + item.Expression.Replace(searchTextBox.Text, expression, stringComparison) + "#&";
                             }
-                            else if (!item.Expression.StartsWith(((Control)searchTextBox).Text, stringComparison) && !ersetzen)
+                            else if (!item.Expression.StartsWith(searchTextBox.Text, stringComparison) && !ersetzen)
                             {
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
                         else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("endet mit", 11233, "", ""))
                         {
-                            if (item.Expression.EndsWith(((Control)searchTextBox).Text, stringComparison) && ersetzen)
+                            if (item.Expression.EndsWith(searchTextBox.Text, stringComparison) && ersetzen)
                             {
-                                text = item.Name + "#&" + item.Expression + "#&" + item.Expression.Replace(((Control)searchTextBox).Text, expression, stringComparison) + "#&";
+                                text = item.Name + "#&" + item.Expression + "#&" + item.Expression.Replace(searchTextBox.Text, expression, stringComparison) + "#&";
                             }
-                            else if (item.Expression.EndsWith(((Control)searchTextBox).Text, stringComparison) && !ersetzen)
+                            else if (item.Expression.EndsWith(searchTextBox.Text, stringComparison) && !ersetzen)
                             {
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
                         else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("endet nicht mit", 11279, "", ""))
                         {
-                            if (!item.Expression.EndsWith(((Control)searchTextBox).Text, stringComparison) && ersetzen)
+                            if (!item.Expression.EndsWith(searchTextBox.Text, stringComparison) && ersetzen)
                             {
-                                text = item.Name + "#&" + item.Expression + "#&" + item.Expression.Replace(((Control)searchTextBox).Text, expression, stringComparison) + "#&";
+                                text = item.Name + "#&" + item.Expression + "#&" + item.Expression.Replace(searchTextBox.Text, expression, stringComparison) + "#&";
                             }
-                            else if (!item.Expression.EndsWith(((Control)searchTextBox).Text, stringComparison) && !ersetzen)
+                            else if (!item.Expression.EndsWith(searchTextBox.Text, stringComparison) && !ersetzen)
                             {
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
                         else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("ist", 11234, "", ""))
                         {
-                            if (item.Expression.Equals(((Control)searchTextBox).Text, stringComparison) && ersetzen)
+                            if (item.Expression.Equals(searchTextBox.Text, stringComparison) && ersetzen)
                             {
                                 // For "is" and "is not", the new value replaces the whole value
                                 // instead of a substring.
                                 text = item.Name + "#&" + item.Expression + "#&" + expression + "#&";
                             }
-                            else if (item.Expression.Equals(((Control)searchTextBox).Text, stringComparison) && !ersetzen)
+                            else if (item.Expression.Equals(searchTextBox.Text, stringComparison) && !ersetzen)
                             {
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
                         }
                         else if ((string)compareCombo.SelectedItem == IT2023Translate.Translator.Translate("ist nicht", 11235, "", ""))
                         {
-                            if (!item.Expression.Equals(((Control)searchTextBox).Text, stringComparison) && ersetzen)
+                            if (!item.Expression.Equals(searchTextBox.Text, stringComparison) && ersetzen)
                             {
                                 text = item.Name + "#&" + item.Expression + "#&" + expression + "#&";
                             }
-                            else if (!item.Expression.Equals(((Control)searchTextBox).Text, stringComparison) && !ersetzen)
+                            else if (!item.Expression.Equals(searchTextBox.Text, stringComparison) && !ersetzen)
                             {
                                 text = (text = item.Name + "#&" + item.Expression + "#&");
                             }
