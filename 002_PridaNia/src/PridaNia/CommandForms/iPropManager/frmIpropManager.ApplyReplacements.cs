@@ -20,44 +20,44 @@ namespace PridaNia.CommandForms.iPropManager
 
 		private void OnProtocolFormClosing(object sender, FormClosingEventArgs e)
 		{
-			var htstr = default(string);
-			var htint = default(int);
-			var htdat = default(DateTime);
-			var htlis = default(string);
-			var htgef = default(bool);
+			var newValue = default(string);
+			var newIndex = default(int);
+			var newDate = default(DateTime);
+			var errorList = default(string);
+			var alsoSetParameters = default(bool);
 			
-			var fpr = (FrmIPropProtokoll)sender;
-			if (fpr.Ersetzen && fpr.DialogResult == DialogResult.OK) {
-				var htgrp = (PropertyGroup)fpr.Tag;
+			var protocolForm = (FrmIPropProtokoll)sender;
+			if (protocolForm.Ersetzen && protocolForm.DialogResult == DialogResult.OK) {
+				var group = (PropertyGroup)protocolForm.Tag;
 				
 				// prüfen ob eine Eigenschaft ausgewählt ist
-				var fipstr0 = (string)PropertyCombo.SelectedItem;
-				if (fipstr0 == null) return;
+				var propertyName = (string)PropertyCombo.SelectedItem;
+				if (propertyName == null) return;
 				
-				var htzei1 = fpr.Ersetzungszeilen;
+				var replacementLines = protocolForm.Ersetzungszeilen;
 				
-				htstr = NewValueTextBox.Text;
-				htint = SourceDocumentCombo.SelectedIndex;
-				htdat = EffectiveDatePicker.Value;
+				newValue = NewValueTextBox.Text;
+				newIndex = SourceDocumentCombo.SelectedIndex;
+				newDate = EffectiveDatePicker.Value;
 				
 				// String wird erstellt, der die anzuzeigenden Messages beinhaltet
-				htlis = "";
+				errorList = "";
 				progressBar.Value = 0;
 				progressBar.Step = 1;
 				// The maximum is Count. The bar only steps for items that matched a loaded
 				// document.
-				progressBar.Maximum = htgrp.Items.Count;
+				progressBar.Maximum = group.Items.Count;
 				progressBar.Minimum = 0;
 				statusLabel.Text = IT2023Translate.Translator.Translate("IPROP0011", 11240);
 				progressBar.Visible = true;
-				htgef = false;
+				alsoSetParameters = false;
 				
 				// Nachfragen ob die Parameter ebenfalls gesetzt werden sollen
-				foreach (var htdat0 in htgrp.Items) {
+				foreach (var htdat0 in group.Items) {
 					try {
 						if (htdat0.IsRequired) {
-							if (MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("IPROP0011", 11241, fipstr0) + "" + Constants.vbCrLf + IT2023Translate.Translator.Translate("IPROP0011", 11242), titleLabel.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
-								htgef = true;
+							if (MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("IPROP0011", 11241, propertyName) + "" + Constants.vbCrLf + IT2023Translate.Translator.Translate("IPROP0011", 11242), titleLabel.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
+								alsoSetParameters = true;
 							}
 							// Only the first required item triggers the question, so the user is
 							// asked once for the whole run.
@@ -73,9 +73,9 @@ namespace PridaNia.CommandForms.iPropManager
 				var hsh = new List<Inventor.Document>();
 
 				// Prüfen ob Teile vorhanden sind
-				for (var htidx = 0; htidx < htzei1.Count; htidx++) {
-					if (fpr.Ersetzungsliste[htidx]) {
-						var hsi = htzei1[htidx].Split(';');
+				for (var htidx = 0; htidx < replacementLines.Count; htidx++) {
+					if (protocolForm.Ersetzungsliste[htidx]) {
+						var hsi = replacementLines[htidx].Split(';');
 						// Only lines with exactly four fields and an existing file take part.
 						// Other selected lines are skipped without any notice.
 						if (hsi.Length == 4) {
@@ -88,7 +88,7 @@ namespace PridaNia.CommandForms.iPropManager
 				}
 				#endregion
 
-				foreach (var ht1 in htgrp.Items) {
+				foreach (var ht1 in group.Items) {
 					var htfilter = new DocumentFilter();
 					htfilter.Criterion = ht1;
 					// Ersetzungsdateien abarbeiten
@@ -118,50 +118,50 @@ namespace PridaNia.CommandForms.iPropManager
 								}
 								
 								if (htbag) {
-									if (fipstr0 == "Material") {
+									if (propertyName == "Material") {
 										var htpfd = (Inventor.PartDocument)hsi0;
 										var htpcd = htpfd.ComponentDefinition;
-										Inventor.Material htmat = null;
+										Inventor.Material sourceMaterial = null;
 										
 										try {
 											var htpd = (Inventor.PartDocument)SourceDocumentCombo.Tag;
 											// Wenn Dokument verfügbar ist aus Dokument holen
 											if (htpd != null) {
-												htmat = htpd.Materials[htstr];
+												sourceMaterial = htpd.Materials[newValue];
 											}
 											else {
 												// Wenn kein Dokument verfügbar aus lokalen Materialien holen
-												htmat = inventorApp.StylesManager.Materials[htstr];
+												sourceMaterial = inventorApp.StylesManager.Materials[newValue];
 											}
 											
-											Inventor.Material htziel = null;
-											if (htmat != null) {
+											Inventor.Material targetMaterial = null;
+											if (sourceMaterial != null) {
 												// Prüfen ob das Material bereits im Teil enthalten ist
 												foreach (Inventor.Material htet in htpfd.Materials) {
-													if (htet.Name == htmat.Name) {
-														htziel = htet;
+													if (htet.Name == sourceMaterial.Name) {
+														targetMaterial = htet;
 													}
 												}
 											}
 											
-											if (htziel is null) {
+											if (targetMaterial is null) {
 												// Material kopieren, falls es das Material im Ersetzungsteil noch nicht gibt
-												htziel = htpfd.Materials.Add(htmat.Name, htmat.Density);
-												htziel.RenderStyle = htmat.RenderStyle;
-												htziel.SpecificHeat = htmat.SpecificHeat;
-												htziel.UltimateTensileStrength = htmat.UltimateTensileStrength;
-												htziel.ThermalConductivity = htmat.ThermalConductivity;
-												htziel.LinearExpansion = htmat.LinearExpansion;
-												htziel.YieldStrength = htmat.YieldStrength;
-												htziel.PoissonsRatio = htmat.PoissonsRatio;
-												htziel.YoungsModulus = htmat.YoungsModulus;
+												targetMaterial = htpfd.Materials.Add(sourceMaterial.Name, sourceMaterial.Density);
+												targetMaterial.RenderStyle = sourceMaterial.RenderStyle;
+												targetMaterial.SpecificHeat = sourceMaterial.SpecificHeat;
+												targetMaterial.UltimateTensileStrength = sourceMaterial.UltimateTensileStrength;
+												targetMaterial.ThermalConductivity = sourceMaterial.ThermalConductivity;
+												targetMaterial.LinearExpansion = sourceMaterial.LinearExpansion;
+												targetMaterial.YieldStrength = sourceMaterial.YieldStrength;
+												targetMaterial.PoissonsRatio = sourceMaterial.PoissonsRatio;
+												targetMaterial.YoungsModulus = sourceMaterial.YoungsModulus;
 											}
 											
-											htpcd.Material = htziel;
+											htpcd.Material = targetMaterial;
 										}
 										catch {
 											// Datei merken die nicht bearbeitet werden konnte
-											htlis += htpfd.FullFileName + Constants.vbTab + IT2023Translate.Translator.Translate("Material", 332) + Constants.vbTab + htstr + Constants.vbCrLf;
+											errorList += htpfd.FullFileName + Constants.vbTab + IT2023Translate.Translator.Translate("Material", 332) + Constants.vbTab + newValue + Constants.vbCrLf;
 										}
 									}
 									else {
@@ -169,13 +169,13 @@ namespace PridaNia.CommandForms.iPropManager
 										try {
 											// Width holds the property set index and Height holds
 											// the property id of the group.
-											var htset = hsi0.PropertySets[htgrp.Width];
-											var htpro0 = htset.get_ItemByPropId(htgrp.Height);
+											var htset = hsi0.PropertySets[group.Width];
+											var property = htset.get_ItemByPropId(group.Height);
 											
 											// Wenn PropID nicht mit Namen übereinstimmt neu holen
-											if (htpro0.Name != htgrp.Label) {
+											if (property.Name != group.Label) {
 												try {
-													htpro0 = htset.get_Item(htgrp.Label);
+													property = htset.get_Item(group.Label);
 												}
 												catch {
 													// The file is skipped without a log entry and
@@ -188,69 +188,69 @@ namespace PridaNia.CommandForms.iPropManager
 											// new value in field 2. The line matching this
 											// document is found again here because only the
 											// document was kept in the list above.
-											var htzei = htzei1.Find(htfilter.MatchesPath).Split(';');
+											var fields = replacementLines.Find(htfilter.MatchesPath).Split(';');
 											
 											// Versuchen den Datentyp des iProperties zu bestimmen und im richtigen Format zu checken
 											// Boolean
-											if (htpro0.Value is bool) {
-												// An empty field 2 keeps htint as it was: at first
+											if (property.Value is bool) {
+												// An empty field 2 keeps newIndex as it was: at first
 												// the selected index of SourceDocumentCombo, later
 												// whatever an earlier row parsed. A failed parse
-												// sets htint to 0.
-												if (htzei[2].Length > 0) {
-													int.TryParse(htzei[2], out htint);
+												// sets newIndex to 0.
+												if (fields[2].Length > 0) {
+													int.TryParse(fields[2], out newIndex);
 												}
 												// Only a parsed 0 gives true. Every other number
 												// gives false.
-												htpro0.Value = (htint == 0);
+												property.Value = (newIndex == 0);
 											}
 											
 											// Real
-											if (htpro0.Value is double) {
-												// With an empty field 2, htstr keeps its last value:
+											if (property.Value is double) {
+												// With an empty field 2, newValue keeps its last value:
 												// the material text or a value from an earlier row.
-												if (htzei[2].Length > 0) {
-													htstr = htzei[2];
+												if (fields[2].Length > 0) {
+													newValue = fields[2];
 												}
-												htpro0.Value = Convert.ToDouble(CommonLib.Formatting.FixNumberDecimalSeparator(htstr));
+												property.Value = Convert.ToDouble(CommonLib.Formatting.FixNumberDecimalSeparator(newValue));
 											}
 											
 											// Integer
-											if (htpro0.Value is int) {
-												if (htzei[2].Length > 0) {
-													int.TryParse(htzei[2], out htint);
+											if (property.Value is int) {
+												if (fields[2].Length > 0) {
+													int.TryParse(fields[2], out newIndex);
 												}
 												// The stored integer is one more than the given
 												// number, so "4" becomes 5.
-												htpro0.Value = htint + 1;
+												property.Value = newIndex + 1;
 											}
 
 											// Datum
-											if (htpro0.Value is DateTime) {
-												if (htzei[2].Length > 0) {
-													DateTime.TryParse(htzei[2], out htdat);
+											if (property.Value is DateTime) {
+												if (fields[2].Length > 0) {
+													DateTime.TryParse(fields[2], out newDate);
 												}
-												htpro0.Value = htdat;
+												property.Value = newDate;
 											}
 											
 											// Zeichenfolge
-											if (htpro0.Value is string) {
-												if (htzei[2].Length > 0) {
-													htstr = htzei[2];
+											if (property.Value is string) {
+												if (fields[2].Length > 0) {
+													newValue = fields[2];
 												}
 
 												// "-1" takes the file name part after the last
 												// underscore, minus the last four characters. For
 												// "C:\P\Teil_A12.ipt" this gives "A12".
-												if (htstr == "-1") {
+												if (newValue == "-1") {
 													var htpos = hsi0.FullFileName.LastIndexOf("_");
-													htstr = hsi0.FullFileName.Substring(htpos + 1, hsi0.FullFileName.Length - (htpos + 5));
+													newValue = hsi0.FullFileName.Substring(htpos + 1, hsi0.FullFileName.Length - (htpos + 5));
 												}
-												htpro0.Value = htstr;
+												property.Value = newValue;
 											}
 											
 											// Parameter ebenfalls setzen, falls bestätigt
-											if (htgef) {
+											if (alsoSetParameters) {
 												Inventor.Parameters htpar = null;
 												if (hsi0.DocumentType == Inventor.DocumentTypeEnum.kPartDocumentObject) {
 													htpar = ((Inventor.PartDocument)hsi0).ComponentDefinition.Parameters;
@@ -261,28 +261,28 @@ namespace PridaNia.CommandForms.iPropManager
 												if (htpar is object) {
 													
 													// Parameter anhand der EigenschaftsName holen
-													Inventor.Parameter htpam = null;
+													Inventor.Parameter parameter = null;
 													try {
-														htpam = htpar[fipstr0];
+														parameter = htpar[propertyName];
 													}
 													catch {
 													}
-													if (htpam is object) {
-														var htext = htpro0.Expression;
-														var htobj = htpro0.Value;
-														var htunit = htpam.Units;
+													if (parameter is object) {
+														var htext = property.Expression;
+														var htobj = property.Value;
+														var htunit = parameter.Units;
 														
 														// Wenn unit nom ist eine Zahl eintragen
 														switch (htunit ?? "") {
 															case "nom2": {
-																htpam.Value = htobj;
+																parameter.Value = htobj;
 																break;
 															}
 															case "nom": {
 																// For "nom", the expression is written without its
 																// "mm" unit text.
 																htext = htext.Replace("mm", "");
-																htpam.Value = htext;
+																parameter.Value = htext;
 																break;
 															}
 
@@ -292,17 +292,17 @@ namespace PridaNia.CommandForms.iPropManager
 																	// The expression is converted in the document's own
 																	// units, so a value that does not fit the
 																	// parameter's unit fails here.
-																	var htdou = (double)htatt.GetValueFromExpression(htext, htpam.Units);
-																	htpam.Value = htdou;
-																	htpam.Expression = htatt.GetPreciseStringFromValue(htdou, htpam.Units);
+																	var htdou = (double)htatt.GetValueFromExpression(htext, parameter.Units);
+																	parameter.Value = htdou;
+																	parameter.Expression = htatt.GetPreciseStringFromValue(htdou, parameter.Units);
 																}
 																catch {
-																	MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("IPROP0010", 11243, htpam.Name, htext) + "\r\n" + IT2023Translate.Translator.Translate("IPROP0010", 11244), titleLabel.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+																	MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("IPROP0010", 11243, parameter.Name, htext) + "\r\n" + IT2023Translate.Translator.Translate("IPROP0010", 11244), titleLabel.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 																	// The property is set back to the parameter's
 																	// current value and expression, so both stay in
 																	// step.
-																	htpro0.Value = htpam.Value;
-																	htpro0.Expression = htpam.Expression;
+																	property.Value = parameter.Value;
+																	property.Expression = parameter.Expression;
 																	// This leaves the whole handler. Later files are not
 																	// processed, the bar stays visible and RunButton
 																	// stays disabled.
@@ -322,7 +322,7 @@ namespace PridaNia.CommandForms.iPropManager
 										}
 										catch (Exception) {
 											// Datei merken die nicht bearbeitet werden konnte
-											htlis += hsi0.FullFileName + Constants.vbTab + fipstr0 + Constants.vbTab + htstr + Constants.vbCrLf;
+											errorList += hsi0.FullFileName + Constants.vbTab + propertyName + Constants.vbTab + newValue + Constants.vbCrLf;
 										}
 									}
 								}
@@ -346,8 +346,8 @@ namespace PridaNia.CommandForms.iPropManager
 				RunButton.Enabled = true;
 				// Edit errors take precedence, so the list of write-protected files only shows
 				// when nothing failed.
-				if (htlis.Length > 0) {
-					MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("IPROP0012", 11245) + Constants.vbCrLf + htlis, titleLabel.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				if (errorList.Length > 0) {
+					MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("IPROP0012", 11245) + Constants.vbCrLf + errorList, titleLabel.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 				else if (htgesperrt.Count > 0) {
 					MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("IPROP0013", 11276) + Constants.vbCrLf + string.Join(Constants.vbCrLf, htgesperrt), titleLabel.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -375,7 +375,7 @@ namespace PridaNia.CommandForms.iPropManager
 		private void RemoveProperties(object sender, EventArgs e)
 		{
 			var htzei = default(List<PropertyItem>);
-			var htstr0 = default(string);
+			var errorList = default(string);
 			
 			// prüfen ob eine Eigenschaft ausgewählt ist
 			var htpfd0 = (string)PropertyCombo.SelectedItem;
@@ -397,7 +397,7 @@ namespace PridaNia.CommandForms.iPropManager
 				progressBar.Minimum = 0;
 				statusLabel.Text = IT2023Translate.Translator.Translate("IPROP0016", 11249);
 				progressBar.Visible = true;
-				htstr0 = "";
+				errorList = "";
 				
 				foreach (var ht2 in htzei) {
 					// Here the bar steps before each item is worked on, also for write-protected
@@ -418,14 +418,14 @@ namespace PridaNia.CommandForms.iPropManager
 						catch {
 							// If the document lookup itself failed, the item name stands in for
 							// the full file name.
-							htstr0 = htstr0 + (hsi1?.FullFileName ?? ht2.Name) + Constants.vbTab + htpfd0 + Constants.vbCrLf;
+							errorList = errorList + (hsi1?.FullFileName ?? ht2.Name) + Constants.vbTab + htpfd0 + Constants.vbCrLf;
 						}
 					}
 				}
 
 				RunButton.Enabled = true;
-				if (htstr0.Length > 0) {
-					MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("IPROP0019", 11245) + Constants.vbCrLf + htstr0, titleLabel.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				if (errorList.Length > 0) {
+					MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("IPROP0019", 11245) + Constants.vbCrLf + errorList, titleLabel.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 				else {
 					MessageBoxAdv.Show(this, IT2023Translate.Translator.Translate("IPROP0018", 11246), titleLabel.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
