@@ -771,8 +771,6 @@ namespace FendaDor
             }
         }
 
-        internal static void bh(string projName) => FlushXmlToParentName(projName);
-
         /// <summary>
         /// Writes Table to the localized XML file. If the file is read-only, the user is asked
         /// whether to clear the flag. On No, nothing is saved and no error is raised.

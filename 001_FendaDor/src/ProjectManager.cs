@@ -147,9 +147,9 @@ namespace FendaDor
                     string str = strr[i];
                     Configuration.Table.Rows.Add(ProjectRow(i), str);
                 }
-                // The removed project's own rows are handled by Configuration.bh before the table
+                // The removed project's own rows are handled by Configuration.FlushXmlToParentName before the table
                 // is flushed.
-                Configuration.bh(projName);
+                Configuration.FlushXmlToParentName(projName);
                 Configuration.FlushToFile();
                 // The first remaining name becomes active; when none remain, the active project
                 // keeps the deleted name.
