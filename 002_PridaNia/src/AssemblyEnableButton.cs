@@ -54,13 +54,13 @@ internal class AssemblyEnableButton : RibbonButtonManager
 
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
-        CommandCatalog.ua();
+        CommandCatalog.CloseActiveForm();
         // The controller is created lazily on first use and then reused for every later click.
         if (this.frm == null)
         {
             this.frm = new MiniToolbarController(InventorApplication);
         }
-        frm.ack();
+        frm.ShowForSelection();
     }
 
     private void UserInputEventsCommandHelp(NameValueMap Context, out HandlingCodeEnum HandlingCode)

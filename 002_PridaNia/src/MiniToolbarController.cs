@@ -29,7 +29,7 @@ internal class MiniToolbarController
     /// mini toolbar: its model states after the placeholder entry, and the three alignment check
     /// boxes. Without a selected occurrence nothing is shown.
     /// </summary>
-    public void ack()
+    public void ShowForSelection()
     {
         occurrences.Clear();
         foreach (object selected in ((Inventor.Document)inventorApp.ActiveDocument).SelectSet)
