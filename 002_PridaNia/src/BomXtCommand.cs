@@ -17,7 +17,7 @@ internal class BomXtCommand : RibbonButtonManager
     // BillOfMaterialDialog
     private void BillOfMaterialDialog_OnExecute(NameValueMap Context)
     {
-        CommandCatalog.SetStatus();
+        CommandCatalog.CloseActiveForm();
         // The empty second argument is passed as given; the form is disposed once the modal dialog
         // returns.
         using (PridaNia.CommandForms.StücklisteXT.FrmStücklisteXT frmStückListeTeil = new PridaNia.CommandForms.StücklisteXT.FrmStücklisteXT(InventorApplication, ""))

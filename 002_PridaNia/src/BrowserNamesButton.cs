@@ -29,7 +29,7 @@ internal class BrowserNamesButton : RibbonButtonManager
 
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
-        CommandCatalog.ua();
+        CommandCatalog.CloseActiveForm();
         // The false argument is passed as it stands to FrmBrowsernamenIAM.
         using (FrmBrowsernamenIAM frm = new FrmBrowsernamenIAM(InventorApplication, false))
         {

@@ -34,7 +34,7 @@ internal class ConfigButton : RibbonButtonManager
 
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
-        CommandCatalog.ua();
+        CommandCatalog.CloseActiveForm();
         // An empty info string is passed to the configuration form.
         string info = "";
         using (FendaDor.FrmKonfig frm = new FendaDor.FrmKonfig(InventorApplication, info))

@@ -34,7 +34,7 @@ internal class FitListButton : RibbonButtonManager
 
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
-        CommandCatalog.ua();
+        CommandCatalog.CloseActiveForm();
         using (FrmPassungsliste frm = new FrmPassungsliste(InventorApplication, true))
         {
             frm.ShowDialog();

@@ -28,7 +28,7 @@ internal class HelpButton : RibbonButtonManager
     }
 
     /// <summary>
-    /// Unlike the other buttons, this one does not call CommandCatalog.ua first.
+    /// Unlike the other buttons, this one does not call CommandCatalog.CloseActiveForm first.
     /// </summary>
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {

@@ -17,10 +17,8 @@ internal class InventorFormHost
     }
     Form? m_form;
 
-    public Form? hza => ActiveForm;
-
     private readonly Inventor.Application m_inventorApp;
-    readonly IWin32Window inventoryAppHWND;
+    readonly IWin32Window inventorAppWindow;
 
     private class WindowHandleWrapper : IWin32Window
     {
@@ -34,7 +32,7 @@ internal class InventorFormHost
     public InventorFormHost(Inventor.Application invApp)
     {
         m_inventorApp = invApp;
-        inventoryAppHWND = new WindowHandleWrapper(new IntPtr(invApp.MainFrameHWND));
+        inventorAppWindow = new WindowHandleWrapper(new IntPtr(invApp.MainFrameHWND));
     }
     /// <summary>
     /// Closes the current form and opens the new one
@@ -52,11 +50,9 @@ internal class InventorFormHost
 
         neueForm.FormClosed += new FormClosedEventHandler(Form_FormClosed);
         // Showing with the main frame as owner keeps the window above the CAD application.
-        neueForm.Show(inventoryAppHWND);
+        neueForm.Show(inventorAppWindow);
         m_form = neueForm;
     }
-
-    public void ty(Form neueForm) => ShowForm(neueForm);
 
     void Form_FormClosed(object? sender, FormClosedEventArgs e)
     {
@@ -94,10 +90,6 @@ internal class InventorFormHost
     {
         this.CloseActiveForm();
     }
-
-    public void ua() => CloseActiveForm();
-
-    public void SetStatus() => CloseActiveForm();
 
     public void CloseForms() => CloseForm();
 }

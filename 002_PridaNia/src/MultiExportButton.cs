@@ -26,7 +26,7 @@ internal class MultiExportButton : RibbonButtonManager
 
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
-        CommandCatalog.ua();
+        CommandCatalog.CloseActiveForm();
         using (FrmMultiExport frmMulti = new FrmMultiExport(InventorApplication))
         {
             frmMulti.ShowDialog(System.Windows.Forms.Control.FromHandle(new IntPtr(InventorApplication.MainFrameHWND)));

@@ -120,7 +120,7 @@ internal class MultiInsertHandler : RibbonButtonManager
 
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
-        CommandCatalog.ua();
+        CommandCatalog.CloseActiveForm();
         try
         {
             frmMultiEinfügen = new frmMultiEinfügen(InventorApplication, false);
@@ -129,7 +129,7 @@ internal class MultiInsertHandler : RibbonButtonManager
             _multiEinfügenIsOpen = true;
             // Hooked before the host's own close handler, which clears its active form.
             frmMultiEinfügen.FormClosed += frmMultiEinfügen_FormClosed;
-            CommandCatalog.ty(frmMultiEinfügen);
+            CommandCatalog.ShowForm(frmMultiEinfügen);
             return;
         }
         catch
@@ -138,12 +138,12 @@ internal class MultiInsertHandler : RibbonButtonManager
         return;
     }
     /// <summary>
-    /// Clears the open flag so syncing stops, then disposes CommandCatalog.hza.
+    /// Clears the open flag so syncing stops, then disposes CommandCatalog.ActiveForm.
     /// </summary>
     private void frmMultiEinfügen_FormClosed(object sender, FormClosedEventArgs e)
     {
         _multiEinfügenIsOpen = false;
-        CommandCatalog.hza.Dispose();
+        CommandCatalog.ActiveForm.Dispose();
     }
     private void UserInputEventsCommandHelp(NameValueMap Context, out HandlingCodeEnum HandlingCode)
     {

@@ -33,7 +33,7 @@ internal class MultiReplaceButton : RibbonButtonManager
 
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
-        CommandCatalog.ua();
+        CommandCatalog.CloseActiveForm();
         // The flag is set before the form is created, so it is already true while the dialog runs.
         isDialogOpen = true;
         using (FrmKomponentenErsetzenMehrere KomponentenErsetzenMehrere = new FrmKomponentenErsetzenMehrere(InventorApplication))

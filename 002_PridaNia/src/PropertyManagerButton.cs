@@ -31,7 +31,7 @@ internal class PropertyManagerButton : RibbonButtonManager
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
         //Zeigt den iPropManager an
-        CommandCatalog.ua();
+        CommandCatalog.CloseActiveForm();
         // The using block disposes the form once ShowDialog returns.
         using (frmIpropManager frm = new frmIpropManager(InventorApplication))
         {

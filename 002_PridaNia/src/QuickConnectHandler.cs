@@ -77,7 +77,7 @@ internal class QuickConnectHandler : RibbonButtonManager
                 assemblyConstraint = constraints[constraints.Count];
             }
         }
-        CommandCatalog.ty(new FrmQuickConnect(InventorApplication, assemblyConstraint));
+        CommandCatalog.ShowForm(new FrmQuickConnect(InventorApplication, assemblyConstraint));
     }
     #endregion
 

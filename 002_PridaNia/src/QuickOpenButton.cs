@@ -27,7 +27,7 @@ internal class QuickOpenButton : RibbonButtonManager
 
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
-        CommandCatalog.ua();
+        CommandCatalog.CloseActiveForm();
         using (frmSofortOeffnen frmMulti = new frmSofortOeffnen(InventorApplication))
         {
             frmMulti.ShowDialog(System.Windows.Forms.Control.FromHandle(new IntPtr(InventorApplication.MainFrameHWND)));

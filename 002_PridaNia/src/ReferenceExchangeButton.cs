@@ -31,7 +31,7 @@ internal class ReferenceExchangeButton : RibbonButtonManager
 
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
-        CommandCatalog.ua();
+        CommandCatalog.CloseActiveForm();
         // The using block disposes the dialog after ShowDialog returns.
         using (FrmChangeRef frmMulti = new FrmChangeRef(InventorApplication))
         {

@@ -14,7 +14,7 @@ using PridaNia.CommandForms.Browsernamen;
 using System.Linq.Expressions;
 
 /// <summary>
-/// Hands a component-replace form to CommandCatalog.ty, together with the ribbon button that was
+/// Hands a component-replace form to CommandCatalog.ShowForm, together with the ribbon button that was
 /// created for it.
 /// </summary>
 internal class ReplaceComponentCopyButton : RibbonButtonManager
@@ -30,8 +30,8 @@ internal class ReplaceComponentCopyButton : RibbonButtonManager
 
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
-        // CommandCatalog.ua is not called here; the form goes straight to CommandCatalog.ty.
-        CommandCatalog.ty(new FrmKompErsetz(InventorApplication, CreatedButton));
+        // CommandCatalog.CloseActiveForm is not called here; the form goes straight to CommandCatalog.ShowForm.
+        CommandCatalog.ShowForm(new FrmKompErsetz(InventorApplication, CreatedButton));
     }
 
     private void UserInputEventsCommandHelp(NameValueMap Context, out HandlingCodeEnum HandlingCode)

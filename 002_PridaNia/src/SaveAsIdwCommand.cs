@@ -18,7 +18,7 @@ internal class SaveAsIdwCommand : RibbonButtonManager
     // DrawingAndModelUpdateDialog
     private void DrawingAndModelUpdateDialog_OnExecute(NameValueMap Context)
     {
-        CommandCatalog.SetStatus();
+        CommandCatalog.CloseActiveForm();
         // The using block disposes the form after the modal dialog closes.
         using (PridaNia.CommandForms.SpeichernUndÖffnen.frmSpeichernUnterMitIdw frmSpeichernUnterMitIdw
             = new PridaNia.CommandForms.SpeichernUndÖffnen.frmSpeichernUnterMitIdw(InventorApplication))

@@ -29,7 +29,7 @@ internal class ScaleFirstViewButton : RibbonButtonManager
 
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
-        CommandCatalog.ua();
+        CommandCatalog.CloseActiveForm();
         // The as-cast gives null when the active document is not a drawing, and that null is
         // passed on to MaßstabErstansicht.
         BeimSpeichernEvent.MaßstabErstansicht(InventorApplication.ActiveDocument as DrawingDocument);

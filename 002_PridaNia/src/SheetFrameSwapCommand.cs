@@ -17,7 +17,7 @@ internal class SheetFrameSwapCommand : RibbonButtonManager
     // SchriftfeldRahmenTauschen
     private void SchriftfeldRahmenTauschen_OnExecute(NameValueMap Context)
     {
-        CommandCatalog.SetStatus();
+        CommandCatalog.CloseActiveForm();
         // The active document is cast directly, so the command is only valid in a drawing.
         PridaNia.Tools.SchriftfeldRahmenTauschen.Ausführen((DrawingDocument)InventorApplication.ActiveDocument);
     }

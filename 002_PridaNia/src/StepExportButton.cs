@@ -30,8 +30,8 @@ internal class StepExportButton : RibbonButtonManager
 
     private void UserInputEventsCommandExecute(NameValueMap Context)
     {
-        // CommandCatalog.ua runs before the export, the same first step most buttons here take.
-        CommandCatalog.ua();
+        // CommandCatalog.CloseActiveForm runs before the export, the same first step most buttons here take.
+        CommandCatalog.CloseActiveForm();
         ExportTool.Export(InventorApplication.ActiveEditDocument, ExportTool.Exportformats.STEP, "");
     }
 

@@ -22,7 +22,7 @@ internal class SurfaceTextureCommand : RibbonButtonManager
     // SurfaceTextureRemarkDelete
     private void SurfaceTextureRemarkDelete_OnExecute(NameValueMap Context)
     {
-        CommandCatalog.SetStatus();
+        CommandCatalog.CloseActiveForm();
         // The command needs exactly one preselected object; with none or several it shows a
         // message and stops.
         if (InventorApplication.ActiveDocument.SelectSet.Count != 1)
