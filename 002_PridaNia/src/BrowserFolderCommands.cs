@@ -33,7 +33,7 @@ internal class BrowserFolderCommands
     /// Hooks the linear marking menu and the four buttons to their handlers; the buttons must be
     /// assigned first.
     /// </summary>
-    public void aei()
+    public void AttachHandlers()
     {
         userInputEvents = inventorApp.CommandManager.UserInputEvents;
         userInputEvents.OnLinearMarkingMenu += OnLinearMarkingMenu;

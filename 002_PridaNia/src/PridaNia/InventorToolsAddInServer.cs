@@ -261,14 +261,14 @@ public partial class InventorToolsAddInServer : ApplicationAddInServer
         new AssemblyEnableButton();
         new RelatedDrawingCommand();
         // The four empty commands provide the buttons for the folder actions and must be created
-        // before aei is called on the folder commands.
+        // before AttachHandlers is called on the folder commands.
         new BrowserFolderCommands(inventorApplication)
         {
             CreateFolderButton = new EmptyCommandTwo().CreatedButton,
             AddToFolderButton = new EmptyCommandThree().CreatedButton,
             ManageFoldersButton = new EmptyCommandOne().CreatedButton,
             RemoveFromFolderButton = new EmptyCommandFour().CreatedButton
-        }.aei();
+        }.AttachHandlers();
         new BrowserFolderToPropsCommand();
         new SurfaceTextureCommand();
         new FitListButton();
