@@ -5,11 +5,11 @@ using System.Windows.Forms;
 /// Splash window: the image in a borderless window, centred over the given area, closed by a
 /// timer after the given time.
 /// </summary>
-internal class ab : Form
+internal class SplashScreen : Form
 {
     private readonly Timer timer;
 
-    public ab(Size size, Point location, Bitmap image, int ms)
+    public SplashScreen(Size size, Point location, Bitmap image, int ms)
     {
         FormBorderStyle = FormBorderStyle.None;
         StartPosition = FormStartPosition.Manual;
@@ -31,7 +31,7 @@ internal class ab : Form
     /// <summary>
     /// Writes the text onto the image, at its lower left corner.
     /// </summary>
-    public static void wa(Bitmap image, string text)
+    public static void DrawVersionText(Bitmap image, string text)
     {
         using (Graphics graphics = Graphics.FromImage(image))
         using (Font font = new Font(FontFamily.GenericSansSerif, 9f))

@@ -350,9 +350,9 @@ public partial class InventorToolsAddInServer : ApplicationAddInServer
             // The splash image is loaded from the current icon folder, so IconFolder must already
             // be set when this event fires.
             System.Drawing.Bitmap image_image = new System.Drawing.Bitmap(System.IO.Path.Combine(RibbonButtonManager.IconFolder, StringTable.hvk(6971)));
-            ab.wa(image_image, StringTable.hvk(12008) + FendaDor.Properties.Settings.Default.Version);
+            SplashScreen.DrawVersionText(image_image, StringTable.hvk(12008) + FendaDor.Properties.Settings.Default.Version);
             // The splash is shown for 5000, sized and placed over Inventor's main window.
-            new ab(size, location, image_image, 5000);
+            new SplashScreen(size, location, image_image, 5000);
         }
         HandlingCode = HandlingCodeEnum.kEventNotHandled;
     }
