@@ -22,7 +22,7 @@ internal class PrintToolsSecondCommand : RibbonButtonManager
     // ReSharper disable once RedundantAssignment
     private void Internal_OnExecute(NameValueMap context)
     {
-        // Same print entry point as the commands in CmdDrucken2, with a different mode string.
+        // Same print entry point as the commands in PrintToolsCommands.cs, with a different mode string.
         ToolDrucken.InventorToolsDrucken(InventorApplication, "<print-mode-2>", false);
     }
 

@@ -1,5 +1,5 @@
 // Namespaces of the library that files import without using anything from them
-// (Benutzeroberfl_Anpassen_Helferklassen.cs, FrmQuickConnect.cs); declared so the imports resolve.
+// (RibbonLookups.cs, FrmQuickConnect.cs); declared so the imports resolve.
 namespace CommonLib.Classes
 {
 }
