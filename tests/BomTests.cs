@@ -9,8 +9,8 @@ using PridaNia.CommandForms.StücklisteXT;
 using Xunit;
 
 /// <summary>
-/// Bill of materials: the export dialog's build and CSV export (R12), the BOM table the add-in
-/// stores in an assembly when it is saved (E4), and the row-filter preset syntax.
+/// Bill of materials: the export dialog's build and CSV export, the BOM table the add-in
+/// stores in an assembly when it is saved, and the row-filter preset syntax.
 /// </summary>
 [Collection("WinForms")]
 public class BomTests

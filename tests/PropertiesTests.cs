@@ -8,7 +8,7 @@ using PridaNia.CommandForms.iPropManager;
 using Xunit;
 
 /// <summary>
-/// iProperty manager (R19): the properties of every document under the active assembly, read into
+/// iProperty manager: the properties of every document under the active assembly, read into
 /// one group per property (the last document used to be lost to an out-of-range progress step).
 /// </summary>
 [Collection("WinForms")]
