@@ -456,7 +456,7 @@ internal class SurfaceTextureManager
         Inventor.Sheet oBlatt = oSurfaceTextureSymbol.Parent;
         Inventor.TextStyle oTextStyle = oSurfaceTextureSymbol.Style.TextStyle;
         Inventor.Point2d pnt = this.transientGeometry.CreatePoint2d(0, 0);
-        Inventor.Point2d pnt1 = this.transientGeometry.CreatePoint2d((double)0.1, (double)0.1);
+        Inventor.Point2d pnt1 = this.transientGeometry.CreatePoint2d(0.1, 0.1);
 
         Inventor.GeneralNotes allGeneralNotes = oBlatt.DrawingNotes.GeneralNotes;
         // "VXX" sets the minimum text width. A longer production method, extra roughness or
@@ -551,13 +551,13 @@ internal class SurfaceTextureManager
             // Draws an arc through three points, left of the insertion point at (0,0).
             oAufschnittsring = oDrawDoc.SketchedSymbolDefinitions.Add(on);
             oAufschnittsring.Edit(out iu);
-            ob = transientGeometry.CreatePoint2d((double)0.2, (double)0.05);    // unten rechts
-            oa = transientGeometry.CreatePoint2d((double)0.2, (double)1.1);    // oben rechts
-            oc = transientGeometry.CreatePoint2d((double)0, (double)0.55);    // Mitte links
+            ob = transientGeometry.CreatePoint2d(0.2, 0.05);    // unten rechts
+            oa = transientGeometry.CreatePoint2d(0.2, 1.1);    // oben rechts
+            oc = transientGeometry.CreatePoint2d(0, 0.55);    // Mitte links
 
             iu.SketchArcs.AddByThreePoints(ob, oc, oa);
 
-            iu.SketchPoints.Add(transientGeometry.CreatePoint2d((double)0.0, (double)0.0), true).InsertionPoint = true;
+            iu.SketchPoints.Add(transientGeometry.CreatePoint2d(0.0, 0.0), true).InsertionPoint = true;
 
             oAufschnittsring.ExitEdit(true);
 
@@ -602,7 +602,7 @@ internal class SurfaceTextureManager
 
             iu.SketchArcs.AddByThreePoints(ob, oc, oa);
 
-            iu.SketchPoints.Add(transientGeometry.CreatePoint2d((double)0.0, (double)0.0), true).InsertionPoint = true;
+            iu.SketchPoints.Add(transientGeometry.CreatePoint2d(0.0, 0.0), true).InsertionPoint = true;
 
             oAufschnittsring.ExitEdit(true);
 
