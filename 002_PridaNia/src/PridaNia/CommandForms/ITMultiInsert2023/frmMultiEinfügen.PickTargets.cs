@@ -266,7 +266,6 @@ namespace PridaNia.CommandForms.ITMultiInsert2023
         /// </summary>
         private void PickObjectsLoop(object sender, System.EventArgs e)
         {
-            ObjectsEnumerator oSelectSetObjects = null;
             object pickedObject = null;
 
             do
