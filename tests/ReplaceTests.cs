@@ -238,6 +238,27 @@ public class ReplaceTests : IDisposable
     }
 
     [Fact]
+    public void ExchangeReferences_WithSubassembliesAlsoPointsTheSubassemblyAtTheNewFile()
+    {
+        var welle = Part("Welle");
+        var neu = Part("WelleNeu");
+        var unter = Assembly("Unter", welle);
+        var asm = Assembly("Baugruppe", welle, unter);
+        var frm = new PridaNia.CommandForms.ReferenzAustauschen.FrmChangeRef(app);
+        frm.Show();
+        Field<CheckBox>(frm, "chkRecursive").Checked = true;
+        var panel = Field<Panel>(frm, "pnlReferences");
+        // The part gets the new file; the subassembly's own row keeps its file.
+        foreach (Control alt in panel.Controls.Cast<Control>().Where(c => c.Name.StartsWith("txtAlt")))
+            panel.Controls["txtNeu" + alt.Tag].Text = alt.Text == welle.FullFileName ? neu.FullFileName : alt.Text;
+
+        using (CloseModals()) Call(frm, "BtnReplace_Click", frm, EventArgs.Empty);
+        frm.Close();
+
+        Assert.Equal(neu.FullFileName, ((Document)unter.ComponentDefinition.Occurrences[1].Definition.Document).FullFileName);
+    }
+
+    [Fact]
     public void QuickConnect_FlushesTheTwoCoordinateSystems()
     {
         string file = Path.Combine(dir, "Platte.ipt");

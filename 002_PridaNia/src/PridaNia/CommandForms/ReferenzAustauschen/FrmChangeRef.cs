@@ -161,7 +161,7 @@ namespace PridaNia.CommandForms.ReferenzAustauschen
                     oDescriptor.ReplaceReference(strReferenzNeu);
                 }
                 else
-                     if (oDescriptor.FullFileName.ToUpper().EndsWith(".IPT"))
+                     if (oDescriptor.FullFileName.ToUpper().EndsWith(".IAM"))
                 {
                     ReplaceReferenceRecursive(oDescriptor.ReferencedFile, strReferenzAlt, strReferenzNeu);
                 }
@@ -801,7 +801,7 @@ namespace PridaNia.CommandForms.ReferenzAustauschen
                                     {
                                         if (chkRecursive.Checked)
                                         {
-                                            if (oFileDescriptor.FullFileName.ToUpper().EndsWith(".IPT"))
+                                            if (oFileDescriptor.FullFileName.ToUpper().EndsWith(".IAM"))
                                             {
                                                 ReplaceReferenceRecursive(oFileDescriptor.ReferencedFile, alt, neu);
                                             }
