@@ -106,6 +106,40 @@ public class BatchTests
         }
     }
 
+    [Fact]
+    public void BatchPlotPrintsBySheetSizeWithTheFormatChosenForThatSize()
+    {
+        string formate = ToolDrucken.ProgrammPfadAktuell + "\\Formate\\";
+        Config((formate + "ISO A3#DruckISO A3Druckername=", "Plotter A3"), (formate + "ISO A3#DruckISO A3Blattformat=", "A3"),
+               (formate + "- ALLE FORMATE -.ini#Pläne auflicht=", "True"));
+        app.PrintRecordFile = Path.Combine(folder, "print.txt");
+        Write("Plan.idw", "<InventorDocument Type=\"Drawing\"><Sheet Size=\"kA3DrawingSheetSize\" /></InventorDocument>");
+        Write("liste.txt", Path.Combine(folder, "Plan.idw") + Environment.NewLine);
+        using (var form = new PridaNia.CommandForms.Batchplot.FrmBatchPlot(Path.Combine(folder, "liste.txt"), app))
+        {
+            form.Show();
+            var tree = Field<CommonTools.CustomControls.AdvancedDataGridView.TreeGridView>(form, "fileTreeGrid");
+            var drawings = tree.Nodes[0].Nodes.ToDictionary(n => (string)n.Cells[0].Value);
+            // Plan's A3 sheet goes out with the format chosen for A3 sheets.
+            drawings["Plan.idw"].Nodes[0].Cells[4].Value = Field<object[]>(form, "DefaultPlotValues")[6];
+            Field<ComboBox>(form, "comboBoxFormatA3").SelectedItem = "ISO A3";
+            Confirming(() =>
+            {
+                form.BtnAusführen_Click(form, EventArgs.Empty);
+                var worker = Field<System.ComponentModel.BackgroundWorker>(form, "PlotWorker");
+                for (int i = 0; i < 300 && (i < 10 || worker.IsBusy); i++)
+                {
+                    System.Windows.Forms.Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            });
+
+            string[] record = System.IO.File.ReadAllLines(app.PrintRecordFile).Single().Split('\t');
+            Assert.Equal(new[] { Path.Combine(folder, "Plan.idw"), "Plotter A3", "kPaperSizeA3" }, record.Skip(1).Take(3));
+            form.Close();
+        }
+    }
+
     /// <summary>
     /// The add-in's hidden string of a key, through its own placeholder accessor.
     /// </summary>

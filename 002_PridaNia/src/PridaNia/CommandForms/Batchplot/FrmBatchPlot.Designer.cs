@@ -1045,7 +1045,7 @@ namespace PridaNia.CommandForms.Batchplot
             "A4",
             "Auto"});
             this.comboBoxFormatA0.Location = new System.Drawing.Point(57, 156);
-            this.comboBoxFormatA0.Name = "cbOtherDruckbereich";
+            this.comboBoxFormatA0.Name = "comboboxA0";
             this.comboBoxFormatA0.Size = new System.Drawing.Size(178, 21);
             this.comboBoxFormatA0.TabIndex = 11;
             // 
@@ -1070,7 +1070,7 @@ namespace PridaNia.CommandForms.Batchplot
             "A4",
             "Auto"});
             this.comboBoxFormatA1.Location = new System.Drawing.Point(57, 129);
-            this.comboBoxFormatA1.Name = "cbOtherFormat";
+            this.comboBoxFormatA1.Name = "comboboxA1";
             this.comboBoxFormatA1.Size = new System.Drawing.Size(178, 21);
             this.comboBoxFormatA1.TabIndex = 9;
             // 
@@ -1095,7 +1095,7 @@ namespace PridaNia.CommandForms.Batchplot
             "A4",
             "Auto"});
             this.comboBoxFormatA2.Location = new System.Drawing.Point(57, 102);
-            this.comboBoxFormatA2.Name = "cbOtherMassstab";
+            this.comboBoxFormatA2.Name = "comboboxA2";
             this.comboBoxFormatA2.Size = new System.Drawing.Size(178, 21);
             this.comboBoxFormatA2.TabIndex = 7;
             // 
@@ -1120,7 +1120,7 @@ namespace PridaNia.CommandForms.Batchplot
             "A4",
             "Auto"});
             this.comboBoxFormatA3.Location = new System.Drawing.Point(57, 75);
-            this.comboBoxFormatA3.Name = "cbOtherDrucker";
+            this.comboBoxFormatA3.Name = "comboboxA3";
             this.comboBoxFormatA3.Size = new System.Drawing.Size(178, 21);
             this.comboBoxFormatA3.TabIndex = 5;
             // 
@@ -1145,7 +1145,7 @@ namespace PridaNia.CommandForms.Batchplot
             "A4",
             "Auto"});
             this.comboBoxFormatA4.Location = new System.Drawing.Point(57, 48);
-            this.comboBoxFormatA4.Name = "cbOtherIP";
+            this.comboBoxFormatA4.Name = "comboboxA4";
             this.comboBoxFormatA4.Size = new System.Drawing.Size(178, 21);
             this.comboBoxFormatA4.TabIndex = 3;
             // 
