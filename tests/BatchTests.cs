@@ -107,14 +107,15 @@ public class BatchTests
     }
 
     [Fact]
-    public void BatchPlotPrintsBySheetSizeWithTheFormatChosenForThatSize()
+    public void BatchPlotPrintsBySheetSizeWithTheFormatChosenForThatSizeAndLogsADrawingThatFails()
     {
         string formate = ToolDrucken.ProgrammPfadAktuell + "\\Formate\\";
         Config((formate + "ISO A3#DruckISO A3Druckername=", "Plotter A3"), (formate + "ISO A3#DruckISO A3Blattformat=", "A3"),
                (formate + "- ALLE FORMATE -.ini#Pläne auflicht=", "True"));
         app.PrintRecordFile = Path.Combine(folder, "print.txt");
         Write("Plan.idw", "<InventorDocument Type=\"Drawing\"><Sheet Size=\"kA3DrawingSheetSize\" /></InventorDocument>");
-        Write("liste.txt", Path.Combine(folder, "Plan.idw") + Environment.NewLine);
+        Write("Alt.idw", "<InventorDocument Type=\"Drawing\"><Sheet Size=\"kA4DrawingSheetSize\" /><Sheet Size=\"kA4DrawingSheetSize\" /></InventorDocument>");
+        Write("liste.txt", Path.Combine(folder, "Plan.idw") + Environment.NewLine + Path.Combine(folder, "Alt.idw") + Environment.NewLine);
         using (var form = new PridaNia.CommandForms.Batchplot.FrmBatchPlot(Path.Combine(folder, "liste.txt"), app))
         {
             form.Show();
@@ -123,6 +124,9 @@ public class BatchTests
             // Plan's A3 sheet goes out with the format chosen for A3 sheets.
             drawings["Plan.idw"].Nodes[0].Cells[4].Value = Field<object[]>(form, "DefaultPlotValues")[6];
             Field<ComboBox>(form, "comboBoxFormatA3").SelectedItem = "ISO A3";
+            // Alt's second sheet is removed after the list was made.
+            drawings["Alt.idw"].Nodes[0].Cells[1].Value = false;
+            Write("Alt.idw", "<InventorDocument Type=\"Drawing\"><Sheet Size=\"kA4DrawingSheetSize\" /></InventorDocument>");
             Confirming(() =>
             {
                 form.BtnAusführen_Click(form, EventArgs.Empty);
@@ -136,6 +140,7 @@ public class BatchTests
 
             string[] record = System.IO.File.ReadAllLines(app.PrintRecordFile).Single().Split('\t');
             Assert.Equal(new[] { Path.Combine(folder, "Plan.idw"), "Plotter A3", "kPaperSizeA3" }, record.Skip(1).Take(3));
+            Assert.Contains(Path.Combine(folder, "Alt.idw"), Field<string>(form, "ErrorLog"));
             form.Close();
         }
     }

@@ -564,8 +564,14 @@ namespace PridaNia.CommandForms.Batchplot
 							drawingDocument.Close(true);
 						}
 					}
-					catch
-					{ /* ignore */ }
+					catch (Exception ex)
+					{
+						// Logged only on the first copy, like the other entries of a drawing.
+						if (anzahlKopien == 1)
+						{
+							ErrorLog += zeichnung.Dateiname + ":\t" + ex.Message;
+						}
+					}
 					finally
 					{
 						try
