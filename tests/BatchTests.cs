@@ -115,12 +115,14 @@ public class BatchTests
         app.PrintRecordFile = Path.Combine(folder, "print.txt");
         Write("Plan.idw", "<InventorDocument Type=\"Drawing\"><Sheet Size=\"kA3DrawingSheetSize\" /></InventorDocument>");
         Write("Alt.idw", "<InventorDocument Type=\"Drawing\"><Sheet Size=\"kA4DrawingSheetSize\" /><Sheet Size=\"kA4DrawingSheetSize\" /></InventorDocument>");
-        Write("liste.txt", Path.Combine(folder, "Plan.idw") + Environment.NewLine + Path.Combine(folder, "Alt.idw") + Environment.NewLine);
+        Write("liste.txt", Path.Combine(folder, "Plan.idw") + Environment.NewLine + Path.Combine(folder, "Alt.idw") + Environment.NewLine + Path.Combine(folder, "Fehlt.idw") + Environment.NewLine);
         using (var form = new PridaNia.CommandForms.Batchplot.FrmBatchPlot(Path.Combine(folder, "liste.txt"), app))
         {
             form.Show();
             var tree = Field<CommonTools.CustomControls.AdvancedDataGridView.TreeGridView>(form, "fileTreeGrid");
             var drawings = tree.Nodes[0].Nodes.ToDictionary(n => (string)n.Cells[0].Value);
+            // A listed file that is missing is shown as failed; the others can still be run.
+            Assert.True(Field<Control>(form, "RunButton").Enabled);
             // Plan's A3 sheet goes out with the format chosen for A3 sheets.
             drawings["Plan.idw"].Nodes[0].Cells[4].Value = Field<object[]>(form, "DefaultPlotValues")[6];
             Field<ComboBox>(form, "comboBoxFormatA3").SelectedItem = "ISO A3";

@@ -192,7 +192,7 @@ namespace PridaNia.CommandForms.Batchplot
                 TreeGridNode treeGridNode4 = this.fileTreeGrid.Nodes.Add(text7);
                 // Failed rows are marked by style and read-only state so they cannot be ticked or
                 // edited like sheets.
-                treeGridNode4.Cells["Readonly"].Value = false;
+                treeGridNode4.Cells[1].Value = false;
                 treeGridNode4.ReadOnly = true;
                 DataGridViewCellStyle defaultCellStyle = new DataGridViewCellStyle
                 {
