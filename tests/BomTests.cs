@@ -9,7 +9,7 @@ using PridaNia.CommandForms.StücklisteXT;
 using Xunit;
 
 /// <summary>
-/// Bill of materials: the export dialog's build and CSV export, the BOM table the add-in
+/// Bill of materials: the export dialog's build, CSV export and configurations, the BOM table the add-in
 /// stores in an assembly when it is saved, and the row-filter preset syntax.
 /// </summary>
 [Collection("WinForms")]
@@ -20,6 +20,8 @@ public class BomTests
     static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
     static object Call(object o, string name, params object[] args) => o.GetType().GetMethod(name, Any).Invoke(o, args);
+
+    static EventHandler Handler(object o, string name) => (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), o, o.GetType().GetMethod(name, Any));
 
     /// <summary>
     /// Two parts (one placed twice) in an assembly, written as stand-in documents.
@@ -81,6 +83,37 @@ public class BomTests
         {
             Directory.Delete(dir, true);
         }
+    }
+
+    [Fact]
+    public void BomDialog_ConfigurationKeepsTheQrCodeErrorLevelAndVersion()
+    {
+        using var form = new FrmStücklisteXT(new Inventor.Application(), "Automatik");
+        // Every choice a configuration needs is made, so it is built without a message. The two
+        // table combos are filled without the handlers that load their stored tables into the grids.
+        Field<ComboBox>(form, "ConfigSelectCombo").SelectedIndexChanged -= Handler(form, "SyncSourceSelection");
+        Field<ComboBox>(form, "ComponentSelectCombo").SelectedIndexChanged -= Handler(form, "SyncSecondarySelection");
+        Field<ComboBox>(form, "ModeComboBox").SelectedIndex = 1;
+        // The table combos name a configuration; the two size lists hold pixel numbers.
+        foreach (var (name, item) in new[] { ("ConfigSelectCombo", "Standard"), ("ComponentSelectCombo", "Standard"), ("ColumnWidthComboBox", "64"), ("PreviewSizeCombo", "64") })
+        {
+            var combo = Field<ComboBox>(form, name);
+            combo.Items.Clear();
+            combo.Items.Add(item);
+            combo.SelectedIndex = 0;
+        }
+        var errorLevel = Field<ComboBox>(form, "ImageSizeComboBox");
+        var version = Field<ComboBox>(form, "ImageFormatComboBox");
+        errorLevel.SelectedIndex = 2;
+        version.SelectedIndex = 3;
+
+        object konfig = Call(form, "BuildConfiguration", "Automatik");
+        errorLevel.SelectedIndex = 0;
+        version.SelectedIndex = 0;
+        Call(form, "ApplyConfiguration", konfig);
+
+        Assert.Equal(2, errorLevel.SelectedIndex);
+        Assert.Equal(3, version.SelectedIndex);
     }
 
     [Fact]

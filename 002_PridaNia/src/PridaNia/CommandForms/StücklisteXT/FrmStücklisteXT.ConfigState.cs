@@ -96,6 +96,8 @@ namespace PridaNia.CommandForms.StücklisteXT
             {
                 duplicates.Add(Resources.strNoPreviewSize);
             }
+            gesamtkonfiguration.QRCodeErrorLevel = (int)ImageSizeComboBox.SelectedIndex;
+            gesamtkonfiguration.QRCodeVersion = (int)ImageFormatComboBox.SelectedIndex;
             gesamtkonfiguration.QRCodeInhalt = ((Control)QrContentTextBox).Text;
             gesamtkonfiguration.WeitereSeitenDatenBis = OtherPagesDataToInput.Value;
             gesamtkonfiguration.SeitenumbruchVerwenden = (bool)PageBreakCheck.Checked;
