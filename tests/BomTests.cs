@@ -179,6 +179,43 @@ public class BomTests
         }
     }
 
+    [Fact]
+    public void DeletingARowFilterConfigurationRemovesItsTableFromTheFilterStore()
+    {
+        string dir = NewDir();
+        try
+        {
+            Assembly addIn = typeof(FrmStücklisteXT).Assembly;
+            addIn.GetType("ConfigPaths").GetMethod("InitializePaths").Invoke(null, new object[] { dir });
+            Type filters = addIn.GetType("ConfigTables");
+            Type columns = addIn.GetType("SettingsTableStore");
+            var filterSet = (DataSet)filters.GetMethod("LoadDataSet").Invoke(null, null);
+            var columnSet = (DataSet)columns.GetMethod("LoadSettingsDataSet").Invoke(null, null);
+            // A row filter and a column configuration, both named "Guss", under the names the delete button uses.
+            string filterTable = (string)filters.GetField("tablePrefix").GetValue(null) + StringTable(97442) + "Guss";
+            string columnTable = (string)columns.GetField("TablePrefix").GetValue(null) + StringTable(97442) + "Guss";
+            filterSet.Tables.Add(new DataTable(filterTable));
+            columnSet.Tables.Add(new DataTable(columnTable));
+
+            using var form = new FrmStücklisteXT(new Inventor.Application(), "Automatik");
+            // The filter grid is not reloaded on selection here; the store is what is checked.
+            Field<ComboBox>(form, "FilterConfigCombo").SelectedIndexChanged -= Handler(form, "OnConfigSelectionChanged");
+            foreach (string name in new[] { "FilterConfigCombo", "ContextComboBox" })
+            {
+                Field<ComboBox>(form, name).Items.AddRange(new object[] { "Blech", "Guss" });
+            }
+            Field<ComboBox>(form, "FilterConfigCombo").SelectedItem = "Guss";
+            Call(form, "OnDeleteConfigClick", Field<object>(form, "DeleteFilterConfigButton"), EventArgs.Empty);
+
+            Assert.False(filterSet.Tables.Contains(filterTable));
+            Assert.True(columnSet.Tables.Contains(columnTable));
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
+
     [Theory]
     [InlineData("[Menge] > 1 ORDER BY [Pos] DESC", "[Menge] > 1", "[Pos] DESC")]
     [InlineData("[Teilenummer] LIKE 'W@' ORDER BY [Pos] ASC", "[Teilenummer] LIKE 'W*'", "[Pos]")]

@@ -209,7 +209,7 @@ namespace PridaNia.CommandForms.StücklisteXT
                 if (FilterConfigCombo.Items.Count > 1)
                 {
                     value = FilterConfigCombo.SelectedItem.ToString();
-                    SettingsTableStore.RemoveTable(SettingsTableStore.TablePrefix + StringTable.hvk(97442) + value);
+                    ConfigTables.RemoveTable(ConfigTables.tablePrefix + StringTable.hvk(97442) + value);
                     FilterConfigCombo.Items.Remove(value);
                     FilterConfigCombo.SelectedIndex = 0;
                     ContextComboBox.Items.Remove(value);
