@@ -153,6 +153,48 @@ public class BomTests
     }
 
     [Fact]
+    public void BomTable_RecursiveBuildAddsEveryLevelOnceAndStoresNothingInTheSubassemblies()
+    {
+        string dir = NewDir();
+        try
+        {
+            // Three assembly levels: Anlage holds Baugruppe, which holds Unterbaugruppe, which holds Welle.
+            WriteAssembly(dir);
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Unterbaugruppe.iam"), "<InventorDocument Type=\"Assembly\"><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /></InventorDocument>");
+            System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "Baugruppe.iam"), "<InventorDocument Type=\"Assembly\"><Occurrence Name=\"Unterbaugruppe:1\" File=\"Unterbaugruppe.iam\" /></InventorDocument>");
+            string file = System.IO.Path.Combine(dir, "Anlage.iam");
+            System.IO.File.WriteAllText(file, "<InventorDocument Type=\"Assembly\"><Occurrence Name=\"Baugruppe:1\" File=\"Baugruppe.iam\" /><Occurrence Name=\"Flansch:1\" File=\"Flansch.ipt\" /></InventorDocument>");
+            var app = new Inventor.Application();
+            var asm = (AssemblyDocument)app.Documents.Open(file);
+            Type builder = typeof(FrmStücklisteXT).Assembly.GetType("BomTableBuilder");
+            Type action = builder.GetNestedType("MinerAction");
+            var actions = Activator.CreateInstance(typeof(System.Collections.Generic.List<>).MakeGenericType(action));
+            foreach (object value in Enum.GetValues(action))
+            {
+                actions.GetType().GetMethod("Add").Invoke(actions, new[] { value });
+            }
+            var table = new DataTable();
+            foreach (string column in new[] { "FileName", "PartName", "CustomPart", "ModelState", "BomStructure" })
+            {
+                table.Columns.Add(column);
+            }
+
+            builder.GetMethod("BuildBomTable").Invoke(null, new object[] { asm, actions, table, true });
+
+            // Each assembly's own row (empty PartName) comes before its occurrences.
+            Assert.Equal(new[] { "", "Baugruppe:1", "", "Unterbaugruppe:1", "", "Welle:1", "Flansch:1" }, table.Rows.Cast<DataRow>().Select(r => r["PartName"].ToString()));
+            foreach (string sub in new[] { "Baugruppe.iam", "Unterbaugruppe.iam" })
+            {
+                Assert.False(app.Documents.ItemByName[System.IO.Path.Combine(dir, sub)].PropertySets.PropertySetExists("", out _));
+            }
+        }
+        finally
+        {
+            Directory.Delete(dir, true);
+        }
+    }
+
+    [Fact]
     public void SavingARowFilterConfigurationKeepsTheOtherConfigurationsInTheFile()
     {
         string dir = NewDir();

@@ -50,14 +50,7 @@ internal static class BomTableBuilder
         // that was passed in.
         if (!recursive) return filledTable;
 
-        foreach (ComponentOccurrence occ in assemblyDocument.ComponentDefinition.Occurrences)
-        {
-            // Only assembly occurrences are descended into. Parts already got their row inside
-            // FillBomTable.
-            if (occ.DefinitionDocumentType != DocumentTypeEnum.kAssemblyDocumentObject) continue;
-            //Unterbaugruppe rekursiv aufrufen
-            FillBomTable(occ.Definition as AssemblyComponentDefinition, dt, recursive);
-        }
+        // In the recursive case FillBomTable has already descended into every subassembly.
         return dt;
     }
 
@@ -142,12 +135,12 @@ internal static class BomTableBuilder
 
             dt.Rows.Add(subRow);
 
-            // The nested call leaves out the recursive argument, so it runs with recursive false.
-            // It therefore builds and stores its own table, and adds nothing to dt.
+            // In a recursive build the subassembly's rows follow its occurrence row in the same dt,
+            // and its own subassemblies follow in turn.
             if (occ.DefinitionDocumentType != DocumentTypeEnum.kAssemblyDocumentObject || recursive == false)
                 continue;
             //Unterbaugruppe rekursiv aufrufen
-            FillBomTable(occ.Definition as AssemblyComponentDefinition, dt);
+            FillBomTable(occ.Definition as AssemblyComponentDefinition, dt, recursive);
         }
 
         // Cleanup and storage happen only once the table is complete. Running them per subassembly
