@@ -65,9 +65,9 @@ public class LibraryListViewManager : IDisposable
     public LibraryListViewManager(DataGridView dataGridView, int textColumnCount)
     {
         this.dataGridView = dataGridView;
-        // InitializeDataGridView runs before textColumnCount is set and while IPropertyNames is
-        // still null, so this constructor never creates property columns; AddRow then writes to
-        // cells from index 5 that exist only if columns were added elsewhere.
+        // Without names, InitializeDataGridView appends one untitled text column per counted value
+        // from index 5 on, where AddRow writes the text values.
+        this.IPropertyNames = new string[textColumnCount];
         InitializeDataGridView();
         this.textColumnCount = textColumnCount;
         SetupScrolling();
