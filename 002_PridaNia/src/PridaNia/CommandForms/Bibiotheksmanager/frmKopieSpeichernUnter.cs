@@ -485,17 +485,25 @@ namespace PridaNia.CommandForms.Bibiotheksmanager
                 string zielname = row.Cells["Zielname"].Value.ToString();
                 string quellname = row.Cells["Kopiert_von"].Value.ToString();
 
+                // Every listed document is open in the host, being the top-level document or one it
+                // loads, so only the target of a row that is copied can be in use there.
+                if (!copy)
+                {
+                    continue;
+                }
                 try
                 {
-                    Document actDoc = _inventorApp.Documents.ItemByName[quellname];
+                    Document actDoc = _inventorApp.Documents.ItemByName[zielname];
 
-                    if (!System.IO.File.Exists(quellname))
+                    if (!System.IO.File.Exists(zielname))
                     {
                         actDoc.Close(true);
                     }
-                    row.Cells["Kopiert_von"].Style.BackColor = System.Drawing.Color.MistyRose;
-                    row.Cells["Kopiert_von"].ToolTipText = "Die Datei wird momentan im Inventor genutzt. Zum Schließen der DAtei bitte doppelt auf den Dateinamen klicken.";
+                    row.Cells["Zielname"].Style.BackColor = System.Drawing.Color.MistyRose;
+                    row.Cells["Zielname"].ToolTipText = "Die Datei wird momentan im Inventor genutzt. Zum Schließen der DAtei bitte doppelt auf den Dateinamen klicken.";
 
+                    chkQuellpfadAusblenden.Checked = quellpfadAusblendenVorDerKopie; // Ursprungswert zurückschreiben
+                    chkZielpfadAusblenden.Checked = zielpfadAusblendenVorDerKopie;
                     return;
                 }
                 catch
@@ -508,7 +516,7 @@ namespace PridaNia.CommandForms.Bibiotheksmanager
                 {
                     if (quellname != zielname)
                     {
-                        FileList.Add(new(zielname, quellname));
+                        FileList.Add(new(quellname, zielname));
                     }
                 }
 
