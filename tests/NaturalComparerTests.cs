@@ -24,5 +24,7 @@ public class NaturalComparerTests
         int row = manager.AddRow(null, "Welle.ipt", new List<string> { "[Primär]" }, new[] { "W-100", "ACME" }, ref widths);
 
         Assert.Equal(new object[] { "Welle.ipt", "W-100", "ACME" }, new[] { 1, 5, 6 }.Select(i => grid.Rows[row].Cells[i].Value));
+        // The untitled columns share the combo column's blank title; their widths are still written.
+        Assert.NotEmpty((string)typeof(LibraryListViewManager).GetMethod("GetColumnWidthsSetting", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(manager, null));
     }
 }

@@ -636,8 +636,9 @@ public class LibraryListViewManager : IDisposable
 
         foreach (DataGridViewColumn column in this.dataGridView.Columns)
         {
-            // Identifizieren anhand HeaderText
-            dgvcolumnSettings.Add(column.HeaderText, column.Width);
+            // Identifizieren anhand HeaderText; columns with the same title, such as the untitled
+            // ones, share one entry.
+            dgvcolumnSettings[column.HeaderText] = column.Width;
         }
 
         return this.SerializeColumnWidths(dgvcolumnSettings);
