@@ -71,6 +71,32 @@ public class HoleFavouritesTests
     }
 
     [Fact]
+    public void WithoutAnApplicationAndWithTheSavedPositionOffEveryScreenTheDialogStillOpens()
+    {
+        Setup();
+        var settings = PridaNia.Properties.Settings.Default;
+        System.Drawing.Point saved = settings.BohrungenEinfärben_LetztePos;
+        settings.BohrungenEinfärben_LetztePos = new System.Drawing.Point(-30000, -30000);
+        try
+        {
+            using (var frm = new FrmBohrungsfav())
+            using (var timer = new Timer { Interval = 200 })
+            {
+                // No host session is found; the message saying so is answered.
+                timer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+                timer.Start();
+                frm.Show();
+                Assert.True(frm.Visible);
+                frm.Close();
+            }
+        }
+        finally
+        {
+            settings.BohrungenEinfärben_LetztePos = saved;
+        }
+    }
+
+    [Fact]
     public void ColouringGivesAHoleTheAppearanceOfItsFitAndClearingPutsTheBodyAppearanceBack()
     {
         Inventor.Application app = Setup();

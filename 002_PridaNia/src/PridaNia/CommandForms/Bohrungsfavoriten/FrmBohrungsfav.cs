@@ -365,7 +365,8 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
         {
             // The saved position is only used if it lies inside the working area of a connected
             // screen. Otherwise the window opens 100 pixels right of and below the Inventor main
-            // window, so it never opens off-screen.
+            // window, or where it would open anyway while no Inventor application is set yet, so it
+            // never opens off-screen.
             var minPosition = Default.BohrungenEinfärben_LetztePos;
             var inScreen = false;
             Screen[] screens = Screen.AllScreens;
@@ -379,7 +380,7 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
 
             if (!inScreen)
             {
-                minPosition = new Point(inventorApp.Left + 100, inventorApp.Top + 100);
+                minPosition = inventorApp == null ? Location : new Point(inventorApp.Left + 100, inventorApp.Top + 100);
             }
             Location = minPosition;
             // Size and the colouring option are restored from the user settings before the session
