@@ -39,6 +39,20 @@ public class SurfaceTextureTests
     }
 
     [Fact]
+    public void DraggingASymbolIsLeftToTheHost()
+    {
+        Inventor.Application app = UiAddIn.Start();
+        DrawingDocument drawing = Drawing(app, "Ra 6,3");
+        drawing.SelectSet.Select(drawing.ActiveSheet.SurfaceTextureSymbols[1]);
+        // The host begins a drag and asks the add-in's handler whether it takes the drag over.
+        var drag = (Delegate)typeof(UserInputEvents).GetField("OnDrag", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app.CommandManager.UserInputEvents);
+        var args = new object[] { DragStateEnum.kDragBegin, ShiftStateEnum.kShiftNone, null, null, null, null, null };
+        drag.DynamicInvoke(args);
+
+        Assert.Equal(HandlingCodeEnum.kEventNotHandled, args[6]);
+    }
+
+    [Fact]
     public void AfterTheHostAddsASymbolToTheGeneralNoteTheNoteIsRebuiltFromTheOtherSymbols()
     {
         Inventor.Application app = UiAddIn.Start();

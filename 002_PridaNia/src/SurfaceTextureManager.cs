@@ -66,9 +66,8 @@ internal class SurfaceTextureManager
         switch (DragState)
         {
             case DragStateEnum.kDragBegin: //Dragging beginnt.
-                // Only the begin state reports the event as handled. Continue, end, cancel and any
-                // other state pass the event on unchanged.
-                HandlingCode = HandlingCodeEnum.kEventHandled;
+                // Every state passes the event on unchanged, so the host still drags the object.
+                HandlingCode = HandlingCodeEnum.kEventNotHandled;
                 if (inventorApp.ActiveDocument.SelectSet.Count == 1)
                 {
                     selectedSymbol = inventorApp.ActiveDocument.SelectSet[1] as Inventor.SurfaceTextureSymbol;
