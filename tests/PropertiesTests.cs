@@ -123,4 +123,44 @@ public class PropertiesTests
         Assert.Equal(new[] { "X-100", "X-200" }, asm.ReferencedDocuments.Cast<Document>().Select(Number));
         Assert.Equal("BG-1", Number(asm));
     }
+
+    [Fact]
+    public void AYesNoPropertyReplacedWithNoBecomesFalse()
+    {
+        Inventor.Application app = UiAddIn.Start();
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PropertiesTests_" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        string Write(string name, string xml) { System.IO.File.WriteAllText(System.IO.Path.Combine(dir, name), "<InventorDocument " + xml + "</InventorDocument>"); return System.IO.Path.Combine(dir, name); }
+        string checkedYes = "<PropertySet Name=\"Inventor User Defined Properties\"><Property Name=\"Geprüft\" Type=\"Boolean\">True</Property></PropertySet>";
+        Write("Welle.ipt", "Type=\"Part\">" + checkedYes);
+        Write("Flansch.ipt", "Type=\"Part\">" + checkedYes);
+        Document asm = app.Documents.Open(Write("Gruppe.iam", "Type=\"Assembly\"><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /><Occurrence Name=\"Flansch:1\" File=\"Flansch.ipt\" />"));
+
+        UiAddIn.Click<frmIpropManager>(app, "PropertyManagerButton", frm =>
+        {
+            EventHandler act = null;
+            act = (s, e) =>
+            {
+                System.Windows.Forms.Application.Idle -= act;
+                // All documents are read; "Geprüft" "ist" (is) "Wahr" (true), replaced by "Falsch" (false).
+                ((Syncfusion.Windows.Forms.Tools.RadioButtonAdv)Get(frm, "radioAllDocuments")).Checked = true;
+                ((System.Windows.Forms.ComboBox)Get(frm, "PropertyCombo")).SelectedItem = "Geprüft";
+                ((System.Windows.Forms.ComboBox)Get(frm, "compareCombo")).SelectedItem = "ist";
+                ((System.Windows.Forms.ComboBox)Get(frm, "choiceCombo")).SelectedItem = "Wahr";
+                ((System.Windows.Forms.ComboBox)Get(frm, "SourceDocumentCombo")).SelectedItem = "Falsch";
+                ((System.Windows.Forms.Button)Get(frm, "replaceButton")).PerformClick();
+                var protocol = System.Windows.Forms.Application.OpenForms.OfType<FrmIPropProtokoll>().Single();
+                using (var confirm = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    confirm.Tick += (s2, e2) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f != frm).ToList().ForEach(f => f.Close());
+                    confirm.Start();
+                    ((System.Windows.Forms.Button)Get(protocol, "btnOk")).PerformClick();
+                }
+                frm.Close();
+            };
+            System.Windows.Forms.Application.Idle += act;
+        });
+
+        Assert.Equal(new object[] { false, false }, asm.ReferencedDocuments.Cast<Document>().Select(d => d.PropertySets["Inventor User Defined Properties"]["Geprüft"].Value));
+    }
 }

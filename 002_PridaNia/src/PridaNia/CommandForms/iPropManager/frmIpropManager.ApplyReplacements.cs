@@ -195,14 +195,15 @@ namespace PridaNia.CommandForms.iPropManager
 											if (property.Value is bool) {
 												// An empty field 2 keeps newIndex as it was: at first
 												// the selected index of SourceDocumentCombo, later
-												// whatever an earlier row parsed. A failed parse
-												// sets newIndex to 0.
-												if (fields[2].Length > 0) {
-													int.TryParse(fields[2], out newIndex);
+												// whatever an earlier row parsed. A text that is no
+												// number, such as the yes or no the preview writes,
+												// gives 1 for that yes and 0 otherwise.
+												if (fields[2].Length > 0 && !int.TryParse(fields[2], out newIndex)) {
+													newIndex = fields[2] == IT2023Translate.Translator.Translate("Ja", 1344, "", "") ? 1 : 0;
 												}
-												// Only a parsed 0 gives true. Every other number
-												// gives false.
-												property.Value = (newIndex == 0);
+												// Every number other than 0 gives true, as does the
+												// sorted combo's "Wahr" at index 1.
+												property.Value = (newIndex != 0);
 											}
 											
 											// Real

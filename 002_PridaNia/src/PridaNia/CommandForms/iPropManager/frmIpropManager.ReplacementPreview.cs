@@ -69,9 +69,9 @@ public partial class frmIpropManager : Form
                         {
                             if (currentValue == searchValue && ersetzen)
                             {
-                                // The new yes/no comes from the index of SourceDocumentCombo,
-                                // where index 0 means yes, not from choiceCombo.
-                                text = item.Name + "#&" + item.Expression + "#&" + ((selectedIndex == 0) ? IT2023Translate.Translator.Translate("Ja", 1344, "", "") : IT2023Translate.Translator.Translate("Nein", 1345, "", "")) + "#&";
+                                // The new yes/no comes from the caption chosen in
+                                // SourceDocumentCombo, not from choiceCombo.
+                                text = item.Name + "#&" + item.Expression + "#&" + (((string)SourceDocumentCombo.SelectedItem == IT2023Translate.Translator.Translate("Wahr", 1344, "", "")) ? IT2023Translate.Translator.Translate("Ja", 1344, "", "") : IT2023Translate.Translator.Translate("Nein", 1345, "", "")) + "#&";
                             }
                             else if (currentValue == searchValue && !ersetzen)
                             {
@@ -82,7 +82,7 @@ public partial class frmIpropManager : Form
                         {
                             if (ersetzen)
                             {
-                                text = item.Name + "#&" + item.Expression + "#&" + ((selectedIndex == 0) ? IT2023Translate.Translator.Translate("Ja", 1344, "", "") : IT2023Translate.Translator.Translate("Nein", 1345, "", "")) + "#&";
+                                text = item.Name + "#&" + item.Expression + "#&" + (((string)SourceDocumentCombo.SelectedItem == IT2023Translate.Translator.Translate("Wahr", 1344, "", "")) ? IT2023Translate.Translator.Translate("Ja", 1344, "", "") : IT2023Translate.Translator.Translate("Nein", 1345, "", "")) + "#&";
                             }
                             else
                             {
