@@ -163,4 +163,42 @@ public class PropertiesTests
 
         Assert.Equal(new object[] { false, false }, asm.ReferencedDocuments.Cast<Document>().Select(d => d.PropertySets["Inventor User Defined Properties"]["Geprüft"].Value));
     }
+
+    [Fact]
+    public void AFileNumberReplacedWithALockGetsThatLocksNumber()
+    {
+        Inventor.Application app = UiAddIn.Start();
+        string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PropertiesTests_" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        string Write(string name, string xml) { System.IO.File.WriteAllText(System.IO.Path.Combine(dir, name), "<InventorDocument " + xml + "</InventorDocument>"); return System.IO.Path.Combine(dir, name); }
+        Write("Welle.ipt", "Type=\"Part\"><PropertySet Name=\"Inventor User Defined Properties\"><Property Name=\"Allgemein-Dateinummer\" Type=\"Int32\">1</Property></PropertySet>");
+        Document asm = app.Documents.Open(Write("Gruppe.iam", "Type=\"Assembly\"><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" />"));
+
+        UiAddIn.Click<frmIpropManager>(app, "PropertyManagerButton", frm =>
+        {
+            EventHandler act = null;
+            act = (s, e) =>
+            {
+                System.Windows.Forms.Application.Idle -= act;
+                // All documents are read; "Allgemein-Dateinummer" "ist" (is) "Sperrung X" (1), replaced by "Sperrung Z" (3).
+                ((Syncfusion.Windows.Forms.Tools.RadioButtonAdv)Get(frm, "radioAllDocuments")).Checked = true;
+                ((System.Windows.Forms.ComboBox)Get(frm, "PropertyCombo")).SelectedItem = "Allgemein-Dateinummer";
+                ((System.Windows.Forms.ComboBox)Get(frm, "compareCombo")).SelectedItem = "ist";
+                ((System.Windows.Forms.ComboBox)Get(frm, "choiceCombo")).SelectedItem = "Sperrung X";
+                ((System.Windows.Forms.ComboBox)Get(frm, "SourceDocumentCombo")).SelectedItem = "Sperrung Z";
+                ((System.Windows.Forms.Button)Get(frm, "replaceButton")).PerformClick();
+                var protocol = System.Windows.Forms.Application.OpenForms.OfType<FrmIPropProtokoll>().Single();
+                using (var confirm = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    confirm.Tick += (s2, e2) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f != frm).ToList().ForEach(f => f.Close());
+                    confirm.Start();
+                    ((System.Windows.Forms.Button)Get(protocol, "btnOk")).PerformClick();
+                }
+                frm.Close();
+            };
+            System.Windows.Forms.Application.Idle += act;
+        });
+
+        Assert.Equal(3, asm.ReferencedDocuments.Cast<Document>().Single().PropertySets["Inventor User Defined Properties"]["Allgemein-Dateinummer"].Value);
+    }
 }

@@ -218,8 +218,11 @@ namespace PridaNia.CommandForms.iPropManager
 											
 											// Integer
 											if (property.Value is int) {
-												if (fields[2].Length > 0) {
-													int.TryParse(fields[2], out newIndex);
+												// The preview writes the caption chosen in
+												// SourceDocumentCombo; a text that is no number is
+												// looked up there, so "Sperrung Y" gives 1.
+												if (fields[2].Length > 0 && !int.TryParse(fields[2], out newIndex)) {
+													newIndex = SourceDocumentCombo.Items.IndexOf(fields[2]);
 												}
 												// The stored integer is one more than the given
 												// number, so "4" becomes 5.
