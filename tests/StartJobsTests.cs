@@ -10,7 +10,7 @@ using File = System.IO.File;
 using Path = System.IO.Path;
 
 /// <summary>
-/// The add-in's own commands (toggle, links, related drawing, model-state mini toolbar, help) and
+/// The add-in's own commands (toggle, links, related drawing, model-state mini toolbar, help, ribbon tab management) and
 /// its host-event handlers (on open, on save, new file, pattern sync of multi insert), on the add-in started
 /// as UiAddIn does.
 /// </summary>
@@ -141,6 +141,22 @@ public class StartJobsTests
         var combo = Field<MiniToolbarComboBox>(Field<object>(Command(app, "AssemblyEnableButton"), "frm"), "modelStateComboBox");
         combo.Select(combo.ListItems.First(i => i.Text == "Lang"));
         Assert.Equal(new[] { "Lang", "[Primary]", "Lang" }, asm.ComponentDefinition.Occurrences.Select(o => o.ActiveModelState));
+    }
+
+    [Fact]
+    public void ManagingTabsHandsOnAnAddedTabOnceAsTabAndCommand()
+    {
+        using (var frm = new PridaNia.CommandForms.BenutzeroberflAnpassen.frmRegisterkartenVerwalten(new[] { "Vorgabe", "Start|Start" }))
+        {
+            typeof(Form).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { EventArgs.Empty });
+            Field<Control>(frm, "textBoxRegisterkartenname").Text = "Neu";
+            Field<Control>(frm, "textBoxBefehlsname").Text = "Befehl";
+            MethodInfo add = frm.GetType().GetMethod("RegisterkarteHinzufügen", BindingFlags.Instance | BindingFlags.NonPublic);
+            add.Invoke(frm, new object[] { frm, EventArgs.Empty });
+            // The second add is caught as a duplicate (its message is closed).
+            Answering<Form>(f => f.Close(), () => add.Invoke(frm, new object[] { frm, EventArgs.Empty }));
+            Assert.Equal(new[] { "Neu|Befehl" }, frm.HinzugefügteRegisterkarten);
+        }
     }
 
     [Fact]

@@ -124,9 +124,9 @@ namespace PridaNia.CommandForms.BenutzeroberflAnpassen
             {
                 return;
             }
-            // Combines name and label with an underscore. This is why both fields reject
-            // underscores in validation.
-            string text = this.textBoxRegisterkartenname.Text + "_" + this.textBoxBefehlsname.Text;
+            // Combines name and label with a '|', as the list's entries and the duplicate check
+            // read them. This is why both fields reject '|' in validation.
+            string text = this.textBoxRegisterkartenname.Text + "|" + this.textBoxBefehlsname.Text;
             this.HinzugefügteRegisterkarten.Add(text);
             // With no selection the new tab goes to the end. Otherwise it is inserted before the
             // selected tab.
@@ -158,9 +158,8 @@ namespace PridaNia.CommandForms.BenutzeroberflAnpassen
                 return;
             }
             string text2 = this.listBoxRegisterkarten.SelectedItem.ToString();
-            // The entry is stored as name, underscore, label, the same form that adding a tab
-            // uses.
-            string text = this.textBoxRegisterkartenname.Text + "_" + this.textBoxBefehlsname.Text;
+            // The entry is stored as name, '|', label, the same form that adding a tab uses.
+            string text = this.textBoxRegisterkartenname.Text + "|" + this.textBoxBefehlsname.Text;
             int selectedIndex = this.listBoxRegisterkarten.SelectedIndex;
             this.listBoxRegisterkarten.Items[selectedIndex] = text;
             // A tab added in this session that is later renamed only gets its entry in the added
