@@ -36,6 +36,13 @@ public class SurfaceTextureTests
 
         Assert.Equal(new[] { "Ra 3,2", "Ra 6,3" }, InNote(drawing));
         Assert.Equal(2, drawing.ActiveSheet.SketchedSymbols.Count);
+
+        // A symbol with the same content as the selected one does not keep the ones after it out.
+        drawing = Drawing(app, "Ra 3,2", "Ra 12,5", "Ra 6,3");
+        drawing.SelectSet.Select(drawing.ActiveSheet.SurfaceTextureSymbols[4]);
+        app.CommandManager.ControlDefinitions["IT2025_SURFACETEXTURECOMMAND"].Execute();
+
+        Assert.Equal(new[] { "Ra 3,2", "Ra 6,3", "Ra 12,5" }, InNote(drawing));
     }
 
     [Fact]

@@ -292,10 +292,10 @@ internal class SurfaceTextureManager
                         {
                             bool oBCHECK = false;
                             // Removes duplicates by content using AreEqual. A candidate is also
-                            // skipped once any collected symbol equals the anchor symbol.
+                            // skipped if it is the anchor symbol itself.
                             foreach (SurfaceTextureSymbol oFStild in allSupportingDrawingNotes)
                             {
-                                if (this.AreEqual(oFStild, allgemeineAngabe))
+                                if (oFSZ == allgemeineAngabe)
                                 {
                                     oBCHECK = true;
                                     break;
