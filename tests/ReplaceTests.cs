@@ -330,6 +330,36 @@ public class ReplaceTests : IDisposable
     }
 
     [Fact]
+    public void ReplaceSeveral_AComponentPickedInsideASubassemblyIsReplacedThere()
+    {
+        var welle = Part("Welle", "W-100");
+        var unter = Assembly("Unter", welle);
+        var asm = Assembly("Baugruppe", unter);
+        app.Documents.Open(asm.FullFileName);
+        UseConfiguration();
+        app.CommandManager.ControlDefinitions.AddButtonDefinition("MultiReplaceButton", "IT2025_MULTIREPLACEBUTTON", CommandTypesEnum.kShapeEditCmdType);
+        var rules = PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor.NeueRegeltabelle();
+        rules.Rows.Add("*-neu", Path.Combine(dir, "neu"), "", "Part Number", "", "");
+        string file = Path.Combine(dir, "regeln.xlsx");
+        CommonLib.XlsxIO.ExportDataTable(rules, file, false, 1, 1);
+        var settings = PridaNia.Properties.Settings.Default;
+        settings.KompErsetzMehrfach_ZuletztVerwendetesRegelwerk = file;
+        settings.KompErsetzMehrfach_NurKopieren_NichtErsetzen = false;
+        PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor.ÄnderungErfolgt = false;
+        // The shaft is picked inside the subassembly, so the selection holds its proxy.
+        asm.SelectSet.Select(asm.ComponentDefinition.Occurrences[1].SubOccurrences[1]);
+        var frm = new PridaNia.CommandForms.KomponenteErsetzenMehrfach.FrmKomponentenErsetzenMehrere(app);
+        using (CloseModals()) frm.Show();
+        Assert.False(frm.IsDisposed);
+
+        Call(frm, "ApplyRuleSet", frm, EventArgs.Empty);
+        using (CloseModals()) Call(frm, "ReplaceButtonClick", frm, EventArgs.Empty);
+
+        string copy = Path.Combine(dir, "neu", "Welle-neu.ipt");
+        Assert.Equal(copy, ((Document)unter.ComponentDefinition.Occurrences[1].Definition.Document).FullFileName);
+    }
+
+    [Fact]
     public void ReplaceByCopy_CopiesPartAndDrawingAndReplacesTheOccurrence()
     {
         var welle = Part("Welle");

@@ -342,9 +342,9 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
                 {
                     for (int i = 1; i <= sel.Count; i++)
                     {
-                        // Any proxy in the selection closes the form, even if other selected items
-                        // would be valid.
-                        if (sel[i] is ComponentOccurrenceProxy)
+                        // A proxy whose own occurrence cannot be reached closes the form, even if
+                        // other selected items would be valid.
+                        if (sel[i] is ComponentOccurrenceProxy unreachable && unreachable.NativeObject == null)
                         {
                             MessageBox.Show(this, Translator.Translate("Ausgewählte Elemente müssen mindestens die Sichtbarkeit 'Vereinfacht' haben!", 11527, "", ""), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                             Close();
