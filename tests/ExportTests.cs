@@ -235,6 +235,11 @@ public class ExportTests
 
             Assert.True(System.IO.File.Exists(Path.Combine(folder, "Welle-M.step")));
             Assert.False((bool)list.Rows.Find("Welle.ipt")["RES"]);
+
+            // Sorting by the file name column keeps the file's own cells locked.
+            var grid = Field<System.Windows.Forms.DataGridView>(form, "exportGrid");
+            Call(form, "OnColumnHeaderClick", grid, new System.Windows.Forms.DataGridViewCellMouseEventArgs(1, -1, 0, 0, new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, 0, 0, 0)));
+            Assert.True(grid.Rows[0].Cells["Dateiname"].ReadOnly);
             form.Close();
         }
     }

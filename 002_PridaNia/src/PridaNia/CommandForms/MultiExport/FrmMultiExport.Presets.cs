@@ -275,7 +275,6 @@ namespace PridaNia.CommandForms.MultiExport {
     /// descending take turns. The sort order is kept in the column's Tag.
     /// </summary>
     private void OnColumnHeaderClick(object sender, DataGridViewCellMouseEventArgs e) {
-      UpdateCellReadOnlyStates();
       if (exportGrid.Columns[e.ColumnIndex].Tag == null) {
         exportGrid.Columns[e.ColumnIndex].Tag = "NONE";
       }
@@ -303,11 +302,12 @@ namespace PridaNia.CommandForms.MultiExport {
       //  Sort the Data of the DataGridView
       dvSortedView.Sort = exportGrid.Columns[e.ColumnIndex].Name + " " + sortOrder;
       // Because the sorted view is copied into a new table and rebound, the per-cell ReadOnly
-      // flags and row colours are lost. That is why the colours are applied again afterwards.
+      // flags and row colours are lost. That is why both are applied afterwards.
       exportGrid.DataSource = dvSortedView.ToTable();
 
       //  Update the value of the Tag to match sorting order.
       exportGrid.Columns[e.ColumnIndex].Tag = sortOrder;
+      UpdateCellReadOnlyStates();
       ApplyRowColors();
     }
 
