@@ -158,6 +158,20 @@ public class HoleFavouritesTests
             Call(frm, "ApplyToleranceText", Call(frm, "FormatTolerance", source), target);
             Assert.Equal(ToleranceTypeEnum.kSymmetricTolerance, target.ToleranceType);
             Assert.Equal(0.003, (double)target.Upper, 6);
+
+            // A countersink favourite, as adding a countersunk hole writes it (no depth, so its
+            // depth tolerance is "not present"), gives the hole its countersink diameter tolerance.
+            var favourite = new DataTable();
+            foreach (int key in new[] { 86867, 86797, 86792, 86826, 87276, 97627, 91349, 91366, 97570 })
+                favourite.Columns.Add(UiAddIn.S(key));
+            source.SetToDeviation(0.002, -0.001);
+            DataRow row = favourite.Rows.Add(FrmBohrungsfav.DURCH, FrmBohrungsfav.NICHTVORHANDEN, FrmBohrungsfav.NICHTVORHANDEN, UiAddIn.S(97600),
+                "12 mm", "90 deg", Call(frm, "FormatTolerance", source), FrmBohrungsfav.NICHTVORHANDEN, FrmBohrungsfav.NICHTVORHANDEN);
+            HoleFeature hole = plate.ComponentDefinition.Features.HoleFeatures[2];
+            frm.FavoritDerBohrungZuweisen(hole, row);
+            Assert.Equal(HoleTypeEnum.kCountersinkHole, hole.HoleType);
+            Assert.Equal(ToleranceTypeEnum.kDeviationTolerance, hole.CSinkDiameter.Tolerance.ToleranceType);
+            Assert.Equal(0.002, (double)hole.CSinkDiameter.Tolerance.Upper, 6);
             frm.Close();
         }
     }

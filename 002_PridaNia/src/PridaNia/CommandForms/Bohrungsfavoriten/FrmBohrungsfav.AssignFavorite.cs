@@ -426,8 +426,10 @@ namespace PridaNia.CommandForms.Bohrungsfavoriten
                     string senkDurchmesserToleranz = (string)rowFavorit[StringTable.hvk(91349)];
                     ApplyToleranceText(senkDurchmesserToleranz, oHole.CSinkDiameter.Tolerance);
                     string senkTiefeToleranz = (string)rowFavorit[StringTable.hvk(91366)];
-                    // The depth tolerance is also written to the countersink diameter.
-                    ApplyToleranceText(senkTiefeToleranz, oHole.CSinkDiameter.Tolerance);
+                    // A countersink has no depth, so its favourite marks the depth tolerance as not
+                    // present, and that marker must not reset the diameter tolerance just set.
+                    if (senkTiefeToleranz != NICHTVORHANDEN)
+                        ApplyToleranceText(senkTiefeToleranz, oHole.CSinkDiameter.Tolerance);
                 }
                 else if (bohrungsart == Translator.Translate(StringTable.hvk(97660), 10993, "", ""))
                 {
