@@ -1,6 +1,8 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using FendaDor;
 using Xunit;
 
@@ -46,5 +48,33 @@ public class ConfigurationTests
         {
             File.Delete(file);
         }
+    }
+
+    const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+    static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+
+    [Fact]
+    public void StlOptionsDialogOpensWithoutASavedConfigurationAndSwitchesBetweenItsOptions()
+    {
+        // Without a saved text the high option is chosen and shows its values.
+        using (var dialog = new FrmStlConfig(""))
+        {
+            var high = Field<Syncfusion.Windows.Forms.Tools.RadioButtonAdv>(dialog, "rb_high");
+            var user = Field<Syncfusion.Windows.Forms.Tools.RadioButtonAdv>(dialog, "rb_user");
+            var degree = Field<NumericUpDown>(dialog, "num_deg");
+            Assert.True(high.Checked);
+            Assert.Equal(10, degree.Value);
+            user.Checked = true;
+            degree.Value = 20;
+            high.Checked = true;
+            Assert.Equal(10, degree.Value);
+            // The user's own values come back when the user option is chosen again.
+            user.Checked = true;
+            Assert.Equal(20, degree.Value);
+        }
+        // A saved text of the high option opens as well.
+        using (var dialog = new FrmStlConfig("Resolution=1;PHConfig.PH_Ratio=0.005;PHConfig.PH_Degree=10;PHConfig.PH_MinArc=100;PHConfig.PH_Tangent=21.5;PHConfig.PH_Tangent_New=False"))
+            Assert.True(Field<Syncfusion.Windows.Forms.Tools.RadioButtonAdv>(dialog, "rb_high").Checked);
     }
 }

@@ -29,10 +29,11 @@ namespace FendaDor
             _config = config;
             string str_cfg_high = "PH_Resolution=" + (RESOLUTION_HIGH).ToString() + ";";
             string str_cfg_user = "PH_Resolution=" + (RESOLUTION_USER).ToString() + ";";
-            rb_high.Tag = Cfg2Dic(str_cfg_high);
+            // Both options start from the controls' designer values, the keys InitControls reads.
+            rb_high.Tag = Cfg2Dic(str_cfg_high, Cfg2Dic(Send()));
             if (string.IsNullOrEmpty(_config))
             {
-                rb_user.Tag = Cfg2Dic(str_cfg_user);
+                rb_user.Tag = Cfg2Dic(str_cfg_user, Cfg2Dic(Send()));
 
                 // Checked is assigned with events suppressed because the Tags and controls are not
                 // yet in a consistent state.
