@@ -194,28 +194,35 @@ namespace FendaDor.UserControls
 				if (System.IO.File.Exists(this.txtHintergrundVorlage.Text))
 				{
 					// Change tracking is suppressed so that restoring the saved selections does
-					// not count as a user edit. It is switched back on at the end of the block.
+					// not count as a user edit. It is switched back on at the end of the block,
+					// also when the template cannot be read.
 					base.ChangeManager.DisableContentChanged = true;
-					base.Enabled = false;
-					this.Cursor = Cursors.WaitCursor;
-					// The lists must be filled before the selections below are restored, because
-					// FindStringExact only searches the current items.
-					this.LoadTemplateDefinitions(this.txtHintergrundVorlage.Text);
-					Configuration.ReadLine(Configuration.Configuration_ini, "Control1", out string titleBlock);
-					Configuration.ReadLine(Configuration.Configuration_ini, "Control2", out string text);
-					Configuration.ReadLine(Configuration.Configuration_ini, "Control3", out string text2);
-					Configuration.ReadLine(Configuration.Configuration_ini, "Control4", out string text3);
-					Configuration.ReadLine(Configuration.Configuration_ini, "Control5", out string text4);
-					Configuration.ReadLine(Configuration.Configuration_ini, "Control6", out string value);
-					// FindStringExact returns -1 when the saved name is not in the template. That
-					// leaves the box with no selection, which validation then reports.
-					this.cbxZeichnungsblattformatListe.SelectedIndex = this.cbxZeichnungsblattformatListe.FindStringExact(titleBlock);
-					this.cbxAeussererRandZeichnungsblattsetup.SelectedIndex = this.cbxAeussererRandZeichnungsblattsetup.FindStringExact(text);
-					this.cbxInnererRandZeichnungsblattsetup.SelectedIndex = this.cbxInnererRandZeichnungsblattsetup.FindStringExact(text2);
-					this.cbxLinkerRandZeichnungsblattsetup.SelectedIndex = this.cbxLinkerRandZeichnungsblattsetup.FindStringExact(text3);
-					this.cbxRandSchriftfeldZeichnungsblattsetup.SelectedIndex = this.cbxRandSchriftfeldZeichnungsblattsetup.FindStringExact(text4);
-					this.cbxBlattformatSchablone.SelectedIndex = this.cbxBlattformatSchablone.FindStringExact(value);
-					base.ChangeManager.DisableContentChanged = false;
+					try
+					{
+						base.Enabled = false;
+						this.Cursor = Cursors.WaitCursor;
+						// The lists must be filled before the selections below are restored, because
+						// FindStringExact only searches the current items.
+						this.LoadTemplateDefinitions(this.txtHintergrundVorlage.Text);
+						Configuration.ReadLine(Configuration.Configuration_ini, "Control1", out string titleBlock);
+						Configuration.ReadLine(Configuration.Configuration_ini, "Control2", out string text);
+						Configuration.ReadLine(Configuration.Configuration_ini, "Control3", out string text2);
+						Configuration.ReadLine(Configuration.Configuration_ini, "Control4", out string text3);
+						Configuration.ReadLine(Configuration.Configuration_ini, "Control5", out string text4);
+						Configuration.ReadLine(Configuration.Configuration_ini, "Control6", out string value);
+						// FindStringExact returns -1 when the saved name is not in the template. That
+						// leaves the box with no selection, which validation then reports.
+						this.cbxZeichnungsblattformatListe.SelectedIndex = this.cbxZeichnungsblattformatListe.FindStringExact(titleBlock);
+						this.cbxAeussererRandZeichnungsblattsetup.SelectedIndex = this.cbxAeussererRandZeichnungsblattsetup.FindStringExact(text);
+						this.cbxInnererRandZeichnungsblattsetup.SelectedIndex = this.cbxInnererRandZeichnungsblattsetup.FindStringExact(text2);
+						this.cbxLinkerRandZeichnungsblattsetup.SelectedIndex = this.cbxLinkerRandZeichnungsblattsetup.FindStringExact(text3);
+						this.cbxRandSchriftfeldZeichnungsblattsetup.SelectedIndex = this.cbxRandSchriftfeldZeichnungsblattsetup.FindStringExact(text4);
+						this.cbxBlattformatSchablone.SelectedIndex = this.cbxBlattformatSchablone.FindStringExact(value);
+					}
+					finally
+					{
+						base.ChangeManager.DisableContentChanged = false;
+					}
 				}
 			}
 		}
@@ -376,48 +383,62 @@ namespace FendaDor.UserControls
 		/// <summary>
 		/// Reads the template file's border and title-block definition names into the format combo
 		/// boxes. Callers disable this control and show the wait cursor first; this method turns
-		/// both back on at the end.
+		/// both back on at the end, also when the template cannot be read.
 		/// </summary>
 		private void LoadTemplateDefinitions(string fullfilename)
 		{
 			// The current "Configuration_xaml" entry is saved here. It is set to false while the
-			// template document is open and written back once the lists are filled. Keep the
-			// write-back after the Open call, or the entry stays false afterwards.
+			// template document is open and written back once the lists are filled or the reading
+			// failed. Keep the write-back after the Open call, or the entry stays false afterwards.
 			Configuration.ReadLine(Configuration.Configuration_ini, "Configuration_xaml", out string dv);
 			Configuration.WriteLine(Configuration.Configuration_ini, "Configuration_xaml", false.ToString(), true);
 			List<string> list = new List<string>();
 			List<string> list2 = new List<string>();
-			// The second argument opens the document without showing it in Inventor. The cast
-			// assumes the chosen file is a drawing document.
-			DrawingDocument drawingDocument = (DrawingDocument)this.inventorApplication.Documents.Open(fullfilename, false);
-			foreach (TitleBlockDefinition titleBlockDefinition in drawingDocument.TitleBlockDefinitions)
+			// Only a template opened here is closed again, so a template the user already has open
+			// stays open.
+			bool warOffen = false;
+			foreach (Document offen in this.inventorApplication.Documents)
+				if (string.Equals(offen.FullFileName, fullfilename, StringComparison.OrdinalIgnoreCase)) warOffen = true;
+			Document document = null;
+			try
 			{
-				list.Add(titleBlockDefinition.Name);
+				// The second argument opens the document without showing it in Inventor. The cast
+				// assumes the chosen file is a drawing document.
+				document = this.inventorApplication.Documents.Open(fullfilename, false);
+				DrawingDocument drawingDocument = (DrawingDocument)document;
+				foreach (TitleBlockDefinition titleBlockDefinition in drawingDocument.TitleBlockDefinitions)
+				{
+					list.Add(titleBlockDefinition.Name);
+				}
+				foreach (BorderDefinition borderDefinition in drawingDocument.BorderDefinitions)
+				{
+					list2.Add(borderDefinition.Name);
+				}
+				// Every list is cleared before it is filled, so loading a template again replaces the
+				// entries instead of adding duplicates.
+				this.cbxZeichnungsblattformatListe.Items.Clear();
+				this.cbxZeichnungsblattformatListe.Items.AddRange(list.ToArray());
+				this.cbxAeussererRandZeichnungsblattsetup.Items.Clear();
+				this.cbxInnererRandZeichnungsblattsetup.Items.Clear();
+				this.cbxLinkerRandZeichnungsblattsetup.Items.Clear();
+				this.cbxRandSchriftfeldZeichnungsblattsetup.Items.Clear();
+				this.cbxBlattformatSchablone.Items.Clear();
+				// All five border combo boxes get the same border-definition names. Only the
+				// title-block list gets the title-block names.
+				this.cbxAeussererRandZeichnungsblattsetup.Items.AddRange(list2.ToArray());
+				this.cbxInnererRandZeichnungsblattsetup.Items.AddRange(list2.ToArray());
+				this.cbxLinkerRandZeichnungsblattsetup.Items.AddRange(list2.ToArray());
+				this.cbxRandSchriftfeldZeichnungsblattsetup.Items.AddRange(list2.ToArray());
+				this.cbxBlattformatSchablone.Items.AddRange(list2.ToArray());
 			}
-			foreach (BorderDefinition borderDefinition in drawingDocument.BorderDefinitions)
+			finally
 			{
-				list2.Add(borderDefinition.Name);
+				if (document != null && !warOffen) document.Close(true);
+				Configuration.WriteLine(Configuration.Configuration_ini, "Configuration_xaml", dv, true);
+				// This undoes the disabled state and wait cursor set by the caller.
+				base.Enabled = true;
+				this.Cursor = Cursors.Default;
 			}
-			// Every list is cleared before it is filled, so loading a template again replaces the
-			// entries instead of adding duplicates.
-			this.cbxZeichnungsblattformatListe.Items.Clear();
-			this.cbxZeichnungsblattformatListe.Items.AddRange(list.ToArray());
-			this.cbxAeussererRandZeichnungsblattsetup.Items.Clear();
-			this.cbxInnererRandZeichnungsblattsetup.Items.Clear();
-			this.cbxLinkerRandZeichnungsblattsetup.Items.Clear();
-			this.cbxRandSchriftfeldZeichnungsblattsetup.Items.Clear();
-			this.cbxBlattformatSchablone.Items.Clear();
-			// All five border combo boxes get the same border-definition names. Only the
-			// title-block list gets the title-block names.
-			this.cbxAeussererRandZeichnungsblattsetup.Items.AddRange(list2.ToArray());
-			this.cbxInnererRandZeichnungsblattsetup.Items.AddRange(list2.ToArray());
-			this.cbxLinkerRandZeichnungsblattsetup.Items.AddRange(list2.ToArray());
-			this.cbxRandSchriftfeldZeichnungsblattsetup.Items.AddRange(list2.ToArray());
-			this.cbxBlattformatSchablone.Items.AddRange(list2.ToArray());
-			Configuration.WriteLine(Configuration.Configuration_ini, "Configuration_xaml", dv, true);
-			// This undoes the disabled state and wait cursor set by the caller.
-			base.Enabled = true;
-			this.Cursor = Cursors.Default;
 		}
 
 		/// <summary>
