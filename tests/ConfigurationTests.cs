@@ -54,6 +54,50 @@ public class ConfigurationTests
 
     static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
+    /// <summary>A configuration file of its own holding the given rows (path, value).</summary>
+    static string NewConfiguration(params string[] rows)
+    {
+        Configuration.ConfigurationFileName = "ConfigurationTests-" + Guid.NewGuid().ToString("N");
+        Configuration.InvApp = new Inventor.Application();
+        Directory.CreateDirectory(Configuration.ConfigurationPathLocalized);
+        var table = new DataTable(Const.CfgName);
+        table.Columns.Add(Const.FieldPath);
+        table.Columns.Add(Const.FieldValue);
+        for (int i = 0; i < rows.Length; i += 2)
+            table.Rows.Add(rows[i], rows[i + 1]);
+        Configuration.Table = table;
+        Configuration.FlushToFile();
+        Configuration.LastWriteTime = DateTime.MinValue;
+        return Path.Combine(Configuration.ConfigurationPathLocalized, Configuration.ConfigurationFileName) + ".xml";
+    }
+
+    [Fact]
+    public void TheFirstProjectIsAddedToAConfigurationWithoutProjects()
+    {
+        string file = NewConfiguration();
+        try
+        {
+            Assert.True(ProjectManager.Add("P1"));
+            Assert.Equal(new[] { "P1" }, ProjectManager.Projects);
+            Assert.Equal("P1", ProjectManager.ActiveProject);
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+        // A configuration without projects has nothing to delete, not even the default project
+        // that reading the empty list puts in.
+        file = NewConfiguration();
+        try
+        {
+            Assert.False(ProjectManager.Delete("Project"));
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+
     [Fact]
     public void StlOptionsDialogOpensWithoutASavedConfigurationAndSwitchesBetweenItsOptions()
     {

@@ -60,7 +60,7 @@ namespace FendaDor
             {
                 // Only names already in Projects can become active; any other value is ignored
                 // without an error.
-                if (Projects.Contains(value))
+                if ((Projects ?? new string[0]).Contains(value))
                 {
                     DataRow[] dtrr = Configuration.Table.Select(LastProjectRow);//letztes bearbeitetes projekt
                     if (dtrr.Length > 0)
@@ -78,10 +78,10 @@ namespace FendaDor
         /// <param name="projName"></param>
         public static bool Add(string projName)
         {
-            // Projects is read again on the next line, so the table is imported twice; strr is the
-            // copy that gets extended.
-            string[] strr = Projects;
-            if (!Projects.Contains(projName))
+            // Without project rows Projects is null, and strr starts empty; strr is the copy that
+            // gets extended.
+            string[] strr = Projects ?? new string[0];
+            if (!strr.Contains(projName))
             {
                 Array.Resize<string>(ref strr, strr.Length + 1);
                 strr[strr.Length - 1] = projName;
@@ -128,8 +128,8 @@ namespace FendaDor
         public static bool Delete(string projName)
         {
             // Same rewrite pattern as Add: remaining names are renumbered from Project0.
-            string[] strr = Projects;
-            if (Projects.Contains(projName))
+            string[] strr = Projects ?? new string[0];
+            if (strr.Contains(projName))
             {
                 List<string> res = new List<string>();
                 for (int i = 0; i < strr.Length; i++)
