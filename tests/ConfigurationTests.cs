@@ -121,4 +121,37 @@ public class ConfigurationTests
         using (var dialog = new FrmStlConfig("Resolution=1;PHConfig.PH_Ratio=0.005;PHConfig.PH_Degree=10;PHConfig.PH_MinArc=100;PHConfig.PH_Tangent=21.5;PHConfig.PH_Tangent_New=False"))
             Assert.True(Field<Syncfusion.Windows.Forms.Tools.RadioButtonAdv>(dialog, "rb_high").Checked);
     }
+
+    [Fact]
+    public void PropertiesPageKeepsTheWizardsPropertyOnValidation()
+    {
+        string file = NewConfiguration("#MelnoTec#Project0", "P1", "#MelnoTec#LastProject", "P1");
+        try
+        {
+            // A saved row as the property wizard leaves it: the property's internal name behind the
+            // wizard's prefix.
+            var table = new DataTable("FendaDor");
+            foreach (string column in new[] { "Eigenschaft", "iProperty", "Beschreibung", "Art" })
+                table.Columns.Add(column, typeof(string));
+            table.Columns.Add("External", typeof(bool));
+            foreach (string column in new[] { "Wert", "btnColumn" })
+                table.Columns.Add(column, typeof(string));
+            table.Columns.Add("isvisible", typeof(bool));
+            table.Columns.Add("ValueList", typeof(string));
+            table.Rows.Add("Bauteilnummer", "ODataUser:Part Number", "Nummer des Bauteils");
+            using var page = new FendaDor.UserControls.Eigenschaften { BindingContext = new BindingContext() };
+            page.ChangeManager = new ChangeManager(page);
+            var grid = Field<DataGridView>(page, "dgv_Props");
+            grid.DataSource = table;
+            typeof(FendaDor.UserControls.Eigenschaften).GetMethod("Eigenschaften_Load", Any).Invoke(page, new object[] { page, EventArgs.Empty });
+            // Leaving the grid validates it; the row stays mapped to the wizard's property and locked.
+            typeof(FendaDor.UserControls.Eigenschaften).GetMethod("dgvProps_Validating", Any).Invoke(page, new object[] { grid, new System.ComponentModel.CancelEventArgs() });
+            Assert.Equal("ODataUser:Part Number", grid.Rows[0].Cells["iProperty"].Value);
+            Assert.True(grid.Rows[0].Cells["Eigenschaft"].ReadOnly);
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
 }

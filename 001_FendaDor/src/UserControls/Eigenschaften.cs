@@ -451,9 +451,10 @@ public class Eigenschaften : ConfigurationBaseControl
                     externalValue = (string)dgvRow1.Cells["iProperty"].Value;
                 }
 
-                // The iProperty follows the description unless it starts with "«FormText»". A
-                // value with the "ODataUser:" prefix is also replaced when it differs.
+                // The iProperty follows the description unless it starts with "«FormText»" or
+                // holds the property wizard's "ODataUser:" name.
                 if (!externalValue.StartsWith("«FormText»") &&
+                    !externalValue.StartsWith("ODataUser:") &&
                     externalValue != $"{dgvRow1.Cells["Beschreibung"].Value}")
                 {
                     dgvRow1.Cells["iProperty"].Value = dgvRow1.Cells["Beschreibung"].Value;
