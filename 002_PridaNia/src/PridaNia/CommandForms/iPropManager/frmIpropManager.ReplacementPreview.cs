@@ -31,7 +31,6 @@ public partial class frmIpropManager : Form
             if (propertyName != null)
             {
                 string expression = NewValueTextBox.Text;
-                int selectedIndex = SourceDocumentCombo.SelectedIndex;
                 DateTime value = EffectiveDatePicker.Value;
                 List<string> list = new List<string>();
                 string internalIpropName = PropertiesIO.GetInternalIpropName(propertyName);
@@ -53,6 +52,9 @@ public partial class frmIpropManager : Form
                 IPropertyValueTypeEnum valueType = targetGroup.Items[0].ValueType;
                 if (valueType == IPropertyValueTypeEnum.TypeBool)
                 {
+                    // The new yes/no comes from the caption chosen in SourceDocumentCombo, not from
+                    // choiceCombo.
+                    string newYesNo = ((string)SourceDocumentCombo.SelectedItem == IT2023Translate.Translator.Translate("Wahr", 1344, "", "")) ? IT2023Translate.Translator.Translate("Ja", 1344, "", "") : IT2023Translate.Translator.Translate("Nein", 1345, "", "");
                     foreach (PropertyItem item in targetGroup.Items)
                     {
                         bool currentValue = (bool)item.Value;
@@ -69,9 +71,7 @@ public partial class frmIpropManager : Form
                         {
                             if (currentValue == searchValue && ersetzen)
                             {
-                                // The new yes/no comes from the caption chosen in
-                                // SourceDocumentCombo, not from choiceCombo.
-                                text = item.Name + "#&" + item.Expression + "#&" + (((string)SourceDocumentCombo.SelectedItem == IT2023Translate.Translator.Translate("Wahr", 1344, "", "")) ? IT2023Translate.Translator.Translate("Ja", 1344, "", "") : IT2023Translate.Translator.Translate("Nein", 1345, "", "")) + "#&";
+                                text = item.Name + "#&" + item.Expression + "#&" + newYesNo + "#&";
                             }
                             else if (currentValue == searchValue && !ersetzen)
                             {
@@ -82,7 +82,7 @@ public partial class frmIpropManager : Form
                         {
                             if (ersetzen)
                             {
-                                text = item.Name + "#&" + item.Expression + "#&" + (((string)SourceDocumentCombo.SelectedItem == IT2023Translate.Translator.Translate("Wahr", 1344, "", "")) ? IT2023Translate.Translator.Translate("Ja", 1344, "", "") : IT2023Translate.Translator.Translate("Nein", 1345, "", "")) + "#&";
+                                text = item.Name + "#&" + item.Expression + "#&" + newYesNo + "#&";
                             }
                             else
                             {
