@@ -18,6 +18,37 @@ public class PropertiesTests
 
     static object Get(object o, string name) => o.GetType().GetProperty(name, Any)?.GetValue(o) ?? o.GetType().GetField(name, Any).GetValue(o);
 
+    static void Select(object form, string combo, string item) => ((System.Windows.Forms.ComboBox)Get(form, combo)).SelectedItem = item;
+
+    /// <summary>
+    /// The property manager opened by its ribbon button, on all documents: once it waits for input,
+    /// choose sets the property, filter and new value; the replacement list is taken over and the
+    /// closing message confirmed.
+    /// </summary>
+    static void ReplaceInAllDocuments(Inventor.Application app, Action<frmIpropManager> choose)
+    {
+        UiAddIn.Click<frmIpropManager>(app, "PropertyManagerButton", frm =>
+        {
+            EventHandler act = null;
+            act = (s, e) =>
+            {
+                System.Windows.Forms.Application.Idle -= act;
+                ((Syncfusion.Windows.Forms.Tools.RadioButtonAdv)Get(frm, "radioAllDocuments")).Checked = true;
+                choose(frm);
+                ((System.Windows.Forms.Button)Get(frm, "replaceButton")).PerformClick();
+                var protocol = System.Windows.Forms.Application.OpenForms.OfType<FrmIPropProtokoll>().Single();
+                using (var confirm = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    confirm.Tick += (s2, e2) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f != frm).ToList().ForEach(f => f.Close());
+                    confirm.Start();
+                    ((System.Windows.Forms.Button)Get(protocol, "btnOk")).PerformClick();
+                }
+                frm.Close();
+            };
+            System.Windows.Forms.Application.Idle += act;
+        });
+    }
+
     [Fact]
     public void PropertyManager_ReadsThePropertiesOfAllDocumentsUnderTheAssembly()
     {
@@ -92,31 +123,13 @@ public class PropertiesTests
         Write("Flansch.ipt", "Type=\"Part\">" + number + "W-200</Property></PropertySet>");
         Document asm = app.Documents.Open(Write("Gruppe.iam", "Type=\"Assembly\">" + number + "BG-1</Property></PropertySet><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /><Occurrence Name=\"Flansch:1\" File=\"Flansch.ipt\" />"));
 
-        UiAddIn.Click<frmIpropManager>(app, "PropertyManagerButton", frm =>
+        // "Bauteilnummer" (Part Number) "enthält" (contains) "W-", replaced by "X-".
+        ReplaceInAllDocuments(app, frm =>
         {
-            // The user acts once the dialog has loaded and waits for input.
-            EventHandler act = null;
-            act = (s, e) =>
-            {
-                System.Windows.Forms.Application.Idle -= act;
-                // All documents are read; "Bauteilnummer" (Part Number) "enthält" (contains) "W-", replaced by "X-".
-                ((Syncfusion.Windows.Forms.Tools.RadioButtonAdv)Get(frm, "radioAllDocuments")).Checked = true;
-                ((System.Windows.Forms.ComboBox)Get(frm, "PropertyCombo")).SelectedItem = "Bauteilnummer";
-                ((System.Windows.Forms.ComboBox)Get(frm, "compareCombo")).SelectedItem = "enthält";
-                ((System.Windows.Forms.Control)Get(frm, "searchTextBox")).Text = "W-";
-                ((System.Windows.Forms.Control)Get(frm, "NewValueTextBox")).Text = "X-";
-                ((System.Windows.Forms.Button)Get(frm, "replaceButton")).PerformClick();
-                // The replacement list is taken over; the closing message is confirmed.
-                var protocol = System.Windows.Forms.Application.OpenForms.OfType<FrmIPropProtokoll>().Single();
-                using (var confirm = new System.Windows.Forms.Timer { Interval = 100 })
-                {
-                    confirm.Tick += (s2, e2) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f != frm).ToList().ForEach(f => f.Close());
-                    confirm.Start();
-                    ((System.Windows.Forms.Button)Get(protocol, "btnOk")).PerformClick();
-                }
-                frm.Close();
-            };
-            System.Windows.Forms.Application.Idle += act;
+            Select(frm, "PropertyCombo", "Bauteilnummer");
+            Select(frm, "compareCombo", "enthält");
+            ((System.Windows.Forms.Control)Get(frm, "searchTextBox")).Text = "W-";
+            ((System.Windows.Forms.Control)Get(frm, "NewValueTextBox")).Text = "X-";
         });
 
         string Number(Document d) => (string)d.PropertySets["Design Tracking Properties"]["Part Number"].Value;
@@ -136,29 +149,13 @@ public class PropertiesTests
         Write("Flansch.ipt", "Type=\"Part\">" + checkedYes);
         Document asm = app.Documents.Open(Write("Gruppe.iam", "Type=\"Assembly\"><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /><Occurrence Name=\"Flansch:1\" File=\"Flansch.ipt\" />"));
 
-        UiAddIn.Click<frmIpropManager>(app, "PropertyManagerButton", frm =>
+        // "Geprüft" "ist" (is) "Wahr" (true), replaced by "Falsch" (false).
+        ReplaceInAllDocuments(app, frm =>
         {
-            EventHandler act = null;
-            act = (s, e) =>
-            {
-                System.Windows.Forms.Application.Idle -= act;
-                // All documents are read; "Geprüft" "ist" (is) "Wahr" (true), replaced by "Falsch" (false).
-                ((Syncfusion.Windows.Forms.Tools.RadioButtonAdv)Get(frm, "radioAllDocuments")).Checked = true;
-                ((System.Windows.Forms.ComboBox)Get(frm, "PropertyCombo")).SelectedItem = "Geprüft";
-                ((System.Windows.Forms.ComboBox)Get(frm, "compareCombo")).SelectedItem = "ist";
-                ((System.Windows.Forms.ComboBox)Get(frm, "choiceCombo")).SelectedItem = "Wahr";
-                ((System.Windows.Forms.ComboBox)Get(frm, "SourceDocumentCombo")).SelectedItem = "Falsch";
-                ((System.Windows.Forms.Button)Get(frm, "replaceButton")).PerformClick();
-                var protocol = System.Windows.Forms.Application.OpenForms.OfType<FrmIPropProtokoll>().Single();
-                using (var confirm = new System.Windows.Forms.Timer { Interval = 100 })
-                {
-                    confirm.Tick += (s2, e2) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f != frm).ToList().ForEach(f => f.Close());
-                    confirm.Start();
-                    ((System.Windows.Forms.Button)Get(protocol, "btnOk")).PerformClick();
-                }
-                frm.Close();
-            };
-            System.Windows.Forms.Application.Idle += act;
+            Select(frm, "PropertyCombo", "Geprüft");
+            Select(frm, "compareCombo", "ist");
+            Select(frm, "choiceCombo", "Wahr");
+            Select(frm, "SourceDocumentCombo", "Falsch");
         });
 
         Assert.Equal(new object[] { false, false }, asm.ReferencedDocuments.Cast<Document>().Select(d => d.PropertySets["Inventor User Defined Properties"]["Geprüft"].Value));
@@ -174,29 +171,13 @@ public class PropertiesTests
         Write("Welle.ipt", "Type=\"Part\"><PropertySet Name=\"Inventor User Defined Properties\"><Property Name=\"Allgemein-Dateinummer\" Type=\"Int32\">1</Property></PropertySet>");
         Document asm = app.Documents.Open(Write("Gruppe.iam", "Type=\"Assembly\"><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" />"));
 
-        UiAddIn.Click<frmIpropManager>(app, "PropertyManagerButton", frm =>
+        // "Allgemein-Dateinummer" "ist" (is) "Sperrung X" (1), replaced by "Sperrung Z" (3).
+        ReplaceInAllDocuments(app, frm =>
         {
-            EventHandler act = null;
-            act = (s, e) =>
-            {
-                System.Windows.Forms.Application.Idle -= act;
-                // All documents are read; "Allgemein-Dateinummer" "ist" (is) "Sperrung X" (1), replaced by "Sperrung Z" (3).
-                ((Syncfusion.Windows.Forms.Tools.RadioButtonAdv)Get(frm, "radioAllDocuments")).Checked = true;
-                ((System.Windows.Forms.ComboBox)Get(frm, "PropertyCombo")).SelectedItem = "Allgemein-Dateinummer";
-                ((System.Windows.Forms.ComboBox)Get(frm, "compareCombo")).SelectedItem = "ist";
-                ((System.Windows.Forms.ComboBox)Get(frm, "choiceCombo")).SelectedItem = "Sperrung X";
-                ((System.Windows.Forms.ComboBox)Get(frm, "SourceDocumentCombo")).SelectedItem = "Sperrung Z";
-                ((System.Windows.Forms.Button)Get(frm, "replaceButton")).PerformClick();
-                var protocol = System.Windows.Forms.Application.OpenForms.OfType<FrmIPropProtokoll>().Single();
-                using (var confirm = new System.Windows.Forms.Timer { Interval = 100 })
-                {
-                    confirm.Tick += (s2, e2) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal && f != frm).ToList().ForEach(f => f.Close());
-                    confirm.Start();
-                    ((System.Windows.Forms.Button)Get(protocol, "btnOk")).PerformClick();
-                }
-                frm.Close();
-            };
-            System.Windows.Forms.Application.Idle += act;
+            Select(frm, "PropertyCombo", "Allgemein-Dateinummer");
+            Select(frm, "compareCombo", "ist");
+            Select(frm, "choiceCombo", "Sperrung X");
+            Select(frm, "SourceDocumentCombo", "Sperrung Z");
         });
 
         Assert.Equal(3, asm.ReferencedDocuments.Cast<Document>().Single().PropertySets["Inventor User Defined Properties"]["Allgemein-Dateinummer"].Value);
