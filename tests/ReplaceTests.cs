@@ -54,6 +54,24 @@ public class ReplaceTests : IDisposable
         FendaDor.Configuration.FlushToFile();
     }
 
+    /// <summary>
+    /// The test's configuration, and as the last used rule set of replace several one rule that copies
+    /// a component to "neu" under its part number and "-neu", the copy replacing it.
+    /// </summary>
+    void UseRuleSetCopyingToNeu()
+    {
+        UseConfiguration();
+        app.CommandManager.ControlDefinitions.AddButtonDefinition("MultiReplaceButton", "IT2025_MULTIREPLACEBUTTON", CommandTypesEnum.kShapeEditCmdType);
+        var rules = PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor.NeueRegeltabelle();
+        rules.Rows.Add("*-neu", Path.Combine(dir, "neu"), "", "Part Number", "", "");
+        string file = Path.Combine(dir, "regeln.xlsx");
+        CommonLib.XlsxIO.ExportDataTable(rules, file, false, 1, 1);
+        var settings = PridaNia.Properties.Settings.Default;
+        settings.KompErsetzMehrfach_ZuletztVerwendetesRegelwerk = file;
+        settings.KompErsetzMehrfach_NurKopieren_NichtErsetzen = false;
+        PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor.ÄnderungErfolgt = false;
+    }
+
     static object Call(object o, string method, params object[] args) =>
         o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
 
@@ -307,16 +325,7 @@ public class ReplaceTests : IDisposable
         var welle = Part("Welle", "W-100");
         var asm = Assembly("Baugruppe", welle, Part("Mutter"));
         app.Documents.Open(asm.FullFileName);
-        UseConfiguration();
-        app.CommandManager.ControlDefinitions.AddButtonDefinition("MultiReplaceButton", "IT2025_MULTIREPLACEBUTTON", CommandTypesEnum.kShapeEditCmdType);
-        var rules = PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor.NeueRegeltabelle();
-        rules.Rows.Add("*-neu", Path.Combine(dir, "neu"), "", "Part Number", "", "");
-        string file = Path.Combine(dir, "regeln.xlsx");
-        CommonLib.XlsxIO.ExportDataTable(rules, file, false, 1, 1);
-        var settings = PridaNia.Properties.Settings.Default;
-        settings.KompErsetzMehrfach_ZuletztVerwendetesRegelwerk = file;
-        settings.KompErsetzMehrfach_NurKopieren_NichtErsetzen = false;
-        PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor.ÄnderungErfolgt = false;
+        UseRuleSetCopyingToNeu();
         asm.SelectSet.Select(asm.ComponentDefinition.Occurrences[1]);
         var frm = new PridaNia.CommandForms.KomponenteErsetzenMehrfach.FrmKomponentenErsetzenMehrere(app);
         frm.Show();
@@ -336,16 +345,7 @@ public class ReplaceTests : IDisposable
         var unter = Assembly("Unter", welle);
         var asm = Assembly("Baugruppe", unter);
         app.Documents.Open(asm.FullFileName);
-        UseConfiguration();
-        app.CommandManager.ControlDefinitions.AddButtonDefinition("MultiReplaceButton", "IT2025_MULTIREPLACEBUTTON", CommandTypesEnum.kShapeEditCmdType);
-        var rules = PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor.NeueRegeltabelle();
-        rules.Rows.Add("*-neu", Path.Combine(dir, "neu"), "", "Part Number", "", "");
-        string file = Path.Combine(dir, "regeln.xlsx");
-        CommonLib.XlsxIO.ExportDataTable(rules, file, false, 1, 1);
-        var settings = PridaNia.Properties.Settings.Default;
-        settings.KompErsetzMehrfach_ZuletztVerwendetesRegelwerk = file;
-        settings.KompErsetzMehrfach_NurKopieren_NichtErsetzen = false;
-        PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor.ÄnderungErfolgt = false;
+        UseRuleSetCopyingToNeu();
         // The shaft is picked inside the subassembly, so the selection holds its proxy.
         asm.SelectSet.Select(asm.ComponentDefinition.Occurrences[1].SubOccurrences[1]);
         var frm = new PridaNia.CommandForms.KomponenteErsetzenMehrfach.FrmKomponentenErsetzenMehrere(app);
