@@ -46,6 +46,21 @@ public class BatchTests
         }
     }
 
+    /// <summary>
+    /// Runs the batch plot, answering its messages, until its worker has had time to start, is done,
+    /// and done holds (at most six seconds).
+    /// </summary>
+    static void RunPlot(PridaNia.CommandForms.Batchplot.FrmBatchPlot form, Func<bool> done) => Confirming(() =>
+    {
+        form.BtnAusführen_Click(form, EventArgs.Empty);
+        var worker = Field<System.ComponentModel.BackgroundWorker>(form, "PlotWorker");
+        for (int i = 0; i < 300 && (i < 10 || worker.IsBusy || !done()); i++)
+        {
+            System.Windows.Forms.Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
+        }
+    });
+
     static DataTable Table(string name, params string[][] rows)
     {
         var table = new DataTable(name);
@@ -87,16 +102,7 @@ public class BatchTests
             Assert.Equal(new[] { "Bolzen.idw", "Welle.idw" }, drawings.Keys.OrderBy(k => k));
             // Bolzen is exported to PDF as a whole, Welle printed sheet by sheet by its sheet size.
             drawings["Bolzen.idw"].Cells[4].Value = Field<object[]>(form, "DefaultPlotValues")[7];
-            Confirming(() =>
-            {
-                form.BtnAusführen_Click(form, EventArgs.Empty);
-                var worker = Field<System.ComponentModel.BackgroundWorker>(form, "PlotWorker");
-                for (int i = 0; i < 300 && (worker.IsBusy || !System.IO.File.Exists(Path.Combine(zipFolder, "Pläne.zip"))); i++)
-                {
-                    System.Windows.Forms.Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
-            });
+            RunPlot(form, () => System.IO.File.Exists(Path.Combine(zipFolder, "Pläne.zip")));
 
             string[] record = System.IO.File.ReadAllLines(app.PrintRecordFile).Single().Split('\t');
             Assert.Equal(new[] { Path.Combine(folder, "Zeichnungen", "Welle.idw"), "Plotter A3", "kPaperSizeA3" }, record.Skip(1).Take(3));
@@ -129,16 +135,7 @@ public class BatchTests
             // Alt's second sheet is removed after the list was made.
             drawings["Alt.idw"].Nodes[0].Cells[1].Value = false;
             Write("Alt.idw", "<InventorDocument Type=\"Drawing\"><Sheet Size=\"kA4DrawingSheetSize\" /></InventorDocument>");
-            Confirming(() =>
-            {
-                form.BtnAusführen_Click(form, EventArgs.Empty);
-                var worker = Field<System.ComponentModel.BackgroundWorker>(form, "PlotWorker");
-                for (int i = 0; i < 300 && (i < 10 || worker.IsBusy); i++)
-                {
-                    System.Windows.Forms.Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
-            });
+            RunPlot(form, () => true);
 
             string[] record = System.IO.File.ReadAllLines(app.PrintRecordFile).Single().Split('\t');
             Assert.Equal(new[] { Path.Combine(folder, "Plan.idw"), "Plotter A3", "kPaperSizeA3" }, record.Skip(1).Take(3));
