@@ -360,6 +360,41 @@ public class ReplaceTests : IDisposable
     }
 
     [Fact]
+    public void ReplaceSeveral_ADrawingWithoutViewsKeepsTheRulesNameWhenItIsToBeNamedLikeItsFirstView()
+    {
+        var welle = Part("Welle", "W-100");
+        var asm = Assembly("Baugruppe", welle);
+        System.IO.File.WriteAllText(Path.Combine(dir, "Welle.idw"), "<InventorDocument Type=\"Drawing\"><Sheet Size=\"kA3DrawingSheetSize\" /></InventorDocument>");
+        app.Documents.Open(asm.FullFileName);
+        UseRuleSetCopyingToNeu();
+        PridaNia.Properties.Settings.Default.KompErsetzMehrfach_ZeichnungWieErstansicht = true;
+        // The drawing section is found by its translated title, so a language table names it.
+        var translator = typeof(IT2023Translate.Translator);
+        var translations = translator.GetField("_allTranslations", BindingFlags.Static | BindingFlags.NonPublic);
+        object saved = translations.GetValue(null);
+        var table = new DataTable();
+        table.Columns.Add("MsgNr", typeof(int));
+        table.Columns.Add(translator.GetField("LANGUAGE", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null).ToString());
+        table.Rows.Add(11528, "Zeichnung");
+        translations.SetValue(null, table);
+        try
+        {
+            asm.SelectSet.Select(asm.ComponentDefinition.Occurrences[1]);
+            var frm = new PridaNia.CommandForms.KomponenteErsetzenMehrfach.FrmKomponentenErsetzenMehrere(app);
+            frm.Show();
+
+            Call(frm, "ApplyRuleSet", frm, EventArgs.Empty);
+
+            var tree = Field<CommonTools.CustomControls.AdvancedDataGridView.TreeGridView>(frm, "componentTree");
+            var drawing = tree.Nodes.Last().Nodes.Single();
+            // The rule needs a part number, which the drawing has not, so it keeps its name.
+            Assert.Equal("Welle.idw", drawing.Cells[2].Value);
+            frm.Close();
+        }
+        finally { translations.SetValue(null, saved); }
+    }
+
+    [Fact]
     public void ReplaceByCopy_CopiesPartAndDrawingAndReplacesTheOccurrence()
     {
         var welle = Part("Welle");

@@ -175,7 +175,7 @@ namespace PridaNia.CommandForms.KomponenteErsetzenMehrfach
                         pfadNeu = PridaNia.CommandForms.KomponenteErsetzenMehrfach.Regeleditor.FrmKompErsetzMehrfachRegeleditor.AusAltMachNeu(dtRegelwerk, pfadAlt);
 
                         // Übernimm gegebenenfalls den Dateinamen des ersten übereinstimmenden Eintrags.
-                        if (DrawingFirstViewCheck.Checked && pfadNeu != "") pfadNeu = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(pfadNeu), System.IO.Path.GetFileNameWithoutExtension(pfad)) + System.IO.Path.GetExtension(pfadNeu);
+                        if (DrawingFirstViewCheck.Checked && pfad != "" && pfadNeu != "") pfadNeu = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(pfadNeu), System.IO.Path.GetFileNameWithoutExtension(pfad)) + System.IO.Path.GetExtension(pfadNeu);
 
                         // As in the main pass, an empty rule result stops processing of all
                         // remaining entries under the summary node.
