@@ -781,7 +781,7 @@ namespace PridaNia.CommandForms.Nummerngenerator
                 if (kettenCb.SelectedItem == null)
                     continue;
                 spaltenName = kettenCb.Name.Split(':')[1];
-                auswahl = kettenCb.SelectedItem.ToString();
+                auswahl = kettenCb.SelectedItem.ToString().Replace("'", "''");
                 suchstring = suchstring + spaltenName + StringTable.hvk(109630) + auswahl + StringTable.hvk(110048);
                 if (i < kette.Count - 1)
                 {
