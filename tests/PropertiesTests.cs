@@ -20,6 +20,13 @@ public class PropertiesTests
 
     static void Select(object form, string combo, string item) => ((System.Windows.Forms.ComboBox)Get(form, combo)).SelectedItem = item;
 
+    /// <summary>Writes a stand-in document of that name into dir, xml being what follows "&lt;InventorDocument ", and gives its path.</summary>
+    static string Write(string dir, string name, string xml)
+    {
+        System.IO.File.WriteAllText(System.IO.Path.Combine(dir, name), "<InventorDocument " + xml + "</InventorDocument>");
+        return System.IO.Path.Combine(dir, name);
+    }
+
     /// <summary>
     /// The property manager opened by its ribbon button, on all documents: once it waits for input,
     /// choose sets the property, filter and new value; the replacement list is taken over and the
@@ -117,11 +124,10 @@ public class PropertiesTests
         Inventor.Application app = UiAddIn.Start();
         string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PropertiesTests_" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
-        string Write(string name, string xml) { System.IO.File.WriteAllText(System.IO.Path.Combine(dir, name), "<InventorDocument " + xml + "</InventorDocument>"); return System.IO.Path.Combine(dir, name); }
         string number = "<PropertySet Name=\"Design Tracking Properties\"><Property Name=\"Part Number\">";
-        Write("Welle.ipt", "Type=\"Part\">" + number + "W-100</Property></PropertySet>");
-        Write("Flansch.ipt", "Type=\"Part\">" + number + "W-200</Property></PropertySet>");
-        Document asm = app.Documents.Open(Write("Gruppe.iam", "Type=\"Assembly\">" + number + "BG-1</Property></PropertySet><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /><Occurrence Name=\"Flansch:1\" File=\"Flansch.ipt\" />"));
+        Write(dir, "Welle.ipt", "Type=\"Part\">" + number + "W-100</Property></PropertySet>");
+        Write(dir, "Flansch.ipt", "Type=\"Part\">" + number + "W-200</Property></PropertySet>");
+        Document asm = app.Documents.Open(Write(dir, "Gruppe.iam", "Type=\"Assembly\">" + number + "BG-1</Property></PropertySet><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /><Occurrence Name=\"Flansch:1\" File=\"Flansch.ipt\" />"));
 
         // "Bauteilnummer" (Part Number) "enthält" (contains) "W-", replaced by "X-".
         ReplaceInAllDocuments(app, frm =>
@@ -143,11 +149,10 @@ public class PropertiesTests
         Inventor.Application app = UiAddIn.Start();
         string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PropertiesTests_" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
-        string Write(string name, string xml) { System.IO.File.WriteAllText(System.IO.Path.Combine(dir, name), "<InventorDocument " + xml + "</InventorDocument>"); return System.IO.Path.Combine(dir, name); }
         string checkedYes = "<PropertySet Name=\"Inventor User Defined Properties\"><Property Name=\"Geprüft\" Type=\"Boolean\">True</Property></PropertySet>";
-        Write("Welle.ipt", "Type=\"Part\">" + checkedYes);
-        Write("Flansch.ipt", "Type=\"Part\">" + checkedYes);
-        Document asm = app.Documents.Open(Write("Gruppe.iam", "Type=\"Assembly\"><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /><Occurrence Name=\"Flansch:1\" File=\"Flansch.ipt\" />"));
+        Write(dir, "Welle.ipt", "Type=\"Part\">" + checkedYes);
+        Write(dir, "Flansch.ipt", "Type=\"Part\">" + checkedYes);
+        Document asm = app.Documents.Open(Write(dir, "Gruppe.iam", "Type=\"Assembly\"><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" /><Occurrence Name=\"Flansch:1\" File=\"Flansch.ipt\" />"));
 
         // "Geprüft" "ist" (is) "Wahr" (true), replaced by "Falsch" (false).
         ReplaceInAllDocuments(app, frm =>
@@ -167,9 +172,8 @@ public class PropertiesTests
         Inventor.Application app = UiAddIn.Start();
         string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "PropertiesTests_" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(dir);
-        string Write(string name, string xml) { System.IO.File.WriteAllText(System.IO.Path.Combine(dir, name), "<InventorDocument " + xml + "</InventorDocument>"); return System.IO.Path.Combine(dir, name); }
-        Write("Welle.ipt", "Type=\"Part\"><PropertySet Name=\"Inventor User Defined Properties\"><Property Name=\"Allgemein-Dateinummer\" Type=\"Int32\">1</Property></PropertySet>");
-        Document asm = app.Documents.Open(Write("Gruppe.iam", "Type=\"Assembly\"><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" />"));
+        Write(dir, "Welle.ipt", "Type=\"Part\"><PropertySet Name=\"Inventor User Defined Properties\"><Property Name=\"Allgemein-Dateinummer\" Type=\"Int32\">1</Property></PropertySet>");
+        Document asm = app.Documents.Open(Write(dir, "Gruppe.iam", "Type=\"Assembly\"><Occurrence Name=\"Welle:1\" File=\"Welle.ipt\" />"));
 
         // "Allgemein-Dateinummer" "ist" (is) "Sperrung X" (1), replaced by "Sperrung Z" (3).
         ReplaceInAllDocuments(app, frm =>
